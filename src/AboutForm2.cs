@@ -1,0 +1,263 @@
+using System;
+using System.Windows.Forms;
+
+namespace RadioControl
+{
+    public class AboutForm2 : Form
+    {
+        public AboutForm2()
+        {
+            InitializeComponent();
+        }
+        private void closeButton_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        private void websiteButton_Click(object sender, EventArgs e)
+        {
+            System.Diagnostics.Process.Start(EmbeddedStrings.ReadString(261095));
+        }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutForm2));
+            this.closeButton = new System.Windows.Forms.Button();
+            this.websiteButton = new System.Windows.Forms.Button();
+            this.titleLabel = new System.Windows.Forms.Label();
+            this.descriptionLabel = new System.Windows.Forms.Label();
+            this.itemValueLabel1 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel2 = new System.Windows.Forms.Label();
+            this.itemValueLabel2 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel1 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel3 = new System.Windows.Forms.Label();
+            this.itemValueLabel3 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel4 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel5 = new System.Windows.Forms.Label();
+            this.itemValueLabel4 = new System.Windows.Forms.Label();
+            this.itemHeaderLabel6 = new System.Windows.Forms.Label();
+            this.itemValueLabel5 = new System.Windows.Forms.Label();
+            this.itemValueLabel6 = new System.Windows.Forms.Label();
+            this.sectionHeaderLabel1 = new System.Windows.Forms.Label();
+            this.sectionTextLabel1 = new System.Windows.Forms.Label();
+            this.sectionHeaderLabel2 = new System.Windows.Forms.Label();
+            this.sectionTextLabel2 = new System.Windows.Forms.Label();
+            this.sectionHeaderLabel3 = new System.Windows.Forms.Label();
+            this.sectionTextLabel3 = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            this.closeButton.Location = new System.Drawing.Point(33, 550);
+            this.closeButton.Name = EmbeddedStrings.ReadString(5623);
+            this.closeButton.Size = new System.Drawing.Size(75, 23);
+            this.closeButton.TabIndex = 0;
+            this.closeButton.Text = EmbeddedStrings.ReadString(4919);
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
+            this.websiteButton.Location = new System.Drawing.Point(527, 550);
+            this.websiteButton.Name = EmbeddedStrings.ReadString(261231);
+            this.websiteButton.Size = new System.Drawing.Size(75, 23);
+            this.websiteButton.TabIndex = 1;
+            this.websiteButton.Text = EmbeddedStrings.ReadString(261256);
+            this.websiteButton.UseVisualStyleBackColor = true;
+            this.websiteButton.Click += new System.EventHandler(this.websiteButton_Click);
+            this.titleLabel.AutoSize = true;
+            this.titleLabel.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.titleLabel.Location = new System.Drawing.Point(29, 18);
+            this.titleLabel.Name = EmbeddedStrings.ReadString(2506);
+            this.titleLabel.Size = new System.Drawing.Size(216, 20);
+            this.titleLabel.TabIndex = 2;
+            this.titleLabel.Text = EmbeddedStrings.ReadString(261269);
+            this.descriptionLabel.AutoSize = true;
+            this.descriptionLabel.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.descriptionLabel.Location = new System.Drawing.Point(33, 52);
+            this.descriptionLabel.Name = EmbeddedStrings.ReadString(4296);
+            this.descriptionLabel.Size = new System.Drawing.Size(581, 64);
+            this.descriptionLabel.TabIndex = 4;
+            this.descriptionLabel.Text = resources.GetString(EmbeddedStrings.ReadString(242030));
+            this.itemValueLabel1.AutoSize = true;
+            this.itemValueLabel1.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel1.Location = new System.Drawing.Point(95, 125);
+            this.itemValueLabel1.Name = EmbeddedStrings.ReadString(4390);
+            this.itemValueLabel1.Size = new System.Drawing.Size(259, 16);
+            this.itemValueLabel1.TabIndex = 5;
+            this.itemValueLabel1.Text = EmbeddedStrings.ReadString(261316);
+            this.itemHeaderLabel2.AutoSize = true;
+            this.itemHeaderLabel2.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel2.Location = new System.Drawing.Point(33, 150);
+            this.itemHeaderLabel2.Name = EmbeddedStrings.ReadString(4513);
+            this.itemHeaderLabel2.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel2.TabIndex = 6;
+            this.itemHeaderLabel2.Text = EmbeddedStrings.ReadString(261399);
+            this.itemValueLabel2.AutoSize = true;
+            this.itemValueLabel2.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel2.Location = new System.Drawing.Point(95, 150);
+            this.itemValueLabel2.Name = EmbeddedStrings.ReadString(4607);
+            this.itemValueLabel2.Size = new System.Drawing.Size(165, 16);
+            this.itemValueLabel2.TabIndex = 7;
+            this.itemValueLabel2.Text = EmbeddedStrings.ReadString(261414);
+            this.itemHeaderLabel1.AutoSize = true;
+            this.itemHeaderLabel1.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel1.Location = new System.Drawing.Point(33, 125);
+            this.itemHeaderLabel1.Name = EmbeddedStrings.ReadString(4730);
+            this.itemHeaderLabel1.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel1.TabIndex = 8;
+            this.itemHeaderLabel1.Text = EmbeddedStrings.ReadString(261467);
+            this.itemHeaderLabel3.AutoSize = true;
+            this.itemHeaderLabel3.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel3.Location = new System.Drawing.Point(33, 175);
+            this.itemHeaderLabel3.Name = EmbeddedStrings.ReadString(4772);
+            this.itemHeaderLabel3.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel3.TabIndex = 9;
+            this.itemHeaderLabel3.Text = EmbeddedStrings.ReadString(261482);
+            this.itemValueLabel3.AutoSize = true;
+            this.itemValueLabel3.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel3.Location = new System.Drawing.Point(95, 175);
+            this.itemValueLabel3.Name = EmbeddedStrings.ReadString(8592);
+            this.itemValueLabel3.Size = new System.Drawing.Size(427, 16);
+            this.itemValueLabel3.TabIndex = 10;
+            this.itemValueLabel3.Text = EmbeddedStrings.ReadString(261497);
+            this.itemHeaderLabel4.AutoSize = true;
+            this.itemHeaderLabel4.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel4.Location = new System.Drawing.Point(33, 200);
+            this.itemHeaderLabel4.Name = EmbeddedStrings.ReadString(8855);
+            this.itemHeaderLabel4.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel4.TabIndex = 11;
+            this.itemHeaderLabel4.Text = EmbeddedStrings.ReadString(261647);
+            this.itemHeaderLabel5.AutoSize = true;
+            this.itemHeaderLabel5.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel5.Location = new System.Drawing.Point(33, 225);
+            this.itemHeaderLabel5.Name = EmbeddedStrings.ReadString(9141);
+            this.itemHeaderLabel5.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel5.TabIndex = 13;
+            this.itemHeaderLabel5.Text = EmbeddedStrings.ReadString(261662);
+            this.itemValueLabel4.AutoSize = true;
+            this.itemValueLabel4.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel4.Location = new System.Drawing.Point(95, 200);
+            this.itemValueLabel4.Name = EmbeddedStrings.ReadString(13843);
+            this.itemValueLabel4.Size = new System.Drawing.Size(455, 16);
+            this.itemValueLabel4.TabIndex = 14;
+            this.itemValueLabel4.Text = EmbeddedStrings.ReadString(261677);
+            this.itemHeaderLabel6.AutoSize = true;
+            this.itemHeaderLabel6.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemHeaderLabel6.Location = new System.Drawing.Point(33, 262);
+            this.itemHeaderLabel6.Name = EmbeddedStrings.ReadString(6168);
+            this.itemHeaderLabel6.Size = new System.Drawing.Size(56, 16);
+            this.itemHeaderLabel6.TabIndex = 15;
+            this.itemHeaderLabel6.Text = EmbeddedStrings.ReadString(261839);
+            this.itemValueLabel5.AutoSize = true;
+            this.itemValueLabel5.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel5.Location = new System.Drawing.Point(95, 225);
+            this.itemValueLabel5.Name = EmbeddedStrings.ReadString(14098);
+            this.itemValueLabel5.Size = new System.Drawing.Size(450, 32);
+            this.itemValueLabel5.TabIndex = 16;
+            this.itemValueLabel5.Text = EmbeddedStrings.ReadString(261854);
+            this.itemValueLabel6.AutoSize = true;
+            this.itemValueLabel6.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.itemValueLabel6.Location = new System.Drawing.Point(95, 262);
+            this.itemValueLabel6.Name = EmbeddedStrings.ReadString(28473);
+            this.itemValueLabel6.Size = new System.Drawing.Size(526, 16);
+            this.itemValueLabel6.TabIndex = 18;
+            this.itemValueLabel6.Text = EmbeddedStrings.ReadString(262074);
+            this.sectionHeaderLabel1.AutoSize = true;
+            this.sectionHeaderLabel1.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionHeaderLabel1.Location = new System.Drawing.Point(33, 291);
+            this.sectionHeaderLabel1.Name = EmbeddedStrings.ReadString(9415);
+            this.sectionHeaderLabel1.Size = new System.Drawing.Size(65, 16);
+            this.sectionHeaderLabel1.TabIndex = 19;
+            this.sectionHeaderLabel1.Text = EmbeddedStrings.ReadString(258805);
+            this.sectionTextLabel1.AutoSize = true;
+            this.sectionTextLabel1.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionTextLabel1.Location = new System.Drawing.Point(35, 317);
+            this.sectionTextLabel1.Name = EmbeddedStrings.ReadString(6493);
+            this.sectionTextLabel1.Size = new System.Drawing.Size(567, 32);
+            this.sectionTextLabel1.TabIndex = 20;
+            this.sectionTextLabel1.Text = EmbeddedStrings.ReadString(262248);
+            this.sectionHeaderLabel2.AutoSize = true;
+            this.sectionHeaderLabel2.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionHeaderLabel2.Location = new System.Drawing.Point(35, 359);
+            this.sectionHeaderLabel2.Name = EmbeddedStrings.ReadString(27260);
+            this.sectionHeaderLabel2.Size = new System.Drawing.Size(84, 16);
+            this.sectionHeaderLabel2.TabIndex = 21;
+            this.sectionHeaderLabel2.Text = EmbeddedStrings.ReadString(258487);
+            this.sectionTextLabel2.AutoSize = true;
+            this.sectionTextLabel2.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionTextLabel2.Location = new System.Drawing.Point(35, 385);
+            this.sectionTextLabel2.Name = EmbeddedStrings.ReadString(28488);
+            this.sectionTextLabel2.Size = new System.Drawing.Size(547, 48);
+            this.sectionTextLabel2.TabIndex = 22;
+            this.sectionTextLabel2.Text = resources.GetString(EmbeddedStrings.ReadString(262570));
+            this.sectionHeaderLabel3.AutoSize = true;
+            this.sectionHeaderLabel3.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionHeaderLabel3.Location = new System.Drawing.Point(35, 447);
+            this.sectionHeaderLabel3.Name = EmbeddedStrings.ReadString(28524);
+            this.sectionHeaderLabel3.Size = new System.Drawing.Size(98, 16);
+            this.sectionHeaderLabel3.TabIndex = 23;
+            this.sectionHeaderLabel3.Text = EmbeddedStrings.ReadString(258944);
+            this.sectionTextLabel3.AutoSize = true;
+            this.sectionTextLabel3.Font = new System.Drawing.Font(EmbeddedStrings.ReadString(2273), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.sectionTextLabel3.Location = new System.Drawing.Point(35, 473);
+            this.sectionTextLabel3.Name = EmbeddedStrings.ReadString(28560);
+            this.sectionTextLabel3.Size = new System.Drawing.Size(524, 32);
+            this.sectionTextLabel3.TabIndex = 24;
+            this.sectionTextLabel3.Text = EmbeddedStrings.ReadString(262595);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(634, 594);
+            this.Controls.Add(this.sectionTextLabel3);
+            this.Controls.Add(this.sectionHeaderLabel3);
+            this.Controls.Add(this.sectionTextLabel2);
+            this.Controls.Add(this.sectionHeaderLabel2);
+            this.Controls.Add(this.sectionTextLabel1);
+            this.Controls.Add(this.sectionHeaderLabel1);
+            this.Controls.Add(this.itemValueLabel6);
+            this.Controls.Add(this.itemValueLabel5);
+            this.Controls.Add(this.itemHeaderLabel6);
+            this.Controls.Add(this.itemValueLabel4);
+            this.Controls.Add(this.itemHeaderLabel5);
+            this.Controls.Add(this.itemHeaderLabel4);
+            this.Controls.Add(this.itemValueLabel3);
+            this.Controls.Add(this.itemHeaderLabel3);
+            this.Controls.Add(this.itemHeaderLabel1);
+            this.Controls.Add(this.itemValueLabel2);
+            this.Controls.Add(this.itemHeaderLabel2);
+            this.Controls.Add(this.itemValueLabel1);
+            this.Controls.Add(this.descriptionLabel);
+            this.Controls.Add(this.titleLabel);
+            this.Controls.Add(this.websiteButton);
+            this.Controls.Add(this.closeButton);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.Name = EmbeddedStrings.ReadString(262821);
+            this.Text = EmbeddedStrings.ReadString(262870);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        private System.Windows.Forms.Button closeButton;
+        private System.Windows.Forms.Button websiteButton;
+        private System.Windows.Forms.Label titleLabel;
+        private System.Windows.Forms.Label descriptionLabel;
+        private System.Windows.Forms.Label itemValueLabel1;
+        private System.Windows.Forms.Label itemHeaderLabel2;
+        private System.Windows.Forms.Label itemValueLabel2;
+        private System.Windows.Forms.Label itemHeaderLabel1;
+        private System.Windows.Forms.Label itemHeaderLabel3;
+        private System.Windows.Forms.Label itemValueLabel3;
+        private System.Windows.Forms.Label itemHeaderLabel4;
+        private System.Windows.Forms.Label itemHeaderLabel5;
+        private System.Windows.Forms.Label itemValueLabel4;
+        private System.Windows.Forms.Label itemHeaderLabel6;
+        private System.Windows.Forms.Label itemValueLabel5;
+        private System.Windows.Forms.Label itemValueLabel6;
+        private System.Windows.Forms.Label sectionHeaderLabel1;
+        private System.Windows.Forms.Label sectionTextLabel1;
+        private System.Windows.Forms.Label sectionHeaderLabel2;
+        private System.Windows.Forms.Label sectionTextLabel2;
+        private System.Windows.Forms.Label sectionHeaderLabel3;
+        private System.Windows.Forms.Label sectionTextLabel3;
+        private System.ComponentModel.IContainer components = null;
+    }
+}

@@ -1,0 +1,379 @@
+using System;
+using System.Windows.Forms;
+
+namespace RadioControl
+{
+    public partial class CommandForm : Form
+    {
+        private void SendSignedHourSelection(object sender, EventArgs e)
+        {
+            // While a Load method is filling the lists, changes are not echoed back to the radio.
+            if (suppressEvents)
+                return;
+
+            ComboBox cb = (ComboBox)sender;
+            string val = cb.SelectedItem.ToString();
+            // Convert.ToInt32 throws FormatException for item text that is not an integer, so
+            // every item in this list must be a plain signed number.
+            int iVal = Convert.ToInt32(val);
+
+            string ml;
+            if (iVal < 0)
+            {
+                // A negative value is sent as a separate sign marker plus its magnitude, so the
+                // minus is stripped before padding; "-5" goes out as the marker followed by "05",
+                // and 5 as the other marker followed by "05".
+                ml = EmbeddedStrings.ReadString(23513);
+                // Removing the first character assumes the item text starts with the minus sign;
+                // Convert.ToInt32 above has already rejected text that is not a whole number.
+                val = val.Remove(0, 1);
+            }
+            else
+            {
+                ml = EmbeddedStrings.ReadString(23516);
+            }
+
+            // Each change is sent twice: as a text command built from a prefix, a command string,
+            // the value and a terminator, and as a numbered message with the same value.
+            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23443) + ml + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            // Message 130 carries only the padded magnitude, never the sign, so the sign reaches
+            // the radio only through the text command above.
+            deviceLink.SendMessage(130, val.PadLeft(2, '0'));
+        }
+        private void SendHourSelection(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox cb = (ComboBox)sender;
+            string val = cb.SelectedItem.ToString();
+
+            // Values are padded to two digits, so "7" goes out as "07"; text already two or more
+            // characters long is left as is.
+            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(131, val.PadLeft(2, '0'));
+        }
+        private void SendMinuteSelection(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox cb = (ComboBox)sender;
+            string val = cb.SelectedItem.ToString();
+
+            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(132, val.PadLeft(2, '0'));
+        }
+        private void SendHourIndexSelection(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox cb = (ComboBox)sender;
+            // Unlike the handlers above, this sends the position in the list rather than the item
+            // text, so reordering the list items changes what the radio receives; an empty
+            // selection sends "-1".
+            string val = cb.SelectedIndex.ToString();
+
+            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(133, val);
+        }
+        private void SendStartValue(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            NumericUpDown mfk = (NumericUpDown)sender;
+            // NumericUpDown.Value is a decimal, so the text carries any decimal places the control
+            // shows; with no decimal places 7 becomes "007" after padding.
+            string val = mfk.Value.ToString();
+
+            // Gain values are padded to three digits, so 45 is sent as "045".
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23438) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(134, val.PadLeft(3, '0'));
+        }
+        private void SendEndValue(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            NumericUpDown mfk = (NumericUpDown)sender;
+            string val = mfk.Value.ToString();
+
+            // This reuses command string 23443, the same one the signed-hour handler uses, but
+            // under the gain prefix instead of the group-five prefix.
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23443) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(135, val.PadLeft(3, '0'));
+        }
+        private void SendOffsetValue(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            NumericUpDown mfk = (NumericUpDown)sender;
+            string val = mfk.Value.ToString();
+
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(136, val.PadLeft(3, '0'));
+        }
+        private void SendIntervalValue(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            NumericUpDown mfk = (NumericUpDown)sender;
+            string val = mfk.Value.ToString();
+
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(137, val.PadLeft(3, '0'));
+        }
+        private void SendStartIndexValue(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox ddl = (ComboBox)sender;
+            // Sends the list position, not the item text; with nothing selected this is "-1".
+            string val = ddl.SelectedIndex.ToString();
+
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(138, val);
+        }
+        private void SendDurationSelection(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox ddl = (ComboBox)sender;
+            // Padding is to three digits here, while the hour and minute lists use two.
+            string val = ddl.SelectedItem.ToString();
+
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23463) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(139, val.PadLeft(3, '0'));
+        }
+        private void SendDurationIndex(object sender, EventArgs e)
+        {
+            if (suppressEvents)
+                return;
+
+            ComboBox ddl = (ComboBox)sender;
+            string val = ddl.SelectedIndex.ToString();
+
+            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23468) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SendMessage(140, val);
+        }
+
+        /// <summary>
+        /// Fills the first group of lists from the radio's stored settings, slots 0 to 13, without
+        /// sending anything back.
+        /// </summary>
+        private void LoadGroupOneSettings()
+        {
+            // Setting the lists raises their change events; this flag makes the Send handlers
+            // return early. If anything below throws, the flag stays set and later user changes
+            // are not sent.
+            suppressEvents = true;
+
+            // Clearing the text first keeps SelectedText from being added to what is already
+            // shown.
+            ComboBox10.ResetText();
+            string settingn = deviceLink.Get(0, 1);
+            ComboBox10.SelectedText = settingn;
+
+            ComboBox14.ResetText();
+            settingn = deviceLink.Get(1, 1);
+            ComboBox14.SelectedText = settingn;
+
+            ComboBox13.ResetText();
+            settingn = deviceLink.Get(2, 1);
+            ComboBox13.SelectedText = settingn;
+
+            settingn = deviceLink.Get(3, 1);
+            // Slots read this way must hold a whole number that is a valid position in that list;
+            // otherwise Convert.ToInt32 or SelectedIndex throws.
+            ComboBox02.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(4, 1);
+            ComboBox11.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(5, 1);
+            ComboBox12.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(6, 1);
+            ComboBox01.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(7, 1);
+            ComboBox03.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox04.ResetText();
+            settingn = deviceLink.Get(8, 1);
+            ComboBox04.SelectedText = settingn;
+
+            settingn = deviceLink.Get(9, 1);
+            ComboBox05.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(10, 1);
+            ComboBox06.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(11, 1);
+            ComboBox07.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox08.ResetText();
+            settingn = deviceLink.Get(12, 1);
+            ComboBox08.SelectedText = settingn;
+            settingn = deviceLink.Get(13, 1);
+            ComboBox09.SelectedIndex = Convert.ToInt32(settingn);
+
+            suppressEvents = false;
+        }
+        /// <summary>
+        /// Second group, slots 14 to 28, filled in the same way as the first group.
+        /// </summary>
+        private void LoadGroupTwoSettings()
+        {
+            suppressEvents = true;
+
+            ComboBox24.ResetText();
+            string settingn = deviceLink.Get(14, 1);
+            ComboBox24.SelectedText = settingn;
+
+            ComboBox19.ResetText();
+            settingn = deviceLink.Get(15, 1);
+            ComboBox19.SelectedText = settingn;
+
+            ComboBox18.ResetText();
+            settingn = deviceLink.Get(16, 1);
+            ComboBox18.SelectedText = settingn;
+
+            settingn = deviceLink.Get(17, 1);
+            ComboBox20.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(18, 1);
+            ComboBox25.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(19, 1);
+            ComboBox26.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(20, 1);
+            ComboBox27.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(21, 1);
+            ComboBox21.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox15.ResetText();
+            settingn = deviceLink.Get(22, 1);
+            ComboBox15.SelectedText = settingn;
+
+            settingn = deviceLink.Get(23, 1);
+            ComboBox22.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(24, 1);
+            ComboBox23.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox28.ResetText();
+            settingn = deviceLink.Get(25, 1);
+            ComboBox28.SelectedText = settingn;
+
+            settingn = deviceLink.Get(26, 1);
+            ComboBox29.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(27, 1);
+            ComboBox16.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(28, 1);
+            ComboBox17.SelectedIndex = Convert.ToInt32(settingn);
+
+            suppressEvents = false;
+        }
+        /// <summary>
+        /// Third group, slots 29 to 42.
+        /// </summary>
+        private void LoadGroupThreeSettings()
+        {
+            suppressEvents = true;
+
+            ComboBox40.ResetText();
+            string settingn = deviceLink.Get(29, 1);
+            ComboBox40.SelectedText = settingn;
+
+            ComboBox36.ResetText();
+            settingn = deviceLink.Get(30, 1);
+            ComboBox36.SelectedText = settingn;
+
+            ComboBox35.ResetText();
+            settingn = deviceLink.Get(31, 1);
+            ComboBox35.SelectedText = settingn;
+
+            settingn = deviceLink.Get(32, 1);
+            ComboBox37.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(33, 1);
+            ComboBox41.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(34, 1);
+            ComboBox42.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(35, 1);
+            ComboBox43.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(36, 1);
+            ComboBox38.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox32.ResetText();
+            settingn = deviceLink.Get(37, 1);
+            ComboBox32.SelectedText = settingn;
+
+            settingn = deviceLink.Get(38, 1);
+            ComboBox39.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox30.ResetText();
+            settingn = deviceLink.Get(39, 1);
+            ComboBox30.SelectedText = settingn;
+
+            settingn = deviceLink.Get(40, 1);
+            ComboBox31.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox33.ResetText();
+            settingn = deviceLink.Get(41, 1);
+            ComboBox33.SelectedText = settingn;
+
+            settingn = deviceLink.Get(42, 1);
+            ComboBox34.SelectedIndex = Convert.ToInt32(settingn);
+
+            suppressEvents = false;
+        }
+        /// <summary>
+        /// Fourth group starts at slot 45; slots 43, 44 and 49 are not read into any list here.
+        /// </summary>
+        private void LoadGroupFourSettings()
+        {
+            suppressEvents = true;
+
+            ComboBox55.ResetText();
+            string settingn = deviceLink.Get(45, 1);
+            ComboBox55.SelectedText = settingn;
+
+            ComboBox51.ResetText();
+            settingn = deviceLink.Get(46, 1);
+            ComboBox51.SelectedText = settingn;
+
+            ComboBox50.ResetText();
+            settingn = deviceLink.Get(47, 1);
+            ComboBox50.SelectedText = settingn;
+
+            settingn = deviceLink.Get(48, 1);
+            ComboBox44.SelectedIndex = Convert.ToInt32(settingn);
+            // Slot 49 is skipped, so this list takes slot 50.
+            settingn = deviceLink.Get(50, 1);
+            ComboBox52.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(51, 1);
+            ComboBox56.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(52, 1);
+            ComboBox57.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(53, 1);
+            ComboBox58.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(54, 1);
+            ComboBox53.SelectedIndex = Convert.ToInt32(settingn);
+
+            ComboBox47.ResetText();
+            settingn = deviceLink.Get(55, 1);
+            ComboBox47.SelectedText = settingn;
+
+            settingn = deviceLink.Get(56, 1);
+            ComboBox45.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(57, 1);
+            ComboBox54.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(58, 1);
+            ComboBox46.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(59, 1);
+            ComboBox48.SelectedIndex = Convert.ToInt32(settingn);
+            settingn = deviceLink.Get(60, 1);
+            ComboBox49.SelectedIndex = Convert.ToInt32(settingn);
+
+            suppressEvents = false;
+        }
+    }
+}

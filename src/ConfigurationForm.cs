@@ -1,0 +1,125 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Data;
+using System.Windows.Forms;
+#pragma warning disable 160
+namespace RadioControl
+{
+    public partial class ConfigurationForm : System.Windows.Forms.Form
+    {
+        private string titleText;
+        private string subtitleText;
+        private Color highlightColor;
+        private Color baseColor;
+        private Panel headerPanel;
+        private DataGridView dataGrid1;
+        private Button actionButton1;
+        private Label captionLabel1;
+        private Button actionButton2;
+        private DataGridView dataGrid2;
+        private Label captionLabel2;
+        private Button actionButton3;
+        private DataGridView dataGrid3;
+        private Panel sectionPanel2;
+        private Button actionButton4;
+        private Label captionLabel3;
+        private DataGridView dataGrid4;
+        private Button actionButton5;
+        private Panel sectionPanel3;
+        private Label captionLabel4;
+        private Panel sectionPanel4;
+        private Label captionLabel5;
+        private Button actionButton6;
+        private Button actionButton7;
+        private Button actionButton8;
+        private Label captionLabel6;
+        private Button actionButton9;
+        private Panel sectionPanel5;
+        private DataGridView dataGrid5;
+        private Button actionButton10;
+        private Label captionLabel7;
+        private DataGridView dataGrid6;
+        private Panel sectionPanel6;
+        private DataGridView dataGrid7;
+        private Button actionButton11;
+        private Panel sectionPanel7;
+        private DataGridView dataGrid8;
+        private Button actionButton12;
+        private Label captionLabel8;
+        private Label captionLabel9;
+        private DataGridView costGrid;
+        private Panel sectionPanel8;
+        private DataGridView costGrid2;
+        private Button actionButton13;
+        private Label captionLabel10;
+        private Panel sectionPanel9;
+        private DataGridView dataGrid11;
+        private Panel sectionPanel10;
+        private Button actionButton14;
+        private Label captionLabel11;
+        private Label captionLabel12;
+        private Panel sectionPanel11;
+        private Button actionButton15;
+        private Panel sectionPanel12;
+        private DataGridView dataGrid12;
+        private DataGridViewTextBoxColumn textColumn1;
+        private DataGridViewTextBoxColumn textColumn2;
+        private DataGridViewComboBoxColumn comboColumn1;
+        private DataGridViewTextBoxColumn textColumn3;
+        private DataGridViewTextBoxColumn textColumn4;
+        private DataGridViewComboBoxColumn comboColumn2;
+        private DataGridViewTextBoxColumn textColumn5;
+        private DataGridViewTextBoxColumn textColumn6;
+        private DataGridViewComboBoxColumn comboColumn3;
+        private DataGridViewTextBoxColumn textColumn7;
+        private DataGridViewTextBoxColumn textColumn8;
+        private DataGridViewComboBoxColumn comboColumn4;
+        private DataGridViewTextBoxColumn textColumn9;
+        private DataGridViewTextBoxColumn textColumn10;
+        private DataGridViewComboBoxColumn comboColumn5;
+        private DataGridViewTextBoxColumn textColumn11;
+        private DataGridViewTextBoxColumn textColumn12;
+        private DataGridViewComboBoxColumn comboColumn6;
+        private DataGridViewTextBoxColumn textColumn13;
+        private DataGridViewTextBoxColumn textColumn14;
+        private DataGridViewComboBoxColumn comboColumn7;
+        private DataGridViewTextBoxColumn textColumn15;
+        private DataGridViewTextBoxColumn textColumn16;
+        private DataGridViewComboBoxColumn comboColumn8;
+        private DataGridViewTextBoxColumn textColumn17;
+        private DataGridViewTextBoxColumn textColumn18;
+        private DataGridViewComboBoxColumn comboColumn9;
+        private DataGridViewTextBoxColumn textColumn19;
+        private DataGridViewTextBoxColumn textColumn20;
+        private DataGridViewComboBoxColumn comboColumn10;
+        private DataGridViewTextBoxColumn textColumn21;
+        private DataGridViewTextBoxColumn textColumn22;
+        private DataGridViewComboBoxColumn comboColumn11;
+        private DataGridViewTextBoxColumn textColumn23;
+        private DataGridViewTextBoxColumn textColumn24;
+        private DataGridViewComboBoxColumn comboColumn12;
+        private Panel colorPanel;
+        private Panel sectionPanel14;
+        private DataTable dataTable1= new DataTable(EmbeddedStrings.ReadString(6899));
+        private DataTable dataTable2 = new DataTable(EmbeddedStrings.ReadString(6912));
+        private DataTable dataTable3 = new DataTable(EmbeddedStrings.ReadString(6923));
+        private DataTable dataTable4 = new DataTable(EmbeddedStrings.ReadString(6934));
+        private DataTable dataTable5 = new DataTable(EmbeddedStrings.ReadString(6945));
+        private DataTable dataTable6 = new DataTable(EmbeddedStrings.ReadString(6956));
+        private DataTable dataTable7 = new DataTable(EmbeddedStrings.ReadString(6967));
+        private DataTable dataTable8 = new DataTable(EmbeddedStrings.ReadString(6978));
+        private DataTable dataTable9 = new DataTable(EmbeddedStrings.ReadString(6989));
+        private DataTable dataTable10 = new DataTable(EmbeddedStrings.ReadString(7000));
+        private DataTable dataTable11 = new DataTable(EmbeddedStrings.ReadString(7011));
+        private DataTable dataTable12 = new DataTable(EmbeddedStrings.ReadString(7020));
+        private DataSet dataSet = new DataSet(EmbeddedStrings.ReadString(11016));
+        private double defaultWidth=8000;
+        private System.ComponentModel.IContainer components = null;
+        public ConfigurationForm()
+        {
+            InitializeComponent();
+        }
+        public static bool HasUnsavedChanges = false;
+    }
+}
+#pragma warning restore 160

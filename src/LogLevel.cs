@@ -1,0 +1,9 @@
+namespace RadioControl
+{
+    public enum LogLevel
+    {
+        Info,
+        Warning,
+        Error,
+    }
+}

@@ -1,0 +1,409 @@
+namespace RadioControl;
+
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// Part of the Data Receive Base GUI
+/// This Code-behind file contains code to update GUI Displays based on data received from the radio
+/// </summary>
+
+public partial class MainForm8 : 
+    Form, IRecordStore
+{
+    #region Data Update Functions - external form control
+
+    /// <summary>
+    /// update the colour and style of the signal level indicator
+    /// </summary>
+    /// <param name="data">
+    /// the status reply from the radio
+    /// </param>
+    private void updateLevelMeterColor(string data)
+    {
+        if (InvokeRequired)
+        {
+            // Invoke blocks the calling thread until the UI thread has run this method again with
+            // the same reply. The return then stops the background thread from touching the
+            // controls itself.
+            Invoke(new System.Action<string>
+            (updateLevelMeterColor), data);
+            return;
+        }
+
+        // Character index 2 of the reply selects the style. A reply shorter than three characters
+        // throws here, because no length check is made before Substring.
+        if (data.Substring(2, 1) == EmbeddedStrings.ReadString(17677))
+        {
+            c145cd2248cb323edbde37aebe3421cc6.ForeColor = c82dcf4e2d6916feac4d01745e6eba0e5;
+            c145cd2248cb323edbde37aebe3421cc6.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+        }
+        else
+        {
+            c145cd2248cb323edbde37aebe3421cc6.ForeColor = c369c0898faef790ab00a067229b8d456;
+            c145cd2248cb323edbde37aebe3421cc6.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+        }
+    }    
+    
+    // AnaLog meter updates
+    /// <summary>
+    /// update the analog signal strength meter
+    /// </summary>
+    /// <param name="data">
+    /// the data to display on the analog meter
+    /// </param>
+    private void updateLevelMeter(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateLevelMeter), data);
+            return;
+        }
+        // The meter is brought to the front before its value is set, so it is visible over any
+        // other meter drawn in the same place.
+        c7e10814daa6bfdfd3f28e8796514435e.BringToFront();
+        // Characters 2 to 4 hold a three-digit reading, so "xx123" sets the value to 123. A
+        // non-numeric field makes Convert.ToInt32 throw, and the throw is not caught here.
+        c7e10814daa6bfdfd3f28e8796514435e.Value = Convert.ToInt32(data.Substring(2, 3));
+        cee211cfe5d2383f523fadad1d8d8f435.Text = EmbeddedStrings.ReadString(70593);
+    }
+
+    /// <summary>
+    /// update the analog ALC level meter
+    /// </summary>
+    /// <param name="data">
+    /// the data to display on the analog meter
+    /// </param>
+    private void updateALCLevelMeter(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateALCLevelMeter), data);
+            return;
+        }
+        cbabd84274250ddd8192d04b9a7f418be.BringToFront();
+        // The ALC reading takes only two digits (characters 2 and 3), whereas the signal meter
+        // takes three.
+        cbabd84274250ddd8192d04b9a7f418be.Value = Convert.ToInt32(data.Substring(2, 2));
+        cee211cfe5d2383f523fadad1d8d8f435.Text = EmbeddedStrings.ReadString(70604);
+    }
+
+    /// <summary>
+    /// show or hide the two status indicator labels according to the reported state
+    /// </summary>
+    /// <param name="data">
+    /// the status reply from the radio
+    /// </param>
+    private void updateIndicatorLabels(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateIndicatorLabels), data);
+            return;
+        }
+
+        // Only one character of the state is compared. Each value shows or hides the pair of
+        // labels in one of four combinations, and an unmatched value leaves both labels unchanged.
+        string state = data.Substring(2, 1);
+        if (state == EmbeddedStrings.ReadString(23807)
+            || state == EmbeddedStrings.ReadString(17654)
+            || state == EmbeddedStrings.ReadString(23810))
+        {
+            ca49eca53415da5ef5e712d186b1c7052.Visible = false;
+            c7face81695eed96a6c90e095255e15c6.Visible = false;
+        }
+        else if (state == EmbeddedStrings.ReadString(17677)
+            || state == EmbeddedStrings.ReadString(17680)
+            || state == EmbeddedStrings.ReadString(23813))
+        {
+            ca49eca53415da5ef5e712d186b1c7052.Visible = true;
+            c7face81695eed96a6c90e095255e15c6.Visible = false;
+        }
+        else if (state == EmbeddedStrings.ReadString(17651))
+        {
+            ca49eca53415da5ef5e712d186b1c7052.Visible = false;
+            c7face81695eed96a6c90e095255e15c6.Visible = true;
+        }
+        else if (state == EmbeddedStrings.ReadString(23816))
+        {
+            ca49eca53415da5ef5e712d186b1c7052.Visible = true;
+            c7face81695eed96a6c90e095255e15c6.Visible = true;
+        }
+    }
+
+    /// <summary>
+    /// update the analog power level meter
+    /// </summary>
+    /// <param name="data">
+    /// the data to display on the analog meter
+    /// </param>
+    private void updateForwardPowerMeter(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateForwardPowerMeter), data);
+            return;
+        }
+        c1fd97808ec682a4fce4f0bbb41d3550c.Value = Convert.ToInt32(data.Substring(2, 3));
+    }
+
+    private void updateAutoInformationSlider(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateAutoInformationSlider), data);
+            return;
+        }
+        // Any exception from a short reply or a non-numeric level is swallowed, so a bad reply
+        // leaves the controls exactly as they were.
+        try
+        {
+            // Character 2 decides how the reply is read: either as an on/off flag at character 5
+            // or as a three-digit level at characters 3 to 5.
+            if (data.Substring(2, 1) == EmbeddedStrings.ReadString(23807))
+            {
+                if (data.Substring(5, 1) == EmbeddedStrings.ReadString(23807))
+                {
+                    cdff7234aa46b49c6f2360ebfa92e18f0.Checked = false;
+                    cb28647ed2f03f7bbde777ecac4a4924e.Enabled = false;
+                    c4a8644780a756a86ee63121f54733221.ForeColor = c369c0898faef790ab00a067229b8d456;
+                    c4a8644780a756a86ee63121f54733221.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                }
+                else
+                {
+                    cdff7234aa46b49c6f2360ebfa92e18f0.Checked = true;
+                    cb28647ed2f03f7bbde777ecac4a4924e.Enabled = true;
+                }
+            }
+            else
+            {
+                // An example: with "xxA042", the slider value is set to 42.
+                cb28647ed2f03f7bbde777ecac4a4924e.Value = Convert.ToInt32(data.Substring(3, 3));
+            }
+        }
+        catch (Exception)
+        {
+
+        }
+    }
+    private void updateAutoInformationValues(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateAutoInformationValues), data);
+            return;
+        }
+    }
+
+    /// <summary>
+    /// NR Update
+    /// </summary>
+    /// <param name="data"></param>
+    private void updateNR(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateNR), data);
+            return;
+        }
+
+        // The listed modes change which channel digit is accepted. CurrentMode is compared against
+        // each entry on every reply.
+        bool isListedModel = CurrentMode == EmbeddedStrings.ReadString(42139)
+            || CurrentMode == EmbeddedStrings.ReadString(42068)
+            || CurrentMode == EmbeddedStrings.ReadString(54332);
+
+        // listed models in secondary mode report the state regardless of the channel digit
+        if (!(isListedModel && isSecondaryMode))
+        {
+            // When the channel check applies, the reply is dropped unless character 2 matches the
+            // channel that the current mode selects.
+            string channel = (!isListedModel && isSecondaryMode)
+                ? EmbeddedStrings.ReadString(17677)
+                : EmbeddedStrings.ReadString(23807);
+            if (data.Substring(2, 1) != channel)
+            {
+                return;
+            }
+        }
+
+        // Character 3 holds the state. Two known values give fixed texts, and every other value is
+        // treated as on, with the alternate label text.
+        string state = data.Substring(3, 1);
+        if (state == EmbeddedStrings.ReadString(23807))
+        {
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = false;
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(52145);
+            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = false;
+        }
+        else if (state == EmbeddedStrings.ReadString(17677))
+        {
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = true;
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(52145);
+            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = true;
+        }
+        else
+        {
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = true;
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(130538);
+            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = true;
+        }
+    }
+
+    private void updateNRSlider (string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateNRSlider), data);
+            return;
+        }
+
+        // In this mode the toggle follows the level, so a level of 0 turns the toggle off and any
+        // other level turns it on.
+        bool followsLevel = CurrentMode == EmbeddedStrings.ReadString(148357);
+        // The channel check is skipped only for the two listed modes while in secondary mode. In
+        // every other case, character 2 must match the channel for the active mode.
+        bool anyChannel = !followsLevel && isSecondaryMode
+            && (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068));
+
+        if (!anyChannel)
+        {
+            string channel = isSecondaryMode
+                ? EmbeddedStrings.ReadString(17677)
+                : EmbeddedStrings.ReadString(23807);
+            if (data.Substring(2, 1) != channel)
+            {
+                return;
+            }
+        }
+
+        // This is a three-digit level, so "xx1015" gives 15 when the channel digit is "1".
+        int level = Convert.ToInt32(data.Substring(3, 3));
+        cf6488af804ce6a5904e8feeaf280f6fc.Value = level;
+        if (followsLevel)
+        {
+            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = level != 0;
+        }
+    }
+
+    private void updateDNR(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateDNR), data);
+            return;
+        }
+
+        bool isListedModel = CurrentMode == EmbeddedStrings.ReadString(42139)
+            || CurrentMode == EmbeddedStrings.ReadString(42068)
+            || CurrentMode == EmbeddedStrings.ReadString(54332);
+
+        // For the listed modes, replies from either channel are accepted.
+        if (!isListedModel)
+        {
+            string channel = isSecondaryMode
+                ? EmbeddedStrings.ReadString(17677)
+                : EmbeddedStrings.ReadString(23807);
+            if (data.Substring(2, 1) != channel)
+            {
+                return;
+            }
+        }
+
+        // Any state other than the off value counts as on, so unknown values also enable the
+        // slider.
+        bool isOn = data.Substring(3, 1) != EmbeddedStrings.ReadString(23807);
+        c4262168e8a22099fffc7bb61c085d62e.Checked = isOn;
+        c807b6e2b8ad38c7ee896d82fca908177.Enabled = isOn;
+    }
+
+    private void updateDNRSlider(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateDNRSlider), data);
+            return;
+        }
+
+        bool followsLevel = CurrentMode == EmbeddedStrings.ReadString(148357);
+        bool anyChannel = !followsLevel && isSecondaryMode
+            && (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068));
+
+        if (!anyChannel)
+        {
+            string channel = isSecondaryMode
+                ? EmbeddedStrings.ReadString(17677)
+                : EmbeddedStrings.ReadString(23807);
+            if (data.Substring(2, 1) != channel)
+            {
+                return;
+            }
+        }
+
+        // The DNR level is two digits (characters 3 and 4), whereas the NR level is three.
+        int level = Convert.ToInt32(data.Substring(3, 2));
+        c807b6e2b8ad38c7ee896d82fca908177.Value = level;
+        if (followsLevel)
+        {
+            c4262168e8a22099fffc7bb61c085d62e.Checked = level != 0;
+        }
+    }
+
+    private void updateIPPlus(string data)
+    {
+        // The check is made before marshalling, so replies are ignored entirely while the form is
+        // not active.
+        if (!IsActive)
+        {
+            return;
+        }
+
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (updateIPPlus), data);
+            return;
+        }
+
+        // The toggle is cleared first and set again only on an exact whole-reply match, so any
+        // other reply leaves it off.
+        c4262168e8a22099fffc7bb61c085d62e.Checked = false;
+        if (data == EmbeddedStrings.ReadString(70615))
+        {
+            c4262168e8a22099fffc7bb61c085d62e.Checked = true;
+        }
+    }
+
+    /// <summary>
+    /// show the two parts of the reply, joined by a separator, in the text field
+    /// </summary>
+    /// <param name="data">
+    /// the status reply from the radio
+    /// </param>
+    public void DisplayCombinedText(string data)
+    {
+        if (InvokeRequired)
+        {
+            Invoke(new System.Action<string>
+            (DisplayCombinedText), data);
+            return;
+        }
+        // The field is laid out as characters 2–3, then the separator, then characters 4–6. For
+        // example, "xx1234567" shows "12", the separator, then "345". The reply needs at least
+        // seven characters.
+        string combined = data.Substring(2, 2) + EmbeddedStrings.ReadString(17596) + data.Substring(4, 3);
+        c430ccc1fec8ef4d11326a875145d2f20.Text = combined;
+    }
+
+    #endregion Data Update Functions
+}

@@ -1,0 +1,9 @@
+namespace RadioControl
+{
+    internal enum Priority
+    {
+        Low,
+        Medium,
+        High,
+    }
+}

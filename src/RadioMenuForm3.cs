@@ -1,0 +1,347 @@
+using System;
+using System.ComponentModel;
+using System.DirectoryServices;
+using System.Drawing;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+namespace RadioControl
+{
+    public partial class RadioMenuForm3 : Form
+    {
+        private Form parentForm;
+        private Color highlightColor;
+        private Color dimColor;
+        private Panel panel1;
+        private Panel panel2;
+        private Label label1;
+        private Label label2;
+        private Label label3;
+        private Label label4;
+        private Label label5;
+        private Label label6;
+        private Label label7;
+        private Label label8;
+        private Label label9;
+        private Label label10;
+        private Label label11;
+        private Button button1;
+        private Button button2;
+        private Button button3;
+        private Button button4;
+        private Button button5;
+        private ComboBox combo1;
+        private ComboBox combo2;
+        private Label label12;
+        private ComboBox combo3;
+        private ComboBox combo4;
+        private ComboBox combo5;
+        private ComboBox combo6;
+        private ComboBox combo7;
+        private ComboBox combo8;
+        private ComboBox combo9;
+        private ComboBox combo10;
+        private ComboBox combo11;
+        private Panel panel3;
+        private ComboBox combo12;
+        private ComboBox combo13;
+        private Label label13;
+        private ComboBox combo14;
+        private ComboBox combo15;
+        private ComboBox combo16;
+        private Label label14;
+        private ComboBox combo17;
+        private ComboBox combo18;
+        private ComboBox combo19;
+        private ComboBox combo20;
+        private ComboBox combo21;
+        private Label label15;
+        private Label label16;
+        private Label label17;
+        private Label label18;
+        private Label label19;
+        private Label label20;
+        private Label label21;
+        private Label label22;
+        private Label label23;
+        private Label label24;
+        private ComboBox combo22;
+        private Panel panel4;
+        private ComboBox combo23;
+        private ComboBox combo24;
+        private ComboBox combo25;
+        private Label label25;
+        private ComboBox combo26;
+        private ComboBox combo27;
+        private ComboBox combo28;
+        private Label label26;
+        private ComboBox combo29;
+        private ComboBox combo30;
+        private ComboBox combo31;
+        private ComboBox combo32;
+        private Label label27;
+        private Label label28;
+        private Label label29;
+        private Label label30;
+        private Label label31;
+        private Label label32;
+        private Label label33;
+        private Label label34;
+        private Label label35;
+        private Label label36;
+        private Panel panel5;
+        private Label label37;
+        private ComboBox combo33;
+        private ComboBox combo34;
+        private ComboBox combo35;
+        private Label label38;
+        private ComboBox combo36;
+        private ComboBox combo37;
+        private ComboBox combo38;
+        private Label label39;
+        private ComboBox combo39;
+        private ComboBox combo40;
+        private ComboBox combo41;
+        private ComboBox combo42;
+        private ComboBox combo43;
+        private Label label40;
+        private Label label41;
+        private Label label42;
+        private Label label43;
+        private Label label44;
+        private Label label45;
+        private Label label46;
+        private Label label47;
+        private Label label48;
+        private Label label49;
+        private Panel panel6;
+        private ComboBox combo44;
+        private ComboBox combo45;
+        private ComboBox combo46;
+        private ComboBox combo47;
+        private ComboBox combo48;
+        private Label label50;
+        private ComboBox combo49;
+        private ComboBox combo50;
+        private ComboBox combo51;
+        private ComboBox combo52;
+        private ComboBox combo53;
+        private Label label51;
+        private Label label52;
+        private Label label53;
+        private Label label54;
+        private Label label55;
+        private Label label56;
+        private Label label57;
+        private Label label58;
+        private Label label59;
+        private Label label60;
+        private Panel panel7;
+        private ComboBox combo54;
+        private Label label61;
+        private ComboBox combo55;
+        private ComboBox combo56;
+        private ComboBox combo57;
+        private Label label62;
+        private ComboBox combo58;
+        private ComboBox combo59;
+        private ComboBox combo60;
+        private ComboBox combo61;
+        private ComboBox combo62;
+        private ComboBox combo63;
+        private Label label63;
+        private Label label64;
+        private Label label65;
+        private Label label66;
+        private Label label67;
+        private Label label68;
+        private Label label69;
+        private Label label70;
+        private Label label71;
+        private Label label72;
+        private Panel panel8;
+        private Label label73;
+        private Label label74;
+        private Label label75;
+        private Label label76;
+        private Label label77;
+        private Label label78;
+        private ComboBox combo64;
+        private Label label79;
+        private ComboBox combo65;
+        private NumericUpDown numeric1;
+        private ComboBox combo66;
+        private ComboBox combo67;
+        private ComboBox combo68;
+        private ComboBox combo69;
+        private Panel panel9;
+        private Button button6;
+        private Button button7;
+        private Button button8;
+        private Panel panel10;
+        private ComboBox combo70;
+        private ComboBox combo71;
+        private Label label80;
+        private Label label81;
+        private Label label82;
+        private Panel panel11;
+        private Button button9;
+        private Button button10;
+        private Button button11;
+        private Panel panel12;
+        private ComboBox combo72;
+        private ComboBox combo73;
+        private ComboBox combo74;
+        private Label label83;
+        private ComboBox combo75;
+        private Label label84;
+        private Label label85;
+        private Label label86;
+        private Label label87;
+        private Panel panel13;
+        private ComboBox combo76;
+        private Label label88;
+        private ComboBox combo77;
+        private Label label89;
+        private Label label90;
+        private Label label91;
+        private Label label92;
+        private Label label93;
+        private Label label94;
+        private Button button12;
+        private Button button13;
+        private Panel panel14;
+        private NumericUpDown numeric2;
+        private NumericUpDown numeric3;
+        private NumericUpDown numeric4;
+        private ComboBox combo78;
+        private Label label95;
+        private Label label96;
+        private Label label97;
+        private Label label98;
+        private Label label99;
+        private Label label100;
+        private ComboBox combo79;
+        private ComboBox combo80;
+        private Label label101;
+        private Label label102;
+        private Label label103;
+        private Label label104;
+        private Label label105;
+        private Label label106;
+        private Label label107;
+        private Label label108;
+        private Label label109;
+        private Label label110;
+        private Label label111;
+        private Label label112;
+        private ComboBox combo81;
+        private ComboBox combo82;
+        private ComboBox combo83;
+        private ComboBox combo84;
+        private ComboBox combo85;
+        private ComboBox combo86;
+        private ComboBox combo87;
+        private ComboBox combo88;
+        private ComboBox combo89;
+        private ComboBox combo90;
+        private ComboBox combo91;
+        private ComboBox combo92;
+        private ComboBox combo93;
+        private ComboBox combo94;
+        private ComboBox combo95;
+        private Panel panel15;
+        private Label label113;
+        private Label label114;
+        private Label label115;
+        private Button button14;
+        private Button button15;
+        private Button button16;
+        private Label label116;
+        private ComboBox combo96;
+        private ComboBox combo97;
+        private Label label117;
+        private ComboBox combo98;
+        private Label label118;
+        private ComboBox combo99;
+        private Label label119;
+        private ComboBox combo100;
+        private Label label120;
+        private ComboBox combo101;
+        private Label label121;
+        private ComboBox combo102;
+        private Label label122;
+        private ComboBox combo103;
+        private Label label123;
+        private NumericUpDown numeric5;
+        private Label label124;
+        private NumericUpDown numeric6;
+        private NumericUpDown numeric7;
+        private Label label125;
+        private Label label126;
+        private NumericUpDown numeric8;
+        private Label label127;
+        private ComboBox combo104;
+        private ComboBox combo105;
+        private NumericUpDown numeric9;
+        private Label label128;
+        private Label label129;
+        private DirectorySearcher directorySearcher;
+        private IRecordStore connection = null;
+
+        private string primaryPrefix2 = EmbeddedStrings.ReadString(33998);
+        private string resourceText2 = EmbeddedStrings.ReadString(34011);
+        private string primaryPrefix = EmbeddedStrings.ReadString(34024);
+        private string firstPrefix = EmbeddedStrings.ReadString(34037);
+        private string resourceText5 = EmbeddedStrings.ReadString(34050);
+        private string resourceText6 = EmbeddedStrings.ReadString(34063);
+        private string fourthPrefix = EmbeddedStrings.ReadString(34076);
+        private string channelPrefix = EmbeddedStrings.ReadString(34089);
+        private string resourceText9 = EmbeddedStrings.ReadString(34102);
+        private string bankPrefix = EmbeddedStrings.ReadString(34115);
+        private string resourceText11 = EmbeddedStrings.ReadString(34128);
+        private string groupPrefix = EmbeddedStrings.ReadString(36805);
+        private string resourceText13 = EmbeddedStrings.ReadString(36818);
+
+        private bool suppressEvents = false;
+        private IContainer components = null;
+
+        public RadioMenuForm3(IRecordStore recordStore)
+        {
+            InitializeComponent();
+            connection = recordStore;
+        }
+        // Check to see if we are off screen or not
+        private bool IsPointOnScreen(Point point)
+        {
+            foreach (var screen in Screen.AllScreens)
+            {
+                if (point.X < screen.Bounds.Right && point.X >= screen.Bounds.Left && point.Y >= screen.Bounds.Top && point.Y < screen.Bounds.Bottom)
+                    return true;
+            }
+            return false;
+        }
+        private void OnFormLoad(object sender, EventArgs e)
+        {
+            int x = Settings.Default.YaesuRadioMenuXPosition;
+            int y = Settings.Default.YaesuRadioMenuYPosition;
+            if (x == -32000 | y == -32000) // the -32000 is the minimize position of the windows form for our application
+            {
+                x = 20;
+                y = 20;
+            }
+            var location = new Point(x, y);
+            bool onScreen = IsPointOnScreen(location);
+            if (onScreen == true)
+            {
+                Location = location;
+            }
+            else
+            {
+                x = 100;
+                y = 100; // 2nd try
+                location = new Point(x, y);
+                Location = location;
+            }
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace RadioControl
+{
+    internal delegate void RecordEventHandler(object sender, LoadErrorEventArgs e);
+}

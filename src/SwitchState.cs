@@ -1,0 +1,8 @@
+namespace RadioControl
+{
+    internal enum SwitchState
+    {
+        Off,
+        On,
+    }
+}

@@ -1,0 +1,6 @@
+namespace RadioControl
+{
+    using System;
+    
+    internal delegate void WaitTimerCallback(IntPtr lpParameter, int TimerOrWaitFired);
+}
