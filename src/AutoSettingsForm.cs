@@ -9,7 +9,7 @@ public class AutoSettingsForm : Form
 {
     private MainForm7 mainForm;
 
-    private NoticeForm noticeForm;
+    private RfiNoticeForm noticeForm;
 
     private Label aux1Label;
 
@@ -179,7 +179,7 @@ public class AutoSettingsForm : Form
     {
         if (!SuppressInfo)
         {
-            noticeForm = new NoticeForm();
+            noticeForm = new RfiNoticeForm();
             noticeForm.Show(this);
         }
     }

@@ -9,10 +9,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("110,35")]
         public string KX3Waterfall6 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302124)]));
+                return ((string)(this[nameof(KX3Waterfall6)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302124)] = value;
+                this[nameof(KX3Waterfall6)] = value;
             }
         }
         
@@ -21,10 +21,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("110,35")]
         public string KX3Waterfall2 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302151)]));
+                return ((string)(this[nameof(KX3Waterfall2)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302151)] = value;
+                this[nameof(KX3Waterfall2)] = value;
             }
         }
         
@@ -33,10 +33,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AUXComPort2 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302178)]));
+                return ((string)(this[nameof(AUXComPort2)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302178)] = value;
+                this[nameof(AUXComPort2)] = value;
             }
         }
         
@@ -45,10 +45,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AUXComPort3 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302201)]));
+                return ((string)(this[nameof(AUXComPort3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302201)] = value;
+                this[nameof(AUXComPort3)] = value;
             }
         }
 
@@ -57,10 +57,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AUXComPort4 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302224)]));
+                return ((string)(this[nameof(AUXComPort4)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302224)] = value;
+                this[nameof(AUXComPort4)] = value;
             }
         }
         
@@ -69,10 +69,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("38400")]
         public string AUXBaudRate2 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302247)]));
+                return ((string)(this[nameof(AUXBaudRate2)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302247)] = value;
+                this[nameof(AUXBaudRate2)] = value;
             }
         }
         
@@ -81,10 +81,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("38400")]
         public string AUXBaudRate3 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302272)]));
+                return ((string)(this[nameof(AUXBaudRate3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302272)] = value;
+                this[nameof(AUXBaudRate3)] = value;
             }
         }
         
@@ -93,10 +93,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("38400")]
         public string AUXBaudRate4 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302297)]));
+                return ((string)(this[nameof(AUXBaudRate4)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302297)] = value;
+                this[nameof(AUXBaudRate4)] = value;
             }
         }
         
@@ -105,10 +105,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AUXPresent2 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302322)]));
+                return ((bool)(this[nameof(AUXPresent2)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302322)] = value;
+                this[nameof(AUXPresent2)] = value;
             }
         }
         
@@ -117,10 +117,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AUXPresent3 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302345)]));
+                return ((bool)(this[nameof(AUXPresent3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302345)] = value;
+                this[nameof(AUXPresent3)] = value;
             }
         }
         
@@ -129,10 +129,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AUXPresent4 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302368)]));
+                return ((bool)(this[nameof(AUXPresent4)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302368)] = value;
+                this[nameof(AUXPresent4)] = value;
             }
         }
         
@@ -141,10 +141,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("None")]
         public string K3Scope {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302391)]));
+                return ((string)(this[nameof(K3Scope)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302391)] = value;
+                this[nameof(K3Scope)] = value;
             }
         }
         
@@ -153,10 +153,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public double globalOffset {
             get {
-                return ((double)(this[global::RadioControl.EmbeddedStrings.ReadString(302406)]));
+                return ((double)(this[nameof(globalOffset)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302406)] = value;
+                this[nameof(globalOffset)] = value;
             }
         }
         
@@ -165,10 +165,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool MiniInterface {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302431)]));
+                return ((bool)(this[nameof(MiniInterface)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302431)] = value;
+                this[nameof(MiniInterface)] = value;
             }
         }
         
@@ -177,10 +177,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#ffffff")]
         public string SpectrumColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302458)]));
+                return ((string)(this[nameof(SpectrumColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302458)] = value;
+                this[nameof(SpectrumColor)] = value;
             }
         }
         
@@ -189,10 +189,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#808080")]
         public string SpectrumFillColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302485)]));
+                return ((string)(this[nameof(SpectrumFillColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302485)] = value;
+                this[nameof(SpectrumFillColor)] = value;
             }
         }
         
@@ -201,10 +201,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFirstRun {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302520)]));
+                return ((bool)(this[nameof(clFirstRun)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302520)] = value;
+                this[nameof(clFirstRun)] = value;
             }
         }
         
@@ -213,10 +213,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("3/1/1990")]
         public string clLastEntityUpdate {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302541)]));
+                return ((string)(this[nameof(clLastEntityUpdate)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302541)] = value;
+                this[nameof(clLastEntityUpdate)] = value;
             }
         }
         
@@ -225,10 +225,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string clUserid {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302578)]));
+                return ((string)(this[nameof(clUserid)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302578)] = value;
+                this[nameof(clUserid)] = value;
             }
         }
         
@@ -237,10 +237,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string clPassword {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302595)]));
+                return ((string)(this[nameof(clPassword)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302595)] = value;
+                this[nameof(clPassword)] = value;
             }
         }
         
@@ -249,10 +249,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string clEmail {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302616)]));
+                return ((string)(this[nameof(clEmail)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302616)] = value;
+                this[nameof(clEmail)] = value;
             }
         }
         
@@ -261,10 +261,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#ffff00")]
         public string clNewSpotColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302631)]));
+                return ((string)(this[nameof(clNewSpotColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302631)] = value;
+                this[nameof(clNewSpotColor)] = value;
             }
         }
         
@@ -273,10 +273,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#ff8000")]
         public string clWorkedSpotColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302660)]));
+                return ((string)(this[nameof(clWorkedSpotColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302660)] = value;
+                this[nameof(clWorkedSpotColor)] = value;
             }
         }
         
@@ -285,10 +285,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#00ff00")]
         public string clVerifiedSpotColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302695)]));
+                return ((string)(this[nameof(clVerifiedSpotColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302695)] = value;
+                this[nameof(clVerifiedSpotColor)] = value;
             }
         }
         
@@ -297,10 +297,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#00ff00")]
         public string clConfirmedSpotColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302734)]));
+                return ((string)(this[nameof(clConfirmedSpotColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302734)] = value;
+                this[nameof(clConfirmedSpotColor)] = value;
             }
         }
         
@@ -309,10 +309,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int clFormXPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(302775)]));
+                return ((int)(this[nameof(clFormXPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302775)] = value;
+                this[nameof(clFormXPosition)] = value;
             }
         }
         
@@ -321,10 +321,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int clFormYPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(302806)]));
+                return ((int)(this[nameof(clFormYPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302806)] = value;
+                this[nameof(clFormYPosition)] = value;
             }
         }
         
@@ -333,10 +333,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clUseDXCluster {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302837)]));
+                return ((bool)(this[nameof(clUseDXCluster)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302837)] = value;
+                this[nameof(clUseDXCluster)] = value;
             }
         }
         
@@ -345,10 +345,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string clClusterCallSign {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302866)]));
+                return ((string)(this[nameof(clClusterCallSign)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302866)] = value;
+                this[nameof(clClusterCallSign)] = value;
             }
         }
         
@@ -357,10 +357,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("dxcluster.us")]
         public string clClusterNode {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(302901)]));
+                return ((string)(this[nameof(clClusterNode)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302901)] = value;
+                this[nameof(clClusterNode)] = value;
             }
         }
         
@@ -369,10 +369,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFormOpen {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302928)]));
+                return ((bool)(this[nameof(clFormOpen)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302928)] = value;
+                this[nameof(clFormOpen)] = value;
             }
         }
         
@@ -381,10 +381,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("870")]
         public int clFormWidth {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(302949)]));
+                return ((int)(this[nameof(clFormWidth)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302949)] = value;
+                this[nameof(clFormWidth)] = value;
             }
         }
         
@@ -393,10 +393,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("648")]
         public int clFormHeight {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(302972)]));
+                return ((int)(this[nameof(clFormHeight)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302972)] = value;
+                this[nameof(clFormHeight)] = value;
             }
         }
         
@@ -405,10 +405,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFilterAll {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(302997)]));
+                return ((bool)(this[nameof(clFilterAll)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(302997)] = value;
+                this[nameof(clFilterAll)] = value;
             }
         }
         
@@ -417,10 +417,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter160 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303020)]));
+                return ((bool)(this[nameof(clFilter160)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303020)] = value;
+                this[nameof(clFilter160)] = value;
             }
         }
         
@@ -429,10 +429,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter80 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303043)]));
+                return ((bool)(this[nameof(clFilter80)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303043)] = value;
+                this[nameof(clFilter80)] = value;
             }
         }
         
@@ -441,10 +441,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter60 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303064)]));
+                return ((bool)(this[nameof(clFilter60)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303064)] = value;
+                this[nameof(clFilter60)] = value;
             }
         }
         
@@ -453,10 +453,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter40 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303085)]));
+                return ((bool)(this[nameof(clFilter40)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303085)] = value;
+                this[nameof(clFilter40)] = value;
             }
         }
         
@@ -465,10 +465,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter30 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303106)]));
+                return ((bool)(this[nameof(clFilter30)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303106)] = value;
+                this[nameof(clFilter30)] = value;
             }
         }
         
@@ -477,10 +477,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter20 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303127)]));
+                return ((bool)(this[nameof(clFilter20)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303127)] = value;
+                this[nameof(clFilter20)] = value;
             }
         }
         
@@ -489,10 +489,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter17 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303148)]));
+                return ((bool)(this[nameof(clFilter17)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303148)] = value;
+                this[nameof(clFilter17)] = value;
             }
         }
         
@@ -501,10 +501,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter15 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303169)]));
+                return ((bool)(this[nameof(clFilter15)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303169)] = value;
+                this[nameof(clFilter15)] = value;
             }
         }
         
@@ -513,10 +513,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter12 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303190)]));
+                return ((bool)(this[nameof(clFilter12)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303190)] = value;
+                this[nameof(clFilter12)] = value;
             }
         }
         
@@ -525,10 +525,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter10 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303211)]));
+                return ((bool)(this[nameof(clFilter10)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303211)] = value;
+                this[nameof(clFilter10)] = value;
             }
         }
         
@@ -537,10 +537,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilter6 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303232)]));
+                return ((bool)(this[nameof(clFilter6)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303232)] = value;
+                this[nameof(clFilter6)] = value;
             }
         }
         
@@ -549,10 +549,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool clFilterVHF {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303251)]));
+                return ((bool)(this[nameof(clFilterVHF)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303251)] = value;
+                this[nameof(clFilterVHF)] = value;
             }
         }
         
@@ -561,10 +561,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFilterNew {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303274)]));
+                return ((bool)(this[nameof(clFilterNew)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303274)] = value;
+                this[nameof(clFilterNew)] = value;
             }
         }
         
@@ -573,10 +573,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFilterWorked {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303297)]));
+                return ((bool)(this[nameof(clFilterWorked)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303297)] = value;
+                this[nameof(clFilterWorked)] = value;
             }
         }
         
@@ -585,10 +585,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFilterConfirmed {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303326)]));
+                return ((bool)(this[nameof(clFilterConfirmed)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303326)] = value;
+                this[nameof(clFilterConfirmed)] = value;
             }
         }
         
@@ -597,10 +597,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool clFilterVerified {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303361)]));
+                return ((bool)(this[nameof(clFilterVerified)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303361)] = value;
+                this[nameof(clFilterVerified)] = value;
             }
         }
         
@@ -609,10 +609,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string QRZUserID {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(303394)]));
+                return ((string)(this[nameof(QRZUserID)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303394)] = value;
+                this[nameof(QRZUserID)] = value;
             }
         }
         
@@ -621,10 +621,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string QRZPassword {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(303413)]));
+                return ((string)(this[nameof(QRZPassword)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303413)] = value;
+                this[nameof(QRZPassword)] = value;
             }
         }
         
@@ -633,10 +633,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int QRZFormXPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303436)]));
+                return ((int)(this[nameof(QRZFormXPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303436)] = value;
+                this[nameof(QRZFormXPosition)] = value;
             }
         }
         
@@ -645,10 +645,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int QRZFormYPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303469)]));
+                return ((int)(this[nameof(QRZFormYPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303469)] = value;
+                this[nameof(QRZFormYPosition)] = value;
             }
         }
 
@@ -657,10 +657,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("205")]
         public int spectrumSplitSize {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303502)]));
+                return ((int)(this[nameof(spectrumSplitSize)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303502)] = value;
+                this[nameof(spectrumSplitSize)] = value;
             }
         }
         
@@ -669,10 +669,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("512")]
         public int WaterfallSpeed {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303537)]));
+                return ((int)(this[nameof(WaterfallSpeed)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303537)] = value;
+                this[nameof(WaterfallSpeed)] = value;
             }
         }
         
@@ -681,10 +681,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool FillCB {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303566)]));
+                return ((bool)(this[nameof(FillCB)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303566)] = value;
+                this[nameof(FillCB)] = value;
             }
         }
         
@@ -693,10 +693,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool vfoaOpen {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303579)]));
+                return ((bool)(this[nameof(vfoaOpen)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303579)] = value;
+                this[nameof(vfoaOpen)] = value;
             }
         }
         
@@ -705,10 +705,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int vfoaXPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303596)]));
+                return ((int)(this[nameof(vfoaXPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303596)] = value;
+                this[nameof(vfoaXPosition)] = value;
             }
         }
         
@@ -717,10 +717,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int vfoaYPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303623)]));
+                return ((int)(this[nameof(vfoaYPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303623)] = value;
+                this[nameof(vfoaYPosition)] = value;
             }
         }
         
@@ -729,10 +729,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool vfobOpen {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(303650)]));
+                return ((bool)(this[nameof(vfobOpen)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303650)] = value;
+                this[nameof(vfobOpen)] = value;
             }
         }
         
@@ -741,10 +741,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("90")]
         public int vfobXPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303667)]));
+                return ((int)(this[nameof(vfobXPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303667)] = value;
+                this[nameof(vfobXPosition)] = value;
             }
         }
         
@@ -753,10 +753,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("400")]
         public int vfobYPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(303694)]));
+                return ((int)(this[nameof(vfobYPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(303694)] = value;
+                this[nameof(vfobYPosition)] = value;
             }
         }
     }

@@ -9,10 +9,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Launch2CloseOnExit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296618)]));
+                return ((bool)(this[nameof(Launch2CloseOnExit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296618)] = value;
+                this[nameof(Launch2CloseOnExit)] = value;
             }
         }
         
@@ -21,10 +21,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Launch3CloseOnExit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296655)]));
+                return ((bool)(this[nameof(Launch3CloseOnExit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296655)] = value;
+                this[nameof(Launch3CloseOnExit)] = value;
             }
         }
         
@@ -33,10 +33,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Launch4CloseOnExit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296692)]));
+                return ((bool)(this[nameof(Launch4CloseOnExit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296692)] = value;
+                this[nameof(Launch4CloseOnExit)] = value;
             }
         }
         
@@ -45,10 +45,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Launch5CloseOnExit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296729)]));
+                return ((bool)(this[nameof(Launch5CloseOnExit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296729)] = value;
+                this[nameof(Launch5CloseOnExit)] = value;
             }
         }
         
@@ -57,10 +57,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool Launch6CloseOnExit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296766)]));
+                return ((bool)(this[nameof(Launch6CloseOnExit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296766)] = value;
+                this[nameof(Launch6CloseOnExit)] = value;
             }
         }
         
@@ -69,10 +69,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoStart5Checked {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296803)]));
+                return ((bool)(this[nameof(AutoStart5Checked)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296803)] = value;
+                this[nameof(AutoStart5Checked)] = value;
             }
         }
         
@@ -81,10 +81,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoStart6Checked {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296838)]));
+                return ((bool)(this[nameof(AutoStart6Checked)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296838)] = value;
+                this[nameof(AutoStart6Checked)] = value;
             }
         }
         
@@ -93,10 +93,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoStart5Path {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(296873)]));
+                return ((string)(this[nameof(AutoStart5Path)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296873)] = value;
+                this[nameof(AutoStart5Path)] = value;
             }
         }
         
@@ -105,10 +105,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoStart6Path {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(296902)]));
+                return ((string)(this[nameof(AutoStart6Path)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296902)] = value;
+                this[nameof(AutoStart6Path)] = value;
             }
         }
         
@@ -117,10 +117,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool SDRPlayFirstRunAPI3 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296931)]));
+                return ((bool)(this[nameof(SDRPlayFirstRunAPI3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296931)] = value;
+                this[nameof(SDRPlayFirstRunAPI3)] = value;
             }
         }
         
@@ -129,10 +129,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int SDRPlayRfNotch {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(296970)]));
+                return ((int)(this[nameof(SDRPlayRfNotch)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296970)] = value;
+                this[nameof(SDRPlayRfNotch)] = value;
             }
         }
         
@@ -141,10 +141,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool IqOutEnable {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(296999)]));
+                return ((bool)(this[nameof(IqOutEnable)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(296999)] = value;
+                this[nameof(IqOutEnable)] = value;
             }
         }
         
@@ -153,10 +153,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string IqOutDevice {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297022)]));
+                return ((string)(this[nameof(IqOutDevice)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297022)] = value;
+                this[nameof(IqOutDevice)] = value;
             }
         }
         
@@ -165,10 +165,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string StartupMacro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297045)]));
+                return ((string)(this[nameof(StartupMacro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297045)] = value;
+                this[nameof(StartupMacro)] = value;
             }
         }
         
@@ -177,10 +177,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string Log4OmIP {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297070)]));
+                return ((string)(this[nameof(Log4OmIP)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297070)] = value;
+                this[nameof(Log4OmIP)] = value;
             }
         }
         
@@ -189,10 +189,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("50008")]
         public string Log4OmPort {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297087)]));
+                return ((string)(this[nameof(Log4OmPort)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297087)] = value;
+                this[nameof(Log4OmPort)] = value;
             }
         }
         
@@ -201,10 +201,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("show/dx")]
         public string ClubLogFirstSpots {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297108)]));
+                return ((string)(this[nameof(ClubLogFirstSpots)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297108)] = value;
+                this[nameof(ClubLogFirstSpots)] = value;
             }
         }
         
@@ -213,10 +213,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int ClubLogNumSpots {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297143)]));
+                return ((int)(this[nameof(ClubLogNumSpots)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297143)] = value;
+                this[nameof(ClubLogNumSpots)] = value;
             }
         }
         
@@ -225,10 +225,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool SpaceBarTransmit {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297174)]));
+                return ((bool)(this[nameof(SpaceBarTransmit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297174)] = value;
+                this[nameof(SpaceBarTransmit)] = value;
             }
         }
         
@@ -237,10 +237,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("power")]
         public string RightMeterVisible {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(304102)]));
+                return ((string)(this[nameof(RightMeterVisible)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(304102)] = value;
+                this[nameof(RightMeterVisible)] = value;
             }
         }
         
@@ -249,10 +249,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("50")]
         public decimal MeterTransmitInterval {
             get {
-                return ((decimal)(this[global::RadioControl.EmbeddedStrings.ReadString(297207)]));
+                return ((decimal)(this[nameof(MeterTransmitInterval)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297207)] = value;
+                this[nameof(MeterTransmitInterval)] = value;
             }
         }
         
@@ -261,10 +261,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int AudioFFT_Xposition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297250)]));
+                return ((int)(this[nameof(AudioFFT_Xposition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297250)] = value;
+                this[nameof(AudioFFT_Xposition)] = value;
             }
         }
         
@@ -273,10 +273,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public int AudioFFT_Yposition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297287)]));
+                return ((int)(this[nameof(AudioFFT_Yposition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297287)] = value;
+                this[nameof(AudioFFT_Yposition)] = value;
             }
         }
         
@@ -285,10 +285,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("763")]
         public int AudioFFT_Width {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297324)]));
+                return ((int)(this[nameof(AudioFFT_Width)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297324)] = value;
+                this[nameof(AudioFFT_Width)] = value;
             }
         }
         
@@ -297,10 +297,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("507")]
         public int AudioFFT_Height {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297353)]));
+                return ((int)(this[nameof(AudioFFT_Height)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297353)] = value;
+                this[nameof(AudioFFT_Height)] = value;
             }
         }
         
@@ -309,10 +309,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AudioFFT_Open {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297384)]));
+                return ((bool)(this[nameof(AudioFFT_Open)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297384)] = value;
+                this[nameof(AudioFFT_Open)] = value;
             }
         }
         
@@ -321,10 +321,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("None")]
         public string AudioFFTDevice {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297411)]));
+                return ((string)(this[nameof(AudioFFTDevice)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297411)] = value;
+                this[nameof(AudioFFTDevice)] = value;
             }
         }
         
@@ -333,10 +333,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("30")]
         public int AudioScopeReferenceLevel {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297440)]));
+                return ((int)(this[nameof(AudioScopeReferenceLevel)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297440)] = value;
+                this[nameof(AudioScopeReferenceLevel)] = value;
             }
         }
         
@@ -345,10 +345,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("120")]
         public int AudioScopeSplit {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297489)]));
+                return ((int)(this[nameof(AudioScopeSplit)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297489)] = value;
+                this[nameof(AudioScopeSplit)] = value;
             }
         }
         
@@ -357,10 +357,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("125")]
         public int AudioFFTAmplitude {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297520)]));
+                return ((int)(this[nameof(AudioFFTAmplitude)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297520)] = value;
+                this[nameof(AudioFFTAmplitude)] = value;
             }
         }
         
@@ -369,10 +369,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AudioScope_Open {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297555)]));
+                return ((bool)(this[nameof(AudioScope_Open)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297555)] = value;
+                this[nameof(AudioScope_Open)] = value;
             }
         }
         
@@ -381,10 +381,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("200")]
         public int AudioScope_Xposition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297586)]));
+                return ((int)(this[nameof(AudioScope_Xposition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297586)] = value;
+                this[nameof(AudioScope_Xposition)] = value;
             }
         }
         
@@ -393,10 +393,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("200")]
         public int AudioScope_Yposition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297627)]));
+                return ((int)(this[nameof(AudioScope_Yposition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297627)] = value;
+                this[nameof(AudioScope_Yposition)] = value;
             }
         }
         
@@ -405,10 +405,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("25000")]
         public int AudioScopeAmplitude {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297668)]));
+                return ((int)(this[nameof(AudioScopeAmplitude)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297668)] = value;
+                this[nameof(AudioScopeAmplitude)] = value;
             }
         }
         
@@ -417,10 +417,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("420")]
         public int AudioScope_Width {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297707)]));
+                return ((int)(this[nameof(AudioScope_Width)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297707)] = value;
+                this[nameof(AudioScope_Width)] = value;
             }
         }
         
@@ -429,10 +429,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("280")]
         public int AudioScope_Height {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(297740)]));
+                return ((int)(this[nameof(AudioScope_Height)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297740)] = value;
+                this[nameof(AudioScope_Height)] = value;
             }
         }
         
@@ -441,10 +441,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("None")]
         public string AudioScopeDevice {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297775)]));
+                return ((string)(this[nameof(AudioScopeDevice)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297775)] = value;
+                this[nameof(AudioScopeDevice)] = value;
             }
         }
         
@@ -453,10 +453,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool AutoSDA100 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297808)]));
+                return ((bool)(this[nameof(AutoSDA100)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297808)] = value;
+                this[nameof(AutoSDA100)] = value;
             }
         }
         
@@ -465,10 +465,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool ClubLogRepaired {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297829)]));
+                return ((bool)(this[nameof(ClubLogRepaired)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297829)] = value;
+                this[nameof(ClubLogRepaired)] = value;
             }
         }
         
@@ -477,10 +477,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool EnableKPOD {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297860)]));
+                return ((bool)(this[nameof(EnableKPOD)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297860)] = value;
+                this[nameof(EnableKPOD)] = value;
             }
         }
         
@@ -489,10 +489,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("power")]
         public string ActiveRightMeter {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297881)]));
+                return ((string)(this[nameof(ActiveRightMeter)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297881)] = value;
+                this[nameof(ActiveRightMeter)] = value;
             }
         }
         
@@ -501,10 +501,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool CarrierPointDisable {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297914)]));
+                return ((bool)(this[nameof(CarrierPointDisable)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297914)] = value;
+                this[nameof(CarrierPointDisable)] = value;
             }
         }
         
@@ -513,10 +513,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool SpeechEnable {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(297953)]));
+                return ((bool)(this[nameof(SpeechEnable)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297953)] = value;
+                this[nameof(SpeechEnable)] = value;
             }
         }
         
@@ -525,10 +525,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("Microsoft Zira Desktop")]
         public string SpeechVoice {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(297978)]));
+                return ((string)(this[nameof(SpeechVoice)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(297978)] = value;
+                this[nameof(SpeechVoice)] = value;
             }
         }
         
@@ -537,10 +537,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int SpeechSpeed {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(298001)]));
+                return ((int)(this[nameof(SpeechSpeed)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298001)] = value;
+                this[nameof(SpeechSpeed)] = value;
             }
         }
         
@@ -549,10 +549,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("120")]
         public int SettingsXPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(298024)]));
+                return ((int)(this[nameof(SettingsXPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298024)] = value;
+                this[nameof(SettingsXPosition)] = value;
             }
         }
         
@@ -561,10 +561,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("120")]
         public int SettingsYPosition {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(298059)]));
+                return ((int)(this[nameof(SettingsYPosition)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298059)] = value;
+                this[nameof(SettingsYPosition)] = value;
             }
         }
         
@@ -573,10 +573,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool SpectrumPeaks {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(298094)]));
+                return ((bool)(this[nameof(SpectrumPeaks)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298094)] = value;
+                this[nameof(SpectrumPeaks)] = value;
             }
         }
         
@@ -585,10 +585,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool RFI_dismiss {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(298121)]));
+                return ((bool)(this[nameof(RFI_dismiss)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298121)] = value;
+                this[nameof(RFI_dismiss)] = value;
             }
         }
         
@@ -597,10 +597,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch1CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298144)]));
+                return ((string)(this[nameof(AutoLaunch1CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298144)] = value;
+                this[nameof(AutoLaunch1CommandLine)] = value;
             }
         }
         
@@ -609,10 +609,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch2CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298189)]));
+                return ((string)(this[nameof(AutoLaunch2CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298189)] = value;
+                this[nameof(AutoLaunch2CommandLine)] = value;
             }
         }
         
@@ -621,10 +621,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch3CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298234)]));
+                return ((string)(this[nameof(AutoLaunch3CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298234)] = value;
+                this[nameof(AutoLaunch3CommandLine)] = value;
             }
         }
         
@@ -633,10 +633,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch4CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298279)]));
+                return ((string)(this[nameof(AutoLaunch4CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298279)] = value;
+                this[nameof(AutoLaunch4CommandLine)] = value;
             }
         }
         
@@ -645,10 +645,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch5CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298324)]));
+                return ((string)(this[nameof(AutoLaunch5CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298324)] = value;
+                this[nameof(AutoLaunch5CommandLine)] = value;
             }
         }
         
@@ -657,10 +657,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AutoLaunch6CommandLine {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298369)]));
+                return ((string)(this[nameof(AutoLaunch6CommandLine)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298369)] = value;
+                this[nameof(AutoLaunch6CommandLine)] = value;
             }
         }
         
@@ -669,10 +669,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool CustomIF {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(298414)]));
+                return ((bool)(this[nameof(CustomIF)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298414)] = value;
+                this[nameof(CustomIF)] = value;
             }
         }
         
@@ -681,10 +681,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public decimal CustomIFValue {
             get {
-                return ((decimal)(this[global::RadioControl.EmbeddedStrings.ReadString(298431)]));
+                return ((decimal)(this[nameof(CustomIFValue)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298431)] = value;
+                this[nameof(CustomIFValue)] = value;
             }
         }
         
@@ -693,10 +693,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Win4LogbookPath {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298458)]));
+                return ((string)(this[nameof(Win4LogbookPath)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298458)] = value;
+                this[nameof(Win4LogbookPath)] = value;
             }
         }
         
@@ -705,10 +705,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool HRDVersion69 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(298489)]));
+                return ((bool)(this[nameof(HRDVersion69)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298489)] = value;
+                this[nameof(HRDVersion69)] = value;
             }
         }
         
@@ -717,10 +717,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool VoicePlayBackEnabled {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(298514)]));
+                return ((bool)(this[nameof(VoicePlayBackEnabled)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298514)] = value;
+                this[nameof(VoicePlayBackEnabled)] = value;
             }
         }
         
@@ -729,10 +729,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string SculanIPAddress {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298555)]));
+                return ((string)(this[nameof(SculanIPAddress)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298555)] = value;
+                this[nameof(SculanIPAddress)] = value;
             }
         }
         
@@ -741,10 +741,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string SculanUserID {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(298586)]));
+                return ((string)(this[nameof(SculanUserID)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(298586)] = value;
+                this[nameof(SculanUserID)] = value;
             }
         }
     }

@@ -27,10 +27,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string ComPort {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299422)]));
+                return ((string)(this[nameof(ComPort)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299422)] = value;
+                this[nameof(ComPort)] = value;
             }
         }
         
@@ -39,10 +39,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string BaudRate {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299437)]));
+                return ((string)(this[nameof(BaudRate)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299437)] = value;
+                this[nameof(BaudRate)] = value;
             }
         }
         
@@ -51,10 +51,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int Windows4P3PositionX {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299454)]));
+                return ((int)(this[nameof(Windows4P3PositionX)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299454)] = value;
+                this[nameof(Windows4P3PositionX)] = value;
             }
         }
         
@@ -63,10 +63,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int Windows4P3PositionY {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299493)]));
+                return ((int)(this[nameof(Windows4P3PositionY)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299493)] = value;
+                this[nameof(Windows4P3PositionY)] = value;
             }
         }
         
@@ -75,10 +75,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public decimal Average {
             get {
-                return ((decimal)(this[global::RadioControl.EmbeddedStrings.ReadString(299532)]));
+                return ((decimal)(this[nameof(Average)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299532)] = value;
+                this[nameof(Average)] = value;
             }
         }
         
@@ -87,10 +87,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool WFAvg {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(299547)]));
+                return ((bool)(this[nameof(WFAvg)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299547)] = value;
+                this[nameof(WFAvg)] = value;
             }
         }
         
@@ -99,10 +99,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool WFMarkers {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(299558)]));
+                return ((bool)(this[nameof(WFMarkers)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299558)] = value;
+                this[nameof(WFMarkers)] = value;
             }
         }
         
@@ -111,10 +111,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("S10")]
         public string FN1Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299577)]));
+                return ((string)(this[nameof(FN1Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299577)] = value;
+                this[nameof(FN1Label)] = value;
             }
         }
         
@@ -123,10 +123,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN1Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299594)]));
+                return ((string)(this[nameof(FN1Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299594)] = value;
+                this[nameof(FN1Macro)] = value;
             }
         }
         
@@ -135,10 +135,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN2Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299611)]));
+                return ((string)(this[nameof(FN2Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299611)] = value;
+                this[nameof(FN2Label)] = value;
             }
         }
         
@@ -147,10 +147,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN2Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299628)]));
+                return ((string)(this[nameof(FN2Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299628)] = value;
+                this[nameof(FN2Macro)] = value;
             }
         }
         
@@ -159,10 +159,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN3Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299645)]));
+                return ((string)(this[nameof(FN3Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299645)] = value;
+                this[nameof(FN3Label)] = value;
             }
         }
         
@@ -171,10 +171,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#SPN000500;")]
         public string FN3Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299662)]));
+                return ((string)(this[nameof(FN3Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299662)] = value;
+                this[nameof(FN3Macro)] = value;
             }
         }
         
@@ -183,10 +183,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("S100")]
         public string FN4Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299679)]));
+                return ((string)(this[nameof(FN4Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299679)] = value;
+                this[nameof(FN4Label)] = value;
             }
         }
         
@@ -195,10 +195,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN4Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299696)]));
+                return ((string)(this[nameof(FN4Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299696)] = value;
+                this[nameof(FN4Macro)] = value;
             }
         }
         
@@ -207,10 +207,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN5Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299713)]));
+                return ((string)(this[nameof(FN5Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299713)] = value;
+                this[nameof(FN5Label)] = value;
             }
         }
         
@@ -219,10 +219,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#SPN002000;")]
         public string FN5Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299730)]));
+                return ((string)(this[nameof(FN5Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299730)] = value;
+                this[nameof(FN5Macro)] = value;
             }
         }
         
@@ -231,10 +231,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN6Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299747)]));
+                return ((string)(this[nameof(FN6Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299747)] = value;
+                this[nameof(FN6Label)] = value;
             }
         }
         
@@ -243,10 +243,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string FN6Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299764)]));
+                return ((string)(this[nameof(FN6Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299764)] = value;
+                this[nameof(FN6Macro)] = value;
             }
         }
         
@@ -255,10 +255,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("FN7")]
         public string FN7Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299781)]));
+                return ((string)(this[nameof(FN7Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299781)] = value;
+                this[nameof(FN7Label)] = value;
             }
         }
         
@@ -267,10 +267,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN7Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299798)]));
+                return ((string)(this[nameof(FN7Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299798)] = value;
+                this[nameof(FN7Macro)] = value;
             }
         }
         
@@ -279,10 +279,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("FN8")]
         public string FN8Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299815)]));
+                return ((string)(this[nameof(FN8Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299815)] = value;
+                this[nameof(FN8Label)] = value;
             }
         }
         
@@ -291,10 +291,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FN8Macro {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299832)]));
+                return ((string)(this[nameof(FN8Macro)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299832)] = value;
+                this[nameof(FN8Macro)] = value;
             }
         }
         
@@ -303,10 +303,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public double Span {
             get {
-                return ((double)(this[global::RadioControl.EmbeddedStrings.ReadString(299849)]));
+                return ((double)(this[nameof(Span)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299849)] = value;
+                this[nameof(Span)] = value;
             }
         }
         
@@ -315,10 +315,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("4")]
         public decimal AverageValue {
             get {
-                return ((decimal)(this[global::RadioControl.EmbeddedStrings.ReadString(299858)]));
+                return ((decimal)(this[nameof(AverageValue)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299858)] = value;
+                this[nameof(AverageValue)] = value;
             }
         }
         
@@ -327,10 +327,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string VideoFolder {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(299883)]));
+                return ((string)(this[nameof(VideoFolder)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299883)] = value;
+                this[nameof(VideoFolder)] = value;
             }
         }
         
@@ -339,10 +339,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("50")]
         public int FormStartPositionX {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299906)]));
+                return ((int)(this[nameof(FormStartPositionX)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299906)] = value;
+                this[nameof(FormStartPositionX)] = value;
             }
         }
         
@@ -351,10 +351,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("45")]
         public int FormStartPositionY {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299943)]));
+                return ((int)(this[nameof(FormStartPositionY)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299943)] = value;
+                this[nameof(FormStartPositionY)] = value;
             }
         }
         
@@ -363,10 +363,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int FormWidth {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299980)]));
+                return ((int)(this[nameof(FormWidth)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299980)] = value;
+                this[nameof(FormWidth)] = value;
             }
         }
         
@@ -375,10 +375,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("690")]
         public int FormHeight {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(299999)]));
+                return ((int)(this[nameof(FormHeight)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(299999)] = value;
+                this[nameof(FormHeight)] = value;
             }
         }
         
@@ -387,10 +387,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool LocalOnly {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(300020)]));
+                return ((bool)(this[nameof(LocalOnly)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300020)] = value;
+                this[nameof(LocalOnly)] = value;
             }
         }
         
@@ -399,10 +399,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("7809")]
         public int Port {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(12537)]));
+                return ((int)(this[nameof(Port)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(12537)] = value;
+                this[nameof(Port)] = value;
             }
         }
         
@@ -411,10 +411,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public double HighInterval {
             get {
-                return ((double)(this[global::RadioControl.EmbeddedStrings.ReadString(300039)]));
+                return ((double)(this[nameof(HighInterval)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300039)] = value;
+                this[nameof(HighInterval)] = value;
             }
         }
         
@@ -423,10 +423,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("70")]
         public int K3FormStartPositionX {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(300064)]));
+                return ((int)(this[nameof(K3FormStartPositionX)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300064)] = value;
+                this[nameof(K3FormStartPositionX)] = value;
             }
         }
         
@@ -435,10 +435,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int K3FormStartPositionY {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(300105)]));
+                return ((int)(this[nameof(K3FormStartPositionY)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300105)] = value;
+                this[nameof(K3FormStartPositionY)] = value;
             }
         }
         
@@ -447,10 +447,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool FirstRun {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(22701)]));
+                return ((bool)(this[nameof(FirstRun)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(22701)] = value;
+                this[nameof(FirstRun)] = value;
             }
         }
         
@@ -459,10 +459,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string HRDLogBookPath {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300146)]));
+                return ((string)(this[nameof(HRDLogBookPath)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300146)] = value;
+                this[nameof(HRDLogBookPath)] = value;
             }
         }
         
@@ -471,10 +471,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string HRDDM780Path {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300175)]));
+                return ((string)(this[nameof(HRDDM780Path)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300175)] = value;
+                this[nameof(HRDDM780Path)] = value;
             }
         }
         
@@ -483,10 +483,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string HRDServerIP {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300200)]));
+                return ((string)(this[nameof(HRDServerIP)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300200)] = value;
+                this[nameof(HRDServerIP)] = value;
             }
         }
         
@@ -495,10 +495,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public int HRDServerPort {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(300223)]));
+                return ((int)(this[nameof(HRDServerPort)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300223)] = value;
+                this[nameof(HRDServerPort)] = value;
             }
         }
         
@@ -507,10 +507,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("False")]
         public bool RemoteClient {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(300250)]));
+                return ((bool)(this[nameof(RemoteClient)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300250)] = value;
+                this[nameof(RemoteClient)] = value;
             }
         }
         
@@ -519,10 +519,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string RemoteIP {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300275)]));
+                return ((string)(this[nameof(RemoteIP)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300275)] = value;
+                this[nameof(RemoteIP)] = value;
             }
         }
         
@@ -531,10 +531,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("7810")]
         public int RemotePort {
             get {
-                return ((int)(this[global::RadioControl.EmbeddedStrings.ReadString(300292)]));
+                return ((int)(this[nameof(RemotePort)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300292)] = value;
+                this[nameof(RemotePort)] = value;
             }
         }
         
@@ -543,10 +543,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string ConnectionType {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300313)]));
+                return ((string)(this[nameof(ConnectionType)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300313)] = value;
+                this[nameof(ConnectionType)] = value;
             }
         }
         
@@ -555,10 +555,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string AUXComPort {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300342)]));
+                return ((string)(this[nameof(AUXComPort)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300342)] = value;
+                this[nameof(AUXComPort)] = value;
             }
         }
         
@@ -567,10 +567,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string AUXBaudRate {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300363)]));
+                return ((string)(this[nameof(AUXBaudRate)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300363)] = value;
+                this[nameof(AUXBaudRate)] = value;
             }
         }
         
@@ -579,10 +579,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool AUXPresent {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(300386)]));
+                return ((bool)(this[nameof(AUXPresent)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300386)] = value;
+                this[nameof(AUXPresent)] = value;
             }
         }
         
@@ -591,10 +591,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("#ff0000")]
         public string ButtonOnColor {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300407)]));
+                return ((string)(this[nameof(ButtonOnColor)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300407)] = value;
+                this[nameof(ButtonOnColor)] = value;
             }
         }
         
@@ -603,10 +603,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public bool MinimizeP3 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(300434)]));
+                return ((bool)(this[nameof(MinimizeP3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300434)] = value;
+                this[nameof(MinimizeP3)] = value;
             }
         }
         
@@ -615,10 +615,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string FrequencyFile {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300455)]));
+                return ((string)(this[nameof(FrequencyFile)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300455)] = value;
+                this[nameof(FrequencyFile)] = value;
             }
         }
         
@@ -627,10 +627,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool HRDVersion6 {
             get {
-                return ((bool)(this[global::RadioControl.EmbeddedStrings.ReadString(300482)]));
+                return ((bool)(this[nameof(HRDVersion6)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300482)] = value;
+                this[nameof(HRDVersion6)] = value;
             }
         }
         
@@ -639,10 +639,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("Macro 1")]
         public string Macro1Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300505)]));
+                return ((string)(this[nameof(Macro1Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300505)] = value;
+                this[nameof(Macro1Label)] = value;
             }
         }
         
@@ -651,10 +651,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Macro1 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(251574)]));
+                return ((string)(this[nameof(Macro1)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(251574)] = value;
+                this[nameof(Macro1)] = value;
             }
         }
         
@@ -663,10 +663,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string Macro2Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300528)]));
+                return ((string)(this[nameof(Macro2Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300528)] = value;
+                this[nameof(Macro2Label)] = value;
             }
         }
         
@@ -675,10 +675,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Macro2 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(251561)]));
+                return ((string)(this[nameof(Macro2)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(251561)] = value;
+                this[nameof(Macro2)] = value;
             }
         }
         
@@ -687,10 +687,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("Macro 3")]
         public string Macro3Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300551)]));
+                return ((string)(this[nameof(Macro3Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300551)] = value;
+                this[nameof(Macro3Label)] = value;
             }
         }
         
@@ -699,10 +699,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Macro3 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(251548)]));
+                return ((string)(this[nameof(Macro3)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(251548)] = value;
+                this[nameof(Macro3)] = value;
             }
         }
         
@@ -711,10 +711,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string Macro4Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300574)]));
+                return ((string)(this[nameof(Macro4Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300574)] = value;
+                this[nameof(Macro4Label)] = value;
             }
         }
         
@@ -723,10 +723,10 @@ namespace ElmeLix.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string Macro4 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(251535)]));
+                return ((string)(this[nameof(Macro4)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(251535)] = value;
+                this[nameof(Macro4)] = value;
             }
         }
         
@@ -735,10 +735,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string Macro5Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300597)]));
+                return ((string)(this[nameof(Macro5Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300597)] = value;
+                this[nameof(Macro5Label)] = value;
             }
         }
         
@@ -747,10 +747,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string Macro5 {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(251522)]));
+                return ((string)(this[nameof(Macro5)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(251522)] = value;
+                this[nameof(Macro5)] = value;
             }
         }
         
@@ -759,10 +759,10 @@ namespace ElmeLix.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         public string Macro6Label {
             get {
-                return ((string)(this[global::RadioControl.EmbeddedStrings.ReadString(300620)]));
+                return ((string)(this[nameof(Macro6Label)]));
             }
             set {
-                this[global::RadioControl.EmbeddedStrings.ReadString(300620)] = value;
+                this[nameof(Macro6Label)] = value;
             }
         }
     }

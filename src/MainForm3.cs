@@ -1,0 +1,183 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The main window. It owns the link to the radio: the CAT port named by the ComPort and
+    /// BaudRate settings, and the aux ports that other programs share the radio through.
+    /// </summary>
+    public partial class MainForm3 : Form
+    {
+        /// <summary>
+        /// Identification read; the radio answers it with its model id.
+        /// </summary>
+        private const string IdentificationRead = "ID;";
+        private const char CatTerminator = ';';
+
+        private readonly object portLock = new object();
+
+        public SerialPort port;
+        public SerialPort auxPort;
+        public SerialPort auxPort2;
+        public SerialPort auxPort3;
+        public SerialPort auxPort4;
+        public SerialPort auxPort5;
+        public SerialPort auxPort6;
+
+        public bool IsPortOpen;
+        /// <summary>
+        /// Why the last TryOpenMainPort failed: 1 when the configured port opened but the radio did
+        /// not answer, 2 when the port could not be opened at all.
+        /// </summary>
+        public int PortErrorCode;
+        public bool IsAuxPortConnected;
+        public bool IsAuxPort2Connected;
+        public bool IsAuxPort3Connected;
+        public bool IsAuxPort4Connected;
+        public bool IsAuxPort5Connected;
+        public bool IsAuxPort6Connected;
+        public bool IsRemoteConnected;
+        public bool isCwSkimmerEnabled;
+        public bool isLicenseValid;
+
+        /// <summary>
+        /// The model id from the radio's answer to the identification read.
+        /// </summary>
+        public string RadioId { get; private set; } = "";
+
+        public MainForm3()
+        {
+            Text = "Radio Control";
+            Load += MainForm3_Load;
+            FormClosing += MainForm3_FormClosing;
+        }
+
+        private void MainForm3_Load(object sender, EventArgs e)
+        {
+            if (!Settings.Default.FirstRun && Settings.Default.ConnectionType == "Serial")
+                TryOpenMainPort();
+        }
+
+        private void MainForm3_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            foreach (SerialPort p in new[] { port, auxPort, auxPort2, auxPort3, auxPort4, auxPort5, auxPort6 })
+                ClosePort(p);
+        }
+
+        /// <summary>
+        /// Opens the radio's port from the settings and asks the radio for its id. True only when
+        /// the radio answered; IsPortOpen and PortErrorCode tell the outcome.
+        /// </summary>
+        public bool TryOpenMainPort()
+        {
+            ClosePort(port);
+            IsPortOpen = false;
+            port = OpenPort(Settings.Default.ComPort, Settings.Default.BaudRate);
+            if (port == null)
+            {
+                PortErrorCode = 2;
+                return false;
+            }
+            string answer = SendCommand(IdentificationRead, true);
+            if (answer.Length > 2 && answer.StartsWith(IdentificationRead.Substring(0, 2)))
+            {
+                RadioId = answer.Substring(2).TrimEnd(CatTerminator);
+                PortErrorCode = 0;
+                IsPortOpen = true;
+                return true;
+            }
+            ClosePort(port);
+            port = null;
+            PortErrorCode = 1;
+            return false;
+        }
+
+        public bool TryOpenAuxPort() => (auxPort = ReopenPort(auxPort, Settings.Default.AUXComPort, Settings.Default.AUXBaudRate)) != null;
+        public bool TryOpenAuxPort2() => (auxPort2 = ReopenPort(auxPort2, Settings.Default.AUXComPort2, Settings.Default.AUXBaudRate2)) != null;
+        public bool TryOpenAuxPort3() => (auxPort3 = ReopenPort(auxPort3, Settings.Default.AUXComPort3, Settings.Default.AUXBaudRate3)) != null;
+        public bool TryOpenAuxPort4() => (auxPort4 = ReopenPort(auxPort4, Settings.Default.AUXComPort4, Settings.Default.AUXBaudRate4)) != null;
+        public bool TryOpenAuxPort5() => (auxPort5 = ReopenPort(auxPort5, Settings.Default.AUXComPort5, Settings.Default.AUXBaudRate5)) != null;
+        public bool TryOpenAuxPort6() => (auxPort6 = ReopenPort(auxPort6, Settings.Default.AUXComPort6, Settings.Default.AUXBaudRate6)) != null;
+
+        /// <summary>
+        /// Writes a CAT command to the radio. With waitForReply the radio's answer, up to and
+        /// including its terminator, is returned; without it, or when nothing comes back in time,
+        /// the result is empty.
+        /// </summary>
+        public string SendCommand(string command, bool waitForReply)
+        {
+            lock (portLock)
+            {
+                if (port == null || !port.IsOpen || string.IsNullOrEmpty(command))
+                    return "";
+                try
+                {
+                    port.DiscardInBuffer();
+                    port.Write(command);
+                    if (!waitForReply)
+                        return "";
+                    return port.ReadTo(CatTerminator.ToString()) + CatTerminator;
+                }
+                catch (TimeoutException)
+                {
+                    return "";
+                }
+                catch (IOException)
+                {
+                    return "";
+                }
+                catch (InvalidOperationException)
+                {
+                    return "";
+                }
+            }
+        }
+
+        private static SerialPort ReopenPort(SerialPort current, string name, string baudRate)
+        {
+            ClosePort(current);
+            return OpenPort(name, baudRate);
+        }
+
+        private static SerialPort OpenPort(string name, string baudRate)
+        {
+            int baud;
+            if (string.IsNullOrEmpty(name) || !int.TryParse(baudRate, out baud))
+                return null;
+            var serial = new SerialPort(name, baud, Parity.None, 8, StopBits.One)
+            {
+                ReadTimeout = 1000,
+                WriteTimeout = 1000
+            };
+            try
+            {
+                serial.Open();
+                return serial;
+            }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException || e is InvalidOperationException)
+            {
+                serial.Dispose();
+                return null;
+            }
+        }
+
+        private static void ClosePort(SerialPort serial)
+        {
+            if (serial == null)
+                return;
+            try
+            {
+                if (serial.IsOpen)
+                    serial.Close();
+            }
+            catch (IOException)
+            {
+            }
+            serial.Dispose();
+        }
+    }
+}
