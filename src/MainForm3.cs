@@ -44,6 +44,46 @@ namespace RadioControl
         public bool isCwSkimmerEnabled;
         public bool isLicenseValid;
 
+        // The radio windows name the same link state in several ways; each name reads the one
+        // flag above.
+        public bool IsConnected { get => IsPortOpen; set => IsPortOpen = value; }
+        public bool isPortOpen { get => IsPortOpen; set => IsPortOpen = value; }
+        public bool PortOpen { get => IsPortOpen; set => IsPortOpen = value; }
+        public bool connected { get => IsPortOpen; set => IsPortOpen = value; }
+        public bool IsOpen => IsPortOpen;
+        public bool isAuxPortOpen => IsAuxPortConnected;
+        public bool isAuxPort2Open => IsAuxPort2Connected;
+        public bool isAuxPort3Open => IsAuxPort3Connected;
+        public bool isAuxPort4Open => IsAuxPort4Connected;
+        public bool isAuxPort5Open => IsAuxPort5Connected;
+        public bool isAuxPort6Open => IsAuxPort6Connected;
+        public bool IsAuxPort2Open => IsAuxPort2Connected;
+        public bool IsAuxPort3Open => IsAuxPort3Connected;
+        public bool IsAuxPort4Open => IsAuxPort4Connected;
+        public bool IsAuxPort5Open => IsAuxPort5Connected;
+        public bool IsAux4Open => IsAuxPort4Connected;
+        public bool AuxPortOpen => IsAuxPortConnected;
+        public bool AuxPort2Open => IsAuxPort2Connected;
+        public bool AuxPort3Open => IsAuxPort3Connected;
+        public bool AuxPort4Open => IsAuxPort4Connected;
+        public bool AuxPort5Open => IsAuxPort5Connected;
+        public bool AuxPort6Open => IsAuxPort6Connected;
+        public bool AuxPort2Enabled => IsAuxPort2Connected;
+        public bool AuxPort3Enabled => IsAuxPort3Connected;
+        public bool AuxPort4Enabled => IsAuxPort4Connected;
+        public bool auxConnected => IsAuxPortConnected;
+        public bool auxConnected2 => IsAuxPort2Connected;
+        public bool auxConnected3 => IsAuxPort3Connected;
+        public bool auxConnected4 => IsAuxPort4Connected;
+        public bool auxConnected5 => IsAuxPort5Connected;
+        public bool auxConnected6 => IsAuxPort6Connected;
+
+        public bool isKeyerActive;
+        /// <summary>
+        /// The radio's last answer to a mode read, kept by the window that read it.
+        /// </summary>
+        public string LastModeResponse;
+
         /// <summary>
         /// The model id from the radio's answer to the identification read.
         /// </summary>
@@ -136,6 +176,38 @@ namespace RadioControl
                 }
             }
         }
+
+        /// <summary>
+        /// Another name the radio windows use for SendCommand.
+        /// </summary>
+        public string c1ff948c4a2ace266527f091332ec8b84(string command, bool waitForReply) => SendCommand(command, waitForReply);
+
+        /// <summary>
+        /// Reads the radio's next answer, up to and including its terminator; empty when nothing
+        /// comes in time.
+        /// </summary>
+        public string ReadResponse()
+        {
+            lock (portLock)
+            {
+                if (port == null || !port.IsOpen)
+                    return "";
+                try
+                {
+                    return port.ReadTo(CatTerminator.ToString()) + CatTerminator;
+                }
+                catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
+                {
+                    return "";
+                }
+            }
+        }
+
+        public int BytesToRead() => port != null && port.IsOpen ? port.BytesToRead : 0;
+
+        public void TransmitOn() => SendCommand("TX1;", false);
+
+        public void TransmitOff() => SendCommand("TX0;", false);
 
         private static SerialPort ReopenPort(SerialPort current, string name, string baudRate)
         {
