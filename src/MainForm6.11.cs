@@ -6,11 +6,8 @@ namespace RadioControl
 {
 	public partial class MainForm6 : Form, IRecordStore
 	{
-		public static DataTable ChannelNames;
 
-		public static string CurrentMode;
 
-		public static DataTable BasicTable;
 
 		private DataTable BuildBasicTable(List<string[]> rows)
 		{

@@ -5,11 +5,9 @@ namespace RadioControl
 {
     public partial class MainForm6 : Form, IRecordStore
     {
-        private MainForm3 radioLink;
         /// <summary>
         /// Static, so every MainForm6 instance shares one stored request.
         /// </summary>
-        public static string ifGeneralInfo { get; set; }
 
         /// <summary>
         /// Runs on a thread-pool thread, not the UI thread.

@@ -2,8 +2,6 @@ namespace RadioControl
 {
 public partial class MainForm6 : System.Windows.Forms.Form, IRecordStore
 {
-    MainForm3 radioLink;
-    public static string ifGeneralInfo { get; set; }
     /// <summary>
     /// Timer elapsed events arrive on a pool thread, not the UI thread.
     /// </summary>

@@ -7,12 +7,10 @@ namespace RadioControl
     public partial class MainForm6 : Form,
         IRecordStore
     {
-        private MainForm3 radioLink;
 
         /// <summary>
         /// Static, so every form instance reports the same status text.
         /// </summary>
-        public static string ifGeneralInfo { get; set; }
 
         public void OnReportTimerElapsed(object sender, ElapsedEventArgs e)
         {

@@ -7,26 +7,6 @@ namespace RadioControl
     using System.Threading;
     public partial class MainForm6 : Form, IRecordStore
     {
-        private Color activeColor;
-        private Form audioFftForm;
-        private Form audioScopeForm;
-        private RadioPort.PortInfo[] channelItems;
-        private RadioPort device;
-
-        public TextBox FrequencyBox;
-        private TextBox EditBox;
-        private Button actionButton;
-        private Button clarifierButton;
-        private ToolStripMenuItem audioScopeMenuItem;
-        private ToolStripMenuItem audioFftMenuItem;
-        private MainForm3 radioLink;
-
-        private int PrimarySelectionStart;
-        private int SecondarySelectionStart;
-        private int pollingPeriod;
-
-        private bool isDisposing;
-
         /// <summary>
         /// Clears the scope check mark without closing any window. The next menu click then opens a
         /// new scope window.
@@ -131,10 +111,6 @@ namespace RadioControl
                 return false;
             }
         }
-
-        private System.ComponentModel.BackgroundWorker backgroundWorker;
-        private bool isWorkerEnabled;
-        private bool isLogEnabled;
 
         private void backgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -517,9 +493,5 @@ namespace RadioControl
                 return;
             }
         }
-
-        private string startupMessage;
-
-        public static string CurrentMode;
     }
 }

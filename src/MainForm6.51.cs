@@ -12,18 +12,6 @@ namespace RadioControl {
   /// </summary>
   public partial class MainForm6 : Form, IRecordStore
   {
-    private const int CodeLength = 10;
-    private const int HundredMultiplier = 100;
-    public  static      string CurrentMode;
-    private             Color activeColor;
-    private             PictureBox MainButtonIcon;
-    private             Button ActionButton;
-    public  TextBox FrequencyBox;
-    private             ToolStripMenuItem MonitorMenuItem;
-    private             MainForm3 radioLink;
-    private             int PrimarySelectionStart;
-    private             int pollingPeriod;
-    private             IContainer components;
  
     /// <summary>
     /// Handle the keystrokes that are universal to all windows.

@@ -374,11 +374,11 @@ public partial class MainForm6 : System.Windows.Forms.Form, IRecordStore
     private System.Windows.Forms.Form audioFftForm;
     private System.Windows.Forms.Form audioScopeForm;
     /// <summary>
-    /// channelItems is an array and does not grow. Adding channels means allocating a new array and
+    /// channelItems is an array and does not grow. Adding devices means allocating a new array and
     /// copying the old one.
     /// </summary>
-    private Channel.Channel[] channelItems;
-    private Channel device;
+    private RadioPort.PortInfo[] channelItems;
+    private RadioPort device;
     private System.Windows.Forms.Form progressForm;
     private System.Windows.Forms.Button BandButton1;
     private System.Windows.Forms.Label ChannelLabel;
