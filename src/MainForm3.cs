@@ -98,9 +98,16 @@ namespace RadioControl
 
         private void MainForm3_Load(object sender, EventArgs e)
         {
-            if (!Settings.Default.FirstRun && Settings.Default.ConnectionType == "Serial")
+            if (Settings.Default.FirstRun || string.IsNullOrEmpty(Settings.Default.ConnectionType))
+                ShowSetup();
+            else if (Settings.Default.ConnectionType == "Serial")
                 TryOpenMainPort();
         }
+
+        /// <summary>
+        /// Opens the setup window, MainForm7, owned by this window.
+        /// </summary>
+        partial void ShowSetup();
 
         private void MainForm3_FormClosing(object sender, FormClosingEventArgs e)
         {

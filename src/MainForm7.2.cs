@@ -364,49 +364,49 @@ namespace RadioControl
             this.auxBaudRateComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate;
             foreach (string str4 in strArray3)
             {
-                int num3 = this.auxPortComboBox.Items.Add(str4);
+                int num3 = this.auxComPortComboBox.Items.Add(str4);
             }
-            this.auxPortComboBox.SelectedItem = aUXComPort;
+            this.auxComPortComboBox.SelectedItem = aUXComPort;
             string str5 = ElmeLix.Properties.Settings.Default.AUXComPort2;
             string[] strArray5 = SerialPort.GetPortNames();
             this.auxBaudRate2ComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate2;
             foreach (string str6 in strArray5)
             {
-                int num3 = this.auxPort2ComboBox.Items.Add(str6);
+                int num3 = this.auxComPort2ComboBox.Items.Add(str6);
             }
-            this.auxPort2ComboBox.SelectedItem = str5;
+            this.auxComPort2ComboBox.SelectedItem = str5;
             string str7 = ElmeLix.Properties.Settings.Default.AUXComPort3;
             string[] strArray7 = SerialPort.GetPortNames();
             this.auxBaudRate3ComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate3;
             foreach (string str8 in strArray7)
             {
-                int num3 = this.auxPort3ComboBox.Items.Add(str8);
+                int num3 = this.auxComPort3ComboBox.Items.Add(str8);
             }
-            this.auxPort3ComboBox.SelectedItem = str7;
+            this.auxComPort3ComboBox.SelectedItem = str7;
             string str9 = ElmeLix.Properties.Settings.Default.AUXComPort4;
             string[] strArray9 = SerialPort.GetPortNames();
             this.auxBaudRate4ComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate4;
             foreach (string str10 in strArray9)
             {
-                int num3 = this.auxPort4ComboBox.Items.Add(str10);
+                int num3 = this.auxComPort4ComboBox.Items.Add(str10);
             }
-            this.auxPort4ComboBox.SelectedItem = str9;
+            this.auxComPort4ComboBox.SelectedItem = str9;
             string str11 = ElmeLix.Properties.Settings.Default.AUXComPort5;
             string[] strArray11 = SerialPort.GetPortNames();
             this.auxBaudRate5ComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate5;
             foreach (string str12 in strArray11)
             {
-                this.auxPort5ComboBox.Items.Add(str12);
+                this.auxComPort5ComboBox.Items.Add(str12);
             }
-            this.auxPort5ComboBox.SelectedItem = str11;
+            this.auxComPort5ComboBox.SelectedItem = str11;
             string str13 = ElmeLix.Properties.Settings.Default.AUXComPort6;
             string[] strArray13 = SerialPort.GetPortNames();
             this.auxBaudRate6ComboBox.SelectedItem = ElmeLix.Properties.Settings.Default.AUXBaudRate6;
             foreach (string str14 in strArray13)
             {
-                int num3 = this.auxPort6ComboBox.Items.Add(str14);
+                int num3 = this.auxComPort6ComboBox.Items.Add(str14);
             }
-            this.auxPort6ComboBox.SelectedItem = str13;
+            this.auxComPort6ComboBox.SelectedItem = str13;
         }
     }
 }

@@ -394,7 +394,7 @@ namespace RadioControl
         // Open the about window
         private void OpenAboutClick(object sender, EventArgs e)
         {
-            AboutForm3 aboutForm = new AboutForm3();
+            AboutForm2 aboutForm = new AboutForm2();
             // The about window is shown modeless, so the setup dialog stays usable while it is
             // open.
             aboutForm.Show();

@@ -1,0 +1,11 @@
+namespace RadioControl
+{
+    public partial class MainForm3
+    {
+        partial void ShowSetup()
+        {
+            using (var setup = new MainForm7())
+                setup.ShowDialog(this);
+        }
+    }
+}
