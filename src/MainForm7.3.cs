@@ -64,8 +64,9 @@ namespace RadioControl
             }
             else                                                                                                 // If Serial not already selected, try to connect, disable detect button and set flags on success
             {
-                // The baud rate is copied into the settings before any attempt. It is only written
-                // to storage when Save is called later.
+                // The chosen port and baud rate are copied into the settings before any attempt.
+                // They are only written to storage when Save is called later.
+                if (channelComboBox.SelectedItem != null) { Settings.Default.ComPort = channelComboBox.SelectedItem.ToString(); }
                 Settings.Default.BaudRate = BaudRateComboBox.Text;                                         // Update baud rate variable
 
                 int attempts = 0;
