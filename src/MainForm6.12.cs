@@ -36,7 +36,7 @@ namespace RadioControl {
                 // For each aux port, the timer handler is attached and the polling thread is
                 // started once, the first time the port is seen open. The latch flag set
                 // afterwards blocks a second start.
-                if (radioLink.IsAuxPort4Open == true) {
+                if (radioLink.IsAuxPortOpen == true) {
                     if (isConnected == false) {
                         // The handler is attached only inside the latch, so Elapsed never gets a
                         // duplicate subscription from this loop.
@@ -49,7 +49,7 @@ namespace RadioControl {
                         isConnected = true;
                     }
                 }
-                if (radioLink.IsAuxPort3Open == true) {
+                if (radioLink.IsAuxPort2Open == true) {
                     if (isPttOn == false) {
                         pollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
 
@@ -60,7 +60,7 @@ namespace RadioControl {
                         isPttOn = true;
                     }
                 }
-                if (radioLink.IsAuxPort2Open == true) {
+                if (radioLink.IsAuxPort3Open == true) {
                     if (isScanning == false) {
                         blinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
 
@@ -71,7 +71,7 @@ namespace RadioControl {
                         isScanning = true;
                     }
                 }
-                if (radioLink.IsAuxPortOpen == true) {
+                if (radioLink.IsAuxPort4Open == true) {
                     if (isMuted == false) {
                         autoSaveTimer.Elapsed += new ElapsedEventHandler(OnTick);
 
@@ -82,7 +82,7 @@ namespace RadioControl {
                         isMuted = true;
                     }
                 }
-                if (radioLink.IsAuxLoopPortOpen == true) {
+                if (radioLink.IsAuxPort5Open == true) {
                     if (isRefreshing == false) {
                         timeoutTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
 
@@ -93,11 +93,11 @@ namespace RadioControl {
                         isRefreshing = true;
                     }
                 }
-                if (radioLink.IsAuxPort5Open == true) {
+                if (radioLink.isAuxPort6Open == true) {
                     if (isInitialized == false) {
                         statusTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed);
 
-                        backgroundThread = new System.Threading.Thread(PollAuxPort5);
+                        backgroundThread = new System.Threading.Thread(AuxPort6Worker);
                         backgroundThread.Start();
 
                         // set latch to ensure only one priority thread is running

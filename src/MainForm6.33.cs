@@ -41,9 +41,9 @@ namespace RadioControl
                 bool flag;
                 // The tone controls act only while mdMode is one of four accepted values. In any
                 // other mode the button is greyed and no command is sent.
-                if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                 {
-                    flag = this.mdMode == EmbeddedStrings.ReadString(69116);
+                    flag = mdMode == EmbeddedStrings.ReadString(69116);
                 }
                 else
                 {
@@ -84,9 +84,9 @@ namespace RadioControl
             else
             {
                 bool flag;
-                if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                 {
-                    flag = this.mdMode == EmbeddedStrings.ReadString(69240);
+                    flag = mdMode == EmbeddedStrings.ReadString(69240);
                 }
                 else
                 {
@@ -135,9 +135,9 @@ namespace RadioControl
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
                     bool flag;
-                    if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                    if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                     {
-                        flag = this.mdMode == EmbeddedStrings.ReadString(69116);
+                        flag = mdMode == EmbeddedStrings.ReadString(69116);
                     }
                     else
                     {
@@ -161,9 +161,9 @@ namespace RadioControl
                 else
                 {
                     bool flag;
-                    if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                    if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                     {
-                        flag = this.mdMode == EmbeddedStrings.ReadString(69116);
+                        flag = mdMode == EmbeddedStrings.ReadString(69116);
                     }
                     else
                     {
@@ -223,9 +223,9 @@ namespace RadioControl
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
                     bool flag;
-                    if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                    if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                     {
-                        flag = this.mdMode == EmbeddedStrings.ReadString(69240);
+                        flag = mdMode == EmbeddedStrings.ReadString(69240);
                     }
                     else
                     {
@@ -246,9 +246,9 @@ namespace RadioControl
                 else
                 {
                     bool flag;
-                    if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+                    if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
                     {
-                        flag = this.mdMode == EmbeddedStrings.ReadString(69240);
+                        flag = mdMode == EmbeddedStrings.ReadString(69240);
                     }
                     else
                     {
@@ -300,9 +300,9 @@ namespace RadioControl
             // three digits.
             string toneIndex = Convert.ToString(this.CtcssToneBox.SelectedIndex).PadLeft(3, '0');
             bool isSupportedMode;
-            if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+            if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
             {
-                isSupportedMode = this.mdMode == EmbeddedStrings.ReadString(69116);
+                isSupportedMode = mdMode == EmbeddedStrings.ReadString(69116);
             }
             else
             {
@@ -320,9 +320,9 @@ namespace RadioControl
             // carry a fixed-width code.
             string toneIndex = Convert.ToString(this.DcsToneBox.SelectedIndex).PadLeft(3, '0');
             bool isSupportedMode;
-            if (!(this.mdMode == EmbeddedStrings.ReadString(23453)) && !(this.mdMode == EmbeddedStrings.ReadString(39806)) && !(this.mdMode == EmbeddedStrings.ReadString(39811)))
+            if (!(mdMode == EmbeddedStrings.ReadString(23453)) && !(mdMode == EmbeddedStrings.ReadString(39806)) && !(mdMode == EmbeddedStrings.ReadString(39811)))
             {
-                isSupportedMode = this.mdMode == EmbeddedStrings.ReadString(69116);
+                isSupportedMode = mdMode == EmbeddedStrings.ReadString(69116);
             }
             else
             {

@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Net.NetworkInformation;
-using LicenseSpring;
 using ElmeLix.Properties;
 using System.Runtime.ConstrainedExecution;
 

@@ -397,7 +397,7 @@ namespace RadioControl
         private void OpenHelp(object sender,
             EventArgs e)
         {
-            Form monitoringwindow = new AboutForm();
+            Form monitoringwindow = new AboutForm2();
             DialogResult mwdr = monitoringwindow.ShowDialog();
         }
 

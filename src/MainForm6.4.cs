@@ -98,7 +98,7 @@ namespace RadioControl
 
             if (Settings.Default.EnableKPOD)
             {
-                bool kpodReady = InitializeKpod();
+                bool kpodReady = OpenDevice();
             }
 
             if ((Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)))
@@ -106,13 +106,13 @@ namespace RadioControl
                 // BeginInvoke queues the network setup to run after this handler returns. It does
                 // not run inline, so nothing below can rely on the network connection being set up
                 // yet.
-                IAsyncResult asyncResult = BeginInvoke(new Action(InitializeNetworkConnection));
+                IAsyncResult asyncResult = BeginInvoke(new Action(QueryStartupState));
                 AudioSlider.Value = 128;
             }
             else
             {
                 string valToZero = radioLink.QueryDeviceState(EmbeddedStrings.ReadString(51034), true);
-                InitializeDatabaseSettings();
+                LoadRadioState();
                 isClosing2 = true;
             }
 
@@ -175,7 +175,7 @@ namespace RadioControl
             if (radioLink.EnableStatus)
             {
                 statusTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed);
-                backgroundThread = new Thread(RunStatusLoop);
+                backgroundThread = new Thread(AuxPort6Worker);
                 backgroundThread.Start();
                 isInitialized = true;
             }

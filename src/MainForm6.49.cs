@@ -1,4 +1,3 @@
-using LicenseSpring;
 using Mitov;
 using Newtonsoft.Json;
 using System;

@@ -1,6 +1,4 @@
-using LicenseSpring;
 using Microsoft.Win32;
-using Mitov.BasicLab;
 using Mitov.InstrumentLab;
 using Newtonsoft.Json;
 using System.Drawing;
