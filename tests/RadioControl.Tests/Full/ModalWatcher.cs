@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// Closes every message box the program opens while a test runs on the UI thread, and keeps
+    /// the text each one showed.
+    /// </summary>
+    internal sealed class ModalWatcher : IDisposable
+    {
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public List<string> Messages { get; } = new List<string>();
+
+        public ModalWatcher()
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    Messages.Add(string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(form.Text)));
+                    form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() => timer.Dispose();
+    }
+}
