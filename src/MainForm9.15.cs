@@ -2,9 +2,7 @@ namespace RadioControl
 {
 	public partial class MainForm9 : System.Windows.Forms.Form, IRecordStore
 	{
-		private MainForm3 radioLink;
 		
-		public static string ifGeneralInfo { get; set; }
 
 		 /// <summary>
 		 /// Runs on a timer thread; any write failure is swallowed so the next tick simply retries.

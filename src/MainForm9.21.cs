@@ -2,9 +2,7 @@ using System.Timers;
 using System.Windows.Forms;
 namespace RadioControl {
     public partial class MainForm9 : System.Windows.Forms.Form, IRecordStore {
-        private MainForm3 radioLink;
 
-        public static string ifGeneralInfo { get; set; }
 
         /// <summary>
         /// Runs on a System.Timers thread pool thread, not the UI thread, so the port write happens

@@ -19,31 +19,6 @@ namespace RadioControl
 {
 	public partial class MainForm9: Form, IRecordStore
 	{
-		private Form LogForm;
-		private Color activeColor;
-		private Color inactiveColor;
-		private Label FooterLabel;
-		private Button FilterClearButton;
-		private Button DetailButton2;
-		private Button DetailButton3;
-		private Button RestartButton;
-		private Button ViewButton3;
-		private CheckBox DcsCheckBox;
-		private Button SquelchButton;
-		private CheckBox ViewCheckBox;
-		private ColorSlider.ColorSlider ColorSlider14;
-		private ColorSlider.ColorSlider ColorSlider16;
-		private MainForm3 radioLink;
-		public static string ActiveMode;
-		public static bool IsPowerOn;
-		public static string bcAutoNotch { get; set; }
-		public static string cwSideTone { get; set; }
-		public static string krKeyer { get; set; }
-		public static string mdCached { get; set; }
-		public static string naNarrowStatus { get; set; }
-		public static string rtClarifierStatus { get; set; }
-		public static string voxStatus { get; set; }
-		public static string xtClarifierStatus { get; set; }
 
 		/// <summary>
 		/// Toggles the notch from the checkbox state. ColorSlider16 is enabled only while the notch

@@ -10,60 +10,12 @@ namespace RadioControl
 {
     public partial class MainForm9 : Form, IRecordStore
     {
-        private Form PrimaryPanelForm;
-        private Form scopeForm;
-        private Form SettingsForm;
-        private Form radioMenuForm;
-        private Form CalibrationForm;
-        private Form ImportForm;
-        private Form AlarmForm;
-        private Form TrendForm;
 
 
-        private const int ChannelCount = 100;
 
-        public static bool Flag03;
 
-        private Process SensorProcess;
-        private Process CalibrationProcess;
-        private Process ExportProcess;
-        private Process ImportProcess;
-        private Process LogProcess;
-        private Process HelpProcess;
-        private Form OverlayForm;
-        private Form ModalForm;
         private Color activeColor = SystemColors.HotTrack;
         private Color inactiveColor = SystemColors.GrayText;
-        private Button HelpButton;
-        private ToolStripMenuItem GaugeTextItem;
-        public ToolStripMenuItem ExportMenuItem;
-        public ToolStripMenuItem SamplingRateMenuItemB;
-        public ToolStripMenuItem SamplingRateMenuItemA;
-        private TextBox offsetTextBox;
-        private Button FilterApplyButton;
-        private ToolStripMenuItem AuxiliaryItem;
-        private ToolStripMenuItem FilterMenuItem3;
-        public ToolStripMenuItem FrequencyMenuItem;
-        public ToolStripMenuItem MacroMenuItem;
-        public ToolStripMenuItem SamplingRateMenuItemC;
-        private ToolStripMenuItem radioMenuItem;
-        private ToolStripMenuItem ToolsSubItem6;
-        private Button RestartButton;
-        private ToolStripMenuItem ColorItem2;
-        ColorSlider.ColorSlider ColorSlider14;
-        private ToolStripMenuItem SliderItem3;
-        private ToolStripMenuItem SliderItem4;
-        private Thread PollThread;
-        private FrequencyMonitor DataSourceHandler;
-        private MainForm3 radioLink;
-        private Form frequencyForm;
-        public volatile bool IsActive;
-        private int closedFormCount;
-        private bool isClosing;
-        public static string ActiveMode;
-        public static DataTable MemoryTable;
-        public static string rtClarifierStatus { get; set; }
-        public static string xtClarifierStatus { get; set; }
 
 
         /// <summary>

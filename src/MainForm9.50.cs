@@ -4,11 +4,6 @@ namespace RadioControl
 {
     public partial class MainForm9 : Form, IRecordStore
     {
-        private TextBox offsetTextBox;
-        private ColorSlider.ColorSlider ColorSlider14;
-        private MainForm3 radioLink;
-        public static string ActiveMode;
-        public static int clarifierOffsetValue { get; set; }
         /// <summary>
         /// Sends the clarifier offset to the radio as the slider scrolls. In every mode but one,
         /// the change from the last sent offset goes out; in that one mode, the slider's absolute

@@ -543,9 +543,7 @@ namespace RadioControl
 
 		private string portName;
 
-		private Color activeColor;
 
-		private Color inactiveColor;
 
 		private Button ConnectButton;
 
