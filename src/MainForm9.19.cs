@@ -6,9 +6,7 @@ using System.IO.Ports;
 	using Newtonsoft.Json;
 	using System.ServiceProcess;
 	using System.Runtime;
-	using LicenseSpring;
 	using NAudio.Wave;
-	using NAudio.WinForms;
 	
 	namespace RadioControl
 	{

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Resources;
 using ColorSlider;
-using Mitov.PlotLab;
 
 namespace RadioControl
 {

@@ -8,10 +8,6 @@ using System.Threading;
 using System.Net.NetworkInformation;
 using ElmeLix;
 using System.IO.Ports;
-using Mitov.PlotLab;
-using Mitov.SignalLab;
-using Mitov.BasicLab;
-using Mitov.AudioLab;
 using Newtonsoft.Json;
 using System.Security.Cryptography.X509Certificates;
 

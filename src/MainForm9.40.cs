@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Data;
 using System.Drawing.Drawing2D;
-using LicenseSpring;
 using System.Data.SQLite;
 using System.Speech.Synthesis;
 using Properties = ElmeLix.Properties;

@@ -5,8 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using NAudio.Wave;
 using ElmeLix.Properties;
-using Mitov.PlotLab;
-using Mitov.AudioLab;
 using System.Security.Cryptography;
 using System.IO.Ports;
 using System.Resources;
