@@ -18,8 +18,8 @@ namespace RadioControl
             // This embedded value is the "nothing pending" marker tested at 71 and 77. Both
             // pending commands must start equal to it, or the first pass would send whatever these
             // fields held before.
-            this.k3WriteCommand = EmbeddedStrings.ReadString(23807);
-            this.k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
+            k3WriteCommand = EmbeddedStrings.ReadString(23807);
+            k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
             // A local, so the error count starts from zero only when this method is entered again.
             int errorCount = 0;
             // Label colours are reset before any reply is processed, so the first updates from the
@@ -43,7 +43,7 @@ namespace RadioControl
                 {
                     // The handler is subscribed before the thread starts, so a tick arriving as
                     // soon as the thread runs already finds it attached.
-                    this.RefreshTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed4);
+                    RefreshTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed4);
                     // Thread fields are assigned only while their flag is still false, so a
                     // started thread keeps its reference for as long as the flag stays set.
                     this.ReadThread = new Thread(new ThreadStart(this.PollAuxPort2));
@@ -52,35 +52,35 @@ namespace RadioControl
                 }
                 if (this.radioLink.IsAuxPort2Open && !this.isRefreshing)
                 {
-                    this.AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed2);
+                    AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed2);
                     this.WriteThread = new Thread(new ThreadStart(this.PollAuxPort));
                     this.WriteThread.Start();
                     this.isRefreshing = true;
                 }
                 if (this.radioLink.IsAuxPort3Open && !this.isSaving)
                 {
-                    this.LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed5);
+                    LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed5);
                     this.AlarmThread = new Thread(new ThreadStart(this.RunAuxPollLoop));
                     this.AlarmThread.Start();
                     this.isSaving = true;
                 }
                 if (this.radioLink.IsAuxPort4Open && !this.isConnected)
                 {
-                    this.PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed3);
+                    PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed3);
                     this.LogThread = new Thread(new ThreadStart(this.ProcessAuxLoop));
                     this.LogThread.Start();
                     this.isConnected = true;
                 }
                 if (this.radioLink.IsAuxPort5Open && !this.isUpdatingUi)
                 {
-                    this.TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed);
+                    TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed);
                     this.CalibrationThread = new Thread(new ThreadStart(this.RunAuxLoop));
                     this.CalibrationThread.Start();
                     this.isUpdatingUi = true;
                 }
                 if (this.radioLink.IsAuxPort6Open && !this.isSwitching)
                 {
-                    this.ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnPollTimerElapsed);
+                    ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnPollTimerElapsed);
                     this.ExportThread = new Thread(new ThreadStart(this.ProcessAuxPort));
                     this.ExportThread.Start();
                     this.isSwitching = true;
@@ -93,17 +93,17 @@ namespace RadioControl
                 // between passes goes out at the start of the next pass. These two calls are the
                 // only ones in the loop that pass true to SendCommand. Their replies are
                 // overwritten at 76 and 84 without being examined.
-                reply = this.k3WriteCommand;
+                reply = k3WriteCommand;
                 if (reply != EmbeddedStrings.ReadString(23807))
                 {
                     reply = this.radioLink.SendCommand(reply, true);
-                    this.k3WriteCommand = EmbeddedStrings.ReadString(23807);
+                    k3WriteCommand = EmbeddedStrings.ReadString(23807);
                 }
-                reply = this.k3WriteModeCommand;
+                reply = k3WriteModeCommand;
                 if (reply != EmbeddedStrings.ReadString(23807))
                 {
                     reply = this.radioLink.SendCommand(reply, true);
-                    this.k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
+                    k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
                 }
                 // Only this block is guarded. A TimeoutException from any query is dropped without
                 // logging or counting, and the next pass starts again from the top. Every other
@@ -121,9 +121,9 @@ namespace RadioControl
                         reply = reply.Substring(2, 9);
                         // The raw nine-character text is compared, so the display is refreshed
                         // only when the radio reports a different value, not on every poll.
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -137,9 +137,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -157,12 +157,12 @@ namespace RadioControl
                     // The 67704 query runs only in the mode compared against ReadString(19780). In
                     // every other mode vsVFOSelect keeps its last value and the panels are not
                     // toggled.
-                    if (this.ActiveMode == EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode == EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67704), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(67711)))
                         {
-                            this.vsVFOSelect = reply;
+                            vsVFOSelect = reply;
                             this.ToggleDisplayPanels(reply);
                         }
                     }
@@ -172,7 +172,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -184,7 +184,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -200,7 +200,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                             this.UpdateGauges(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -210,7 +210,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -245,7 +245,7 @@ namespace RadioControl
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -262,7 +262,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51605), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51612)))
                     {
-                        this.oiOppositeBandInfo = reply;
+                        oiOppositeBandInfo = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -273,13 +273,13 @@ namespace RadioControl
                     // mdCached. Repeated identical replies cost no UI work.
                     if (reply.Contains(EmbeddedStrings.ReadString(51626)))
                     {
-                        if (reply != this.mdCached)
+                        if (reply != mdCached)
                         {
-                            this.mdCached = reply;
+                            mdCached = reply;
                             // mdMode is the two characters after the prefix, and the branch at 379
                             // depends on it. Until a matching reply has set it, the contour query
                             // there is skipped and the secondary display is cleared.
-                            this.mdMode = reply.Substring(2, 2);
+                            mdMode = reply.Substring(2, 2);
                             this.UpdateToneButtons(reply);
                         }
                     }
@@ -292,7 +292,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -303,7 +303,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(51645)))
                     {
                         this.UpdateStatusLabel2(reply);
-                        this.AntennaTuner = reply;
+                        AntennaTuner = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -313,7 +313,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(51659)))
                     {
                         this.ApplyMemoryChannel(reply);
-                        this.agAudio = reply;
+                        agAudio = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -322,7 +322,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51664), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51673)))
                     {
-                        this.bcAutoNotch = reply;
+                        bcAutoNotch = reply;
                         this.UpdateSquelchButton(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -333,9 +333,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -349,9 +349,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -364,7 +364,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51678), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51685)))
                     {
-                        this.biBreakIn = reply;
+                        biBreakIn = reply;
                         this.UpdateModeButton(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -374,7 +374,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51690), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51701)))
                     {
-                        this.bpManualNotch = reply;
+                        bpManualNotch = reply;
                         this.UpdateToneCheckBoxes(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -388,7 +388,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51706), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51701)))
                     {
-                        this.bpManualNotchLevel = reply;
+                        bpManualNotchLevel = reply;
                         this.UpdateToneCheckBoxes(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -399,41 +399,41 @@ namespace RadioControl
                     // six-character replies are taken here. 67729 is also sent at 397, where only
                     // eight-character replies are taken, so length is what separates the two uses.
                     // When no pair matches, nothing is sent.
-                    if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
+                    if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67716), false);
                         // Replies of any other length, or without the marker, are ignored, and the
                         // buffers are not cleared.
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 6))
                         {
-                            this.bpManualNotchLevel = reply;
+                            bpManualNotchLevel = reply;
                             this.UpdateToneCheckBoxes(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67729), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 6))
                         {
-                            this.bpManualNotchLevel = reply;
+                            bpManualNotchLevel = reply;
                             this.UpdateToneCheckBoxes(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67716), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 6))
                         {
-                            this.bpManualNotchLevel = reply;
+                            bpManualNotchLevel = reply;
                             this.UpdateToneCheckBoxes(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67729), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 6))
                         {
-                            this.bpManualNotchLevel = reply;
+                            bpManualNotchLevel = reply;
                             this.UpdateToneCheckBoxes(reply);
                         }
                     }
@@ -443,7 +443,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51756), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51767)))
                     {
-                        this.coContourAPF = reply;
+                        coContourAPF = reply;
                         this.ApplyStatusReport(reply);
                         if (reply.Contains(EmbeddedStrings.ReadString(51772)))
                         {
@@ -457,12 +457,12 @@ namespace RadioControl
                     }
                     // Runs only for the two mdMode values shown. In every other mode the secondary
                     // display is cleared on every pass.
-                    if ((this.mdMode == EmbeddedStrings.ReadString(23448)) || (this.mdMode == EmbeddedStrings.ReadString(23468)))
+                    if ((mdMode == EmbeddedStrings.ReadString(23448)) || (mdMode == EmbeddedStrings.ReadString(23468)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51800), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51767)))
                         {
-                            this.coContourAPF = reply;
+                            coContourAPF = reply;
                             this.ApplyStatusReport(reply);
                             // A second stage as at 369, but gated on a different text and with its
                             // own follow-up query.
@@ -479,7 +479,7 @@ namespace RadioControl
                     }
                     // The same mode and band pairs as at 328, with eight-character replies routed
                     // to SetDcsCode.
-                    if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
+                    if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67729), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 8))
@@ -487,7 +487,7 @@ namespace RadioControl
                             this.SetDcsCode(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67753), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 8))
@@ -495,7 +495,7 @@ namespace RadioControl
                             this.SetDcsCode(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67729), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 8))
@@ -503,7 +503,7 @@ namespace RadioControl
                             this.SetDcsCode(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67753), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)) && (reply.Length == 8))
@@ -513,7 +513,7 @@ namespace RadioControl
                     }
                     // Volume replies are accepted on the marker alone, with no length check.
                     // Nothing is sent when no pair matches.
-                    if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
+                    if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52755)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67766), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)))
@@ -521,7 +521,7 @@ namespace RadioControl
                             this.SetVolumeLevel(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20266)) && (this.Band == EmbeddedStrings.ReadString(52766)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67779), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)))
@@ -529,7 +529,7 @@ namespace RadioControl
                             this.SetVolumeLevel(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53143)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67766), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)))
@@ -537,7 +537,7 @@ namespace RadioControl
                             this.SetVolumeLevel(reply);
                         }
                     }
-                    else if ((this.ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
+                    else if ((ActiveMode == EmbeddedStrings.ReadString(20245)) && (this.Band == EmbeddedStrings.ReadString(53154)))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67779), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51583)))
@@ -548,7 +548,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51839), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51846)))
                     {
-                        this.cwSideTone = reply;
+                        cwSideTone = reply;
                         this.SetIndicatorStyle(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -559,9 +559,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -575,9 +575,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -590,7 +590,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -602,7 +602,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                             this.UpdateGauges(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -612,7 +612,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -636,7 +636,7 @@ namespace RadioControl
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -657,18 +657,18 @@ namespace RadioControl
                     // Outside the ReadString(19780) mode, fsFastStep and ftSplit are read. In that
                     // mode ftSplit and stSplit are read, with stSplit coming from the 131383
                     // query.
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51865), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51872)))
                         {
-                            this.fsFastStep = reply;
+                            fsFastStep = reply;
                         }
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51877), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(51884)))
                         {
                             this.UpdatePrefixStyle(reply);
-                            this.ftSplit = reply;
+                            ftSplit = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -681,13 +681,13 @@ namespace RadioControl
                         if (reply.Contains(EmbeddedStrings.ReadString(51884)))
                         {
                             this.UpdatePrefixStyle(reply);
-                            this.ftSplit = reply;
+                            ftSplit = reply;
                         }
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(131383), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(131390)))
                         {
                             this.UpdateAltPrefixStyle(reply);
-                            this.stSplit = reply;
+                            stSplit = reply;
                         }
                     }
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51889), false);
@@ -697,19 +697,19 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(51898)))
                     {
                         this.UpdateStatusLabel3(reply);
-                        this.Agc = reply;
+                        Agc = reply;
                     }
                     else
                     {
-                        this.Agc = EmbeddedStrings.ReadString(51903);
+                        Agc = EmbeddedStrings.ReadString(51903);
                     }
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -723,9 +723,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -738,7 +738,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -752,7 +752,7 @@ namespace RadioControl
                         {
                             // Cached only. This repetition does not call UpdateGauges, unlike the
                             // one at 154, and several later repetitions behave the same way.
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -761,7 +761,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -783,7 +783,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51919)))
                     {
-                        this.ifGeneralInfo = reply;
+                        ifGeneralInfo = reply;
                         this.UpdateChannelState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -795,8 +795,8 @@ namespace RadioControl
                     // same value after this point.
                     if (reply.Contains(EmbeddedStrings.ReadString(51949)))
                     {
-                        this.isIFShift = reply;
-                        this.isIFSubShift = reply;
+                        isIFShift = reply;
+                        isIFSubShift = reply;
                         this.SetFrequencyDisplay(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -807,7 +807,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(51961)))
                     {
                         this.UpdateIndicatorStyle(reply);
-                        this.krKeyer = reply;
+                        krKeyer = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -817,9 +817,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -833,9 +833,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -848,7 +848,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -860,7 +860,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                             this.UpdateGauges(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -870,7 +870,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -889,9 +889,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -905,9 +905,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -920,7 +920,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51919)))
                     {
-                        this.ifGeneralInfo = reply;
+                        ifGeneralInfo = reply;
                         this.UpdateChannelState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -930,7 +930,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -942,7 +942,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -951,7 +951,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -974,7 +974,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52023)))
                     {
                         this.SetSquelchLevel(reply);
-                        this.kpKeyerPitch = reply;
+                        kpKeyerPitch = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -984,7 +984,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52035)))
                     {
                         this.SetSignalLevel(reply);
-                        this.ksKeyerSpeed = reply;
+                        ksKeyerSpeed = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -994,9 +994,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1010,9 +1010,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1025,7 +1025,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1037,7 +1037,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1046,7 +1046,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1068,7 +1068,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52040), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52047)))
                     {
-                        this.lkLock = reply;
+                        lkLock = reply;
                         this.UpdateOptionVisibility(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1079,21 +1079,21 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52059)))
                     {
                         this.SetPowerLevel(reply);
-                        this.mgMicGain = reply;
+                        mgMicGain = reply;
                     }
                     else
                     {
                         // On a mismatch mgMicGain falls back to the 52064 default. SetPowerLevel
                         // is not called and the buffers are not cleared.
-                        this.mgMicGain = EmbeddedStrings.ReadString(52064);
+                        mgMicGain = EmbeddedStrings.ReadString(52064);
                     }
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1107,9 +1107,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1122,7 +1122,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1134,7 +1134,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1143,7 +1143,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1168,7 +1168,7 @@ namespace RadioControl
                     // the last one applied.
                     if (reply.Contains(EmbeddedStrings.ReadString(52084)))
                     {
-                        this.mlMonitorStatus = reply;
+                        mlMonitorStatus = reply;
                         this.UpdateLockState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1178,7 +1178,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52089), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52084)))
                     {
-                        this.mlMonitorLevel = reply;
+                        mlMonitorLevel = reply;
                         this.UpdateLockState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1188,7 +1188,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52098), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52105)))
                     {
-                        this.mxMoxStatus = reply;
+                        mxMoxStatus = reply;
                         this.EnsureUiThread(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1200,7 +1200,7 @@ namespace RadioControl
                     {
                         // This is the only place where the 52110 reply is also stored in
                         // meterType.
-                        this.meterType = reply;
+                        meterType = reply;
                         this.ShowModePanel(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1211,9 +1211,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1227,9 +1227,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1242,7 +1242,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51919)))
                     {
-                        this.ifGeneralInfo = reply;
+                        ifGeneralInfo = reply;
                         this.UpdateChannelState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1252,7 +1252,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1269,7 +1269,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1277,7 +1277,7 @@ namespace RadioControl
                         }
                         else
                         {
-                            if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                            if (ActiveMode != EmbeddedStrings.ReadString(19780))
                             {
                                 reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                                 if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1299,13 +1299,13 @@ namespace RadioControl
                     }
                     // In both modes the 52122 reply is stored as both the main and the sub narrow
                     // status.
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52122), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52131)))
                         {
-                            this.naNarrowStatus = reply;
-                            this.naSubNarrowStatus = reply;
+                            naNarrowStatus = reply;
+                            naSubNarrowStatus = reply;
                             this.SetStatusIndicator(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1318,8 +1318,8 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52122), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52131)))
                         {
-                            this.naNarrowStatus = reply;
-                            this.naSubNarrowStatus = reply;
+                            naNarrowStatus = reply;
+                            naSubNarrowStatus = reply;
                             this.SetStatusIndicator(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1330,7 +1330,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52136), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52145)))
                     {
-                        this.nbStatus = reply;
+                        nbStatus = reply;
                         this.UpdateAutoMode(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1341,8 +1341,8 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52150), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52159)))
                     {
-                        this.nlLevel = reply;
-                        this.nbNoiseBlankerLevel = reply;
+                        nlLevel = reply;
+                        nbNoiseBlankerLevel = reply;
                         this.SetOffsetValue(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1352,7 +1352,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52164), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52173)))
                     {
-                        this.nrNoiseReductionStatus = reply;
+                        nrNoiseReductionStatus = reply;
                         this.UpdateSplitMode(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1363,9 +1363,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1379,9 +1379,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1395,7 +1395,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52187)))
                     {
                         this.UpdateStatusLabel(reply);
-                        this.osRepeaterOffset = reply;
+                        osRepeaterOffset = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1405,7 +1405,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(67801)))
                     {
                         this.UpdateStatusButton(reply);
-                        this.ctRepeaterTone = reply;
+                        ctRepeaterTone = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1414,18 +1414,18 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(67817)))
                     {
-                        this.cn00Response = reply;
+                        cn00Response = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(67817)))
                         {
-                            this.cn01Response = reply;
+                            cn01Response = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1435,7 +1435,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1447,7 +1447,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                             this.UpdateGauges(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1457,7 +1457,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1485,7 +1485,7 @@ namespace RadioControl
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1497,7 +1497,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52201)))
                     {
                         this.UpdateCodeLabel(reply);
-                        this.PreAmp = reply;
+                        PreAmp = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1506,7 +1506,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52206), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52215)))
                     {
-                        this.pbPlayBack = reply;
+                        pbPlayBack = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1516,7 +1516,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52227)))
                     {
                         this.SetSliderValue(reply);
-                        this.pcRequestPowerOut = reply;
+                        pcRequestPowerOut = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1526,7 +1526,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52239)))
                     {
                         this.SetLevelValue(reply);
-                        this.plProcessorLevel = reply;
+                        plProcessorLevel = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1536,7 +1536,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52253)))
                     {
                         this.ApplyToggleState(reply);
-                        this.prProcessorStatus = reply;
+                        prProcessorStatus = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1546,7 +1546,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52253)))
                     {
                         this.ApplyToggleState(reply);
-                        this.prEqualizerStatus = reply;
+                        prEqualizerStatus = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1556,9 +1556,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1572,9 +1572,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1587,7 +1587,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51919)))
                     {
-                        this.ifGeneralInfo = reply;
+                        ifGeneralInfo = reply;
                         this.UpdateChannelState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1597,7 +1597,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1609,7 +1609,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                             this.UpdateGauges(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1618,7 +1618,7 @@ namespace RadioControl
                         }
                         else
                         {
-                            if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                            if (ActiveMode != EmbeddedStrings.ReadString(19780))
                             {
                                 reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                                 if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1642,7 +1642,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52276)))
                     {
                         this.UpdateLabelStyle(reply);
-                        this.raAttenuator = reply;
+                        raAttenuator = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1652,7 +1652,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52290)))
                     {
                         this.SetRtOffsetFromStatus(reply);
-                        this.rgRFGain = reply;
+                        rgRFGain = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1664,8 +1664,8 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52295), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                     {
-                        this.RadioInformation0 = reply;
-                        if (this.RadioInformation0 == EmbeddedStrings.ReadString(52309))
+                        RadioInformation0 = reply;
+                        if (RadioInformation0 == EmbeddedStrings.ReadString(52309))
                         {
                             this.UpdateAlertVisibility(EmbeddedStrings.ReadString(52309));
                         }
@@ -1677,12 +1677,12 @@ namespace RadioControl
                     // Outside the ReadString(19780) mode, six more information queries are sent.
                     // All accept the same 52304 marker, and each stores whatever matching reply it
                     // receives.
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68693), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.RadioInformation3 = reply;
+                            RadioInformation3 = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1691,7 +1691,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68702), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.RadioInformation4 = reply;
+                            RadioInformation4 = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1700,7 +1700,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68711), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.RadioInformation5 = reply;
+                            RadioInformation5 = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1709,7 +1709,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68720), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.RadioInformation6 = reply;
+                            RadioInformation6 = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1718,7 +1718,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68729), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.RadioInformation7 = reply;
+                            RadioInformation7 = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1727,7 +1727,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(68738), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52304)))
                         {
-                            this.riRadioInformation_A = reply;
+                            riRadioInformation_A = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1737,7 +1737,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52318), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52327)))
                     {
-                        this.nrNoiseReductionLevel = reply;
+                        nrNoiseReductionLevel = reply;
                         this.SetShiftValue(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1748,9 +1748,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1764,9 +1764,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1785,7 +1785,7 @@ namespace RadioControl
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1799,18 +1799,18 @@ namespace RadioControl
                     }
                     // Outside the ReadString(19780) mode, rsRadioStatus and rtClarifierStatus come
                     // from separate queries. Neither query clears the buffers on the marker.
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52421), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52428)))
                         {
-                            this.rsRadioStatus = reply;
+                            rsRadioStatus = reply;
                         }
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52433), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52440)))
                         {
                             this.UpdateXtClarifier(reply);
-                            this.rtClarifierStatus = reply;
+                            rtClarifierStatus = reply;
                         }
                     }
                     else
@@ -1827,7 +1827,7 @@ namespace RadioControl
                             // The rebuilt value starts with the same 52440 text that the other
                             // mode's reply is checked for at 1689. rtClarifierStatus therefore has
                             // the same leading form in both modes.
-                            this.rtClarifierStatus = EmbeddedStrings.ReadString(52440) + reply.Substring(5, 1);
+                            rtClarifierStatus = EmbeddedStrings.ReadString(52440) + reply.Substring(5, 1);
                             this.UpdateXtClarifier(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1839,9 +1839,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1855,9 +1855,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1870,7 +1870,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52463), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52470)))
                     {
-                        this.scScan = reply;
+                        scScan = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1879,7 +1879,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52475), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52482)))
                     {
-                        this.sdQSKDelay = reply;
+                        sdQSKDelay = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1891,16 +1891,16 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52496)))
                     {
                         this.UpdateBandwidth(reply);
-                        this.shWidth = reply;
+                        shWidth = reply;
                     }
                     else
                     {
-                        this.shWidth = EmbeddedStrings.ReadString(52501);
+                        shWidth = EmbeddedStrings.ReadString(52501);
                     }
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1912,7 +1912,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -1921,7 +1921,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -1943,7 +1943,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52526), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52535)))
                     {
-                        this.sqSquelch = reply;
+                        sqSquelch = reply;
                         this.UpdateFrequency(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1954,7 +1954,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52547)))
                     {
                         this.ApplyStopButtonStyle(reply);
-                        this.tsTXWStatus = reply;
+                        tsTXWStatus = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1964,9 +1964,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(40905)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.faFrequency != reply)
+                        if (faFrequency != reply)
                         {
-                            this.faFrequency = reply;
+                            faFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowMeasurementValue(reply);
@@ -1980,9 +1980,9 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(42166)))
                     {
                         reply = reply.Substring(2, 9);
-                        if (this.fbFrequency != reply)
+                        if (fbFrequency != reply)
                         {
-                            this.fbFrequency = reply;
+                            fbFrequency = reply;
                             frequency = Convert.ToDouble(reply);
                             reply = frequency.ToString();
                             this.ShowFormattedValue(reply);
@@ -1995,7 +1995,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(40213)))
                     {
-                        this.txSet = reply;
+                        txSet = reply;
                         this.UpdateStatusIndicator(reply.Substring(2, 1));
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -2007,7 +2007,7 @@ namespace RadioControl
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52512), false);
                         if (reply.Contains(EmbeddedStrings.ReadString(52521)))
                         {
-                            this.smSMeter = reply;
+                            smSMeter = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -2016,12 +2016,12 @@ namespace RadioControl
                         // In this repetition the 52552 query runs only before initialization and
                         // only outside the ReadString(19780) mode. ulUnlockPLLStatus is written
                         // nowhere else in the loop.
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52552), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52559)))
                             {
-                                this.ulUnlockPLLStatus = reply;
+                                ulUnlockPLLStatus = reply;
                             }
                             else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                             {
@@ -2031,7 +2031,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode != EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                             if (reply.Contains(EmbeddedStrings.ReadString(52341)))
@@ -2054,7 +2054,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52571)))
                     {
                         this.UpdateControlState(reply);
-                        this.voxStatus = reply;
+                        voxStatus = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -2067,7 +2067,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52583)))
                     {
                         this.UpdateControlState(reply);
-                        this.voxGain = reply;
+                        voxGain = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -2077,13 +2077,13 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52595)))
                     {
                         this.UpdateControlState(reply);
-                        this.voxDelay = reply;
+                        voxDelay = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
                         this.radioLink.ClearBuffers();
                     }
-                    if (this.ActiveMode != EmbeddedStrings.ReadString(19780))
+                    if (ActiveMode != EmbeddedStrings.ReadString(19780))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52600), false);
                         // Only a reply of exactly three characters is accepted. A longer reply
@@ -2092,7 +2092,7 @@ namespace RadioControl
                         if (reply.Contains(EmbeddedStrings.ReadString(52607)) && (reply.Length == 3))
                         {
                             this.UpdateRtClarifier(reply);
-                            this.xtClarifierStatus = reply;
+                            xtClarifierStatus = reply;
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                         {
@@ -2106,7 +2106,7 @@ namespace RadioControl
                         {
                             // Index 6 needs a matching reply of at least seven characters. A
                             // shorter one throws ArgumentOutOfRangeException and ends the pass.
-                            this.xtClarifierStatus = EmbeddedStrings.ReadString(52607) + reply.Substring(6, 1);
+                            xtClarifierStatus = EmbeddedStrings.ReadString(52607) + reply.Substring(6, 1);
                             this.UpdateRtClarifier(reply);
                         }
                         else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -2131,43 +2131,43 @@ namespace RadioControl
                             string spanCode = reply.Substring(4, 1);
                             if (spanCode == EmbeddedStrings.ReadString(23807))
                             {
-                                this.sculanSpan = 1d;
+                                sculanSpan = 1d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(17677))
                             {
-                                this.sculanSpan = 2d;
+                                sculanSpan = 2d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(17654))
                             {
-                                this.sculanSpan = 5d;
+                                sculanSpan = 5d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(17680))
                             {
-                                this.sculanSpan = 10d;
+                                sculanSpan = 10d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(23810))
                             {
-                                this.sculanSpan = 20d;
+                                sculanSpan = 20d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(23813))
                             {
-                                this.sculanSpan = 50d;
+                                sculanSpan = 50d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(17651))
                             {
-                                this.sculanSpan = 100d;
+                                sculanSpan = 100d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(23816))
                             {
-                                this.sculanSpan = 200d;
+                                sculanSpan = 200d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(23819))
                             {
-                                this.sculanSpan = 500d;
+                                sculanSpan = 500d;
                             }
                             else if (spanCode == EmbeddedStrings.ReadString(23822))
                             {
-                                this.sculanSpan = 1000d;
+                                sculanSpan = 1000d;
                             }
                         }
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67844), false);
@@ -2179,24 +2179,24 @@ namespace RadioControl
                             string modeCode = reply.Substring(4, 1);
                             if (modeCode == EmbeddedStrings.ReadString(23810))
                             {
-                                this.sculanMode = EmbeddedStrings.ReadString(54165);
+                                sculanMode = EmbeddedStrings.ReadString(54165);
                             }
                             else if (modeCode == EmbeddedStrings.ReadString(23816))
                             {
-                                this.sculanMode = EmbeddedStrings.ReadString(54203);
+                                sculanMode = EmbeddedStrings.ReadString(54203);
                             }
                             else if (modeCode == EmbeddedStrings.ReadString(23822))
                             {
-                                this.sculanMode = EmbeddedStrings.ReadString(54216);
+                                sculanMode = EmbeddedStrings.ReadString(54216);
                             }
                             else
                             {
-                                this.sculanMode = EmbeddedStrings.ReadString(52131);
+                                sculanMode = EmbeddedStrings.ReadString(52131);
                             }
                         }
                         // In the ReadString(19780) mode one more command is sent after the scope
                         // queries, and its reply is not examined.
-                        if (this.ActiveMode == EmbeddedStrings.ReadString(19780))
+                        if (ActiveMode == EmbeddedStrings.ReadString(19780))
                         {
                             reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(131648), false);
                         }

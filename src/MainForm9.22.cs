@@ -313,14 +313,14 @@ namespace RadioControl
 								// dropped and nothing is written back to the aux port.
 								if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
 								{
-									radioLink.SendCommand(EmbeddedStrings.ReadString(68571), eventDisplay: true);
+									radioLink.SendCommand(EmbeddedStrings.ReadString(68571), true);
 								}
 							}
 							else if (text == EmbeddedStrings.ReadString(68582))
 							{
 								if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
 								{
-									radioLink.SendCommand(EmbeddedStrings.ReadString(68582), eventDisplay: true);
+									radioLink.SendCommand(EmbeddedStrings.ReadString(68582), true);
 								}
 							}
 							else if (text == EmbeddedStrings.ReadString(68593))
@@ -392,37 +392,37 @@ namespace RadioControl
 								// These queries are not served from the cache: the radio is asked
 								// directly and its reply is relayed. eventDisplay is false so the
 								// exchange is not echoed to the display.
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52355), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52367))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52376))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52376), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52376), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52385))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52385), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52385), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52394))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52394), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52394), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52403))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52403), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52403), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52412))
 							{
-								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52412), eventDisplay: false);
+								reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52412), false);
 								radioLink.auxPort6.Write(reply + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text == EmbeddedStrings.ReadString(52421))
@@ -601,12 +601,12 @@ namespace RadioControl
 									// these forms from other commands sharing the same prefix.
 									if (text.Contains(EmbeddedStrings.ReadString(51583)) && text.Length == 6 && ActiveMode == EmbeddedStrings.ReadString(20245))
 									{
-										string item = radioLink.SendCommand(text, eventDisplay: false);
+										string item = radioLink.SendCommand(text, false);
 										radioLink.auxPort6.Write(item + EmbeddedStrings.ReadString(18086));
 									}
 									else if (text.Contains(EmbeddedStrings.ReadString(51583)) && text.Length == 9 && ActiveMode == EmbeddedStrings.ReadString(19780))
 									{
-										string item2 = radioLink.SendCommand(text, eventDisplay: false);
+										string item2 = radioLink.SendCommand(text, false);
 										radioLink.auxPort6.Write(item2 + EmbeddedStrings.ReadString(18086));
 									}
 									else if (text.Contains(EmbeddedStrings.ReadString(40213)) && Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
@@ -624,7 +624,7 @@ namespace RadioControl
 									{
 										// All other commands are forwarded with display events
 										// enabled, and no reply is written back to the aux port.
-										radioLink.SendCommand(text, eventDisplay: true);
+										radioLink.SendCommand(text, true);
 										if (text.Contains(EmbeddedStrings.ReadString(40905)))
 										{
 											faFrequency = text.Substring(2, 9);

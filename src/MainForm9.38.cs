@@ -487,7 +487,7 @@ namespace RadioControl
             {
                 if (HelpButton.ForeColor != activeColor)
                 {
-                    var t = radioLink.SendCommand("MX00000;", true);
+                    var tg = radioLink.SendCommand("MX00000;", true);
                     HelpButton.ForeColor = activeColor;
                     HelpButton.FlatStyle = FlatStyle.Standard;
                 }

@@ -357,7 +357,7 @@ namespace RadioControl
 
         private void ShowHelpDialog(object sender, EventArgs e)
         {
-            Form aboutForm = new AboutForm();
+            Form aboutForm = new AboutForm2();
             var aboutResult = aboutForm.ShowDialog();
         }
 

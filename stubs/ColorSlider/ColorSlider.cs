@@ -51,6 +51,11 @@ namespace ColorSlider
         public int SmallChange { get; set; } = 1;
         public int LargeChange { get; set; } = 5;
 
+        /// <summary>
+        /// How many wheel steps cover the whole range.
+        /// </summary>
+        public int MouseWheelBarPartitions { get; set; } = 10;
+
         private void MoveTo(int v, ScrollEventType type)
         {
             int old = value;
@@ -90,7 +95,8 @@ namespace ColorSlider
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
-            MoveTo(value + Math.Sign(e.Delta) * SmallChange, e.Delta > 0 ? ScrollEventType.SmallIncrement : ScrollEventType.SmallDecrement);
+            int step = Math.Max(1, (maximum - minimum) / Math.Max(1, MouseWheelBarPartitions));
+            MoveTo(value + Math.Sign(e.Delta) * step, e.Delta > 0 ? ScrollEventType.SmallIncrement : ScrollEventType.SmallDecrement);
         }
 
         protected override bool IsInputKey(Keys keyData) =>

@@ -3,9 +3,10 @@ using System.Windows.Forms;
 namespace RadioControl
 {
     /// <summary>
-    /// The IRecordStore members that the memory window and the spectrum window call on the radio
-    /// window: the memory file import and the scope span, mode and reference, as the compact
-    /// window MainForm6 has them for the same radios.
+    /// What MainForm9's pieces call and none holds, as the compact window MainForm6 has it for the
+    /// same radios: the IRecordStore members that the memory window and the spectrum window call
+    /// (the memory file import and the scope span, mode and reference), and the mode label of a
+    /// memory channel's mode code.
     /// </summary>
     public partial class MainForm9 : Form, IRecordStore
     {
@@ -275,6 +276,29 @@ namespace RadioControl
             else if (k == EmbeddedStrings.ReadString(24631)) { string hostResp28 = radioLink.SendCommand(EmbeddedStrings.ReadString(54712), true); }
             else if (k == EmbeddedStrings.ReadString(24810)) { string hostResp29 = radioLink.SendCommand(EmbeddedStrings.ReadString(54733), true); }
             else if (k == EmbeddedStrings.ReadString(24985)) { string hostResp30 = radioLink.SendCommand(EmbeddedStrings.ReadString(54754), true); }
+        }
+
+        /// <summary>
+        /// Turns a short code into its display label; a code not listed is returned unchanged.
+        /// </summary>
+        private string MapLabel(string statusMessage)
+        {
+            string part = statusMessage;
+            if (part == EmbeddedStrings.ReadString(17677)) { statusMessage = EmbeddedStrings.ReadString(7125); }
+            else if (part == EmbeddedStrings.ReadString(17654)) { statusMessage = EmbeddedStrings.ReadString(7365); }
+            else if (part == EmbeddedStrings.ReadString(17680)) { statusMessage = EmbeddedStrings.ReadString(7150); }
+            else if (part == EmbeddedStrings.ReadString(23810)) { statusMessage = EmbeddedStrings.ReadString(8296); }
+            else if (part == EmbeddedStrings.ReadString(23813)) { statusMessage = EmbeddedStrings.ReadString(8291); }
+            else if (part == EmbeddedStrings.ReadString(17651)) { statusMessage = EmbeddedStrings.ReadString(54790); }
+            else if (part == EmbeddedStrings.ReadString(23816)) { statusMessage = EmbeddedStrings.ReadString(39839); }
+            else if (part == EmbeddedStrings.ReadString(23819)) { statusMessage = EmbeddedStrings.ReadString(54807); }
+            else if (part == EmbeddedStrings.ReadString(23822)) { statusMessage = EmbeddedStrings.ReadString(54818); }
+            else if (part == EmbeddedStrings.ReadString(54775)) { statusMessage = EmbeddedStrings.ReadString(39868); }
+            else if (part == EmbeddedStrings.ReadString(54778)) { statusMessage = EmbeddedStrings.ReadString(39881); }
+            else if (part == EmbeddedStrings.ReadString(54781)) { statusMessage = EmbeddedStrings.ReadString(39890); }
+            else if (part == EmbeddedStrings.ReadString(54784)) { statusMessage = EmbeddedStrings.ReadString(39901); }
+            else if (part == EmbeddedStrings.ReadString(54787)) { statusMessage = EmbeddedStrings.ReadString(54835); }
+            return statusMessage;
         }
     }
 }

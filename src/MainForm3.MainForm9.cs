@@ -1,0 +1,111 @@
+using System.IO;
+using ElmeLix.Properties;
+using NAudio.Wave;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The members of the radio link that the radio window MainForm9 calls, and the window itself
+    /// as the main window opens it.
+    /// </summary>
+    public partial class MainForm3
+    {
+        /// <summary>
+        /// Power requests that the aux-port clients send on an auxiliary connection: the state
+        /// read and the switch-on set.
+        /// </summary>
+        private const string PowerRead = "PS;";
+        private const string PowerOnSet = "PS1;";
+
+        public MainForm9 RadioWindow9;
+
+        /// <summary>
+        /// Set by a window while it changes band; the band buttons clear it when done.
+        /// </summary>
+        public bool isBandChanging;
+
+        /// <summary>
+        /// Frequency patch for the aux-port clients: when both are on, an FA set from a client is
+        /// rewritten before it reaches the radio.
+        /// </summary>
+        public bool KenwoodToYaesu;
+        public bool RTXInvertFrequency;
+        public bool RewriteFrequencyReplies { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
+        public bool FrequencyPatchEnabled { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
+        public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
+        public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
+
+        /// <summary>
+        /// The player of the radio's audio on a network connection; the window turns it up once
+        /// it has loaded.
+        /// </summary>
+        public IWavePlayer AudioOutput;
+
+        /// <summary>
+        /// True once the link has its radio: the radio windows wait for it before they poll.
+        /// </summary>
+        public bool IsInitialized => IsPortOpen;
+
+        // Each aux port's state under the names MainForm9 reads it by.
+        public bool IsAuxPort1Open => IsAuxPortConnected;
+        public bool IsAuxPort6Open => IsAuxPort6Connected;
+        public bool RefreshEnabled => IsAuxPortConnected;
+        public bool AlarmEnabled => IsAuxPort2Connected;
+        public bool LogEnabled => IsAuxPort3Connected;
+        public bool PollEnabled => IsAuxPort4Connected;
+        public bool TrendEnabled => IsAuxPort5Connected;
+        public bool ExportEnabled => IsAuxPort6Connected;
+
+        // Other names the radio windows use for SendCommand.
+        public string SetState(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string FormatCatCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
+
+        /// <summary>
+        /// Drops what the radio sent and what waits to be sent, after the radio has answered a
+        /// command with an error.
+        /// </summary>
+        public void ClearBuffers()
+        {
+            lock (portLock)
+            {
+                if (port == null || !port.IsOpen)
+                    return;
+                try
+                {
+                    port.DiscardInBuffer();
+                    port.DiscardOutBuffer();
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        public void ResetConnection() => ClearBuffers();
+
+        /// <summary>
+        /// An aux-port client's power state read, passed to the radio.
+        /// </summary>
+        public string QueryPower() => SendCommand(PowerRead, true);
+
+        /// <summary>
+        /// An aux-port client's switch-on request, passed to the radio.
+        /// </summary>
+        public void PowerOn() => SendCommand(PowerOnSet, false);
+
+        // The names under which the aux-port loops hand the two power requests on.
+        public void HandleAuxRequestA() => QueryPower();
+        public void HandleAuxOn() => QueryPower();
+        public void ActivateRemote() => QueryPower();
+        public void PulseCwKey() => QueryPower();
+        public void HandleAuxRequestB() => PowerOn();
+        public void HandleAuxOff() => PowerOn();
+        public void DeactivateRemote() => PowerOn();
+        public void PulsePtt() => PowerOn();
+
+        /// <summary>
+        /// Takes the scope settings as the configuration window last saved them.
+        /// </summary>
+        public void RefreshScopeSettings() => Settings.Default.Reload();
+    }
+}
