@@ -5,8 +5,8 @@ namespace RadioControl
     /// <summary>
     /// What MainForm9's pieces call and none holds, as the compact window MainForm6 has it for the
     /// same radios: the IRecordStore members that the memory window and the spectrum window call
-    /// (the memory file import and the scope span, mode and reference), and the mode label of a
-    /// memory channel's mode code.
+    /// (the memory file import and the scope span, mode and reference), the mode label of a
+    /// memory channel's mode code, and the radio menu tables of the model.
     /// </summary>
     public partial class MainForm9 : Form, IRecordStore
     {
@@ -299,6 +299,16 @@ namespace RadioControl
             else if (part == EmbeddedStrings.ReadString(54784)) { statusMessage = EmbeddedStrings.ReadString(39901); }
             else if (part == EmbeddedStrings.ReadString(54787)) { statusMessage = EmbeddedStrings.ReadString(54835); }
             return statusMessage;
+        }
+
+        /// <summary>
+        /// Builds the model's radio menu tables, ChannelList and FilterTable, from the menu records
+        /// the window holds; the load then reads each menu's value from the radio into them.
+        /// </summary>
+        private void InitializeModelControls(string model)
+        {
+            BuildResultTable(responseLog);
+            BuildSimpleTable(pendingCommands);
         }
     }
 }
