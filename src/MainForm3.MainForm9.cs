@@ -107,5 +107,18 @@ namespace RadioControl
         /// Takes the scope settings as the configuration window last saved them.
         /// </summary>
         public void RefreshScopeSettings() => Settings.Default.Reload();
+
+        /// <summary>
+        /// Opens the radio window MainForm9 on this link. It is the full window of the radios that
+        /// its DetectModel tells apart by their identification (the compact window MainForm6 serves
+        /// the same radios when the MiniInterface setting is on), so the main window opens it once
+        /// the radio has answered, with MiniInterface off.
+        /// </summary>
+        public MainForm9 ShowRadioWindow9()
+        {
+            RadioWindow9 = new MainForm9(this);
+            RadioWindow9.Show();
+            return RadioWindow9;
+        }
     }
 }
