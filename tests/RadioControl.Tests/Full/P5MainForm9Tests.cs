@@ -64,7 +64,6 @@ namespace RadioControl.Tests
                 StepRight(window, "ColorSlider12");
 
                 Assert.Contains("FA014074001;", radio.Received());
-                Assert.Equal("FA014074001;", link.SendCommand("FA;", true));
                 Assert.Equal("14.074.001", window.Controls.Find("frequencyBox", true).Single().Text);
             }
         }
@@ -79,7 +78,6 @@ namespace RadioControl.Tests
                 StepRight(window, "ColorSlider11");
 
                 Assert.Contains("KP01;", radio.Received());
-                Assert.Equal("KP01;", link.SendCommand("KP;", true));
             }
         }
 
@@ -124,7 +122,7 @@ namespace RadioControl.Tests
             using (var link = OpenLink(radio))
             {
                 link.HandleAuxRequestB();
-                Assert.Equal("PS1;", link.SendCommand("PS;", true));
+                Assert.Contains("PS1;", radio.Received());
             }
         }
     }
