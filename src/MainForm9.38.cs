@@ -10,10 +10,6 @@ namespace RadioControl
 {
     public partial class MainForm9 : Form, IRecordStore
     {
-
-
-
-
         private Color activeColor = SystemColors.HotTrack;
         private Color inactiveColor = SystemColors.GrayText;
 
