@@ -57,8 +57,8 @@ namespace RadioControl
         public bool ExportEnabled => IsAuxPort6Connected;
 
         // Other names the radio windows use for SendCommand.
-        public string SetState(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string FormatCatCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SetState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string FormatCatCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
 
         /// <summary>
         /// Drops what the radio sent and what waits to be sent, after the radio has answered a

@@ -151,11 +151,12 @@ namespace RadioControl
         public bool TryOpenAuxPort6() => (auxPort6 = ReopenPort(auxPort6, Settings.Default.AUXComPort6, Settings.Default.AUXBaudRate6)) != null;
 
         /// <summary>
-        /// Writes a CAT command to the radio. With waitForReply the radio's answer, up to and
-        /// including its terminator, is returned; without it, or when nothing comes back in time,
-        /// the result is empty.
+        /// Writes a CAT command to the radio and returns the radio's answer, up to and including
+        /// its terminator. Only a read (a command of at most three characters before its
+        /// terminator, such as FA; or AG0;) is waited for; a set, or a read that nothing answers in
+        /// time, gives an empty answer. eventDisplay is the callers' flag for showing the exchange.
         /// </summary>
-        public string SendCommand(string command, bool waitForReply)
+        public string SendCommand(string command, bool eventDisplay)
         {
             lock (portLock)
             {
@@ -165,19 +166,11 @@ namespace RadioControl
                 {
                     port.DiscardInBuffer();
                     port.Write(command);
-                    if (!waitForReply)
+                    if (command.TrimEnd(CatTerminator).Length > 3)
                         return "";
                     return port.ReadTo(CatTerminator.ToString()) + CatTerminator;
                 }
-                catch (TimeoutException)
-                {
-                    return "";
-                }
-                catch (IOException)
-                {
-                    return "";
-                }
-                catch (InvalidOperationException)
+                catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
                 {
                     return "";
                 }
@@ -187,7 +180,7 @@ namespace RadioControl
         /// <summary>
         /// Another name the radio windows use for SendCommand.
         /// </summary>
-        public string c1ff948c4a2ace266527f091332ec8b84(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string c1ff948c4a2ace266527f091332ec8b84(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
 
         /// <summary>
         /// Reads the radio's next answer, up to and including its terminator; empty when nothing

@@ -18,7 +18,7 @@ namespace RadioControl.Tests
                 Assert.True(form.IsPortOpen);
                 Assert.Equal("0570", form.RadioId);
 
-                form.SendCommand("FA014074000;", false);
+                form.SendCommand("FA014074000;", true);
                 Assert.Equal("FA014074000;", form.SendCommand("FA;", true));
             }
         }
