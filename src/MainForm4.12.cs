@@ -5,16 +5,9 @@ using System.Windows.Forms;
 namespace RadioControl {
     public partial class MainForm4 : Form, IRecordStore {
         #region Constants
-        private const int LargeStep = 100;
         #endregion
 
-        private ToolStripMenuItem resetMenuItem2;
-        private Label statusLabel3;
-        private bool isConnected = false;
 
-        public static string CurrentMode;
-        public static string ksKeyerSpeed { get; set; }
-        public static string pcRequestPowerOut { get; set; }
 
         /// <summary>
         /// Marshals to the UI thread because the status text can arrive from a non-UI thread; the

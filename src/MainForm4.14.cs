@@ -2,11 +2,6 @@ using System.Windows.Forms;
 
 namespace RadioControl {
     public partial class MainForm4 : Form, IRecordStore {
-        private MainForm3 radioLink;
-        public static string ifGeneralInfo {
-            get;
-            set;
-        }
 
         /// <summary>
         /// Runs on a System.Timers thread, not the UI thread; the write goes straight to the serial

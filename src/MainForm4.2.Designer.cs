@@ -521,46 +521,25 @@ namespace RadioControl
 			}
 		}
 
-		private Color activeColor;
 
-		private Color inactiveColor;
 
-		private Button toggleButton;
 
-		private Label StatusLabel;
 
-		private Button SplitButton;
 
-		private PictureBox transmitIndicator;
 
-		private CheckBox EnableCheckBox;
 
-		private CheckBox NoiseReductionCheckBox;
 
-		private CheckBox OptionCheckBox;
 
-		private Label FirstIndicator;
 
-		private Label NoiseStatusLabel;
 
-		public Button PrimaryModeButton;
 
-		public Button SecondaryModeButton;
 
-		private ColorSlider.ColorSlider MainSlider;
 
-		private ColorSlider.ColorSlider AuxSlider;
 
-		private ColorSlider.ColorSlider FirstSlider;
 
-		private ColorSlider.ColorSlider SecondSlider;
 
-		private ColorSlider.ColorSlider ThirdSlider;
 
-		private ColorSlider.ColorSlider FourthSlider;
 
-		public static string CurrentMode;
 
-		public static bool IsCompact;
 	}
 }

@@ -5,9 +5,7 @@ namespace RadioControl
 {
     public partial class MainForm4 : Form, IRecordStore
     {
-        private MainForm3 radioLink;
 
-        public static string ifGeneralInfo { get; set; }
 
         /// <summary>
         /// Runs on each timer tick; sends the stored query plus a fixed suffix to keep the radio's

@@ -23,8 +23,6 @@ namespace RadioControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string rfSubRoofingFilterBacking;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string rgRFGainBacking;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string rgSubRFGainBacking;
@@ -38,8 +36,6 @@ namespace RadioControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string riRadioInformation2Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string riRadioInformation3Backing;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string riRadioInformation4Backing;
@@ -86,42 +82,16 @@ namespace RadioControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string rmReadMeter9Backing;
 
-        /// <summary>
-        /// The antenna flags for the main and sub receivers are independent; the properties enforce
-        /// no rule that exactly one is set.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxAntenna1Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxAntenna2Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxAntenna3Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxAntenna4Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxSubAntenna1Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxSubAntenna2Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxSubAntenna3Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static bool rxSubAntenna4Backing;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string rsRadioStatusBacking;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string rtClarifierStatusBacking;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string scScanBacking;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string sdQSKDelayBacking;
@@ -136,8 +106,6 @@ namespace RadioControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string shWidthBacking;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string shSubWidthBacking;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string smSMeterBacking;
@@ -172,8 +140,6 @@ namespace RadioControl
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string voxStatusBacking;
 
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private static string vsVFOSelectBacking;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private static string xtClarifierStatusBacking;

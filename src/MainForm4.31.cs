@@ -6,37 +6,8 @@ namespace RadioControl
 {
     public partial class MainForm4 : Form, IRecordStore
     {
-        /// <summary>
-        /// Applied as the fore color for every status except the first.
-        /// </summary>
-        private Color activeColor;
-        /// <summary>
-        /// Applied only for the first status, together with Popup style.
-        /// </summary>
-        private Color inactiveColor;
 
-        /// <summary>
-        /// Every change is made on the interface thread, because UpdateStatus marshals there before
-        /// touching it.
-        /// </summary>
-        private Button statusButton;
 
-        /// <summary>
-        /// The field is volatile so that a worker thread reading it before marshalling sees the
-        /// latest value written on any thread.
-        /// </summary>
-        public volatile bool IsActive;
-        private bool isConnected;
-        /// <summary>
-        /// Static, so one mode value is shared by every MainForm4 instance, and changing it affects
-        /// which mapping all of them use.
-        /// </summary>
-        public static string CurrentMode;
-        /// <summary>
-        /// Static and shared like CurrentMode. It is read on the interface thread at the time the
-        /// update runs, not when the call was made.
-        /// </summary>
-        public static bool IsCompact;
 
         /// <summary>
         /// Maps a status request to the button's color, flat style and text. The mapping depends on

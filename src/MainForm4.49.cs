@@ -6,46 +6,7 @@ namespace RadioControl
 
     public partial class MainForm4: Form, IRecordStore
     {
-        private Color activeColor;
-        private Color inactiveColor;
-        private Button firstStatusButton;
-        private CheckBox statusCheckBox;
-        private Button SubModeButton;
-        private Button EnableSlidersButton;
-        private ColorSlider.ColorSlider notchSlider;
-        private MainForm3 radioLink;
-        private bool isConnected;
 
-        /// <summary>
-        /// These settings are static, so every instance of the form reads and writes the same
-        /// values, and the values outlive the form.
-        /// </summary>
-        public static string bpManualNotch
-        {
-            get; set;
-        }
-        public static string bpSubManualNotch
-        {
-            get; set;
-        }
-        public static string AgcMode
-        {
-            get; set;
-        }
-        public static string gtSubAGC
-        {
-            get; set;
-        }
-        /// <summary>
-        /// The handlers compare this against three mode names to choose the command set. A null
-        /// value matches none of them.
-        /// </summary>
-        public static string CurrentMode;
-        /// <summary>
-        /// This selects which handlers respond. The main button acts only when it is false, and the
-        /// sub button acts in those three modes only when it is true.
-        /// </summary>
-        public static bool IsCompact;
 
         /// <summary>
         /// Each press moves the button one step through a fixed cycle of five labels, and the

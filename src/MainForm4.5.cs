@@ -5,21 +5,13 @@ namespace RadioControl
     public partial class MainForm4 : Form, IRecordStore
     {
 
-        private Form kx3ScopeForm;
 
-        private Form spectrumVfoForm;
 
-        public ToolStripMenuItem Rate1MenuItem;
 
-        public ToolStripMenuItem Rate2MenuItem;
 
-        public ToolStripMenuItem Rate3MenuItem;
 
-        public ToolStripMenuItem K3ScopeMenuItem;
 
-        private ToolStripMenuItem kx3ScopeMenuItem;
 
-        private ToolStripMenuItem spectrumVfoMenuItem;
 
         /// <summary>
         /// Reopens the scope windows saved as open, ticking the menu entries that match the saved

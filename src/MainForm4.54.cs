@@ -9,27 +9,7 @@ namespace RadioControl
 {
     public partial class MainForm4 : Form, IRecordStore
     {
-        private const int LargeStep = 100;
-        public static int clarifierOffsetValue { get; set; }
-        public static string faFrequency { get; set; }
-        public static string km1Message { get; set; }
-        public static string km2Message { get; set; }
-        public static string km3Message { get; set; }
-        public static string km4Message { get; set; }
-        public static string km5Message { get; set; }
-        public static string mdCached { get; set; }
-        public static string osRepeaterOffset { get; set; }
-        public static string CurrentMode;
-        public static string ctRepeaterTone { get; set; }
-        public static string rtClarifierStatus { get; set; }
-        public static string xtClarifierStatus { get; set; }
-        public static string ctcssTone { get; set; }
 
-        public static DataTable LayoutTable;
-        private MainForm3 radioLink;
-        private Form parentForm;
-        private bool isConnected;
-        public static bool IsPowerOn;
 
         public void SetPrefix(string channel)
         {

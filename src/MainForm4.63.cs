@@ -6,31 +6,9 @@ namespace RadioControl
 {
 	public partial class MainForm4 : Form, IRecordStore
 	{
-		Form popupForm;
-		Color activeColor;
-		Color inactiveColor;
 
-		Button bandTextBox;
-		Button powerButton;
-		Button toggleButton;
-		TextBox frequencyBox;
-		public TextBox FrequencyBox;
-		public Button PrimaryModeButton;
-		public Button SecondaryModeButton;
-		ContextMenuStrip contextMenu;
-		ToolStripComboBox toneCombo;
-		ToolStripMenuItem shortwaveMenuItem;
-		Button upMenuButton;
-		Button downMenuButton;
-		Button confirmButton;
-		Button cancelButton;
 
-		MainForm3 radioLink;
 
-		bool IsCalibrating;
-		public static string CurrentMode;
-		public static string ctcssTone { get; set; }
-		public static bool IsCompact;
 
 		/// <summary>
 		/// Maps an internal command key to the string sent to the radio; matching is exact and

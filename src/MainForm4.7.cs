@@ -8,45 +8,13 @@ namespace RadioControl
 {
     public partial class MainForm4 : Form, IRecordStore
     {
-        Form frequencyBandForm;
-        Form secondBandForm;
-        Form thirdBandForm;
 
-        public string ModeName;
-        ToolStripMenuItem frequencyMenuItem;
-        ToolStripMenuItem resetMenuItem;
 
-        public ToolStripMenuItem Channel1MenuItem;
-        public ToolStripMenuItem Channel2MenuItem;
-        public ToolStripMenuItem Channel3MenuItem;
-        public ToolStripMenuItem Channel4MenuItem;
-        public ToolStripMenuItem Channel5MenuItem;
-        public ToolStripMenuItem Channel6MenuItem;
-        public ToolStripMenuItem Channel7MenuItem;
-        public ToolStripMenuItem Channel8MenuItem;
-        public ToolStripMenuItem Channel9MenuItem;
-        public ToolStripMenuItem Channel10MenuItem;
 
-        MainForm3 radioLink;
 
-        public bool IsAutoRefresh;
-        int PollIntervalMs;
 
-        private bool IsConnecting;
-        private bool isConnected;
 
-        public static DataTable DetailTable;
 
-        public static int clarifierOffsetValue { get; set; }
-        public static string faFrequency { get; set; }
-        public static string fbFrequency { get; set; }
-        public static string ifGeneralInfo { get; set; }
-        public static string mdCached { get; set; }
-        public static string mdSubCached { get; set; }
-        public static string oiOppositeBandInfo { get; set; }
-        public static string rtClarifierStatus { get; set; }
-        public static string xtClarifierStatus { get; set; }
-        public static string CurrentMode;
 
         /// <summary>
         /// The isConnected flag selects the width of the frequency field. It reads 9 digits when

@@ -6,12 +6,6 @@ namespace RadioControl
 {
 	public partial class MainForm4: Form, IRecordStore
 	{
-		private const int ScaleFactor = 10;
-		private const int LargeStep = 100;
-		private MainForm3 radioLink;
-		private bool isConnected;
-		public static string CurrentMode;
-		public static DataTable LayoutTable;
 		/// <summary>
 		/// Builds the channel table: one row per memory channel, then the paired scan channels,
 		/// then the special channels. Any exception ends the fill silently, so the table keeps

@@ -52,7 +52,6 @@ namespace RadioControl
 			private static System.Timers.Timer powerTimer;
 			private static System.Timers.Timer scopeTimer;
 					string decimalSeparator;
-					CloseHandler statusChangedHandler = new CloseHandler();
 			
 			const int UnitStep = 1;
 			const int ScaleFactor = 10;
@@ -544,30 +543,8 @@ namespace RadioControl
 			private static string radioValue74Backing;
 			private static string radioValue75Backing;
 			private static string radioValue76Backing;
-			private static string raSubAttenuatorBacking;
-			private static string rfRoofingFilterBacking;
-			private static string rfSubRoofingFilterBacking;
 			private static string rgRFGainBacking = "";
-			private static string rgSubRFGainBacking;
-			private static string riRadioInformation0Backing;
-			private static string riRadioInformation1Backing;
-			private static string riRadioInformation2Backing;
 			private static string riRadioInformation3Backing = "";
-			private static string riRadioInformation4Backing;
-			private static string riRadioInformation5Backing;
-			private static string riRadioInformation6Backing;
-			private static string riRadioInformation7Backing;
-			private static string riRadioInformation8Backing;
-			private static string rmReadMeter0Backing;
-			private static string rmReadMeter1Backing;
-			private static string rmReadMeter2Backing;
-			private static string rmReadMeter3Backing;
-			private static string rmReadMeter4Backing;
-			private static string rmReadMeter5Backing;
-			private static string rmReadMeter6Backing;
-			private static string rmReadMeter7Backing;
-			private static string rmReadMeter8Backing;
-			private static string rmReadMeter9Backing;
 			private static bool rxAntenna1Backing=false;
 			private static bool rxAntenna2Backing =false;
 			private static bool rxAntenna3Backing=false;
@@ -580,38 +557,8 @@ namespace RadioControl
 			private static string rtClarifierStatusBacking="";
 
 			private static string scScanBacking = "";
-			private static string sdQSKDelayBacking;
-			private static double shiftValueBacking;
-			private static string shWidthBacking;
 			private static string shSubWidthBacking = "";
-			private static string smSMeterBacking;
-			private static string smSubSMeterBacking;
-			private static string smhHighResSMeterBacking;
-			private static string sqSquelchBacking;
-			private static string sqSubSquelchBacking;
-			private static string tsTXWStatusBacking;
-			private static string txSetBacking;
-			private static string ulUnlockPLLStatusBacking;
-			private static string voxDelayBacking;
-			private static string voxGainBacking;
-			private static string voxStatusBacking;
 
 			private static string vsVFOSelectBacking = "";
-			private static string xtClarifierStatusBacking;
-			private static string vfFilterBacking;
-			private static string vfSubFilterBacking;
-			private static string k3WriteCommandBacking;
-			private static string k3WriteModeCommandBacking;
-			private static string ftSplitBacking;
-			private static string bandwidthBacking;
-			private static string subBandWidthBacking;
-			private static string YaesuFTX1PowerBacking;
-			private static string ctcssToneBacking;
-			private static string ctcssSubToneBacking;
-			private static string dcsToneBacking;
-			private static string returnedEXDataBacking;
-			private static double sculanSpanBacking;
-			private static double sculanSpanVFOBBacking;
-			private static string sculanModeBacking;			
 		}
 }
