@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Yaesu_Suite.Properties;
+using ElmeLix.Properties;
 
 namespace RadioControl
 {

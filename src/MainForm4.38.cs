@@ -72,7 +72,7 @@ namespace RadioControl
                         int fisir = statusLabel.Text.IndexOf('H');
 
                         // Only the number is kept; the unit from the 'H' on is cut off.
-                        this.bandwidth = statusLabel.Text.Substring(0, fisir);
+                        bandwidth = statusLabel.Text.Substring(0, fisir);
                     }
                 }
                 else
@@ -176,7 +176,7 @@ namespace RadioControl
                         // Same rule as above: the label text must contain 'H' or Substring throws.
                         int fisir = statusLabel.Text.IndexOf('H');
 
-                        this.subBandWidth = statusLabel.Text.Substring(0, fisir);
+                        subBandWidth = statusLabel.Text.Substring(0, fisir);
                     }
                 }
             }
@@ -233,7 +233,7 @@ namespace RadioControl
                             }
                             int fisbw = statusLabel.Text.IndexOf('H');
 
-                            this.bandwidth = statusLabel.Text.Substring(0, fisbw);
+                            bandwidth = statusLabel.Text.Substring(0, fisbw);
                         }
                     }
                     else
@@ -252,7 +252,7 @@ namespace RadioControl
                             }
                             int fisbw = statusLabel.Text.IndexOf('H');
 
-                            this.subBandWidth = statusLabel.Text.Substring(0, fisbw);
+                            subBandWidth = statusLabel.Text.Substring(0, fisbw);
                         }
                         else
                         {
@@ -290,7 +290,7 @@ namespace RadioControl
                             }
                             int fisbw = statusLabel.Text.IndexOf('H');
 
-                            this.subBandWidth = statusLabel.Text.Substring(0, fisbw);
+                            subBandWidth = statusLabel.Text.Substring(0, fisbw);
                         }
                     }
                 }
@@ -313,7 +313,7 @@ namespace RadioControl
 
                             int fi = statusLabel.Text.IndexOf('H');
 
-                            this.bandwidth = statusLabel.Text.Substring(0, fi);
+                            bandwidth = statusLabel.Text.Substring(0, fi);
 
 
                         }
@@ -332,7 +332,7 @@ namespace RadioControl
                             }
                             int fi = statusLabel.Text.IndexOf('H');
 
-                            this.subBandWidth = statusLabel.Text.Substring(0, fi);
+                            subBandWidth = statusLabel.Text.Substring(0, fi);
                         }
                     }
                 }

@@ -422,12 +422,12 @@ namespace RadioControl
             // Monitoring is stopped before the radio link closes. The pauses give the monitor and
             // status thread time to finish before the port goes away.
             IsActive = false;
-            connectionMonitor.Stop();
+            connectionMonitor.Shutdown();
             Thread.Sleep(1000);
             statusThread.Abort();
             Thread.Sleep(1000);
             // Two connection types are handled here. This type closes the serial port, and only
-            // when it is connected. The other type calls TransmitState.CloseAsync whether or not
+            // when it is connected. The other type calls TransmitState.DisconnectAsync whether or not
             // AutoShutDown is set.
             if (ElmeLix.Properties.Settings.Default.ConnectionType != EmbeddedStrings.ReadString(51021))
             {
@@ -452,14 +452,14 @@ namespace RadioControl
                     string shutdown = radioLink.Read(EmbeddedStrings.ReadString(72240), true);
                     IsActive = false;
                     Thread.Sleep(2000);
-                    TransmitState.CloseAsync();
+                    TransmitState.DisconnectAsync();
                     radioLink.IsConnected = false;
                 }
                 else
                 {
                     IsActive = false;
                     Thread.Sleep(2000);
-                    TransmitState.CloseAsync();
+                    TransmitState.DisconnectAsync();
                     radioLink.IsConnected = false;
                 }
             }

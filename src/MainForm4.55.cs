@@ -169,7 +169,7 @@ namespace RadioControl
 
 		private void ShowAboutDialog(object sender, EventArgs e)
 		{
-			Form f2 = new AboutForm();
+			Form f2 = new AboutForm2();
 			f2.ShowDialog();
 
 		}
@@ -416,7 +416,7 @@ namespace RadioControl
 			{
 				if (!frequencyMenuItem.Checked)
 				{
-					if (this.CurrentMode == EmbeddedStrings.ReadString(148301) || this.CurrentMode == EmbeddedStrings.ReadString(148328))
+					if (CurrentMode == EmbeddedStrings.ReadString(148301) || CurrentMode == EmbeddedStrings.ReadString(148328))
 					{
 						SplashForm2 splash = new SplashForm2();
 						splash.Show();
@@ -430,7 +430,7 @@ namespace RadioControl
 						splash.Close();
 						Application.UseWaitCursor = false;
 					}
-					else if (this.CurrentMode == EmbeddedStrings.ReadString(54332))
+					else if (CurrentMode == EmbeddedStrings.ReadString(54332))
 					{
 						SplashForm2 splash = new SplashForm2();
 						splash.Show();
@@ -442,7 +442,7 @@ namespace RadioControl
 						splash.Close();
 						Application.UseWaitCursor = false;
 					}
-					else if (this.CurrentMode == EmbeddedStrings.ReadString(148357))
+					else if (CurrentMode == EmbeddedStrings.ReadString(148357))
 					{
 						SplashForm2 splash = new SplashForm2();
 						splash.Show();
@@ -457,17 +457,17 @@ namespace RadioControl
 				}
 				else
 				{
-					if (this.CurrentMode == EmbeddedStrings.ReadString(148301) || this.CurrentMode == EmbeddedStrings.ReadString(148328))
+					if (CurrentMode == EmbeddedStrings.ReadString(148301) || CurrentMode == EmbeddedStrings.ReadString(148328))
 					{
 						frequencyBandForm.Close();
 						frequencyMenuItem.Checked = false;
 					}
-					else if (this.CurrentMode == EmbeddedStrings.ReadString(231513))
+					else if (CurrentMode == EmbeddedStrings.ReadString(231513))
 					{
 						thirdBandForm.Close();
 						frequencyMenuItem.Checked = false;
 					}
-					else if (this.CurrentMode == EmbeddedStrings.ReadString(148357))
+					else if (CurrentMode == EmbeddedStrings.ReadString(148357))
 					{
 						secondBandForm.Close();
 						frequencyMenuItem.Checked = false;
@@ -669,7 +669,7 @@ namespace RadioControl
 
 		public string GetSource()
 		{
-			return this.CurrentMode;
+			return CurrentMode;
 		}
 		/// <summary>
 		/// Reads the fourth character of the matching status string. A status shorter than 4

@@ -118,13 +118,13 @@ namespace RadioControl
             if (command == "TY0")
                 txSet = "TX1";
             else if (command == "TY1")
-                this.txSet = "TX0";
+                txSet = "TX0";
         }
 
         // Return the current transmit setting
         public string GetVersion()
         {
-            return this.txSet;
+            return txSet;
         }
 
         // Mark a switch as in progress
@@ -276,10 +276,10 @@ namespace RadioControl
         {
             // The read comes from FilterTable when connected or in KX2 mode. SetSlice always
             // writes to DetailTable.
-            if (this.isConnected || this.CurrentMode == "KX2")
-                return this.FilterTable.Rows[row][column].ToString();
+            if (this.isConnected || CurrentMode == "KX2")
+                return FilterTable.Rows[row][column].ToString();
             else
-                return this.DetailTable.Rows[row][column].ToString();
+                return DetailTable.Rows[row][column].ToString();
         }
 
         // Saves a memory
@@ -290,7 +290,7 @@ namespace RadioControl
             // The local table is updated before the command is sent. Row is 0-based, and the
             // memory number is that value plus 1, padded to 3 digits, so row 4 gives MW005
             // followed by the value.
-            this.DetailTable.Rows[row][column] = value;
+            DetailTable.Rows[row][column] = value;
 
             string cmdstr = "MW" + Convert.ToString(row + 1).PadLeft(3, '0');
             string cmdstr2 = cmdstr + value;
@@ -698,7 +698,7 @@ namespace RadioControl
                     // always wraps 0 to 9.
                     case Keys.Add:
                         fooVal++;
-                        if (fooVal == this.ScaleFactor)
+                        if (fooVal == ScaleFactor)
                             fooVal = 0;
                         break;
 

@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Resources;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
-using System.Speech.Recognition;
 using System.Speech.Synthesis;
 using System.Threading;
 using System.Windows.Forms;

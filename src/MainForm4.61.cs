@@ -11,6 +11,8 @@ namespace RadioControl
         /// number, then read it back. The first receiver uses rows and offsets 0 to 4, and the
         /// second uses 9, ScaleFactor, 11, 12 and 13.
         /// </summary>
+        public void SetHeader(string value, string receiver) => SetAlias(value, receiver);
+
         public void SetAlias(string value, string receiver)
         {
             if (isConnected)

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Timers;
 using System.Speech.Synthesis;
-using LicenseSpring;
 
 namespace RadioControl
 {

@@ -1,6 +1,3 @@
-using Mitov.PlotLab;
-using Mitov.PlotLabBasic;
-using Mitov.SignalLab;
 using Microsoft.Win32;
 using System;
 using NAudio.Wave;
@@ -111,7 +108,7 @@ namespace RadioControl
             // path.
             if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
             {
-                TransmitState.AudioLevel = audioSlider.Value;
+                TransmitState.PrimaryGain = audioSlider.Value;
             }
             else
             {

@@ -8,17 +8,17 @@ public partial class MainForm4 : Form, IRecordStore
     private void OnPitchSliderScroll(object sender, ScrollEventArgs e)
     {
         // The value is padded to three digits. Example: 45 sends "IDM0090F045;".
-        radioLink.SendCommand("IDM0090F" + Convert.ToString(ProcessorSlider.Value).PadLeft(3, '0') + ";", writeconsole: true);
+        radioLink.SendCommand("IDM0090F" + Convert.ToString(ProcessorSlider.Value).PadLeft(3, '0') + ";", true);
         toolTip.SetToolTip(ProcessorSlider, Convert.ToString(ProcessorSlider.Value));
     }
 
     private void OnGainSliderScroll(object sender, ScrollEventArgs e)
     {
-        radioLink.SendCommand("IDM0060F" + Convert.ToString(gainSlider.Value).PadLeft(3, '0') + ";", writeconsole: true);
+        radioLink.SendCommand("IDM0060F" + Convert.ToString(gainSlider.Value).PadLeft(3, '0') + ";", true);
 
         // The read-back query is sent right after the set command so the radio reports the level
         // it accepted.
-        string gainReply = radioLink.SendCommand("IDM0060F?;", writeconsole: true);
+        string gainReply = radioLink.SendCommand("IDM0060F?;", true);
         // voxGain keeps the command without its trailing ";". Example: slider 7 gives
         // "IDM0060F007".
         voxGain = "IDM0060F" + Convert.ToString(gainSlider.Value).PadLeft(3, '0');
@@ -31,12 +31,12 @@ public partial class MainForm4 : Form, IRecordStore
         // "IDM005005;" or "IDM00500005;". The tooltip and voxDelay change only on the second path.
         if (isConnected)
         {
-            string reply = radioLink.SendCommand("IDM0050" + Convert.ToString(delaySlider.Value).PadLeft(2, '0') + ";", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0050" + Convert.ToString(delaySlider.Value).PadLeft(2, '0') + ";", true);
         }
         else
         {
-            string reply = radioLink.SendCommand("IDM0050" + Convert.ToString(delaySlider.Value).PadLeft(4, '0') + ";", writeconsole: true);
-            string delayReply = radioLink.SendCommand("IDM006AF?;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0050" + Convert.ToString(delaySlider.Value).PadLeft(4, '0') + ";", true);
+            string delayReply = radioLink.SendCommand("IDM006AF?;", true);
             // voxDelay holds the four-digit form without the ";".
             voxDelay = "IDM0050" + Convert.ToString(delaySlider.Value).PadLeft(4, '0');
 
@@ -61,7 +61,7 @@ public partial class MainForm4 : Form, IRecordStore
                     string offsetText = Convert.ToString(clarifierSlider.Value);
                     string command = "RF-8F";
                     command = command + offsetText.PadLeft(4, '0') + ";";
-                    string reply = radioLink.SendCommand(command, writeconsole: true);
+                    string reply = radioLink.SendCommand(command, true);
                     offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                     MainForm4.clarifierOffsetValue = clarifierSlider.Value;
                 }
@@ -72,7 +72,7 @@ public partial class MainForm4 : Form, IRecordStore
                     string offsetText = Convert.ToString(Math.Abs(clarifierSlider.Value));
                     string command = "RF-8f";
                     command = command + offsetText.PadLeft(4, '0') + ";";
-                    string reply = radioLink.SendCommand(command, writeconsole: true);
+                    string reply = radioLink.SendCommand(command, true);
                     offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                     MainForm4.clarifierOffsetValue = clarifierSlider.Value;
                 }
@@ -84,7 +84,7 @@ public partial class MainForm4 : Form, IRecordStore
                     string offsetText = Convert.ToString(clarifierSlider.Value);
                     string command = "IS0000";
                     command = command + offsetText.PadLeft(4, '0') + ";";
-                    radioLink.SendCommand(command, writeconsole: true);
+                    radioLink.SendCommand(command, true);
                     offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                     MainForm4.clarifierOffsetValue = clarifierSlider.Value;
                 }
@@ -95,7 +95,7 @@ public partial class MainForm4 : Form, IRecordStore
                     string offsetText = Convert.ToString(Math.Abs(clarifierSlider.Value));
                     string command = "IS1000";
                     command = command + offsetText.PadLeft(4, '0') + ";";
-                    string reply = radioLink.SendCommand(command, writeconsole: true);
+                    string reply = radioLink.SendCommand(command, true);
                     offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                     MainForm4.clarifierOffsetValue = clarifierSlider.Value;
                 }
@@ -111,14 +111,14 @@ public partial class MainForm4 : Form, IRecordStore
             {
                 // A zero difference takes this branch and sends "RU0000;".
                 step = Math.Abs(clarifierSlider.Value - previousOffset);
-                radioLink.SendCommand("RU" + Convert.ToString(Math.Abs(step)).PadLeft(4, '0') + ";", writeconsole: true);
+                radioLink.SendCommand("RU" + Convert.ToString(Math.Abs(step)).PadLeft(4, '0') + ";", true);
                 offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                 MainForm4.clarifierOffsetValue = clarifierSlider.Value;
             }
             else
             {
                 step = Math.Abs(clarifierSlider.Value - previousOffset);
-                string reply = radioLink.SendCommand("RD" + Convert.ToString(Math.Abs(step)).PadLeft(4, '0') + ";", writeconsole: true);
+                string reply = radioLink.SendCommand("RD" + Convert.ToString(Math.Abs(step)).PadLeft(4, '0') + ";", true);
                 offsetTextBox.Text = Convert.ToString(clarifierSlider.Value);
                 MainForm4.clarifierOffsetValue = clarifierSlider.Value;
             }
@@ -150,32 +150,32 @@ public partial class MainForm4 : Form, IRecordStore
         if (MainForm4.CurrentMode == "MAIN-VOICEUSB"
         || MainForm4.CurrentMode == "MAIN-VOICELSB")
         {
-            string reply = radioLink.SendCommand("IDM0061;", writeconsole: true);
-            string status = radioLink.SendCommand("PB000C1D?;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0061;", true);
+            string status = radioLink.SendCommand("PB000C1D?;", true);
         }
         else if (MainForm4.CurrentMode == "MAIN-SEND9")
         {
-            string reply = radioLink.SendCommand("IDM0091;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0091;", true);
             // This query has no trailing ";", unlike the others.
-            string status = radioLink.SendCommand("ST0000?", writeconsole: true);
+            string status = radioLink.SendCommand("ST0000?", true);
         }
         else if (MainForm4.CurrentMode == "SUB-VOICEUSB")
         {
-            string reply = radioLink.SendCommand("IDS0060;", writeconsole: true);
-            string status = radioLink.SendCommand("PB000D1D?;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDS0060;", true);
+            string status = radioLink.SendCommand("PB000D1D?;", true);
         }
         else if (MainForm4.CurrentMode == "C1-SPECTRUM")
         {
-            string reply = radioLink.SendCommand("IDR0030;", writeconsole: true);
-            string status = radioLink.SendCommand("AG1;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDR0030;", true);
+            string status = radioLink.SendCommand("AG1;", true);
             // This handler labels the box "VOX OFF DELAY"; OnModeChangedAlt sends the same
             // commands but writes "VOX ON DELAY".
             statusCheckBox.Text = "VOX OFF DELAY";
         }
         else if (isConnected)
         {
-            string reply = radioLink.SendCommand("IDR0031;", writeconsole: true);
-            radioLink.SendCommand("AG0;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDR0031;", true);
+            radioLink.SendCommand("AG0;", true);
             statusCheckBox.Text = "VOX OFF DELAY";
         }
     }
@@ -185,29 +185,29 @@ public partial class MainForm4 : Form, IRecordStore
         if (MainForm4.CurrentMode == "MAIN-VOICEUSB"
         || MainForm4.CurrentMode == "MAIN-VOICELSB")
         {
-            string reply = radioLink.SendCommand("IDM0061;", writeconsole: true);
-            string status = radioLink.SendCommand("PB000C1D?;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0061;", true);
+            string status = radioLink.SendCommand("PB000C1D?;", true);
         }
         else if (MainForm4.CurrentMode == "MAIN-SEND9")
         {
-            string reply = radioLink.SendCommand("IDM0091;", writeconsole: true);
-            radioLink.SendCommand("ST0000?", writeconsole: true);
+            string reply = radioLink.SendCommand("IDM0091;", true);
+            radioLink.SendCommand("ST0000?", true);
         }
         else if (MainForm4.CurrentMode == "SUB-VOICEUSB")
         {
-            string reply = radioLink.SendCommand("IDS0060;", writeconsole: true);
-            string status = radioLink.SendCommand("PB000D1D?;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDS0060;", true);
+            string status = radioLink.SendCommand("PB000D1D?;", true);
         }
         else if (MainForm4.CurrentMode == "C1-SPECTRUM")
         {
-            string reply = radioLink.SendCommand("IDR0030;", writeconsole: true);
-            string status = radioLink.SendCommand("AG1;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDR0030;", true);
+            string status = radioLink.SendCommand("AG1;", true);
             statusCheckBox.Text = "VOX ON DELAY";
         }
         else if (isConnected)
         {
-            string reply = radioLink.SendCommand("IDR0031;", writeconsole: true);
-            radioLink.SendCommand("AG0;", writeconsole: true);
+            string reply = radioLink.SendCommand("IDR0031;", true);
+            radioLink.SendCommand("AG0;", true);
             statusCheckBox.Text = "VOX ON DELAY";
         }
     }
@@ -221,21 +221,21 @@ public partial class MainForm4 : Form, IRecordStore
         if (MainForm4.CurrentMode == "C1-SEND F-4")
         {
             string command = "ML" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-            string reply = radioLink.SendCommand(command, writeconsole: true);
-            string status = radioLink.SendCommand("MLD;", writeconsole: true);
+            string reply = radioLink.SendCommand(command, true);
+            string status = radioLink.SendCommand("MLD;", true);
         }
         else if (MainForm4.CurrentMode == "MAIN-VOICEUSB"
         || MainForm4.CurrentMode == "MAIN-VOICELSB")
         {
             string command = "MG" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-            string reply = radioLink.SendCommand(command, writeconsole: true);
-            radioLink.SendCommand("MGD;", writeconsole: true);
+            string reply = radioLink.SendCommand(command, true);
+            radioLink.SendCommand("MGD;", true);
         }
         else if (MainForm4.CurrentMode == "MAIN-SEND9")
         {
             string command = "SG" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-            string reply = radioLink.SendCommand(command, writeconsole: true);
-            radioLink.SendCommand("SGD;", writeconsole: true);
+            string reply = radioLink.SendCommand(command, true);
+            radioLink.SendCommand("SGD;", true);
         }
         else if (MainForm4.CurrentMode == "SUB-VOICEUSB")
         {
@@ -244,21 +244,21 @@ public partial class MainForm4 : Form, IRecordStore
             if (!MainForm4.IsCompact)
             {
                 string command = "RL" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-                radioLink.SendCommand(command, writeconsole: true);
-                radioLink.SendCommand("RLD;", writeconsole: true);
+                radioLink.SendCommand(command, true);
+                radioLink.SendCommand("RLD;", true);
             }
             else
             {
                 string command = "ML" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-                radioLink.SendCommand(command, writeconsole: true);
-                string status = radioLink.SendCommand("MLD;", writeconsole: true);
+                radioLink.SendCommand(command, true);
+                string status = radioLink.SendCommand("MLD;", true);
             }
         }
         else if (isConnected)
         {
             string command = "SL" + Convert.ToString(auxSlider.Value).PadLeft(2, '0') + ";";
-            string reply = radioLink.SendCommand(command, writeconsole: true);
-            string status = radioLink.SendCommand("SLD;", writeconsole: true);
+            string reply = radioLink.SendCommand(command, true);
+            string status = radioLink.SendCommand("SLD;", true);
         }
     }
 }

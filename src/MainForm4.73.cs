@@ -11,7 +11,7 @@ namespace RadioControl
 		/// </summary>
 		private async void RunDelayedCheck()
 		{
-			if (await TransmitState.c45c20bd4c2220f8705540938a78bf2c2(3000))
+			if (await TransmitState.WaitForCommandAsync(3000))
 			{
 				this.radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(51034), true);
 				// The state is refreshed only after the command has been sent.

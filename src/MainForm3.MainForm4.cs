@@ -1,0 +1,92 @@
+using System.IO.Ports;
+using ElmeLix.Properties;
+using NAudio.Wave;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The members the radio window MainForm4 calls on its link (radioLink) beside those in
+    /// MainForm3.cs.
+    /// </summary>
+    public partial class MainForm3
+    {
+        private MainForm4 radioWindow4;
+
+        /// <summary>
+        /// Output of the radio's audio when it comes over the network.
+        /// </summary>
+        public WaveOutEvent AudioOutput { get; } = new WaveOutEvent();
+
+        /// <summary>
+        /// Set while a refresh of the radio window waits to run; the window clears it once the
+        /// refresh ran.
+        /// </summary>
+        public bool refreshPending;
+
+        /// <summary>
+        /// Commands that aux programs send to the VFO A are rewritten for the VFO B while both of
+        /// these are set: the first allows it, the second says the radio works split.
+        /// </summary>
+        public bool SwapVfoEnabled;
+        public bool SwapVfoActive;
+        public bool TranslateVfoCommands => SwapVfoEnabled;
+        public bool altCommandMode => SwapVfoEnabled;
+        public bool TranslateVfoA => SwapVfoActive;
+        public bool altCommandRemap => SwapVfoActive;
+
+        // MainForm4 starts the loop of an aux port when that port is connected; each loop asks
+        // under its own name.
+        public bool AuxCommandsEnabled => IsAuxPort2Connected;
+        public bool AuxLoopEnabled => IsAuxPort3Connected;
+        public bool AuxPortEnabled => IsAuxPort4Connected;
+
+        // The names MainForm4 uses for SendCommand.
+        public string Read(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string incomingCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string ExecuteCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SendCommandGetResponse(string command, bool waitForReply) => SendCommand(command, waitForReply);
+
+        // An aux program's transmit and receive requests, under the name each aux loop uses.
+        public void SetTransmitting() => TransmitOn();
+        public void SetReceiving() => TransmitOff();
+        public void HandleAuxRequestA() => TransmitOn();
+        public void HandleAuxRequestB() => TransmitOff();
+        public void InvokeFirstRemoteAction() => TransmitOn();
+        public void InvokeSecondRemoteAction() => TransmitOff();
+        public void HandleRemoteCommandA() => TransmitOn();
+        public void HandleRemoteCommandB() => TransmitOff();
+        public void ScanUp() => TransmitOn();
+        public void ScanDown() => TransmitOff();
+        public void HandleNetworkEventA() => TransmitOn();
+        public void HandleNetworkEventB() => TransmitOff();
+
+        /// <summary>
+        /// Reads again whether the radio's port and the aux ports are open.
+        /// </summary>
+        public void UpdateStatus()
+        {
+            IsPortOpen = IsOpenPort(port);
+            IsAuxPortConnected = IsOpenPort(auxPort);
+            IsAuxPort2Connected = IsOpenPort(auxPort2);
+            IsAuxPort3Connected = IsOpenPort(auxPort3);
+            IsAuxPort4Connected = IsOpenPort(auxPort4);
+            IsAuxPort5Connected = IsOpenPort(auxPort5);
+            IsAuxPort6Connected = IsOpenPort(auxPort6);
+        }
+
+        private static bool IsOpenPort(SerialPort serial) => serial != null && serial.IsOpen;
+
+        /// <summary>
+        /// Creates the radio window MainForm4 on this link and shows it; a window already open is
+        /// brought to the front.
+        /// </summary>
+        public MainForm4 ShowRadioWindow4()
+        {
+            if (radioWindow4 == null || radioWindow4.IsDisposed)
+                radioWindow4 = new MainForm4(this);
+            radioWindow4.Show();
+            radioWindow4.BringToFront();
+            return radioWindow4;
+        }
+    }
+}
