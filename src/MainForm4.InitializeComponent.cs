@@ -1210,6 +1210,14 @@ namespace RadioControl
             audioFftMenuItem.Click += ToggleLogWindow;
             audioScopeMenuItem.Click += ToggleScopeWindow;
             loggingMenuItem.Click += OnToggleLogging;
+            actionButton.Click += HandleActionClick;
+            alertButton.Click += HandleAlertClick;
+            tabOneButton.Click += HandleTabOneClick;
+            tabTwoButton.Click += HandleTabTwoClick;
+            FlashPttButton.Click += FlashPttButtonClick;
+            FlashProbeButton.Click += FlashProbeButtonClick;
+            SplitButton.Click += SplitButtonClick;
+            toggleButton.Click += OnToggleButtonClick;
             Controls.Add(controlsPanel);
             Controls.Add(mainMenu);
             MainMenuStrip = mainMenu;

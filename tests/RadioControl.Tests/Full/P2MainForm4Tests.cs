@@ -1,0 +1,121 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The radio window MainForm4 on the link MainForm3 opens to the stand-in radio.
+    /// </summary>
+    public class P2MainForm4Tests
+    {
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        private static T Find<T>(Form window, string name) where T : Control => (T)window.Controls.Find(name, true).Single();
+
+        private static void Raise(Control control, string method, EventArgs e) =>
+            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+
+        [Fact]
+        public void TheMainWindowShowsTheRadioWindowOnce()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                Assert.True(window.Visible);
+                Assert.Same(window, link.ShowRadioWindow4());
+                window.Close();
+                Assert.NotSame(window, link.ShowRadioWindow4());
+            }
+        }
+
+        [Fact]
+        public void AFrequencySetThroughTheWindowIsWhatTheRadioReportsBack()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                window.SetWeight(7074000.5);
+                Assert.Equal("FA07074000;", link.SendCommand("FA;", true));
+            }
+        }
+
+        [Fact]
+        public void TheReceiveButtonPutsTheRadioInReceiveAndSetsModeAndGain()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "FT857";
+                Raise(Find<Button>(window, "tabOneButton"), "OnClick", EventArgs.Empty);
+
+                Assert.Equal("MD00;", link.SendCommand("MD;", true));
+                Assert.Equal("AG0255;", link.SendCommand("AG;", true));
+                Assert.Equal("PC001;", link.SendCommand("PC;", true));
+                Assert.Contains("TX0;", radio.Received());
+            }
+        }
+
+        [Fact]
+        public void TurningTheLevelSliderSendsItsValueWithTheModelsCommand()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "MAIN-SEND9";
+                var slider = Find<ColorSlider.ColorSlider>(window, "auxSlider");
+                Raise(slider, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+
+                Assert.Contains("SG" + slider.Value.ToString("00") + ";", radio.Received());
+                Assert.Contains("SGD;", radio.Received());
+            }
+        }
+
+        [Fact]
+        public void AMemoryChannelThatIsNotANumberIsRejectedBeforeAnythingIsSent()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                int before = radio.Received().Length;
+                Assert.Throws<FormatException>(() => window.SetPrefix("4a"));
+                Thread.Sleep(100);
+                Assert.Equal(before, radio.Received().Length);
+            }
+        }
+
+        [Fact]
+        public void AMemoryChannelIsSelectedWithThreeDigitsAndSixForTheFt991()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "FT-891";
+                window.SetPrefix("42");
+                MainForm4.CurrentMode = "FT-991";
+                window.SetPrefix("42");
+
+                string[] received = radio.Received();
+                Assert.Contains("MC0042;", received);
+                Assert.Contains("MC0000042;", received);
+            }
+        }
+    }
+}
