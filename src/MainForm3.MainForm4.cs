@@ -1,5 +1,4 @@
 using System.IO.Ports;
-using ElmeLix.Properties;
 using NAudio.Wave;
 
 namespace RadioControl
