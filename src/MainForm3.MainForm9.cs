@@ -1,6 +1,5 @@
 using System.IO;
 using ElmeLix.Properties;
-using NAudio.Wave;
 
 namespace RadioControl
 {
@@ -10,13 +9,6 @@ namespace RadioControl
     /// </summary>
     public partial class MainForm3
     {
-        /// <summary>
-        /// Power requests that the aux-port clients send on an auxiliary connection: the state
-        /// read and the switch-on set.
-        /// </summary>
-        private const string PowerRead = "PS;";
-        private const string PowerOnSet = "PS1;";
-
         public MainForm9 RadioWindow9;
 
         /// <summary>
@@ -34,12 +26,6 @@ namespace RadioControl
         public bool FrequencyPatchEnabled { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
         public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
         public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
-
-        /// <summary>
-        /// The player of the radio's audio on a network connection; the window turns it up once
-        /// it has loaded.
-        /// </summary>
-        public IWavePlayer AudioOutput;
 
         /// <summary>
         /// True once the link has its radio: the radio windows wait for it before they poll.
@@ -83,25 +69,13 @@ namespace RadioControl
 
         public void ResetConnection() => ClearBuffers();
 
-        /// <summary>
-        /// An aux-port client's power state read, passed to the radio.
-        /// </summary>
-        public string QueryPower() => SendCommand(PowerRead, true);
-
-        /// <summary>
-        /// An aux-port client's switch-on request, passed to the radio.
-        /// </summary>
-        public void PowerOn() => SendCommand(PowerOnSet, false);
-
-        // The names under which the aux-port loops hand the two power requests on.
-        public void HandleAuxRequestA() => QueryPower();
-        public void HandleAuxOn() => QueryPower();
-        public void ActivateRemote() => QueryPower();
-        public void PulseCwKey() => QueryPower();
-        public void HandleAuxRequestB() => PowerOn();
-        public void HandleAuxOff() => PowerOn();
-        public void DeactivateRemote() => PowerOn();
-        public void PulsePtt() => PowerOn();
+        // The names under which MainForm9's aux-port loops hand on a client's keying requests.
+        public void HandleAuxOn() => TransmitOn();
+        public void ActivateRemote() => TransmitOn();
+        public void PulseCwKey() => TransmitOn();
+        public void HandleAuxOff() => TransmitOff();
+        public void DeactivateRemote() => TransmitOff();
+        public void PulsePtt() => TransmitOff();
 
         /// <summary>
         /// Takes the scope settings as the configuration window last saved them.

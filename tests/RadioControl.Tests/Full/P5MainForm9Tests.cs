@@ -114,16 +114,5 @@ namespace RadioControl.Tests
                 Assert.Contains("FA007000100;", radio.Received());
             }
         }
-
-        [Fact]
-        public void AnAuxClientsSwitchOnRequestReachesTheRadio()
-        {
-            using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
-            {
-                link.HandleAuxRequestB();
-                Assert.Contains("PS1;", radio.Received());
-            }
-        }
     }
 }
