@@ -2,7 +2,7 @@ namespace RadioControl {
     public class LogSettingsForm : System.Windows.Forms.Form {
         private System.Data.OleDb.OleDbDataAdapter logDataAdapter;
 
-        private AboutForm4 aboutForm;
+        private AboutForm2 aboutForm;
         private bool aboutFormOpened;
 
         private System.Drawing.Color skinPrimaryColor;
@@ -1039,7 +1039,7 @@ namespace RadioControl {
         void HelpButton_Click(object sender, System.EventArgs e) {
             this.aboutFormOpened = true;
 
-            this.aboutForm = new AboutForm4();
+            this.aboutForm = new AboutForm2();
 
             this.aboutForm.Show();
 

@@ -13,49 +13,6 @@ namespace RadioControl
 {
     public partial class MainForm2 : Form, ICommandEncoder
     {
-        public static DataTable LogTable;
-        public string ClientName;
-        public string Password;
-        public string DeviceId;
-        public DateTime LastUpdated;
-        public string ClusterHost; // default node where to get spots
-        public string Callsign; // my callsign
-        public string Comment; // custom cluster
-        public string CustomClusterPort; // custom cluster port
-        public Color SelectedColor; // dark color
-        private System.Windows.Forms.Timer refreshTimer;
-        private Color idleColor;
-        private TcpClient clusterClient; // socked used to connect to DX Cluster
-        public CheckBox AutoConnectCheckBox;
-        private Button band6mButton;
-        public CheckBox ConfirmedCheckBox;
-        public CheckBox ShowLogCheckBox;
-        public CheckBox EnableAlertsCheckBox;
-        private Button band10mButton;
-        private Button bandVhfButton;
-        private Button band12mButton;
-        private Button band15mButton;
-        private Button addButton;
-        private Button band30mButton;
-        private Button band60mButton;
-        private Button band80mButton;
-        private Button band160mButton;
-        private Button band40mButton;
-        private Button band20mButton;
-        private Button bandAllButton;
-        private DataGridView dataGrid;
-        private Button clearButton;
-        private Button bandP2Button;
-        private Button bandP1Button;
-        private Panel colorPanel;
-        private BackgroundWorker worker;
-        private string connectionTemplate;
-        private bool credentialsValid;
-        public bool AutoReconnect;
-        public bool CloseWhenDone;
-        private double retryIntervalMs;
-        private ClubLogCache callsignLookup;
-
         public void OnPurgeTimerElapsed(object source, System.Timers.ElapsedEventArgs e)
         {
             // This handler runs on a thread pool thread of System.Timers, so the purge marshals

@@ -330,7 +330,7 @@ namespace RadioControl
             this.primaryRatioBar.Value = (10 - Convert.ToInt32((this.primaryRatio)));
 
             // Redraw comes last so the curve sees the limit, product and offset computed above.
-            PlotLowCurve();
+            RedrawFirstCurve();
         }
 
         private void RefreshSecondaryValues()
@@ -424,7 +424,7 @@ namespace RadioControl
             this.secondChannelTrackC.Value = (10 - Convert.ToInt32((this.scale2Mid2)));
 
             // Redraw last so the curve uses the values just computed.
-            PlotMidCurve();
+            RedrawSecondCurve();
         }
     }
 }

@@ -205,7 +205,7 @@ namespace RadioControl
             // maximum-rate formula above uses the same 10 - level term.
             LevelTrackBar.Value = 10 - Convert.ToInt32(level);
             //============
-            PlotHighCurve();
+            RedrawThirdCurve();
         }
     }
 }

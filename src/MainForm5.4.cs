@@ -94,7 +94,7 @@ namespace RadioControl
                     primaryRatioBar.Enabled = true;
                     // Plotting runs after all three fields are set, because the curve is drawn
                     // from primaryLimit, primaryProduct and primaryOffset.
-                    PlotLowCurve();
+                    RedrawFirstCurve();
                 }
                 else
                 {
@@ -180,7 +180,7 @@ namespace RadioControl
                     secondChannelTrackA.Enabled = true;
                     secondChannelTrackB.Enabled = true;
                     secondChannelTrackC.Enabled = true;
-                    PlotMidCurve();
+                    RedrawSecondCurve();
                 }
                 else
                 {
@@ -323,7 +323,7 @@ namespace RadioControl
                     AmountTrackBar.Enabled = true;
                     StageTrackBar.Enabled = true;
                     LevelTrackBar.Enabled = true;
-                    PlotHighCurve();
+                    RedrawThirdCurve();
                 }
                 else
                 {
@@ -336,52 +336,52 @@ namespace RadioControl
                 // branches fill the same scale3 fields, and only the key differs.
                 if (modeKey == EmbeddedStrings.ReadString(75151))
                 {
-                    text = appSettings.GetLowValue(EmbeddedStrings.ReadString(75151));
+                    text = appSettings.GetHeader(EmbeddedStrings.ReadString(75151));
                     // Each group of three fields is loaded only when its value string differs from
                     // entry 11053. Otherwise the earlier contents of those fields are kept.
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3Low = Convert.ToDouble(text);
-                        scale3Zero = Convert.ToDouble(appSettings.GetLowZero(EmbeddedStrings.ReadString(75151)));
-                        scale3Mid = Convert.ToDouble(appSettings.GetLowMid(EmbeddedStrings.ReadString(75151)));
+                        scale3Zero = Convert.ToDouble(appSettings.GetTooltip(EmbeddedStrings.ReadString(75151)));
+                        scale3Mid = Convert.ToDouble(appSettings.GetPrefix(EmbeddedStrings.ReadString(75151)));
                     }
-                    text = appSettings.GetHighValue(EmbeddedStrings.ReadString(75151));
+                    text = appSettings.GetFooter(EmbeddedStrings.ReadString(75151));
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3High = Convert.ToDouble(text);
-                        scale3Zero2 = Convert.ToDouble(appSettings.GetHighZero(EmbeddedStrings.ReadString(75151)));
-                        scale3Mid2 = Convert.ToDouble(appSettings.GetHighMid(EmbeddedStrings.ReadString(75151)));
+                        scale3Zero2 = Convert.ToDouble(appSettings.GetHint(EmbeddedStrings.ReadString(75151)));
+                        scale3Mid2 = Convert.ToDouble(appSettings.GetSuffix(EmbeddedStrings.ReadString(75151)));
                     }
-                    text = appSettings.GetMaxValue(EmbeddedStrings.ReadString(75151));
+                    text = appSettings.GetCaption(EmbeddedStrings.ReadString(75151));
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3Max = Convert.ToDouble(text);
-                        scale3Zero3 = Convert.ToDouble(appSettings.GetMaxZero(EmbeddedStrings.ReadString(75151)));
-                        scale3Mid3 = Convert.ToDouble(appSettings.GetMaxMid(EmbeddedStrings.ReadString(75151)));
+                        scale3Zero3 = Convert.ToDouble(appSettings.GetAlias(EmbeddedStrings.ReadString(75151)));
+                        scale3Mid3 = Convert.ToDouble(appSettings.GetHelpText(EmbeddedStrings.ReadString(75151)));
                     }
                 }
                 else
                 {
-                    text = appSettings.GetLowValue(EmbeddedStrings.ReadString(151769));
+                    text = appSettings.GetHeader(EmbeddedStrings.ReadString(151769));
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3Low = Convert.ToDouble(text);
-                        scale3Zero = Convert.ToDouble(appSettings.GetLowZero(EmbeddedStrings.ReadString(151769)));
-                        scale3Mid = Convert.ToDouble(appSettings.GetLowMid(EmbeddedStrings.ReadString(151769)));
+                        scale3Zero = Convert.ToDouble(appSettings.GetTooltip(EmbeddedStrings.ReadString(151769)));
+                        scale3Mid = Convert.ToDouble(appSettings.GetPrefix(EmbeddedStrings.ReadString(151769)));
                     }
-                    text = appSettings.GetHighValue(EmbeddedStrings.ReadString(151769));
+                    text = appSettings.GetFooter(EmbeddedStrings.ReadString(151769));
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3High = Convert.ToDouble(text);
-                        scale3Zero2 = Convert.ToDouble(appSettings.GetHighZero(EmbeddedStrings.ReadString(151769)));
-                        scale3Mid2 = Convert.ToDouble(appSettings.GetHighMid(EmbeddedStrings.ReadString(151769)));
+                        scale3Zero2 = Convert.ToDouble(appSettings.GetHint(EmbeddedStrings.ReadString(151769)));
+                        scale3Mid2 = Convert.ToDouble(appSettings.GetSuffix(EmbeddedStrings.ReadString(151769)));
                     }
-                    text = appSettings.GetMaxValue(EmbeddedStrings.ReadString(151769));
+                    text = appSettings.GetCaption(EmbeddedStrings.ReadString(151769));
                     if (text != EmbeddedStrings.ReadString(11053))
                     {
                         scale3Max = Convert.ToDouble(text);
-                        scale3Zero3 = Convert.ToDouble(appSettings.GetMaxZero(EmbeddedStrings.ReadString(151769)));
-                        scale3Mid3 = Convert.ToDouble(appSettings.GetMaxMid(EmbeddedStrings.ReadString(151769)));
+                        scale3Zero3 = Convert.ToDouble(appSettings.GetAlias(EmbeddedStrings.ReadString(151769)));
+                        scale3Mid3 = Convert.ToDouble(appSettings.GetHelpText(EmbeddedStrings.ReadString(151769)));
                     }
                 }
             }
@@ -407,7 +407,7 @@ namespace RadioControl
             // Position 0 must lie inside primaryReadingBar's range, or this assignment throws.
             primaryReadingBar.Value = 0;
             primaryProduct = 0.0;
-            PlotLowCurve();
+            RedrawFirstCurve();
         }
         private void ResetChannelB()
         {
@@ -415,7 +415,7 @@ namespace RadioControl
             secondChannelBoxC.Text = EmbeddedStrings.ReadString(23807);
             secondChannelTrackA.Value = 0;
             scale1Zero2 = 0.0;
-            PlotMidCurve();
+            RedrawSecondCurve();
         }
         private void ResetChannelC()
         {
@@ -423,7 +423,7 @@ namespace RadioControl
             amountBox.Text = EmbeddedStrings.ReadString(23807);
             AmountTrackBar.Value = 0;
             scale1Zero3 = 0.0;
-            PlotHighCurve();
+            RedrawThirdCurve();
         }
         private void OnLevelChanged(object sender, EventArgs e)
         {
@@ -431,7 +431,7 @@ namespace RadioControl
             // drag. This mirrors the formula used when reading from the radio.
             primaryProduct = primaryReadingBar.Value * multiplier;
             primaryReadingBox.Text = Convert.ToString(primaryReadingBar.Value);
-            PlotLowCurve();
+            RedrawFirstCurve();
             string text = Convert.ToString(primaryReadingBar.Value);
             // The sign is detected by looking for string 23513 in the number's text. In that case
             // the absolute value is formatted, and string 23513 is prefixed instead.

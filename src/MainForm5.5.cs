@@ -224,7 +224,7 @@ namespace RadioControl {
 
         }
 
-        private void OnLevelChanged(object sender, EventArgs args) {
+        private void OnRangeChanged(object sender, EventArgs args) {
             // Same width mapping as the other curves, stored in maxRate for the third curve.
             maxRate = 600 + LevelTrackBar.Value * 140;
             firstChannelBoxB.Text = Convert.ToString(10 - LevelTrackBar.Value);
@@ -349,7 +349,7 @@ namespace RadioControl {
         private void OnFormClosing(object sender, FormClosingEventArgs args) {
             // Position and state are saved only when isInitialized is false.
             if (!isInitialized) {
-                appSettings.SaveState();
+                appSettings.ClearCache();
                 // A minimized window's Location is not its normal screen position, so the window
                 // is restored before X and Y are read.
                 if (WindowState == FormWindowState.Minimized) {

@@ -300,7 +300,7 @@ namespace RadioControl
             this.firstChannelCheck.TabIndex = 0;
             this.firstChannelCheck.Text = EmbeddedStrings.ReadString(46585);
             this.firstChannelCheck.UseVisualStyleBackColor = false;
-            this.firstChannelCheck.Click += new System.EventHandler(this.OnThirdSpeakChanged);
+            this.firstChannelCheck.Click += new System.EventHandler(this.OnFirstChannelCheckedChanged);
             // 
             // descriptionBox
             // 
@@ -376,7 +376,7 @@ namespace RadioControl
             this.StageTrackBar.Name = EmbeddedStrings.ReadString(151392);
             this.StageTrackBar.Size = new System.Drawing.Size(180, 45);
             this.StageTrackBar.TabIndex = 2;
-            this.StageTrackBar.Scroll += new System.EventHandler(this.OnFrequencyBandChanged);
+            this.StageTrackBar.Scroll += new System.EventHandler(this.OnStageChanged);
             // 
             // firstChannelTitleA
             // 
@@ -408,7 +408,7 @@ namespace RadioControl
             this.AmountTrackBar.Name = EmbeddedStrings.ReadString(151340);
             this.AmountTrackBar.Size = new System.Drawing.Size(180, 45);
             this.AmountTrackBar.TabIndex = 1;
-            this.AmountTrackBar.Scroll += new System.EventHandler(this.OnGainValueChanged);
+            this.AmountTrackBar.Scroll += new System.EventHandler(this.OnAmountChanged);
             // 
             // secondChannelPanel
             // 
@@ -445,7 +445,7 @@ namespace RadioControl
             this.secondChannelCheck.TabIndex = 0;
             this.secondChannelCheck.Text = EmbeddedStrings.ReadString(46585);
             this.secondChannelCheck.UseVisualStyleBackColor = false;
-            this.secondChannelCheck.Click += new System.EventHandler(this.OnSecondSpeakChanged);
+            this.secondChannelCheck.Click += new System.EventHandler(this.OnSecondChannelCheckedChanged);
             // 
             // secondChannelBoxA
             // 
@@ -512,7 +512,7 @@ namespace RadioControl
             this.secondChannelTrackC.Size = new System.Drawing.Size(180, 45);
             this.secondChannelTrackC.TabIndex = 3;
             this.secondChannelTrackC.Value = 1;
-            this.secondChannelTrackC.Scroll += new System.EventHandler(this.OnSlopeChanged);
+            this.secondChannelTrackC.Scroll += new System.EventHandler(this.OnSecondChannelWidthChanged);
             // 
             // secondChannelTrackB
             // 
@@ -521,7 +521,7 @@ namespace RadioControl
             this.secondChannelTrackB.Name = EmbeddedStrings.ReadString(151210);
             this.secondChannelTrackB.Size = new System.Drawing.Size(180, 45);
             this.secondChannelTrackB.TabIndex = 2;
-            this.secondChannelTrackB.Scroll += new System.EventHandler(this.OnQFactorChanged);
+            this.secondChannelTrackB.Scroll += new System.EventHandler(this.OnSecondChannelCenterChanged);
             // 
             // thirdChannelTitleA
             // 
@@ -553,7 +553,7 @@ namespace RadioControl
             this.secondChannelTrackA.Name = EmbeddedStrings.ReadString(151162);
             this.secondChannelTrackA.Size = new System.Drawing.Size(180, 45);
             this.secondChannelTrackA.TabIndex = 1;
-            this.secondChannelTrackA.Scroll += new System.EventHandler(this.OnAmplitudeChanged);
+            this.secondChannelTrackA.Scroll += new System.EventHandler(this.OnSecondChannelGainChanged);
             // 
             // modePanel
             // 
@@ -612,7 +612,7 @@ namespace RadioControl
             this.primaryRadio.TabIndex = 3;
             this.primaryRadio.Text = EmbeddedStrings.ReadString(154957);
             this.primaryRadio.UseVisualStyleBackColor = false;
-            this.primaryRadio.Click += new System.EventHandler(this.OnPresetTwoSelected);
+            this.primaryRadio.Click += new System.EventHandler(this.OnSecondModeClick);
             // 
             // secondaryRadio
             // 
@@ -629,7 +629,7 @@ namespace RadioControl
             this.secondaryRadio.TabStop = true;
             this.secondaryRadio.Text = EmbeddedStrings.ReadString(155009);
             this.secondaryRadio.UseVisualStyleBackColor = false;
-            this.secondaryRadio.Click += new System.EventHandler(this.OnPresetOneSelected);
+            this.secondaryRadio.Click += new System.EventHandler(this.OnFirstModeClick);
             // 
             // saveButton
             // 
@@ -643,7 +643,7 @@ namespace RadioControl
             this.saveButton.TabIndex = 5;
             this.saveButton.Text = EmbeddedStrings.ReadString(5638);
             this.saveButton.UseVisualStyleBackColor = false;
-            this.saveButton.Click += new System.EventHandler(this.OnExitClicked);
+            this.saveButton.Click += new System.EventHandler(this.OnCloseButtonClick);
             // 
             // loadButton
             // 
@@ -657,7 +657,7 @@ namespace RadioControl
             this.loadButton.TabIndex = 0;
             this.loadButton.Text = EmbeddedStrings.ReadString(11184);
             this.loadButton.UseVisualStyleBackColor = false;
-            this.loadButton.Click += new System.EventHandler(this.OnCancelClicked);
+            this.loadButton.Click += new System.EventHandler(this.OnCloseMenuClick);
             // 
             // thirdChannelPanel
             // 
@@ -694,7 +694,7 @@ namespace RadioControl
             this.speakCheckBox.TabIndex = 0;
             this.speakCheckBox.Text = EmbeddedStrings.ReadString(46585);
             this.speakCheckBox.UseVisualStyleBackColor = false;
-            this.speakCheckBox.Click += new System.EventHandler(this.OnAutoSpeakChanged);
+            this.speakCheckBox.Click += new System.EventHandler(this.OnThirdChannelCheckedChanged);
             // 
             // primaryRatioBox
             // 
@@ -761,7 +761,7 @@ namespace RadioControl
             this.primaryRatioBar.Size = new System.Drawing.Size(180, 45);
             this.primaryRatioBar.TabIndex = 3;
             this.primaryRatioBar.Value = 1;
-            this.primaryRatioBar.Scroll += new System.EventHandler(this.OnWidthChanged);
+            this.primaryRatioBar.Scroll += new System.EventHandler(this.OnPrimaryRatioChanged);
             // 
             // primaryLevelBar
             // 
@@ -770,7 +770,7 @@ namespace RadioControl
             this.primaryLevelBar.Name = EmbeddedStrings.ReadString(151032);
             this.primaryLevelBar.Size = new System.Drawing.Size(180, 45);
             this.primaryLevelBar.TabIndex = 2;
-            this.primaryLevelBar.Scroll += new System.EventHandler(this.OnFilterTypeChanged);
+            this.primaryLevelBar.Scroll += new System.EventHandler(this.OnPrimaryLevelChanged);
             // 
             // scopeLabelA
             // 

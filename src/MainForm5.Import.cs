@@ -6,24 +6,6 @@ namespace RadioControl
 {
     public partial class MainForm5 : Form
     {
-        #region "Class Variables"
-
-        private DataSet dataSet;
-
-        private DataTable dataTable;
-
-        private RadioButton primaryRadio;
-
-        private RadioButton secondaryRadio;
-
-        private OpenFileDialog filePicker;
-
-        private string currentMode;
-
-        private IRecordStore appSettings;
-
-        #endregion
-
         #region "Methods"
 
         #region "Event Handlers"

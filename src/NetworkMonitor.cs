@@ -667,7 +667,7 @@ namespace RadioControl
 
         private static string DescribeTransmitState(FilterMode channel)
         {
-            int pending = TransmitState.GetPendingCount(channel);
+            int pending = TransmitState.GetAvailableBytes(channel);
             // A negative count means no transmit state is available, and it is reported separately
             // from an empty queue.
             return pending > 0 ? EmbeddedStrings.ReadString(104146) + pending + EmbeddedStrings.ReadString(104213) : pending == 0 ? EmbeddedStrings.ReadString(104355) : EmbeddedStrings.ReadString(104478);
@@ -699,7 +699,7 @@ namespace RadioControl
             var counters = SnapshotChannels();
             var text = new StringBuilder();
             for (int i = 0; i < 4; i++)
-            { text.Append(channelNames[i]).Append(EmbeddedStrings.ReadString(104711)).Append(counters[i].LastSeenTick >= 0 ? (now - counters[i].LastSeenTick) + EmbeddedStrings.ReadString(75601) : EmbeddedStrings.ReadString(97350)); var pending = TransmitState.GetPendingCount((FilterMode)i); if (pending >= 0) text.Append(EmbeddedStrings.ReadString(104724)).Append(pending); text.Append(EmbeddedStrings.ReadString(104741)); }
+            { text.Append(channelNames[i]).Append(EmbeddedStrings.ReadString(104711)).Append(counters[i].LastSeenTick >= 0 ? (now - counters[i].LastSeenTick) + EmbeddedStrings.ReadString(75601) : EmbeddedStrings.ReadString(97350)); var pending = TransmitState.GetAvailableBytes((FilterMode)i); if (pending >= 0) text.Append(EmbeddedStrings.ReadString(104724)).Append(pending); text.Append(EmbeddedStrings.ReadString(104741)); }
             ThreadPool.GetAvailableThreads(out int availableWorkers, out int availableIo);
             ThreadPool.GetMaxThreads(out int maxWorkers, out int maxIo);
             ThreadPool.GetMinThreads(out int minWorkers, out int minIo);

@@ -1,0 +1,7 @@
+// Stands in for OpenWire.Proxy.PinList of OpenWire, which NuGet does not serve: only the members the project calls.
+namespace OpenWire.Proxy
+{
+    public class PinList
+    {
+    }
+}
