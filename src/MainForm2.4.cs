@@ -170,7 +170,7 @@ namespace RadioControl {
                                 && (tag != null))) {
                         // The column order must match LogTable's schema. Index 7 holds the tag,
                         // which OnCellFormatting reads to colour the row.
-                        System.Data.DataRow row = this.LogTable.Rows.Add(new object[] {
+                        System.Data.DataRow row = LogTable.Rows.Add(new object[] {
                                     message[EmbeddedStrings.ReadString(15151)],
                                     message[EmbeddedStrings.ReadString(15160)],
                                     message[EmbeddedStrings.ReadString(15175)],
@@ -185,12 +185,12 @@ namespace RadioControl {
                     // The cap check runs even when no row was added. It tests for exactly 200 and
                     // deletes the oldest row, so the table stays at 200 or fewer only if it grows
                     // one row at a time.
-                    int rowCount = this.LogTable.Rows.Count;
+                    int rowCount = LogTable.Rows.Count;
                     if ((rowCount == 200)) {
                         // In a DataTable, Delete on a row that was added but never accepted
                         // removes it immediately. An accepted row is only marked deleted and
                         // remains in Rows.Count.
-                        this.LogTable.Rows[0].Delete();
+                        LogTable.Rows[0].Delete();
                     }
                     // This keeps the view scrolled to the top. With an empty grid the setter
                     // throws, and the catch swallows it.

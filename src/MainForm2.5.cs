@@ -233,7 +233,7 @@ namespace RadioControl
 		
 		private void OnAboutClick(object sender, EventArgs e)
 		{
-			Form aboutForm=new AboutForm();
+			Form aboutForm=new AboutForm2();
 			aboutForm.ShowDialog();
 		}
 		
