@@ -35,7 +35,7 @@ namespace RadioControl
                     if (licenseId == "")
                     {
                         var returned_data = webClient.DownloadString(
-                            "https://data.fcc.gov/api/license-view/basicSearch/getLicenses?searchValue=" + callsign + "&format=xml&pageNo=1&resultSet=licenseView" + searchOption);
+                            ElmeLix.Properties.Settings.Default.CallsignLookupHost + "/api/license-view/basicSearch/getLicenses?searchValue=" + callsign + "&format=xml&pageNo=1&resultSet=licenseView" + searchOption);
 
                         StringReader reader = new StringReader(returned_data);
                         System.Data.DataSet dataSet = new System.Data.DataSet();
@@ -86,7 +86,7 @@ namespace RadioControl
             using (WebClient webClient = new WebClient())
             {
                 response = webClient.DownloadString(
-                "https://data.fcc.gov/api/license-view/basicSearch/getLicenses?searchValue=" + licenseId + "&format=xml&pageNo=1&resultSet=licenseView" + detailOption);
+                ElmeLix.Properties.Settings.Default.CallsignLookupHost + "/api/license-view/basicSearch/getLicenses?searchValue=" + licenseId + "&format=xml&pageNo=1&resultSet=licenseView" + detailOption);
 
                 StringReader reader = new StringReader(response);
                 System.Data.DataSet dataSet = new System.Data.DataSet();

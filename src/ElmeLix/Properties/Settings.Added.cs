@@ -1093,6 +1093,17 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://data.fcc.gov")]
+        public string CallsignLookupHost {
+            get {
+                return ((string)(this[nameof(CallsignLookupHost)]));
+            }
+            set {
+                this[nameof(CallsignLookupHost)] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string CustomPipeName {
             get {
