@@ -4,6 +4,10 @@ namespace RadioControl
 {
     public partial class MainForm3
     {
+        partial void StartServers() => StartPttPipe();
+
+        partial void StopServers() => StopPttPipe();
+
         /// <summary>
         /// Listens on the pipe named by the CustomPipeName setting and keys the radio on its
         /// PTT_ON and PTT_OFF commands. Nothing listens while the setting is empty.

@@ -98,6 +98,7 @@ namespace RadioControl
 
         private void MainForm3_Load(object sender, EventArgs e)
         {
+            StartServers();
             if (Settings.Default.FirstRun || string.IsNullOrEmpty(Settings.Default.ConnectionType))
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
@@ -109,8 +110,15 @@ namespace RadioControl
         /// </summary>
         partial void ShowSetup();
 
+        /// <summary>
+        /// Starts and stops the servers that other programs reach the radio through.
+        /// </summary>
+        partial void StartServers();
+        partial void StopServers();
+
         private void MainForm3_FormClosing(object sender, FormClosingEventArgs e)
         {
+            StopServers();
             foreach (SerialPort p in new[] { port, auxPort, auxPort2, auxPort3, auxPort4, auxPort5, auxPort6 })
                 ClosePort(p);
         }
