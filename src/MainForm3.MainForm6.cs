@@ -1,11 +1,10 @@
 using System.Drawing;
 using ElmeLix.Properties;
-using NAudio.Wave;
 
 namespace RadioControl
 {
     /// <summary>
-    /// The members of the radio link that the mini radio window, MainForm6, calls.
+    /// The members of the radio link that the compact radio window, MainForm6, calls.
     /// </summary>
     public partial class MainForm3
     {
@@ -14,21 +13,14 @@ namespace RadioControl
         /// </summary>
         public bool isAudioStreaming;
 
-        /// <summary>
-        /// The player of the network link's receive audio.
-        /// </summary>
-        public WaveOutEvent AudioOutput;
-
-        /// <summary>
-        /// A VFO A set command that a program on an aux port sends is rewritten before it goes to
-        /// the radio only while both flags are set.
-        /// </summary>
-        public bool TransverterEnabled;
-        public bool TransverterActive;
-        public bool AuxRewriteEnabled => TransverterEnabled;
-        public bool AuxRewriteActive => TransverterActive;
-        public bool IsTranslatingCommands => TransverterEnabled;
-        public bool UsesShortFrequencyFormat => TransverterActive;
+        // The two flags under which a VFO A set command of a program on an aux port is rewritten
+        // before it goes to the radio.
+        public bool TransverterEnabled => SwapVfoEnabled;
+        public bool TransverterActive => SwapVfoActive;
+        public bool AuxRewriteEnabled => SwapVfoEnabled;
+        public bool AuxRewriteActive => SwapVfoActive;
+        public bool IsTranslatingCommands => SwapVfoEnabled;
+        public bool UsesShortFrequencyFormat => SwapVfoActive;
 
         public bool canOpenAux => IsPortOpen;
         public bool IsCommandServerConnected => IsPortOpen;
@@ -49,71 +41,49 @@ namespace RadioControl
         public Color IndicatorColor => ButtonOnColor;
 
         // Other names the window uses for SendCommand.
-        public string SendReceive(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string EnqueueCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string slc(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string TranslateCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string QueryDeviceState(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string ReadValue(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string ReadBoolSetting(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SendReceive(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string EnqueueCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string slc(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string TranslateCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string QueryDeviceState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string ReadValue(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string ReadBoolSetting(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
 
-        /// <summary>
-        /// Drops what the radio sent that no one has read, so that the next answer read is the
-        /// answer to the next command.
-        /// </summary>
-        public void DiscardPendingInput()
-        {
-            lock (portLock)
-            {
-                if (port != null && port.IsOpen)
-                    port.DiscardInBuffer();
-            }
-        }
-
-        /// <summary>
-        /// After the radio answered a command with its error reply.
-        /// </summary>
-        public void RecoverFromError() => DiscardPendingInput();
+        // After the radio answered with its error reply, and before the model read: what no one
+        // has read yet is dropped.
+        public void RecoverFromError() => ClearBuffers();
+        public void DiscardPendingInput() => ClearBuffers();
 
         public void Reconnect() => TryOpenMainPort();
 
-        public void RefreshSettings() => Settings.Default.Reload();
+        public void RefreshSettings() => RefreshScopeSettings();
 
         // The transmit requests (TX1;, TX0;) and key requests (KY1;, KY0;) of a program on an aux
         // port.
         public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();
-        public void RunAuxActionA() => SetNetworkTransmit(true);
-        public void Flip8ClarifierButtons() => SetNetworkTransmit(true);
-        public void EnableRemote() => SetNetworkTransmit(true);
-        public void DisableSplit() => SetNetworkTransmit(true);
-        public void RunAuxActionB() => SetNetworkTransmit(false);
-        public void Flip9ClarifierButtons() => SetNetworkTransmit(false);
-        public void DisableRemote() => SetNetworkTransmit(false);
-        public void EnableSplit() => SetNetworkTransmit(false);
+        public void RunAuxActionA() => TransmitOn();
+        public void Flip8ClarifierButtons() => TransmitOn();
+        public void EnableRemote() => TransmitOn();
+        public void DisableSplit() => TransmitOn();
+        public void RunAuxActionB() => TransmitOff();
+        public void Flip9ClarifierButtons() => TransmitOff();
+        public void DisableRemote() => TransmitOff();
+        public void EnableSplit() => TransmitOff();
+
+        public MainForm6 RadioWindow6;
 
         /// <summary>
-        /// On the network link the transmitter is keyed with the radio's transmit command and the
-        /// link's audio goes out while TransmitState is active.
+        /// Opens the compact radio window MainForm6 on this link. It serves the radios that its
+        /// DetectModel tells apart (the models CwMemoryForm pairs with it), when the MiniInterface
+        /// setting is on; the main window opens it once the radio has answered. When it has
+        /// loaded it hides this window, and closing it ends the program.
         /// </summary>
-        private void SetNetworkTransmit(bool on)
+        public MainForm6 ShowRadioWindow6()
         {
-            TransmitState.Active = on;
-            if (on)
-                TransmitOn();
-            else
-                TransmitOff();
-        }
-
-        /// <summary>
-        /// Opens the mini radio window, MainForm6, on this link. The window hides this one when
-        /// it has loaded and ends the program when it closes.
-        /// </summary>
-        public MainForm6 ShowMainForm6()
-        {
-            var window = new MainForm6(this);
-            window.Show();
-            return window;
+            RadioWindow6 = new MainForm6(this);
+            RadioWindow6.Show();
+            return RadioWindow6;
         }
     }
 }

@@ -72,6 +72,7 @@ namespace RadioControl
         }
 
         public static PortInfo[] AllDevices() => GetPorts();
+        public static PortInfo[] GetDevices() => GetPorts();
 
         public void Write(byte[] data)
         {
