@@ -627,6 +627,10 @@ namespace RadioControl
                 {
                     string text2 = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                     string text3 = text2 + EmbeddedStrings.ReadString(52612);
+                    // Without the log's file name (a hidden text) the path is the folder itself,
+                    // which cannot be appended to; the entry is then dropped.
+                    if (Directory.Exists(text3))
+                        return;
                     if (File.Exists(text3))
                     {
                         long num2 = new FileInfo(text3).Length;

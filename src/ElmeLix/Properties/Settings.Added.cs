@@ -1434,7 +1434,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public string MiniScreenTab {
             get {
                 return ((string)(this[nameof(MiniScreenTab)]));

@@ -1,0 +1,293 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The compact radio window MainForm6 on the link MainForm3 opens to the stand-in radio.
+    /// </summary>
+    public class P3MainForm6Tests
+    {
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            Settings.Default.ConnectionType = "Serial";
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        /// <summary>
+        /// The radio has taken every command sent before once it answers a read.
+        /// </summary>
+        private static string[] Received(MainForm3 link, StandInRadio radio)
+        {
+            link.SendCommand("ID;", false);
+            return radio.Received();
+        }
+
+        private static T Field<T>(MainForm6 window, string name) =>
+            (T)typeof(MainForm6).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
+
+        /// <summary>
+        /// The user steps a slider one notch with the arrow key, as the window receives it.
+        /// </summary>
+        private static void StepRight(MainForm6 window, string slider) =>
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<Control>(window, slider), new object[] { new KeyEventArgs(Keys.Right) });
+
+        private static void Click(MainForm6 window, string button) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Field<Control>(window, button), new object[] { EventArgs.Empty });
+
+        private static void Close(MainForm6 window)
+        {
+            window.IsActive = false;
+            window.Dispose();
+        }
+
+        [Fact]
+        public void TheMainWindowShowsMainForm6AndStepsBack()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                link.Show();
+                MainForm6 window = link.ShowRadioWindow6();
+                try
+                {
+                    Assert.True(window.Visible);
+                    Assert.Same(window, link.RadioWindow6);
+                    Assert.False(link.Visible);
+                }
+                finally
+                {
+                    window.IsActive = false;
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheTuningSliderSetsVfoAAndTheRadioKeepsIt()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    MainForm6.faFrequency = "014074000";
+                    StepRight(window, "smoothingSlider");
+
+                    Assert.Contains("FA014074001;", Received(link, radio));
+                    Assert.Equal("14.074.001", Field<TextBox>(window, "FrequencyBox").Text);
+                    Assert.StartsWith("FA014074001", link.SendCommand("FA;", false));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheApfSliderSetsItsLevelOnTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    StepRight(window, "ratioSlider");
+
+                    Assert.Contains("CO30026;", Received(link, radio));
+                    Assert.Equal("CO30026", MainForm6.coAPFLevel);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheIfShiftGoesOutInSidebandButNotInCw()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    MainForm6.mdCached = "CR";
+                    StepRight(window, "offsetSlider");
+                    Assert.DoesNotContain(Received(link, radio), c => c.StartsWith("IS"));
+
+                    MainForm6.mdCached = "USB";
+                    StepRight(window, "offsetSlider");
+                    Assert.Contains("IS+0002;", Received(link, radio));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("3499999", "BandButton1")]
+        [InlineData("3500000", "BandButton2")]
+        [InlineData("6999999", "BandButton3")]
+        [InlineData("7074000", "BandButton4")]
+        [InlineData("14074000", "BandButton6")]
+        public void TheBandButtonOfTheShownFrequencyIsTheOneLit(string hertz, string band)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    window.ShowPrimaryValue(hertz);
+
+                    var lit = Enumerable.Range(1, 14).Select(i => "BandButton" + i)
+                        .Where(b => Field<Button>(window, b).FlatStyle == FlatStyle.Standard).ToArray();
+                    Assert.Equal(new[] { band }, lit);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A program on the other end of the aux port 6 line, through a socat pair of
+        /// pseudo-terminals.
+        /// </summary>
+        private sealed class AuxProgram : IDisposable
+        {
+            private readonly Process socat;
+            public readonly string WindowSide;
+            public readonly SerialPort Port;
+
+            public AuxProgram()
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "aux-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                WindowSide = Path.Combine(dir, "window");
+                string programSide = Path.Combine(dir, "program");
+                socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={WindowSide} pty,raw,echo=0,link={programSide}") { UseShellExecute = false });
+                for (int i = 0; i < 50 && !(File.Exists(WindowSide) && File.Exists(programSide)); i++)
+                    Thread.Sleep(100);
+                Port = new SerialPort(programSide, 38400) { ReadTimeout = 3000 };
+                Port.Open();
+            }
+
+            public string Ask(string command)
+            {
+                Port.Write(command);
+                return Port.ReadTo(";") + ";";
+            }
+
+            public void Dispose()
+            {
+                Port.Dispose();
+                if (!socat.HasExited)
+                    socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+
+        private static MainForm6 StartAuxPort6(MainForm3 link, AuxProgram program)
+        {
+            Settings.Default.AUXComPort6 = program.WindowSide;
+            Settings.Default.AUXBaudRate6 = "38400";
+            Assert.True(link.TryOpenAuxPort6());
+            var window = new MainForm6(link);
+            new Thread(window.AuxPort6Worker) { IsBackground = true }.Start();
+            return window;
+        }
+
+        [Fact]
+        public void AProgramOnAuxPort6ReadsTheWindowsFrequencyAndSetsTheRadios()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var program = new AuxProgram())
+            {
+                MainForm6 window = StartAuxPort6(link, program);
+                try
+                {
+                    MainForm6.faFrequency = "007074000";
+                    Assert.Equal("FA007074000;", program.Ask("FA;"));
+
+                    program.Port.Write("FA014250000;");
+                    Assert.Equal("CA001;", program.Ask("CA;"));
+                    Assert.Contains("FA014250000;", Received(link, radio));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void AMeterReadOnAuxPort6IsAnsweredByTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var program = new AuxProgram())
+            {
+                MainForm6 window = StartAuxPort6(link, program);
+                try
+                {
+                    link.SendCommand("RM5100000;", true);
+                    Assert.Equal("RM5100000;", program.Ask("RM;"));
+                    Assert.Equal("CA001;", program.Ask("CA;"));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void OnlyKeyOneAndZeroFromAuxPort6KeyTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var program = new AuxProgram())
+            {
+                Settings.Default.ConnectionType = "Aux_Port";
+                MainForm6 window = StartAuxPort6(link, program);
+                try
+                {
+                    program.Port.Write("KY2;");
+                    program.Port.Write("KY1;");
+                    Assert.Equal("CA001;", program.Ask("CA;"));
+
+                    Assert.Equal(new[] { "ID;", "TX1;", "ID;" }, Received(link, radio));
+                }
+                finally
+                {
+                    Close(window);
+                    Settings.Default.ConnectionType = "Serial";
+                }
+            }
+        }
+    }
+}
