@@ -1,0 +1,11 @@
+// Stand-in for Mitov.PlotLab.AxisToolBarButtons (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class AxisToolBarButtons
+    {
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomIn { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOff { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOneDir { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOut { get; set; }
+    }
+}

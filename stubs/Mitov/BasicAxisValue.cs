@@ -1,0 +1,10 @@
+// Stand-in for Mitov.PlotLab.BasicAxisValue (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicAxisValue
+    {
+        public int Value { get; set; }
+        public bool AutoScale { get; set; }
+        public global::Mitov.PlotLab.DisplayOptionalValue Tick { get; set; }
+    }
+}

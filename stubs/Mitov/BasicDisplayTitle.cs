@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.BasicDisplayTitle (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicDisplayTitle : CustomSizeDisplayView
+    {
+        public object Font { get; set; }
+        public string Text { get; set; }
+    }
+}

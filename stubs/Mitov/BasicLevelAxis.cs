@@ -1,0 +1,10 @@
+// Stand-in for Mitov.PlotLab.BasicLevelAxis (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicLevelAxis
+    {
+        public global::System.Drawing.Color Color { get; set; }
+        public object Font { get; set; }
+        public bool Visible { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Mitov.SignalLab.BasicOptionalLabel (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.SignalLab
+{
+    public class BasicOptionalLabel
+    {
+        public object Font { get; set; }
+        public bool Visible { get; set; }
+    }
+}

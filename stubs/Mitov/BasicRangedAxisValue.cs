@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.BasicRangedAxisValue (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicRangedAxisValue : BasicAxisValue
+    {
+        public int DataValue { get; set; }
+        public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
+    }
+}

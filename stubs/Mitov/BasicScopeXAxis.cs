@@ -1,0 +1,11 @@
+// Stand-in for Mitov.PlotLab.BasicScopeXAxis (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicScopeXAxis : DisplayAxis
+    {
+        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
+        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
+        public global::Mitov.PlotLab.ScopeMaxSample MaxSample { get; set; }
+        public global::Mitov.PlotLab.ScopeXAxisUnitScale UnitScale { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for Mitov.PlotLab.BasicScopeYAxis (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class BasicScopeYAxis : DisplayAxis
+    {
+        public global::Mitov.PlotLab.ScopeAutoScaling AutoScaling { get; set; }
+        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
+        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
+    }
+}

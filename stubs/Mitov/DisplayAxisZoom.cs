@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.DisplayAxisZoom (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayAxisZoom : BasicDisplayZoom
+    {
+        public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
+        public bool MousePan { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for Mitov.PlotLab.DisplayChannelLink (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayChannelLink : global::Mitov.SignalLab.NamedCollectionItem
+    {
+        public object Brush { get; set; }
+        public int FirstChannelIndex { get; set; }
+        public object InternalData { get; set; }
+        public int SecondChannelIndex { get; set; }
+        public int Width { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Mitov.PlotLab.DisplayGridLineSettings (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayGridLineSettings : VisibleDisplayProperty
+    {
+        public object Pen { get; set; }
+    }
+}

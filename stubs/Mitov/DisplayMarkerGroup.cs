@@ -1,0 +1,8 @@
+// Stand-in for Mitov.PlotLab.DisplayMarkerGroup (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayMarkerGroup
+    {
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayMarker> Markers { get; set; }
+    }
+}

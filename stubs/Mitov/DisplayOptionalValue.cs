@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.DisplayOptionalValue (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayOptionalValue
+    {
+        public bool Enabled { get; set; }
+        public int Value { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Mitov.PlotLab.DisplayTitle (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayTitle : BasicDisplayTitle
+    {
+        public object InternalData { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.DisplayTrails (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayTrails
+    {
+        public global::System.Drawing.Color Color { get; set; }
+        public object Font { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.DisplayValueRange (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayValueRange
+    {
+        public global::Mitov.PlotLab.DisplayOptionalValue High { get; set; }
+        public global::Mitov.PlotLab.DisplayOptionalValue Low { get; set; }
+    }
+}

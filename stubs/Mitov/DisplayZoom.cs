@@ -1,0 +1,11 @@
+// Stand-in for Mitov.PlotLab.DisplayZoom (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class DisplayZoom : BasicDisplayZoom
+    {
+        public bool KeyboardZoom { get; set; }
+        public bool MouseZoom { get; set; }
+        public global::System.Drawing.Color SelectionColor { get; set; }
+        public bool HoldOnZoom { get; set; }
+    }
+}

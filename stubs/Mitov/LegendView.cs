@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.LegendView (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class LegendView : CustomSizeDisplayView
+    {
+        public global::Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; }
+        public object Font { get; set; }
+    }
+}

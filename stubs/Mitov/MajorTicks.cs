@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.MajorTicks (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class MajorTicks
+    {
+        public global::Mitov.PlotLab.TicksStart StartFrom { get; set; }
+        public int Step { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for Mitov.PlotLab.OptionalView (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class OptionalView
+    {
+        public bool Visible { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Mitov.PlotLab.ScopeAutoScaling (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class ScopeAutoScaling
+    {
+        public bool Enabled { get; set; }
+        public uint MaxHistory { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceAbove { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceBelow { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for Mitov.PlotLab.ScopePoints (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class ScopePoints
+    {
+        public object Brush { get; set; }
+        public object Pen { get; set; }
+        public uint Size { get; set; }
+        public bool UseChannelColor { get; set; }
+    }
+}

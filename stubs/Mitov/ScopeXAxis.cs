@@ -1,0 +1,9 @@
+// Stand-in for Mitov.PlotLab.ScopeXAxis (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class ScopeXAxis : BasicScopeXAxis
+    {
+        public object InternalData { get; set; }
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem> AdditionalAxes { get; set; }
+    }
+}

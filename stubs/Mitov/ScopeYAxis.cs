@@ -1,0 +1,8 @@
+// Stand-in for Mitov.PlotLab.ScopeYAxis (Mitov, not served by NuGet): only what the project calls.
+namespace Mitov.PlotLab
+{
+    public class ScopeYAxis : BasicScopeYAxis
+    {
+        public object InternalData { get; set; }
+    }
+}
