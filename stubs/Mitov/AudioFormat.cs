@@ -1,8 +1,9 @@
-// Stand-in for Mitov.AudioLab.AudioFormat (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.AudioLab.AudioFormat (Mitov AudioLab, not served by NuGet): only what the
+// project calls. BufferSize is the number of samples a channel in each block.
 namespace Mitov.AudioLab
 {
     public class AudioFormat : AudioFormatBasic
     {
-        public uint BufferSize { get; set; }
+        public uint BufferSize { get; set; } = 1024;
     }
 }

@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class BasicAxisValue
     {
-        public int Value { get; set; }
+        public double Value { get; set; }
         public bool AutoScale { get; set; }
         public global::Mitov.PlotLab.DisplayOptionalValue Tick { get; set; }
     }

@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class BasicDisplayTitle : CustomSizeDisplayView
     {
-        public object Font { get; set; }
+        public Vcl.VclFont Font { get; set; }
         public string Text { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace Mitov.SignalLab
 {
     public class BasicOptionalLabel
     {
-        public object Font { get; set; }
+        public Vcl.VclFont Font { get; set; }
         public bool Visible { get; set; }
     }
 }

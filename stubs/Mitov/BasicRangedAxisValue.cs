@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class BasicRangedAxisValue : BasicAxisValue
     {
-        public int DataValue { get; set; }
+        public double DataValue { get; set; }
         public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
     }
 }

@@ -3,6 +3,10 @@ namespace Mitov.PlotLab
 {
     public class BasicWaterfall : DataDisplay
     {
+        public BasicWaterfall(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
         public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; }
         public global::Mitov.PlotLab.WaterfallLegendView Legend { get; set; }
         public bool Vertical { get; set; }

@@ -1,4 +1,5 @@
-// Stand-in for Mitov.SignalLab.CartToPolar (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.SignalLab.CartToPolar (Mitov SignalLab, not served by NuGet): the project
+// only declares it.
 namespace Mitov.SignalLab
 {
     public class CartToPolar

@@ -1,8 +1,11 @@
-// Stand-in for Mitov.AudioLab.ChannelSplitter (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.AudioLab.ChannelSplitter (Mitov AudioLab, not served by NuGet): the audio
+// channel splitter component (see CommonSplitter).
 namespace Mitov.AudioLab
 {
     public class ChannelSplitter : CommonSplitter
     {
-        public ChannelSplitter(global::System.ComponentModel.IContainer arg0) { }
+        public ChannelSplitter(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
     }
 }

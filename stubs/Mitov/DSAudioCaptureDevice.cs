@@ -1,8 +1,11 @@
-// Stand-in for Mitov.AudioLab.DSAudioCaptureDevice (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.AudioLab.DSAudioCaptureDevice (Mitov AudioLab, not served by NuGet): only
+// what the project calls.
 namespace Mitov.AudioLab
 {
     public class DSAudioCaptureDevice : DSDevice
     {
-        public global::Mitov.AudioLab.DSAudioLatency Latency { get; set; }
+        internal override string StandInName => "Stand-in audio capture";
+
+        public DSAudioLatency Latency { get; set; }
     }
 }

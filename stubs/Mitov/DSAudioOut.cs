@@ -1,12 +1,19 @@
-// Stand-in for Mitov.AudioLab.DSAudioOut (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.AudioLab.DSAudioOut (Mitov AudioLab, not served by NuGet): only what the
+// project calls. The output device is a plain stand-in that opens and plays nothing.
 namespace Mitov.AudioLab
 {
-    public class DSAudioOut
+    public class DSAudioOut : Vcl.VclComponent
     {
-        public bool Opened { get; set; }
-        public void Close() { }
-        public void Enable() { }
-        public void Open() { }
-        public global::Mitov.AudioLab.DSDevice AudioOutputDevice { get; set; }
+        public DSDevice AudioOutputDevice { get; set; } = new DSDevice();
+
+        public bool Opened { get; private set; }
+
+        public void Open() => Opened = true;
+
+        public void Close() => Opened = false;
+
+        public void Enable()
+        {
+        }
     }
 }

@@ -3,7 +3,11 @@ namespace Mitov.PlotLab
 {
     public class DataChart : DataDisplay
     {
-        public global::Mitov.PlotLab.DisplayAxis YAxis { get; set; }
+        public DataChart(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public global::Mitov.PlotLab.ScopeYAxis YAxis { get; set; }
         public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; }
         public global::Mitov.PlotLab.ScopeDataView DataView { get; set; }
         public global::OpenWire.Proxy.PinList InputPins { get; set; }

@@ -1,13 +1,36 @@
 // Stand-in for Mitov.PlotLab.DataDisplay (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DataDisplay : global::System.Windows.Forms.Control
+    public class DataDisplay : global::Vcl.VclControl
     {
-        public int RefreshInterval { get; set; }
+        public DataDisplay(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public uint RefreshInterval { get; set; }
         public global::Mitov.PlotLab.DisplayTitle Title { get; set; }
         public global::Mitov.PlotLab.DisplayToolBar ToolBar { get; set; }
         public global::Mitov.PlotLab.DisplayTrails Trails { get; set; }
         public global::Mitov.PlotLab.DisplayZoom Zooming { get; set; }
-        public void ZoomTo(int arg0, int arg1, double arg2, double arg3) { }
+        public new event System.EventHandler MouseDoubleClick;
+
+        /// <summary>Zooms the view to the given X and Y ranges.</summary>
+        public void ZoomTo(double xMin, double xMax, double yMin, double yMax)
+        {
+            if (Zooming != null)
+            {
+                Zooming.XMin = xMin;
+                Zooming.XMax = xMax;
+                Zooming.YMin = yMin;
+                Zooming.YMax = yMax;
+            }
+            Invalidate();
+        }
+
+        protected override void OnMouseDoubleClick(System.Windows.Forms.MouseEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            MouseDoubleClick?.Invoke(this, e);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace Mitov.PlotLab
         public global::Mitov.PlotLab.DisplayTitleLabel AxisLabel { get; set; }
         public global::Mitov.PlotLab.ViewButtonSettings Button { get; set; }
         public global::System.Drawing.Color Color { get; set; }
-        public object Font { get; set; }
+        public Vcl.VclFont Font { get; set; }
         public global::Mitov.PlotLab.AxisFormat Format { get; set; }
         public global::Mitov.PlotLab.AxisToolBar ToolBar { get; set; }
         public global::Mitov.PlotLab.DisplayAxisZoom Zooming { get; set; }

@@ -3,9 +3,8 @@ namespace Mitov.PlotLab
 {
     public class DisplayChannelLink : global::Mitov.SignalLab.NamedCollectionItem
     {
-        public object Brush { get; set; }
+        public Vcl.VclBrush Brush { get; set; }
         public int FirstChannelIndex { get; set; }
-        public object InternalData { get; set; }
         public int SecondChannelIndex { get; set; }
         public int Width { get; set; }
     }

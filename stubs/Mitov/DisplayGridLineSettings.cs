@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class DisplayGridLineSettings : VisibleDisplayProperty
     {
-        public object Pen { get; set; }
+        public Vcl.VclPen Pen { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class DisplayOptionalValue
     {
         public bool Enabled { get; set; }
-        public int Value { get; set; }
+        public double Value { get; set; }
     }
 }

@@ -3,6 +3,5 @@ namespace Mitov.PlotLab
 {
     public class DisplayTitle : BasicDisplayTitle
     {
-        public object InternalData { get; set; }
     }
 }

@@ -7,5 +7,9 @@ namespace Mitov.PlotLab
         public bool MouseZoom { get; set; }
         public global::System.Drawing.Color SelectionColor { get; set; }
         public bool HoldOnZoom { get; set; }
+        public double XMin { get; set; }
+        public double XMax { get; set; }
+        public double YMin { get; set; }
+        public double YMax { get; set; }
     }
 }

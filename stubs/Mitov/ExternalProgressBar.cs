@@ -3,6 +3,6 @@ namespace Mitov.InstrumentLab
 {
     public class ExternalProgressBar
     {
-        public int Value { get; set; }
+        public double Value { get; set; }
     }
 }

@@ -1,11 +1,15 @@
-// Stand-in for Mitov.SignalLab.GenericComplex (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.SignalLab.GenericComplex (Mitov SignalLab, not served by NuGet): the generic
+// complex filter component (see BasicGenericComplex).
 namespace Mitov.SignalLab
 {
-    public class GenericComplex
+    public class GenericComplex : BasicGenericComplex
     {
-        public global::OpenWire.Proxy.SourcePin OutputPin { get; set; }
-        public global::OpenWire.Proxy.SinkPin InputPin { get; set; }
-        public void SendData(global::Mitov.SignalLab.ComplexBuffer arg0) { }
-        public void SendStartCommand(double arg0) { }
+        public GenericComplex()
+        {
+        }
+
+        public GenericComplex(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
     }
 }

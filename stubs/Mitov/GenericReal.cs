@@ -1,11 +1,15 @@
-// Stand-in for Mitov.SignalLab.GenericReal (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.SignalLab.GenericReal (Mitov SignalLab, not served by NuGet): the generic
+// real filter component (see BasicGenericReal).
 namespace Mitov.SignalLab
 {
-    public class GenericReal : CommonRealFilter
+    public class GenericReal : BasicGenericReal
     {
-        public GenericReal(global::System.ComponentModel.IContainer arg0) { }
-        public event global::Mitov.SignalLab.ProcessRealNotify ProcessData;
-        public void SendData(global::Mitov.SignalLab.RealBuffer arg0) { }
-        public void SendStartCommand(int arg0) { }
+        public GenericReal()
+        {
+        }
+
+        public GenericReal(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
     }
 }

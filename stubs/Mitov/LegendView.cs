@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class LegendView : CustomSizeDisplayView
     {
         public global::Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; }
-        public object Font { get; set; }
+        public Vcl.VclFont Font { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace Mitov.PlotLab
     public class LevelAxis : BasicLevelAxis
     {
         public bool Autoscale { get; set; }
-        public int Max { get; set; }
-        public int Min { get; set; }
+        public double Max { get; set; }
+        public double Min { get; set; }
     }
 }

@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class MajorTicks
     {
         public global::Mitov.PlotLab.TicksStart StartFrom { get; set; }
-        public int Step { get; set; }
+        public double Step { get; set; }
     }
 }

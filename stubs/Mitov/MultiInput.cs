@@ -1,8 +1,13 @@
-// Stand-in for Mitov.SignalLab.MultiInput (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.SignalLab.MultiInput (Mitov SignalLab, not served by NuGet): only what the
+// project calls. The base of the components that join blocks from several inputs.
 namespace Mitov.SignalLab
 {
     public class MultiInput : BasicThreadedFilter
     {
-        public global::Mitov.SignalLab.OutputBufferSize OutputBuffer { get; set; }
+        public MultiInput(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public OutputBufferSize OutputBuffer { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Mitov.PlotLab.OptionalView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class OptionalView
+    public class OptionalView : Vcl.VclProperty
     {
         public bool Visible { get; set; }
     }

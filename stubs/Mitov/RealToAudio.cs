@@ -1,4 +1,5 @@
-// Stand-in for Mitov.AudioLab.RealToAudio (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.AudioLab.RealToAudio (Mitov AudioLab, not served by NuGet): the project only
+// declares it.
 namespace Mitov.AudioLab
 {
     public class RealToAudio

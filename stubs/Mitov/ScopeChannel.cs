@@ -1,8 +1,9 @@
-// Stand-in for Mitov.PlotLab.ScopeChannel (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Mitov.PlotLab.ScopeChannel (Mitov, not served by NuGet): only what the project
+// calls.
 namespace Mitov.PlotLab
 {
     public class ScopeChannel : DisplayChannel
     {
-        public global::Mitov.PlotLab.ScopeChannelData Data { get; set; }
+        public ScopeChannelData Data { get; set; } = new ScopeChannelData();
     }
 }

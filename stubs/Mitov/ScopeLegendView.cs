@@ -6,7 +6,6 @@ namespace Mitov.PlotLab
         public global::Mitov.PlotLab.LegendGroup ChannelLinks { get; set; }
         public global::Mitov.PlotLab.LegendGroup Channels { get; set; }
         public global::Mitov.PlotLab.LegendGroup Ellipses { get; set; }
-        public object InternalData { get; set; }
         public global::Mitov.PlotLab.LegendGroup Zones { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace Mitov.PlotLab
 {
     public class ScopePoints
     {
-        public object Brush { get; set; }
-        public object Pen { get; set; }
+        public Vcl.VclBrush Brush { get; set; }
+        public Vcl.VclPen Pen { get; set; }
         public uint Size { get; set; }
         public bool UseChannelColor { get; set; }
     }

@@ -3,7 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeXAxis : BasicScopeXAxis
     {
-        public object InternalData { get; set; }
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem> AdditionalAxes { get; set; }
     }
 }

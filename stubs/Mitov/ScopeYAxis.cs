@@ -3,6 +3,5 @@ namespace Mitov.PlotLab
 {
     public class ScopeYAxis : BasicScopeYAxis
     {
-        public object InternalData { get; set; }
     }
 }

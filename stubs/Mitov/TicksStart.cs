@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class TicksStart
     {
-        public int StartFrom { get; set; }
+        public double StartFrom { get; set; }
     }
 }

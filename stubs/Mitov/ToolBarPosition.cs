@@ -1,8 +1,7 @@
 // Stand-in for Mitov.PlotLab.ToolBarPosition (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ToolBarPosition
+    public class ToolBarPosition : global::Vcl.VclProperty
     {
-        public object InternalData { get; set; }
     }
 }

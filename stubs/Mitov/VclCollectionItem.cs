@@ -3,5 +3,6 @@ namespace Vcl
 {
     public class VclCollectionItem
     {
+        public VclBinaryData InternalData { get; set; }
     }
 }

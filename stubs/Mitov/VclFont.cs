@@ -1,8 +1,22 @@
-// Stand-in for Vcl.VclFont (Mitov, not served by NuGet): only what the project calls.
+// Stand-in for Vcl.VclFont (Mitov, not served by NuGet): only what the project calls. The font
+// settings a Mitov display keeps; the stand-in displays do not draw text with them.
+using System.Drawing;
+
 namespace Vcl
 {
-    public class VclFont
+    public class VclFont : VclProperty
     {
-        public VclFont(global::System.Drawing.Color arg0, string arg1, int arg2, int arg3, bool arg4, int arg5, int arg6) { }
+        public VclFont(Color color, string name, int charset, int orientation, bool defaultPitch, int size, int style)
+        {
+            Color = color;
+            Name = name;
+            Size = size;
+        }
+
+        internal Color Color { get; }
+
+        internal string Name { get; }
+
+        internal int Size { get; }
     }
 }

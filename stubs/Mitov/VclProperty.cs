@@ -3,5 +3,6 @@ namespace Vcl
 {
     public class VclProperty
     {
+        public VclBinaryData InternalData { get; set; }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for OpenWire.PinConnections (OpenWire, not served by NuGet): only what the project calls.
+// Stand-in for OpenWire.PinConnections (OpenWire, not served by NuGet): the stored connections
+// of a pin, read from the form's resources.
 namespace OpenWire
 {
     public class PinConnections
