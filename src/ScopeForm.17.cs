@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Mitov.PlotLab;
 using Mitov.SignalLab;
-using LicenseSpring;
 using NAudio.Wave;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;

@@ -6,61 +6,12 @@ using System.Windows.Forms;
 using Mitov.PlotLab;
 using Properties = ElmeLix.Properties;
 
-
-
 namespace RadioControl
 {
     public partial class ScopeForm : Form
     {
 
-        DataTable channelTable;
-
-
-        Color idleColor;
-
-        Color busyColor;
-
-
-
-
-
-        Mitov.PlotLab.Waterfall waterfall;
-
-
-
-        Button calibrateButton;
-        Button saveButton;
-        public Button Scope1Button;
-
-        public Button ConnectButton;
-        Button accentButton;
-        ToolStripMenuItem exitMenuItem;
-        ToolStripMenuItem aboutMenuItem;
-        ToolStripMenuItem gainMenuItem;
-        ToolStripMenuItem frequencyMenuItem;
-        ToolStripMenuItem helpMenuItem;
-        public Scope SpectrumScope;
-
-        SplitContainer mainSplitter;
-        ToolStripMenuItem sampleRateMenuItem;
-        Waterfall displayArea;
-        ToolStripMenuItem bandwidthMenuItem;
-        ToolStripMenuItem qsySnapMenuItem;
-        ToolStripMenuItem optionsMenuItem;
-        Panel bottomPanel;
-
-        public Button Scope2Button;
-        public Button Scope3Button;
-        public Button Scope4Button;
-        public Button Scope5Button;
-        public Button Scope6Button;
-        public Button Scope7Button;
-        public Button Scope8Button;
-        public Button Scope9Button;
-        public Button Scope10Button;
         public int TuneIncrement;
-
-
 
         bool autoSweeping;
 
@@ -74,16 +25,10 @@ namespace RadioControl
 
         string yaesuModel;
 
-
-
         private void ApplySettings(object sender, EventArgs e)
         {
 
-
-
             Color[] siggencolors = new Color[4];
-
-
 
             // GetSkinColors must return at least two colours; only index 0 (busy) and index 1
             // (idle) are read, so the four-element array allocated above is replaced here and

@@ -4,40 +4,11 @@ using System.Windows.Forms;
 
 namespace RadioControl {
     public partial class ScopeForm : Form {
-        private bool isDeviceLocked;
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_Open", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult SdrplayApiOpen();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_Close", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult CloseApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_LockDeviceApi", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult LockDeviceApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_UnlockDeviceApi", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult SdrplayApiUnlockDeviceApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_GetDevices", CallingConvention = CallingConvention.Cdecl)]
-        public static extern unsafe ApiResult GetDevices([In, Out] DeviceInfo[] devices, uint* numDevices, uint maxDevices);
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_DebugEnable", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult DebugEnable(IntPtr deviceHandle, uint enable);
-
         private DeviceInfo[] devices;
         private ChannelParams commonParams;
         private ControlBlockB tunerBParams, tunerAParams;
-        private UpdateReason PendingChanges { get; set; }
-        private ChangeType StreamPendingChanges { get; set; }
 
-        public uint[] SpectrumData2 { get; set; }
-        public string[] DeviceNames { get; set; }
-        public int RSP_NumberOfDevices { get; set; }
-        public TunerSelection RSPduoProgrammedTuner { get; set; }
-        public DataFormat ActiveTunerAntenna { get; set; }
-        public OperatingMode ActiveTunerGainReduction { get; set; }
 
-        private static bool StreamASRChangedFlag { get; set; }
 
         public int Bandwidth {
             get {
@@ -52,8 +23,7 @@ namespace RadioControl {
                 if (RSPduoProgrammedTuner == TunerSelection.SingleTuner)
                     tunerAParams.TunerParams.BwType.Value = (BandwidthSetting)value;
                 else tunerBParams.TunerParams.BwType.Value = (BandwidthSetting)value;
-                // Only the last change is kept, so setting several properties before an update
-                // leaves only the final reason pending.
+                // The reason is added to those already pending (see PendingChanges).
                 PendingChanges = UpdateReason.BwType;
             }
         }

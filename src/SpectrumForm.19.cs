@@ -5,11 +5,6 @@ namespace RadioControl
 {
     public partial class SpectrumForm : System.Windows.Forms.Form
     {
-        public uint BufferLength;
-        private ReferenceLevelForm displayOptions;
-        public System.Windows.Forms.CheckBox AutoGainCheck;
-        private bool isPaused;
-        public Mitov.PlotLab.Scope PlotScope;
         private IRecordStore radio;
         public double[] PeakHoldHalf;
 

@@ -10,7 +10,6 @@ using NAudio.Wave;
 using System.Linq;
 using System.Data.SQLite;
 using ElmeLix.Properties;
-using LicenseSpring;
 
 namespace RadioControl
 {

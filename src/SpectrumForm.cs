@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Mitov;
-using Mitov.BasicLab;
 using Mitov.PlotLab;
 using Mitov.SignalLab;
 using Mitov.AudioLab;
@@ -25,7 +24,6 @@ using System.DirectoryServices;
 using System.Security.Cryptography;
 using System.Dynamic;
 using System.ComponentModel;
-using LicenseSpring;
 using System.Net.NetworkInformation;
 
 namespace RadioControl
