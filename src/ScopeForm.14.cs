@@ -248,7 +248,7 @@ namespace RadioControl
       }
       // Multiplies by 1000 to pass the controller kHz.
       var targetFrequency = frequency * 1000.0;
-      controller.c33c6b44d5972a67f3e58daafac985529(targetFrequency);
+      controller.SetScale(targetFrequency);
       // Records the current centre as the previous frequency after the tune request has been sent.
       previousFrequency = centerTime;
       if (autoSweeping)
@@ -295,7 +295,7 @@ namespace RadioControl
         }
       }
       var targetFrequency = frequency * 1000.0;
-      controller.c33c6b44d5972a67f3e58daafac985529(targetFrequency);
+      controller.SetScale(targetFrequency);
       previousFrequency = centerTime;
     }
 
@@ -317,7 +317,7 @@ namespace RadioControl
       // The centre is in MHz, so it is scaled to kHz before the steps are added. This relies on
       // TuneIncrement being in the same unit as the scaled centre.
       double targetFrequency = centerTime * 1000.0 + steps * TuneIncrement;
-      controller.c33c6b44d5972a67f3e58daafac985529(targetFrequency);
+      controller.SetScale(targetFrequency);
     }
 
     /// <summary>

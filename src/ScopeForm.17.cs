@@ -267,7 +267,7 @@ namespace RadioControl {
                 int idx = sZoom.IndexOf(EmbeddedStrings.ReadString(158770));
                 string junk = sZoom.Substring(idx, sZoom.Length - idx);
                 sZoom = sZoom.Replace(junk, "");
-                controller.InvokeDelegate(sZoom);
+                controller.SetFormat(sZoom);
                 // Skips the first four characters and the last one of the tail, and halves the
                 // number to get a half-span around centerTime. A value of 384 gives a zoomLevel of
                 // 192, a view of centerTime ±192. That also hits the threshold below.
@@ -333,7 +333,7 @@ namespace RadioControl {
                 {
                     if (e.KeyCode == Keys.Space)
                     {
-                        controller.KeyIn(EmbeddedStrings.ReadString(18206));
+                        controller.ApplyFilter(EmbeddedStrings.ReadString(18206));
                     }
                 }
             }
@@ -342,13 +342,13 @@ namespace RadioControl {
         private void OnFormLoad(object sender, EventArgs e)
         {
             // This command is sent before the chart zoom is updated on load.
-            controller.SendCommand(EmbeddedStrings.ReadString(54165));
+            controller.SetReference(EmbeddedStrings.ReadString(54165));
             UpdateChartZoom();
         }
 
         private void OnCommandButtonClick(object sender, EventArgs e)
         {
-            controller.SendCommand(EmbeddedStrings.ReadString(54216));
+            controller.SetReference(EmbeddedStrings.ReadString(54216));
         }
 
         private void OnSampleCountMouseUp(object sender, MouseEventArgs e)
@@ -509,7 +509,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
 
                 }
@@ -525,7 +525,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -540,7 +540,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -555,7 +555,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -570,7 +570,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -585,7 +585,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -600,7 +600,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -615,7 +615,7 @@ namespace RadioControl {
                     string finalChecker = macroIn.Substring(macroIn.Length - 1, 1);
                     if (finalChecker == EmbeddedStrings.ReadString(18086))
                     {
-                        controller.InvokeDelegate(macroIn);
+                        controller.SetFormat(macroIn);
                     }
                 }
                 catch (Exception ex)
@@ -632,7 +632,7 @@ namespace RadioControl {
                 {
                     if (e.KeyCode == Keys.Space)
                     {
-                        controller.KeyIn(EmbeddedStrings.ReadString(18089));
+                        controller.ApplyFilter(EmbeddedStrings.ReadString(18089));
                         // Marked handled so the space is not also passed on as typed input.
                         e.Handled = true;
                     }

@@ -28,7 +28,7 @@ namespace RadioControl {
 			this.saveButton.FlatStyle = FlatStyle.Standard;
 			this.ConnectButton.ForeColor = this.idleColor;
 			this.ConnectButton.FlatStyle = FlatStyle.Popup;
-			this.ResponseBuffer = this.controller.ResponseBuffer();
+			this.ResponseBuffer = this.controller.GetCategory();
 			if (this.fillVfobCheckBox.Checked)
 			{
 				this.SpectrumScope.ChannelLinks[0].Visible = true;
@@ -460,11 +460,11 @@ namespace RadioControl {
 				bool flag2 = this.RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.SingleTuner && this.RSPduo_Operating_Mode == ScopeForm.OperatingMode2.DualTuner;
 				if (flag2)
 				{
-					this.StreamBFrequencyChangedFlag = false;
+					StreamBFrequencyChangedFlag = false;
 				}
 				else
 				{
-					this.StreamAFrequencyChangedFlag = false;
+					StreamAFrequencyChangedFlag = false;
 				}
 			}
 		}
@@ -504,14 +504,14 @@ namespace RadioControl {
 				if (flag)
 				{
 					this.tunerAParams.TunerParams.Gain.IfGain = (char)value;
-					this.StreamBGrChangedFlag = false;
-					this.StreamBGrEventChangedFlag = false;
+					StreamBGrChangedFlag = false;
+					StreamBGrEventChangedFlag = false;
 				}
 				else
 				{
 					this.tunerBParams.TunerParams.Gain.IfGain = (char)value;
-					this.StreamAGrChangedFlag = false;
-					this.StreamAGrEventChangedFlag = false;
+					StreamAGrChangedFlag = false;
+					StreamAGrEventChangedFlag = false;
 				}
 			}
 		}
@@ -540,14 +540,14 @@ namespace RadioControl {
 					// Cast to ushort, so negative or oversized gains wrap (for example -1 becomes
 					// 65535).
 					this.tunerAParams.TunerParams.Gain.LnaGain = (ushort)value;
-					this.StreamBGrChangedFlag = false;
-					this.StreamBGrEventChangedFlag = false;
+					StreamBGrChangedFlag = false;
+					StreamBGrEventChangedFlag = false;
 				}
 				else
 				{
 					this.tunerBParams.TunerParams.Gain.LnaGain = (ushort)value;
-					this.StreamAGrChangedFlag = false;
-					this.StreamAGrEventChangedFlag = false;
+					StreamAGrChangedFlag = false;
+					StreamAGrEventChangedFlag = false;
 				}
 			}
 		}

@@ -204,19 +204,19 @@ namespace RadioControl {
 
                 ActiveTunerGainReduction = OperatingMode.Single;
 
-                // isDeviceLocked is cleared around UpdateDeviceSettings and set again afterwards,
+                // isDeviceLocked is cleared around ApplyParameterUpdate and set again afterwards,
                 // so the queued changes set beforehand are handled in that call.
                 isDeviceLocked = false;
-                bool updated = UpdateDeviceSettings();
+                bool updated = ApplyParameterUpdate();
 
-                // The port is selected only after UpdateDeviceSettings has applied the sample rate
+                // The port is selected only after ApplyParameterUpdate has applied the sample rate
                 // and mode, and it is queued as a stream change for a later pass.
                 commonParams.Lo.Port =
                     '\x0001';
                 StreamPendingChanges =
                    ChangeType.PortSelect;
                 isDeviceLocked = true;
-                // Always returns true; the result of UpdateDeviceSettings is not passed on.
+                // Always returns true; the result of ApplyParameterUpdate is not passed on.
                 return true;
             }
             else {
@@ -233,7 +233,7 @@ namespace RadioControl {
                 ActiveTunerGainReduction = OperatingMode.Single;
 
                 isDeviceLocked = false;
-                bool updated = UpdateDeviceSettings();
+                bool updated = ApplyParameterUpdate();
                 isDeviceLocked = true;
                 return true;
             }
@@ -351,7 +351,7 @@ namespace RadioControl {
             // Only the first deviceCount entries are copied; SpectrumData2 and DeviceNames must
             // already hold at least that many slots, up to the 16 passed to GetDevices.
             for (int i = 0; i < RSP_NumberOfDevices; i++) {
-                SpectrumData2[i] = devices[i].HwVersion;
+                SpectrumData2[i] = devices[i].HardwareVersion;
                 DeviceNames[i] = new string(devices[i].SerialNumber);
                 // The serial number arrives as a fixed char buffer, so trailing NUL padding and
                 // blanks are stripped to leave a displayable name.

@@ -16,11 +16,11 @@ namespace RadioControl
 
             // In dual-tuner mode the programmed tuner picks which stream gets the gain event:
             // SingleTuner flags B only, DualTuner flags both, and every other case flags A.
-            if (DeviceInfo2.DuoMode == OperatingMode2.DualTuner && RSPduoProgrammedTuner == TunerSelection.SingleTuner)
+            if (chosenDevice.RspDuoMode == OperatingMode2.DualTuner && RSPduoProgrammedTuner == TunerSelection.SingleTuner)
             {
                 StreamBGrEventChangedFlag = true;
             }
-            else if (DeviceInfo2.DuoMode == OperatingMode2.DualTuner && RSPduoProgrammedTuner == TunerSelection.DualTuner)
+            else if (chosenDevice.RspDuoMode == OperatingMode2.DualTuner && RSPduoProgrammedTuner == TunerSelection.DualTuner)
             {
                 StreamAGrEventChangedFlag = true;
                 StreamBGrEventChangedFlag = true;
@@ -223,14 +223,14 @@ namespace RadioControl
 
             // This waits with no timeout until the controller reports a frequency, so it blocks
             // for as long as none is selected.
-            while (controller.GetSelectedFrequency() == null)
+            while (controller.GetTitle() == null)
             {
                 System.Threading.Thread.Sleep(50);
             }
 
             // The reported frequency is taken as Hz and turned into MHz, for example 14074000
             // becomes 14.074.
-            double f = Convert.ToDouble(controller.GetSelectedFrequency()) / 1000000.0d;
+            double f = Convert.ToDouble(controller.GetTitle()) / 1000000.0d;
 
             UpdateChartZoom();
 
@@ -256,7 +256,7 @@ namespace RadioControl
 
                 // The device start result decides below whether settings are applied or the device
                 // index is cleared and an error is shown.
-                bool re = StartSdrDevice();
+                bool re = StartStream();
 
                 System.Threading.Thread.Sleep(DefaultDisplayCount);
 
@@ -417,7 +417,7 @@ namespace RadioControl
         {
             lock (lock_SDRPlayStart)
             {
-                return CreateSDRPlayDevice();
+                return ApplyParameterUpdate();
             }
         }
 

@@ -102,7 +102,7 @@ namespace RadioControl
 
             // The centre is held in kHz while the controller takes Hz, so 7074.5 is sent as
             // 7074500.
-            controller.SetFrequency(center * 1000);
+            controller.SetWeight(center * 1000);
 
             ((DisplayAxis) ((DataChart) SpectrumScope).XAxis).Min.Tick.Value = center - samplingRate / 2000
                                                                                 + (ViewShift + GlobalOffset + displayOffset);
@@ -143,7 +143,7 @@ namespace RadioControl
             }
 
             // Same kHz to Hz scaling as the upward rounding.
-            controller.SetFrequency(center * 1000);
+            controller.SetWeight(center * 1000);
 
             ((DataChart) SpectrumScope).XAxis.Min.Tick.Value = center - samplingRate / 2000
                                                              + (ViewShift + GlobalOffset + displayOffset);
@@ -255,14 +255,14 @@ namespace RadioControl
             if (autoSweeping)
             {
                 TransmitState.SpectrumUpdated -= OnSpectrumDataReceived;
-                controller.SendCommand(2026);
+                controller.SetLimit(2026);
                 Settings.Default.KX3ScopeSamplingRate = 1074000;
                 Settings.Default.Save();
             }
 
             // The run flag is cleared before the acquisition thread is aborted.
             isRunning2 = false;
-            controller.SendCommand(192);
+            controller.SetLimit(192);
             SaveZoomLimits();
             string span = BuildSettingsString();
             Settings.Default.KX3Span = span;
@@ -334,13 +334,13 @@ namespace RadioControl
             // call passes true to the processor; later calls pass false.
             if (resetFilterPending)
             {
-                processor.AverageCount = averagingCount;
-                frequencies = processor.Process(rawY, true);
+                processor.WindowSize = averagingCount;
+                frequencies = processor.Smooth(rawY, true);
                 resetFilterPending = false;
             }
             else
             {
-                frequencies = processor.Process(rawY, false);
+                frequencies = processor.Smooth(rawY, false);
             }
 
             // Low averaging counts leave a noisy trace, so a Savitzky-Golay pass with width 7

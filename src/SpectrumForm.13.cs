@@ -87,7 +87,7 @@ namespace RadioControl
                     Zoom = 1;
                     break;
             }
-            radio.SetText(Convert.ToString(Zoom));
+            radio.SetNotes(Convert.ToString(Zoom));
 
         }
 
@@ -128,7 +128,7 @@ namespace RadioControl
             {
                 // Resets the span to PollIntervalMs, and both bandwidth fields to 1074, so the
                 // next zoom starts from the default.
-                radio.SetText(Convert.ToString(PollIntervalMs));
+                radio.SetNotes(Convert.ToString(PollIntervalMs));
                 scaledBandwidth = 1074;
                 PlotScope.ZoomOff();
                 // ZoomOff alone leaves the zoom state; ZoomBy(1, 1) applies a neutral zoom so the
@@ -150,7 +150,7 @@ namespace RadioControl
             }
             else
             {
-                if (ActiveBand == Messages.GetMessage(51070) || ActiveBand == Messages.GetMessage(51085))
+                if (ActiveBand == EmbeddedStrings.ReadString(51070) || ActiveBand == EmbeddedStrings.ReadString(51085))
                 {
                     // For these two bands, a rate of 192000 is forced up to 3072000 before the
                     // default view is restored.
@@ -242,12 +242,12 @@ namespace RadioControl
             try
             {
                 sampleRateValue = Zoom;
-                radio.SetText(Zoom.ToString(CultureInfo.InvariantCulture));
+                radio.SetNotes(Zoom.ToString(CultureInfo.InvariantCulture));
                 // scaledBandwidth and previousBandwidth are kept equal after a preset step.
                 scaledBandwidth = Zoom * BinScale;
                 previousBandwidth = scaledBandwidth;
                 CaptureAxisRanges();
-                if (lastBand == Messages.GetMessage(54165))
+                if (lastBand == EmbeddedStrings.ReadString(54165))
                     UpdateDisplayRange();
                 else
                     UpdateCursorPositions();
@@ -316,7 +316,7 @@ namespace RadioControl
                 }
                 else if (samplingRate == 192000)
                 {
-                    if (ActiveBand.Contains(Messages.GetMessage(51070)))
+                    if (ActiveBand.Contains(EmbeddedStrings.ReadString(51070)))
                     {
                         // For bands containing message 51070, exceeding 192 switches the rate to
                         // 3072000. Other bands keep 192000 and are capped at 192, inclusive.

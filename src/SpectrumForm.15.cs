@@ -164,11 +164,11 @@ namespace RadioControl
             // the main receiver, and anything else means the second receiver.
             if (CloseButton.ForeColor == activeColor)
             {
-                radio.SetMainFrequency(hz);
+                radio.SetWeight(hz);
             }
             else
             {
-                radio.SetSubFrequency(hz);
+                radio.SetScale(hz);
             }
             // Records the centre before the radio reports the new one, so later code can compare
             // the two.
@@ -222,11 +222,11 @@ namespace RadioControl
             double hz = frequency * 1000;
             if (CloseButton.ForeColor == activeColor)
             {
-                radio.SetMainFrequency(hz);
+                radio.SetWeight(hz);
             }
             else
             {
-                radio.SetSubFrequency(hz);
+                radio.SetScale(hz);
             }
             previousCenter = centerFrequency;
         }
@@ -253,12 +253,12 @@ namespace RadioControl
                 // centerFrequency is in kHz and TuneIncrement is in Hz, so one notch up at 14010
                 // kHz with a 50 Hz step sends 14010050 Hz.
                 double newFrequency = centerFrequency * 1000 + steps * TuneIncrement;
-                radio.SetMainFrequency(newFrequency);
+                radio.SetWeight(newFrequency);
             }
             else
             {
                 double newFrequency = SecondCenterFrequency * 1000 + steps * TuneIncrement;
-                radio.SetSubFrequency(newFrequency);
+                radio.SetScale(newFrequency);
             }
         }
         /// <summary>
@@ -419,7 +419,7 @@ namespace RadioControl
             {
                 frequency = whole + 0.5;
             }
-            radio.SetMainFrequency(frequency * 1000);
+            radio.SetWeight(frequency * 1000);
             // The axis limits are the centre plus or minus half the sampling rate in kHz, shifted
             // by the summed offsets. For example, 192000 gives plus or minus 96 kHz.
             PlotScope.XAxis.Min.Tick.Value = frequency - samplingRate / 2000 + (CalibrationOffset + BaseOffset + refreshInterval);
@@ -452,7 +452,7 @@ namespace RadioControl
             {
                 frequency = whole + 0.5;
             }
-            radio.SetMainFrequency(frequency * 1000);
+            radio.SetWeight(frequency * 1000);
             PlotScope.XAxis.Min.Tick.Value = frequency - samplingRate / 2000 + (CalibrationOffset + BaseOffset + refreshInterval);
             PlotScope.XAxis.Max.Tick.Value = frequency + samplingRate / 2000 + (CalibrationOffset + BaseOffset + refreshInterval);
             centerFrequency = frequency;

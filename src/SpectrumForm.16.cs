@@ -194,7 +194,7 @@ namespace RadioControl {
             }
 
             running2 = false;
-            radio.CWDecoderThreshold(192);
+            radio.SetLimit(192);
 
             CaptureZoomRanges();
 
@@ -384,13 +384,13 @@ namespace RadioControl {
             // AveragingCount and then clears the flag.
             if (FFTcalibrationtriggered)
             {
-                averagingSettings.needSpectrumPoints = AveragingCount;
-                binValues = averagingSettings.send_ddata(InputValues, true);
+                averagingSettings.WindowSize = AveragingCount;
+                binValues = averagingSettings.Smooth(InputValues, true);
                 FFTcalibrationtriggered = false;
             }
             else
             {
-                binValues = averagingSettings.send_ddata(InputValues, false);
+                binValues = averagingSettings.Smooth(InputValues, false);
             }
 
             // Smoothing with a window of 7 is applied only when averaging is light (under 10
@@ -659,13 +659,13 @@ namespace RadioControl {
 
             if (FFTcalibrationtriggered)
             {
-                averagingSettings.needSpectrumPoints = AveragingCount;
-                freqValues = averagingSettings.send_ddata(freqValues, true);
+                averagingSettings.WindowSize = AveragingCount;
+                freqValues = averagingSettings.Smooth(freqValues, true);
                 FFTcalibrationtriggered = false;
             }
             else
             {
-                freqValues = averagingSettings.send_ddata(freqValues, false);
+                freqValues = averagingSettings.Smooth(freqValues, false);
             }
 
             // Channel plots are updated only for one connection type. freqValues2 is all zeros,

@@ -477,7 +477,7 @@ namespace RadioControl {
 
             OpenButton.ForeColor = idleColor;
             OpenButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            DeviceSerial = radio.DeviceSerial();
+            DeviceSerial = radio.GetCategory();
 
             // Channel link 0 carries the fill, so its visibility follows the fill checkbox.
             if (fillCheckBox.Checked)

@@ -274,7 +274,7 @@ namespace RadioControl
 							{
 								// Invoke is synchronous, so the click has finished before the
 								// sleep and the axis update that follow.
-								Invoke(new Action(PressActionButtonAgain));
+								Invoke(new Action(PressActionButton));
 							}
 							else
 							{

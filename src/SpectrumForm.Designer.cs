@@ -22,10 +22,10 @@ namespace RadioControl
 						audioInMain.Close();
 					}
 					bool selected = ((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).ShowDeviceSelctDialog();
-					if ((((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName == Messages.GetMessage(703)) || (((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName == Messages.GetMessage(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName))
+					if ((((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(703)) || (((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioInMain.AudioCaptureDevice).DeviceName))
 					{
-						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Messages.GetMessage(727));
-						ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(727));
+						ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 					}
 					else
 					{
@@ -38,7 +38,7 @@ namespace RadioControl
 				}
 				catch (Exception)
 				{
-					ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+					ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 				}
 			}
 			else if (samplingRate == 96000)
@@ -50,10 +50,10 @@ namespace RadioControl
 						audioIn96k.Close();
 					}
 					bool selected = ((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).ShowDeviceSelctDialog();
-					if ((((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName == Messages.GetMessage(703)) || (((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName == Messages.GetMessage(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName))
+					if ((((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(703)) || (((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn96k.AudioCaptureDevice).DeviceName))
 					{
-						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Messages.GetMessage(727));
-						ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(727));
+						ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 					}
 					else
 					{
@@ -66,7 +66,7 @@ namespace RadioControl
 				}
 				catch (Exception)
 				{
-					ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+					ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 				}
 			}
 			else if (samplingRate == 48000)
@@ -78,10 +78,10 @@ namespace RadioControl
 						audioIn48k.Close();
 					}
 					((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).ShowDeviceSelctDialog();
-					if ((((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName == Messages.GetMessage(703)) || (((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName == Messages.GetMessage(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName))
+					if ((((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(703)) || (((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn48k.AudioCaptureDevice).DeviceName))
 					{
-						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Messages.GetMessage(727));
-						ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+						System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(727));
+						ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 					}
 					else
 					{
@@ -94,7 +94,7 @@ namespace RadioControl
 				}
 				catch (Exception)
 				{
-					ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+					ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 				}
 			}
 			else if (samplingRate == 44100)
@@ -106,10 +106,10 @@ namespace RadioControl
 						audioIn44k.Close();
 					}
 					bool selected = ((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).ShowDeviceSelctDialog();
-					if ((((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName == Messages.GetMessage(703)) || (((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName == Messages.GetMessage(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName))
+					if ((((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(703)) || (((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName == EmbeddedStrings.ReadString(712)) || string.IsNullOrEmpty(((Mitov.AudioLab.DSDevice)audioIn44k.AudioCaptureDevice).DeviceName))
 					{
-						System.Windows.Forms.MessageBox.Show(Messages.GetMessage(727));
-						ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+						System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(727));
+						ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 					}
 					else
 					{
@@ -122,7 +122,7 @@ namespace RadioControl
 				}
 				catch (Exception)
 				{
-					ElmeLix.Properties.Settings.Default.ASIODeviceName = Messages.GetMessage(703);
+					ElmeLix.Properties.Settings.Default.ASIODeviceName = EmbeddedStrings.ReadString(703);
 				}
 			}
 		}
@@ -156,7 +156,7 @@ namespace RadioControl
 			}
 			catch (Exception ex)
 			{
-				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(Messages.GetMessage(158172) + ex);
+				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(158172) + ex);
 
 			}
 		}

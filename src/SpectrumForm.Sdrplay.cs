@@ -119,6 +119,14 @@ namespace RadioControl
         {
         }
 
+        public enum LnaGainMode
+        {
+        }
+
+        public enum AgcMode2
+        {
+        }
+
         /// <summary>A device the library reports.</summary>
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct DeviceInfo
@@ -251,14 +259,14 @@ namespace RadioControl
         {
             public char PolarityHigh;
             public char PolarityLow;
-            public char PolarityStream;
-            public char PolarityValue;
+            public AgcMode2 PolarityStream;
+            public LnaGainMode PolarityValue;
         }
 
         [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct PulseBlock
         {
-            public char PulseDirection;
+            public Direction PulseDirection;
             public char PulseHigh;
             public char PulseLast;
             public char PulseLow;

@@ -11,10 +11,10 @@ namespace Mitov.PlotLab
         private readonly List<double[]> rows = new List<double[]>();
 
         /// <summary>Adds a row of count values of the array, from start on.</summary>
-        public void AddData(double[] values, int start, long count)
+        public void AddData(double[] values, long start, double count)
         {
-            var row = new double[count];
-            Array.Copy(values, start, row, 0, count);
+            var row = new double[(long)count];
+            Array.Copy(values, start, row, 0, row.Length);
             lock (rows)
             {
                 rows.Add(row);

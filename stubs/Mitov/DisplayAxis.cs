@@ -13,5 +13,7 @@ namespace Mitov.PlotLab
         public global::Mitov.PlotLab.AxisToolBar ToolBar { get; set; }
         public global::Mitov.PlotLab.DisplayAxisZoom Zooming { get; set; }
         public global::OpenWire.Proxy.StatePin ZoomPin { get; set; }
+        public double CurrentMin { get; set; }
+        public double CurrentMax { get; set; }
     }
 }

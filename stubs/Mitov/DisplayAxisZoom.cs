@@ -5,5 +5,7 @@ namespace Mitov.PlotLab
     {
         public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
         public bool MousePan { get; set; }
+        public double Max { get; set; }
+        public double Min { get; set; }
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for Mitov.PlotLab.DisplayChannelLink (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayChannelLink : global::Mitov.SignalLab.NamedCollectionItem
+    public class DisplayChannelLink : OptionalDisplayCollectionItem
     {
         public Vcl.VclBrush Brush { get; set; }
         public int FirstChannelIndex { get; set; }

@@ -3,5 +3,8 @@ namespace Mitov.PlotLab
 {
     public class DisplayCursor
     {
+        public global::System.Drawing.Color Color { get; set; }
+        public bool Visible { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
     }
 }

@@ -1,8 +1,7 @@
 // Stand-in for Mitov.PlotLab.DisplayGridLineSettings (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayGridLineSettings : VisibleDisplayProperty
+    public class DisplayGridLineSettings : Mitov.SignalLab.OptionalPenProperty
     {
-        public Vcl.VclPen Pen { get; set; }
     }
 }

@@ -3,5 +3,7 @@ namespace Mitov.PlotLab
 {
     public class DisplayLabel : global::Mitov.SignalLab.OptionalLabel
     {
+        public string Name { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
     }
 }

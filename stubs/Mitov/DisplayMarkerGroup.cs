@@ -4,5 +4,9 @@ namespace Mitov.PlotLab
     public class DisplayMarkerGroup
     {
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayMarker> Markers { get; set; }
+        public bool Visible { get; set; }
+        public int Size { get; set; }
+        public global::Vcl.VclBrush Brush { get; set; }
+        public global::Mitov.PlotLab.CrosshairLines CrosshairLines { get; set; }
     }
 }

@@ -4,5 +4,6 @@ namespace Mitov.PlotLab
     public class MarkerPosition
     {
         public double X { get; set; }
+        public double Y { get; set; }
     }
 }

@@ -1,7 +1,8 @@
 // Stand-in for Mitov.SignalLab.OptionalPenProperty (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.SignalLab
 {
-    public class OptionalPenProperty
+    public class OptionalPenProperty : Mitov.PlotLab.VisibleDisplayProperty
     {
+        public Vcl.VclPen Pen { get; set; }
     }
 }

@@ -12,11 +12,11 @@ namespace Mitov.PlotLab
         private double[] y = new double[0];
 
         /// <summary>Shows count values of the array, from start on, at X = 0, 1, 2, ...</summary>
-        public void SetYData(double[] values, int start, long count)
+        public void SetYData(double[] values, long start, double count)
         {
-            var ys = new double[count];
-            Array.Copy(values, start, ys, 0, count);
-            var xs = new double[count];
+            var ys = new double[(long)count];
+            Array.Copy(values, start, ys, 0, ys.Length);
+            var xs = new double[ys.Length];
             for (int i = 0; i < xs.Length; i++)
                 xs[i] = i;
             lock (sync)

@@ -13,7 +13,7 @@ namespace Vcl
             Size = size;
         }
 
-        internal Color Color { get; }
+        public Color Color { get; set; }
 
         internal string Name { get; }
 
