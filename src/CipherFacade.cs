@@ -20,9 +20,9 @@ namespace RadioControl {
             return transform.UnwrapOutput(transform.ProcessBlock(transform.WrapInput(input, offset, length)));
         }
         internal static EndpointPair CreateRandomBytes(int strength) {
-            RandomBlockGenerator generator = new RandomBlockGenerator();
-            generator.Initialize(new RandomByteSource(new RNGCryptoServiceProvider(), strength));
-            return generator.Generate();
+            RsaKeyGenerator generator = new RsaKeyGenerator();
+            generator.SetSource(new RandomBitSource(new RNGCryptoServiceProvider(), strength));
+            return generator.GenerateKeyPair();
         }
         internal static byte[] Encrypt(byte[] data, byte[] key) {
             CipherFacade cipher = new CipherFacade();

@@ -67,7 +67,7 @@ namespace RadioControl
                     if (store == null)
                         return null;
 
-                    if (ByteHelpers.IsNullOrEmpty(store.LicenseData))
+                    if (ArrayUtil.IsNullOrEmpty(store.LicenseData))
                         store.LoadSettings();
                      
                     // An enabled store hands out its encoded licence; otherwise its raw licence
@@ -80,7 +80,7 @@ namespace RadioControl
                 // At run time a key saved in the context takes precedence; embedded resources are
                 // searched only when there is none.
                 String savedKey = context.GetSavedLicenseKey(type, null);
-                if (ByteHelpers.IsNullOrEmpty(savedKey) == false)
+                if (ArrayUtil.IsNullOrEmpty(savedKey) == false)
                     store.LicenseData = savedKey;
                 else
                 {
@@ -104,7 +104,7 @@ namespace RadioControl
                                         // keyed by assembly-qualified type name.
                                         Hashtable keys = (Hashtable) contents[1];
                                         savedKey = keys[type.AssemblyQualifiedName] as String;
-                                        if (ByteHelpers.IsNullOrEmpty(savedKey) == false)
+                                        if (ArrayUtil.IsNullOrEmpty(savedKey) == false)
                                             store.LicenseData = savedKey;
                                     }
                                 }

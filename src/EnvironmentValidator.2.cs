@@ -242,8 +242,8 @@ namespace RadioControl
                         }
                         else
                         {
-                            int num2 = this.Increment;
-                            int num3 = this.Increment;
+                            int num2 = Increment;
+                            int num3 = Increment;
                             // The same increment is used for the first delay and the repeat
                             // period, so the handler fires every Increment minutes.
                             this.trialTimer = new ActivationTimer((uint)(num2 * 1000 * 60), (uint)(num3 * 1000 * 60), new EventHandler(this.HandleTrialTimer));

@@ -63,9 +63,9 @@ namespace RadioControl
 
 		internal void HandleTrialTimer(object sender, EventArgs e)
 		{
-			// The count is incremented atomically, but the comparison that follows is a separate
+			// The count is incremented under a lock, but the comparison that follows is a separate
 			// read. The timer is disposed once the count reaches TrialLimit.
-			Interlocked.Add(ref this.Counter.SessionCount, EnvironmentValidator.Increment);
+			lock (this.Counter) this.Counter.SessionCount += EnvironmentValidator.Increment;
 			if (this.Counter.SessionCount >= this.TrialLimit)
 			{
 				this.DisposeTrialTimer();

@@ -9,21 +9,16 @@ namespace RadioControl
 	/// </summary>
 	class NamedSemaphore : WaitHandle
 	{
+		private readonly Semaphore semaphore;
+
 		internal NamedSemaphore(int initialCount, int maximumCount, string name)
 		{
-			IntPtr e = NativeInterop.c4b762ade0bef2679bed11d269f010d7e(IntPtr.Zero, initialCount, maximumCount, name);
-			Handle = e;
+			semaphore = new Semaphore(initialCount, maximumCount, name);
+			SafeWaitHandle = semaphore.SafeWaitHandle;
 		}
 
         internal int Release() => Release(1);
-        internal int Release(int releaseCount)
-		{
-			// Receives the count as it was before this release.
-			int e = 0;
-			if (!NativeInterop.cd222b2d9eaeda37ed1874368cb110c78(Handle, releaseCount, out e))
-				throw new Exception();
-
-			return e;
-		}
+        // Returns the count as it was before this release.
+        internal int Release(int releaseCount) => semaphore.Release(releaseCount);
 	}
 }

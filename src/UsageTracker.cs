@@ -129,6 +129,27 @@ namespace RadioControl {
             }
         }
 
+        // The licence checks read the counts under these names: the days since first use, the
+        // days of use, the launches and the minutes of use.
+        internal Int32 UseCount => DaysSinceFirstUse;
+        internal Int32 ElapsedSpan => DayCount;
+        internal Int32 ElapsedOffset => LaunchCount;
+        internal Int32 TrialUsage => SessionCount;
+
+        /// <summary>
+        /// True once a count has reached the 32767 ceiling, as all do when the clock was set back.
+        /// </summary>
+        internal Boolean LimitReached
+        {
+            get
+            {
+                EnsureLoaded();
+                return launchCount >= 32767 || dayCount >= 32767 || sessionCount >= 32767;
+            }
+        }
+
+        internal void Update() => RecordLaunch();
+
         public void Reset()
         {
             firstUse = DateTime.Now;

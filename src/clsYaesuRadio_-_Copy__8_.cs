@@ -14,7 +14,7 @@ using System.IO;
 namespace RadioControl
 {
     //store the term as the key, then store the variable into value inside the hashtable
-    internal class PersistentSettings
+    internal partial class PersistentSettings
     {
         internal EnvironmentValidator store;
 
