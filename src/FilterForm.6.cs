@@ -8,29 +8,6 @@ namespace RadioControl
 {
     public partial class FilterForm : System.Windows.Forms.Form
     {
-        private DataView filterView;
-        public static DataTable FilteredTable;
-
-        private System.Drawing.Color activeColor;
-        private System.Drawing.Color inactiveColor;
-
-        private System.Windows.Forms.TextBox fourthCriteriaBox;
-        private System.Windows.Forms.TextBox endTextBox;
-        private System.Windows.Forms.TextBox secondCriteriaBox;
-        private System.Windows.Forms.TextBox firstCriteriaBox;
-        private System.Windows.Forms.Button bandButton02;
-        private System.Windows.Forms.Panel buttonPanel;
-
-        bool UseCategoryFilter;
-        bool RangeFilterApplied;
-        bool UseStatusFilter;
-
-        string RangeClause;
-        string StatusClause;
-        string currentFilter;
-        string CategoryClause;
-
-        public static bool FilterTableReady = false;
 
         /// <summary>
         /// Escapes text for a DataView LIKE pattern. A quote is doubled to stay inside the string
