@@ -50,12 +50,12 @@ namespace RadioControl
             string str = "";
             // Items are added every time Shown fires, so showing the same instance twice lists
             // each device twice.
-            for (int i = 0; i < this.spectrumForm.DeviceCount; i++)
+            for (int i = 0; i < this.spectrumForm.RSP_NumberOfDevices; i++)
             {
-                string str1 = this.spectrumForm.DeviceSerialNumbers[i];
+                string str1 = this.spectrumForm.DeviceNames[i];
                 // Codes other than 1, 2, 3, 4 and 255 leave str unchanged, so the entry reuses the
                 // previous device's model name, or an empty name for the first device.
-                num = this.spectrumForm.DeviceHardwareVersions[i];
+                num = this.spectrumForm.BufferSizes[i];
                 if (num == 1)
                 {
                     str = EmbeddedStrings.ReadString(105384);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using LicenseSpring;
 
 using System.Drawing.Drawing2D;
 
