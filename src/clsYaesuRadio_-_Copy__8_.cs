@@ -396,9 +396,8 @@ namespace RadioControl
                 buffer.Write(separatorBytes, 0, separatorBytes.Length);
                 return;
             }
-            // A one-character string can never equal the two-character "~n", so this swap to "~t"
-            // only runs if that length check changes.
-            if (field.Length == 1 && field == @"~n") field = @"~t";
+            // A literal "~n" is written as "~t", so it does not read back as the empty marker.
+            if (field == @"~n") field = @"~t";
             field
                             = ArrayUtil.Escape(field);
             int

@@ -1,0 +1,98 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The rules the settings and tool windows rest on: the stored-settings field format, the
+    /// skin chosen from the settings, the promotion's reminder rules and the band editor's key
+    /// filter.
+    /// </summary>
+    public class P7RuleTests
+    {
+        [Fact]
+        public void SettingsFieldsReadBackAsWritten()
+        {
+            string[] values = { "plain", "with`backtick", "", null, "~n", "14.074" };
+            var writer = new SettingsWriter();
+            foreach (string value in values)
+                writer.WriteField(value);
+
+            ArrayList fields = PersistentSettings.SplitEscapedFields(System.Text.Encoding.UTF8.GetString(writer.GetBytes()));
+
+            Assert.Equal(values, fields.ToArray());
+        }
+
+        private static Panel SkinnedWindow()
+        {
+            var inner = new Panel();
+            inner.Controls.Add(new Button());
+            inner.Controls.Add(new Label());
+            var outer = new Panel();
+            outer.Controls.Add(inner);
+            return outer;
+        }
+
+        [Fact]
+        public void TheStoredSkinStylesAWindow()
+        {
+            Settings.Default.Skin = EmbeddedStrings.ReadString(107748);
+            Panel window = SkinnedWindow();
+
+            Color[] colors = SkinPalette.GetSkinColors(window);
+
+            Assert.Equal(SkinPalette.ApplyGreenSkin(SkinnedWindow()), colors);
+            Assert.Equal(Color.Black, window.Controls[0].BackColor);
+        }
+
+        [Fact]
+        public void AnUnreadableSkinFileFallsBackToTheDefaultSkinForGood()
+        {
+            Settings.Default.Skin = "NoSuchSkin";
+            Settings.Default.SkinFilePath = "/nonexistent/skin.xml";
+
+            Color[] colors = SkinPalette.GetSkinColors(SkinnedWindow());
+
+            Assert.Equal(SkinPalette.ApplyDefaultSkin(SkinnedWindow()), colors);
+            Assert.Equal(EmbeddedStrings.ReadString(107786), Settings.Default.Skin);
+        }
+
+        [Fact]
+        public void APromotionDeclinedOrSnoozedForThisVersionStaysHidden()
+        {
+            Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
+            Settings.Default.AddOnPacPromoDontShow = true;
+            Settings.Default.AddOnPacPromoRemindAfterUtc = new DateTime(2000, 1, 1);
+            Assert.True(Task.Run(() => AddOnPacPromo.ShowPromoIfNeeded(null, false)).Wait(5000));
+
+            DateTime later = DateTime.UtcNow.AddDays(3);
+            Settings.Default.AddOnPacPromoDontShow = false;
+            Settings.Default.AddOnPacPromoRemindAfterUtc = later;
+            Assert.True(Task.Run(() => AddOnPacPromo.ShowPromoIfNeeded(null, false)).Wait(5000));
+
+            Assert.Equal(later, Settings.Default.AddOnPacPromoRemindAfterUtc);
+            Assert.Equal(Application.ProductVersion, Settings.Default.AddOnPacPromoLastVersion);
+        }
+
+        [Fact]
+        public void TheBandEditorTakesOnlyDigitsAndBackspace()
+        {
+            using (var editor = new ConfigurationForm())
+            {
+                MethodInfo keyPress = typeof(ConfigurationForm).GetMethod("OnDigitKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (char key in new[] { '7', (char)8, '.', '-', 'a' })
+                {
+                    var e = new KeyPressEventArgs(key);
+                    keyPress.Invoke(editor, new object[] { null, e });
+                    Assert.Equal(!char.IsDigit(key) && key != (char)8, e.Handled);
+                }
+            }
+        }
+    }
+}

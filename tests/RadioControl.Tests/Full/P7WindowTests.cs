@@ -1,0 +1,106 @@
+using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The tool windows of part P7 as the radio windows open them: the keypad and the schedule
+    /// window hand a frequency to the radio window, which sends it through MainForm3.
+    /// </summary>
+    public class P7WindowTests
+    {
+        internal static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        [Fact]
+        public void AFrequencyKeyedInOnTheKeypadGoesToTheRadio()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                using (var radio = new StandInRadio("0570"))
+                using (MainForm3 link = OpenLink(radio))
+                using (var radioWindow = new MainForm9(link))
+                {
+                    KeypadForm._keypadLabel = "VFO A";
+                    using (var keypad = new KeypadForm(radioWindow))
+                    {
+                        keypad.Show();
+                        foreach (string key in new[] { "KeyRow1Col1Button", "KeyRow2Col1Button", "DecimalPointButton", "KeyRow4Col2Button", "KeyRow3Col1Button", "KeyRow2Col1Button" })
+                            Field<Button>(keypad, key).PerformClick();
+                        Assert.Equal("14.074", Field<TextBox>(keypad, "FrequencyTextBox").Text);
+
+                        Field<Button>(keypad, "EnterButton").PerformClick();
+
+                        Assert.Contains("000014074;", radio.Received());
+                        Assert.Equal("", Field<TextBox>(keypad, "FrequencyTextBox").Text);
+                    }
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void TheKeypadTakesOneDecimalPointAndNoLetters()
+        {
+            KeypadForm._keypadLabel = "VFO A";
+            using (var link = new MainForm3())
+            using (var radioWindow = new MainForm9(link))
+            using (var keypad = new KeypadForm(radioWindow))
+            {
+                keypad.Show();
+                TextBox box = Field<TextBox>(keypad, "FrequencyTextBox");
+                Field<Button>(keypad, "KeyRow1Col1Button").PerformClick();
+                Field<Button>(keypad, "DecimalPointButton").PerformClick();
+                Field<Button>(keypad, "DecimalPointButton").PerformClick();
+                Assert.Equal("1.", box.Text);
+
+                MethodInfo keyPress = typeof(KeypadForm).GetMethod("nudgeTextBox1_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                var point = new KeyPressEventArgs('.');
+                var letter = new KeyPressEventArgs('x');
+                var digit = new KeyPressEventArgs('7');
+                keyPress.Invoke(keypad, new object[] { box, point });
+                keyPress.Invoke(keypad, new object[] { box, letter });
+                keyPress.Invoke(keypad, new object[] { box, digit });
+                Assert.True(point.Handled);
+                Assert.True(letter.Handled);
+                Assert.False(digit.Handled);
+            }
+        }
+
+        [Fact]
+        public void ClickingAScheduleRowTunesTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (MainForm3 link = OpenLink(radio))
+            using (var radioWindow = new MainForm9(link))
+            using (var schedule = new FilterForm(radioWindow))
+            using (var grid = new DataGridView { ColumnCount = 1, AllowUserToAddRows = false })
+            {
+                grid.Rows.Add("7100");
+                typeof(FilterForm).GetMethod("SendFrequencyOnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(schedule, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+
+                Assert.Contains("007100000;", radio.Received());
+            }
+        }
+    }
+}
