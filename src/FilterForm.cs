@@ -205,7 +205,7 @@ namespace RadioControl
                 // numerically; as strings, 9300 would sort after 15100.
                 DataColumn frequencyColumn = mainTable.Columns.Add("Frequency Kh", typeof(double));
                 mainTable.Columns.Add("UTC", typeof(double));
-                DataColumn untilColumn = mainTable.Columns.Add("ДО МСК", typeof(double));
+                DataColumn untilColumn = mainTable.Columns.Add("BeforeMSK", typeof(double));
                 DataColumn countryColumn = mainTable.Columns.Add("Страна вещания", typeof(string));
                 DataColumn placeColumn = mainTable.Columns.Add("Место вещания", typeof(string));
                 DataColumn languageColumn = mainTable.Columns.Add("Язык вещания", typeof(string));
@@ -217,10 +217,10 @@ namespace RadioControl
                     // locale.
                     mainTable.Rows[i]["Frequency Kh"] = System.Convert.ToDouble(mainTable.Rows[i][0], System.Globalization.CultureInfo.InvariantCulture);
                     // Column 1 must hold two four-digit times split by one character; a span such
-                    // as "0030-0200" gives UTC 30 and ДО МСК 200. A shorter value throws, and the
+                    // as "0030-0200" gives UTC 30 and BeforeMSK 200. A shorter value throws, and the
                     // catch below then stops the load for all later rows.
                     mainTable.Rows[i]["UTC"] = System.Convert.ToDouble(mainTable.Rows[i][1].ToString().Substring(0, 4));
-                    mainTable.Rows[i]["ДО МСК"] = System.Convert.ToDouble(mainTable.Rows[i][1].ToString().Substring(5, 4));
+                    mainTable.Rows[i]["BeforeMSK"] = System.Convert.ToDouble(mainTable.Rows[i][1].ToString().Substring(5, 4));
                     object countryId = mainTable.Rows[i]["CountryID"];
                     // The ID is pasted into a Select expression unquoted, so an empty or
                     // non-numeric ID makes Select throw rather than return no rows.

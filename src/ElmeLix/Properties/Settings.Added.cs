@@ -191,7 +191,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("500")]
         public decimal Aux1AutoRate {
             get {
                 return ((decimal)(this[nameof(Aux1AutoRate)]));
@@ -246,7 +246,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("500")]
         public decimal Aux2AutoRate {
             get {
                 return ((decimal)(this[nameof(Aux2AutoRate)]));
@@ -301,7 +301,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("500")]
         public decimal Aux3AutoRate {
             get {
                 return ((decimal)(this[nameof(Aux3AutoRate)]));
@@ -356,7 +356,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("500")]
         public decimal Aux4AutoRate {
             get {
                 return ((decimal)(this[nameof(Aux4AutoRate)]));
@@ -1104,7 +1104,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.999")]
         public double DC_Correction_Alpha {
             get {
                 return ((double)(this[nameof(DC_Correction_Alpha)]));
@@ -1269,7 +1269,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public double Gain {
             get {
                 return ((double)(this[nameof(Gain)]));
@@ -1280,7 +1280,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain10 {
             get {
                 return ((double)(this[nameof(Gain10)]));
@@ -1291,7 +1291,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain12 {
             get {
                 return ((double)(this[nameof(Gain12)]));
@@ -1302,7 +1302,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain15 {
             get {
                 return ((double)(this[nameof(Gain15)]));
@@ -1313,7 +1313,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain160 {
             get {
                 return ((double)(this[nameof(Gain160)]));
@@ -1324,7 +1324,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain17 {
             get {
                 return ((double)(this[nameof(Gain17)]));
@@ -1335,7 +1335,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain20 {
             get {
                 return ((double)(this[nameof(Gain20)]));
@@ -1346,7 +1346,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain30 {
             get {
                 return ((double)(this[nameof(Gain30)]));
@@ -1357,7 +1357,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain40 {
             get {
                 return ((double)(this[nameof(Gain40)]));
@@ -1368,7 +1368,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain6 {
             get {
                 return ((double)(this[nameof(Gain6)]));
@@ -1379,7 +1379,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain60 {
             get {
                 return ((double)(this[nameof(Gain60)]));
@@ -1390,7 +1390,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public double Gain80 {
             get {
                 return ((double)(this[nameof(Gain80)]));

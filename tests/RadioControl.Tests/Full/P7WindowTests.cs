@@ -102,5 +102,52 @@ namespace RadioControl.Tests
                 Assert.Contains("007100000;", radio.Received());
             }
         }
+        private static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        [Fact]
+        public void AutoUpdateChoicesAreKeptAfterARestart()
+        {
+            Settings.Default.Aux2AutoBand = false;
+            Settings.Default.Aux2AutoRate = 500;
+            Settings.Default.Save();
+            using (var setup = new MainForm7())
+            using (var form = new AutoSettingsForm(setup))
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Aux2AutoBand.Checked = false;
+                Click(form.Aux2AutoBand);
+                Field<NumericUpDown>(form, "aux2Rate").Value = 1500;
+                form.SaveButton.PerformClick();
+            }
+            Settings.Default.Reload();
+
+            Assert.True(Settings.Default.Aux2AutoBand);
+            Assert.Equal(1500m, Settings.Default.Aux2AutoRate);
+        }
+
+        [Fact]
+        public void TheInformationFeedExcludesTheOtherAutoUpdates()
+        {
+            using (var setup = new MainForm7())
+            using (var form = new AutoSettingsForm(setup))
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Aux3AutoInf.Checked = false;
+                form.Aux3AutoVfoA.Checked = true;
+                form.Aux3AutoBand.Checked = true;
+
+                Click(form.Aux3AutoInf);
+                Assert.True(form.Aux3AutoInf.Checked);
+                Assert.False(form.Aux3AutoVfoA.Checked);
+                Assert.False(form.Aux3AutoBand.Checked);
+
+                Click(form.Aux3AutoVfoB);
+                Assert.True(form.Aux3AutoVfoB.Checked);
+                Assert.False(form.Aux3AutoInf.Checked);
+            }
+        }
     }
 }
