@@ -46,17 +46,12 @@ namespace ColorSlider
         }
 
         /// <summary>
-        /// The thumb's position; like a TrackBar's, a value outside Minimum..Maximum is refused.
+        /// The thumb's position; a value outside Minimum..Maximum is held at the nearer end.
         /// </summary>
         public int Value
         {
             get => value;
-            set
-            {
-                if (value < minimum || value > maximum)
-                    throw new ArgumentOutOfRangeException(nameof(Value), value, "Value is outside Minimum..Maximum");
-                SetValue(value);
-            }
+            set => SetValue(Math.Max(minimum, Math.Min(maximum, value)));
         }
 
         public uint SmallChange { get; set; } = 1;
