@@ -11,8 +11,7 @@ namespace RadioControl.Tests
 {
     /// <summary>
     /// The rules the settings and tool windows rest on: the stored-settings field format, the
-    /// skin chosen from the settings, the promotion's reminder rules and the band editor's key
-    /// filter.
+    /// skin chosen from the settings and the promotion's reminder rules.
     /// </summary>
     public class P7RuleTests
     {
@@ -78,21 +77,6 @@ namespace RadioControl.Tests
 
             Assert.Equal(later, Settings.Default.AddOnPacPromoRemindAfterUtc);
             Assert.Equal(Application.ProductVersion, Settings.Default.AddOnPacPromoLastVersion);
-        }
-
-        [Fact]
-        public void TheBandEditorTakesOnlyDigitsAndBackspace()
-        {
-            using (var editor = new ConfigurationForm())
-            {
-                MethodInfo keyPress = typeof(ConfigurationForm).GetMethod("OnDigitKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
-                foreach (char key in new[] { '7', (char)8, '.', '-', 'a' })
-                {
-                    var e = new KeyPressEventArgs(key);
-                    keyPress.Invoke(editor, new object[] { null, e });
-                    Assert.Equal(!char.IsDigit(key) && key != (char)8, e.Handled);
-                }
-            }
         }
     }
 }

@@ -17,6 +17,10 @@ namespace RadioControl.Tests
         internal static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
+        /// <summary>
+        /// The link to the stand-in radio; a read sent through it after a command returns only
+        /// once the radio has taken that command in.
+        /// </summary>
         private static MainForm3 OpenLink(StandInRadio radio)
         {
             Settings.Default.ComPort = radio.PortName;
@@ -46,6 +50,7 @@ namespace RadioControl.Tests
                         Assert.Equal("14.074", Field<TextBox>(keypad, "FrequencyTextBox").Text);
 
                         Field<Button>(keypad, "EnterButton").PerformClick();
+                        link.SendCommand("ID;", true);
 
                         Assert.Contains("000014074;", radio.Received());
                         Assert.Equal("", Field<TextBox>(keypad, "FrequencyTextBox").Text);
@@ -98,6 +103,7 @@ namespace RadioControl.Tests
                 grid.Rows.Add("7100");
                 typeof(FilterForm).GetMethod("SendFrequencyOnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(schedule, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                link.SendCommand("ID;", true);
 
                 Assert.Contains("007100000;", radio.Received());
             }
