@@ -3,13 +3,12 @@ using System.Drawing;
 namespace RadioControl
 {
     /// <summary>
-    /// The button background images that the skins use. The images themselves are not in the
-    /// project, so each is a blank placeholder.
+    /// The skins' background images, whose resource is not in the project: blank placeholders.
     /// </summary>
     internal static class ImageResources
     {
-        internal static Image blueSky => new Bitmap(1, 1);
+        public static Bitmap blueSky => new Bitmap(1, 1);
 
-        internal static Image greyGradient => new Bitmap(1, 1);
+        public static Bitmap greyGradient => new Bitmap(1, 1);
     }
 }
