@@ -99,6 +99,8 @@ namespace RadioControl
         private void MainForm3_Load(object sender, EventArgs e)
         {
             StartServers();
+            if (Settings.Default.FirstRun)
+                ImportSettings();
             if (Settings.Default.FirstRun || string.IsNullOrEmpty(Settings.Default.ConnectionType))
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
@@ -109,6 +111,11 @@ namespace RadioControl
         /// Opens the setup window, MainForm7, owned by this window.
         /// </summary>
         partial void ShowSetup();
+
+        /// <summary>
+        /// Takes the settings from an earlier installation's settings file, if there is one.
+        /// </summary>
+        partial void ImportSettings();
 
         /// <summary>
         /// Starts and stops the servers that other programs reach the radio through.
