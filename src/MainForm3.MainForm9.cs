@@ -1,0 +1,98 @@
+using System.IO;
+using ElmeLix.Properties;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The members of the radio link that the radio window MainForm9 calls, and the window itself
+    /// as the main window opens it.
+    /// </summary>
+    public partial class MainForm3
+    {
+        public MainForm9 RadioWindow9;
+
+        /// <summary>
+        /// Set by a window while it changes band; the band buttons clear it when done.
+        /// </summary>
+        public bool isBandChanging;
+
+        /// <summary>
+        /// Frequency patch for the aux-port clients: when both are on, an FA set from a client is
+        /// rewritten before it reaches the radio.
+        /// </summary>
+        public bool KenwoodToYaesu;
+        public bool RTXInvertFrequency;
+        public bool RewriteFrequencyReplies { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
+        public bool FrequencyPatchEnabled { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
+        public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
+        public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
+
+        /// <summary>
+        /// True once the link has its radio: the radio windows wait for it before they poll.
+        /// </summary>
+        public bool IsInitialized => IsPortOpen;
+
+        // Each aux port's state under the names MainForm9 reads it by.
+        public bool IsAuxPort1Open => IsAuxPortConnected;
+        public bool IsAuxPort6Open => IsAuxPort6Connected;
+        public bool RefreshEnabled => IsAuxPortConnected;
+        public bool AlarmEnabled => IsAuxPort2Connected;
+        public bool LogEnabled => IsAuxPort3Connected;
+        public bool PollEnabled => IsAuxPort4Connected;
+        public bool TrendEnabled => IsAuxPort5Connected;
+        public bool ExportEnabled => IsAuxPort6Connected;
+
+        // Other names the radio windows use for SendCommand.
+        public string SetState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string FormatCatCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+
+        /// <summary>
+        /// Drops what the radio sent and what waits to be sent, after the radio has answered a
+        /// command with an error.
+        /// </summary>
+        public void ClearBuffers()
+        {
+            lock (portLock)
+            {
+                if (port == null || !port.IsOpen)
+                    return;
+                try
+                {
+                    port.DiscardInBuffer();
+                    port.DiscardOutBuffer();
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        public void ResetConnection() => ClearBuffers();
+
+        // The names under which MainForm9's aux-port loops hand on a client's keying requests.
+        public void HandleAuxOn() => TransmitOn();
+        public void ActivateRemote() => TransmitOn();
+        public void PulseCwKey() => TransmitOn();
+        public void HandleAuxOff() => TransmitOff();
+        public void DeactivateRemote() => TransmitOff();
+        public void PulsePtt() => TransmitOff();
+
+        /// <summary>
+        /// Takes the scope settings as the configuration window last saved them.
+        /// </summary>
+        public void RefreshScopeSettings() => Settings.Default.Reload();
+
+        /// <summary>
+        /// Opens the radio window MainForm9 on this link. It is the full window of the radios that
+        /// its DetectModel tells apart by their identification (the compact window MainForm6 serves
+        /// the same radios when the MiniInterface setting is on), so the main window opens it once
+        /// the radio has answered, with MiniInterface off.
+        /// </summary>
+        public MainForm9 ShowRadioWindow9()
+        {
+            RadioWindow9 = new MainForm9(this);
+            RadioWindow9.Show();
+            return RadioWindow9;
+        }
+    }
+}
