@@ -5,16 +5,11 @@ using System.Text.RegularExpressions;
 namespace RadioControl
 {
     /// <summary>
-    /// Helpers of the licence code for arrays, tokens, URLs and the backtick field format.
+    /// Helpers of the licence code for arrays, tokens and URLs.
     /// </summary>
-    internal static class ArrayUtil
+    internal static partial class ArrayUtil
     {
         internal const string Base64Alphabet = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
-
-        /// <summary>
-        /// Ends each field of the settings format; a separator inside a field is escaped with '~'.
-        /// </summary>
-        internal const string FieldSeparator = "`";
 
         internal static bool IsNullOrEmpty(string text) => text == null || text.Length == 0;
 
@@ -87,9 +82,5 @@ namespace RadioControl
             }
             return body.ToString();
         }
-
-        internal static string Escape(string field) => field.Replace(FieldSeparator, "~" + FieldSeparator);
-
-        internal static string Unescape(string field) => field.Replace("~" + FieldSeparator, FieldSeparator);
     }
 }

@@ -37,7 +37,7 @@ namespace RadioControl
         internal FeatureFlags Flags;
         internal ChannelFlags Status = ChannelFlags.Bit0;
         internal Hashtable Errors = new Hashtable();
-        internal string KeyName = "RadioControl";
+        internal string KeyName;
         internal string Passphrase;
         internal string ServerUrl;
 
@@ -304,10 +304,9 @@ namespace RadioControl
         internal string GetEncodedLicense() => EncodeValue(LicenseData);
 
         /// <summary>
-        /// The licence text, the usage record and the client settings are kept as files in a
-        /// folder named by Key under the user's application data.
+        /// The licence text and the usage record are kept as files beside the client settings.
         /// </summary>
-        private string StoreFolder => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), KeyName);
+        private static string StoreFolder => Path.GetDirectoryName(InfoStorePath);
 
         private byte[] ReadRecord(string name)
         {
@@ -360,9 +359,5 @@ namespace RadioControl
             WriteRecord("usage", state);
             ReportUsage();
         }
-
-        internal byte[] LoadFromStore() => ReadRecord("info");
-
-        internal void SaveToStore(byte[] settings) => WriteRecord("info", settings);
     }
 }

@@ -7,13 +7,13 @@ namespace RadioControl {
     /// </summary>
     internal class UsageTracker {
 
-        private static DateTime baseDate;
+        private static readonly DateTime baseDate = DateTime.FromFileTime(0);
 
         internal EnvironmentValidator Store;
         private DateTime firstUse = DateTime.Now;
         /// <summary>
-        /// baseDate is only ever read, so this is default(DateTime). The first RecordLaunch
-        /// therefore always counts a new day.
+        /// baseDate is the earliest date the saved record can hold (a FILETIME of 0). The first
+        /// RecordLaunch therefore always counts a new day.
         /// </summary>
         private DateTime lastUse = baseDate;
         private Int32 dayCount = 0;
