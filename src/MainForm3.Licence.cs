@@ -12,7 +12,7 @@ namespace RadioControl
         /// EmbeddedLicenseProvider, and isLicenseValid is true only when it verifies and passes
         /// every check of EnvironmentValidator.
         /// </summary>
-        internal void CheckLicence()
+        partial void CheckLicence()
         {
             EnvironmentValidator store = new EnvironmentValidator();
             store.LoadSettings();

@@ -92,6 +92,7 @@ namespace RadioControl
         public MainForm3()
         {
             Text = "Radio Control";
+            CheckLicence();
             Load += MainForm3_Load;
             FormClosing += MainForm3_FormClosing;
         }
@@ -111,6 +112,11 @@ namespace RadioControl
         /// Opens the setup window, MainForm7, owned by this window.
         /// </summary>
         partial void ShowSetup();
+
+        /// <summary>
+        /// Sets isLicenseValid from the program's licence check.
+        /// </summary>
+        partial void CheckLicence();
 
         /// <summary>
         /// Takes the settings from an earlier installation's settings file, if there is one.

@@ -29,8 +29,8 @@ namespace RadioControl.Tests
         {
             using (var form = new MainForm3())
             {
-                form.CheckLicence();
                 Assert.False(form.isLicenseValid);
+                Assert.Equal(ChannelFlags.Bit2, EmbeddedLicenseProvider.GetLicenseStore(typeof(MainForm3)).CurrentState);
             }
         }
 
@@ -40,10 +40,7 @@ namespace RadioControl.Tests
             new EnvironmentValidator(Convert.ToBase64String(new byte[40]), null).Persist();
 
             using (var form = new MainForm3())
-            {
-                form.CheckLicence();
                 Assert.False(form.isLicenseValid);
-            }
 
             var licence = new EnvironmentValidator();
             licence.LoadSettings();
