@@ -6,15 +6,6 @@ namespace RadioControl
 {
     public partial class MainForm8 : Form, IRecordStore
     {
-        private const int DelayMilliseconds = 100;
-      
-        public static string CurrentMode = "";
-        public static string ksKeyerSpeed { get; set; }
-        public static string pcRequestPowerOut { get; set; }
-       
-        private System.Windows.Forms.ToolStripMenuItem _reconnectMenuItem;
-        private Label _statusLabel;
-        private bool isAltMode = false;
         /// <summary>
         /// The label is shown only when status equals one exact string. Any other value, including
         /// null, hides it.

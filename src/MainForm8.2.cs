@@ -108,6 +108,9 @@ namespace RadioControl
         /// </summary>
         private bool abortRequested = true;
         private Stopwatch idleTimer = new Stopwatch();
+        /// <summary>
+        /// Set elsewhere, and cleared by any of the ten status handlers after one use.
+        /// </summary>
         private bool isHighBand = false;
         private bool hasPendingUpdate = false;
         private bool isBlinking = false;
@@ -168,9 +171,17 @@ namespace RadioControl
         static readonly object syncLock = new object();
         public static System.Data.DataTable StatusTable = new System.Data.DataTable();
         public static System.Data.DataTable ChannelTable = new System.Data.DataTable();
+        /// <summary>
+        /// Shared across all instances. It is compared against one fixed mode string to choose
+        /// between the normal command and the mode-specific commands.
+        /// </summary>
         public static string CurrentMode = EmbeddedStrings.ReadString(42068);
         public static System.Data.DataTable ChannelTable2 = new System.Data.DataTable();
         public static bool IsCommandPending = false;
+        /// <summary>
+        /// Chooses between two command sets for the same action in every handler. It is static, so
+        /// it is shared across all instances.
+        /// </summary>
         public static bool isSecondaryMode = false;
 
         /// <summary>
@@ -189,6 +200,10 @@ namespace RadioControl
         public static double bandwidthValue { get => MaxGaugeValue; set => MaxGaugeValue = value; }
         public static string bcAutoNotch { get => bcAutoNotchValue; set => bcAutoNotchValue = value; }
         public static string bcSubAutoNotch { get => bcSubAutoNotchValue; set => bcSubAutoNotchValue = value; }
+        /// <summary>
+        /// Static, so there is one shared value for every MainForm8 instance. It holds the last
+        /// break-in status string set by HandleBreakInClick.
+        /// </summary>
         public static string biBreakIn { get => biBreakInValue; set => biBreakInValue = value; }
         public static string bnBand { get => bnBandValue; set => bnBandValue = value; }
         public static string bnSubBand { get => bnSubBandValue; set => bnSubBandValue = value; }
@@ -209,6 +224,10 @@ namespace RadioControl
         public static string coSubAPFLevel { get => coSubAPFLevelValue; set => coSubAPFLevelValue = value; }
         public static string cwSideTone { get => cwSideToneValue; set => cwSideToneValue = value; }
         public static string returnedEXData { get => returnedEXDataValue; set => returnedEXDataValue = value; }
+        /// <summary>
+        /// Holds the frequency as text in Hz, shared across instances. It is parsed on every
+        /// alt-mode status update.
+        /// </summary>
         public static string faFrequency { get => faFrequencyValue; set => faFrequencyValue = value; }
         public static string fbFrequency { get => fbFrequencyValue; set => fbFrequencyValue = value; }
         public static string frFunctionRX { get => frFunctionRXValue; set => frFunctionRXValue = value; }
@@ -216,6 +235,9 @@ namespace RadioControl
         public static string Agc { get => agcValue; set => agcValue = value; }
         public static string gtSubAGC { get => gtSubAGCValue; set => gtSubAGCValue = value; }
         public static string idRadioInfo { get => idRadioInfoValue; set => idRadioInfoValue = value; }
+        /// <summary>
+        /// Static, so every form instance sends the same stored query.
+        /// </summary>
         public static string ifGeneralInfo { get => ifGeneralInfoValue; set => ifGeneralInfoValue = value; }
         public static string isIFShift { get => isIFShiftValue; set => isIFShiftValue = value; }
         public static string isIFSubShift { get => isIFSubShiftValue; set => isIFSubShiftValue = value; }
@@ -244,6 +266,10 @@ namespace RadioControl
         public static string mxMoxStatus { get => mxMoxStatusValue; set => mxMoxStatusValue = value; }
         public static string naNarrowStatus { get => naNarrowStatusValue; set => naNarrowStatusValue = value; }
         public static string naSubNarrowStatus { get => naSubNarrowStatusValue; set => naSubNarrowStatusValue = value; }
+        /// <summary>
+        /// Static status string holding the last state set by HandleModeChanged. The branch for
+        /// mode 148357 does not update it.
+        /// </summary>
         public static string nbStatus { get => nbStatusValue; set => nbStatusValue = value; }
         public static string nbSubStatus { get => nbSubStatusValue; set => nbSubStatusValue = value; }
         public static string nbNoiseBlankerLevel { get => nbNoiseBlankerLevelValue; set => nbNoiseBlankerLevelValue = value; }

@@ -5,12 +5,6 @@ namespace RadioControl
 {
     public partial class MainForm8 : Form, IRecordStore
     {
-        private SerialLink radioLink;
-
-        /// <summary>
-        /// Static, so every form instance sends the same stored query.
-        /// </summary>
-        public static string ifGeneralInfo { get; set; }
 
         public void OnTimerElapsed(object sender, ElapsedEventArgs ea)
         {

@@ -7,32 +7,6 @@ namespace RadioControl
 {	
     public partial class MainForm8: Form, IRecordStore
     {
-		private const int DelayMilliseconds = 100;
-
-    	/// <summary>
-    	/// Holds the frequency as text in Hz, shared across instances. It is parsed on every
-    	/// alt-mode status update.
-    	/// </summary>
-    	public static string faFrequency
-		{
-			get;
-			set;
-		}
-		
-		private Color activeColor;
-		private Color inactiveColor;
-		private Button statusButton2;
-		private ColorSlider.ColorSlider StepSlider;
-		/// <summary>
-		/// volatile because the flag is read on the radio reply thread and may be written from the
-		/// UI thread.
-		/// </summary>
-		public volatile bool IsActive= false;
-		private bool isAltMode = false;
-		private bool hasPendingUpdate = false;
-		
-		public static bool isSecondaryMode;
-		public static string CurrentMode;
 		
 		/// <summary>
 		/// Maps a status reply from the radio onto statusButton2's colour, style and label. The

@@ -13,58 +13,6 @@ namespace RadioControl
 
 		private Color inactiveColor = Color.FromKnownColor(KnownColor.SlateGray);
 
-		public Button ModeButton;
-
-		public Button ConnectButton;
-
-		private Label LockLabel;
-
-		private Label MuteLabel;
-
-		private Button MemoryButton2;
-
-		private Button DialButton;
-
-		private ColorSlider CoarseSlider;
-
-		private ColorSlider FineSlider;
-
-		private CheckBox FirstOptionBox;
-
-		private CheckBox SecondOptionBox;
-
-		private Label ValueLabel;
-
-		private Button SlotButton4;
-
-		private Button SlotButton3;
-
-		private Button SlotButton2;
-
-		private Button SlotButton1;
-
-		private ColorSlider clarifierSlider;
-
-		private TextBox FrequencyTextBox;
-
-		private Button MuteButton;
-
-		private Button CutButton;
-
-		private SerialLink radioLink;
-
-		public volatile bool IsActive = false;
-
-		private ToolTip toolTip;
-
-		private bool isAltMode = false;
-
-		private bool isHighBand = false;
-
-		public static string CurrentMode = null;
-
-		public static bool isSecondaryMode = false;
-
 		/// <summary>
 		/// Updates the cut and mute buttons and the clarifier from a status reply. Offset 4 picks
 		/// between button flags and clarifier offset, so the reply must be long enough for the

@@ -5,19 +5,6 @@ namespace RadioControl
 {
     public partial class MainForm8 : System.Windows.Forms.Form, IRecordStore
     {
-        private System.Drawing.Color activeColor;
-        private System.Windows.Forms.Button DialButton;
-        private SerialLink radioLink;
-        /// <summary>
-        /// Set elsewhere, and cleared by any of the ten status handlers after one use.
-        /// </summary>
-        private bool isHighBand;
-        /// <summary>
-        /// Shared across all instances. It is compared against one fixed mode string to choose
-        /// between the normal command and the mode-specific commands.
-        /// </summary>
-        public static string CurrentMode;
-        public static bool isSecondaryMode;
 
         /// <summary>
         /// Handler for status button one. It runs four steps in a fixed order: optional spoken

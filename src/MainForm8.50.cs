@@ -6,21 +6,6 @@ namespace RadioControl
 {
     public partial class MainForm8 : Form, IRecordStore
     {
-        private const int DelayMilliseconds = 100;
-        private Color activeColor;
-        private Color inactiveColor;
-
-        public Button SaveButton;
-
-        public Button LoadButton;
-        private Label lockLabel;
-
-        public Button ExitButton;
-
-        private Label secondaryLabel;
-        private CheckBox enableCheckBox;
-        private SerialLink radioLink;
-        private int idleCounter;
 
         /// <summary>
         /// Resets idleCounter to DelayMilliseconds, marks Exit as active and Save and Load as
@@ -255,15 +240,5 @@ namespace RadioControl
                 }
             }
         }
-
-        /// <summary>
-        /// These are static, so every MainForm8 instance shares them; they are read to choose which
-        /// command set the handlers send.
-        /// </summary>
-        public static string CurrentMode;
-        public static bool isSecondaryMode;
-        public static string lkLock { get; set; }
-        public static string nrNoiseReductionStatus { get; set; }
-        public static string nrNoiseReductionSubStatus { get; set; }
     }
 }

@@ -7,35 +7,6 @@ namespace RadioControl
 {
     public partial class MainForm8 : Form, IRecordStore
     {
-        private Color activeColor;
-        private Color inactiveColor;
-        private CheckBox FirstOptionBox;
-        private CheckBox SecondOptionBox;
-        private CheckBox autoCheckBox;
-        private Button breakInButton;
-        private SerialLink radioLink;
-        private bool isAltMode;
-        /// <summary>
-        /// Static, so there is one shared value for every MainForm8 instance. It holds the last
-        /// break-in status string set by HandleBreakInClick.
-        /// </summary>
-        public static string biBreakIn { get; set; }
-        /// <summary>
-        /// Chooses between two command sets for the same action in every handler. It is static, so
-        /// it is shared across all instances.
-        /// </summary>
-        public static bool isSecondaryMode = false;
-        /// <summary>
-        /// Static status string holding the last state set by HandleModeChanged. The branch for
-        /// mode 148357 does not update it.
-        /// </summary>
-        public static string nbStatus { get; set; }
-
-        /// <summary>
-        /// The handlers compare this value with fixed mode strings on each call. Null or an
-        /// unmatched value falls through to the isAltMode branch or to the default branch.
-        /// </summary>
-        public static string CurrentMode;
 
         /// <summary>
         /// Picks the command from the radio mode in CurrentMode, then from isAltMode, then from the

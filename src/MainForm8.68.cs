@@ -3,22 +3,6 @@ namespace RadioControl
 {
 	public partial class MainForm8 : global::System.Windows.Forms.Form, IRecordStore
 	{
-		private global::System.Windows.Forms.Panel ArchivePanel;
-		private global::System.Windows.Forms.Panel MemoryPanel;
-		
-		private global::System.Windows.Forms.Panel ProfilePanel;
-		
-		private global::System.Windows.Forms.Panel HomePanel;
-		private global::System.Windows.Forms.Label StatusLabel;
-		private global::ColorSlider.ColorSlider CoarseSlider;
-		private global::ColorSlider.ColorSlider SquelchSlider;
-		private SerialLink radioLink;
-		
-		/// <summary>
-		/// Static, so the value is shared by every instance of this form and read by all panel
-		/// click handlers.
-		/// </summary>
-		public static string CurrentMode;
 		
 		private void ShowVfoHelp(object sender, global::System.EventArgs e)
 		{

@@ -237,32 +237,5 @@ namespace RadioControl
                 var csg = radioLink.SendCommand(EmbeddedStrings.ReadString(233713), true);
             }
         }
-        /// <summary>
-        /// Static, so every instance of this form reads and writes the same mode.
-        /// </summary>
-        public static string CurrentMode;
-        public static bool isSecondaryMode;
-        private ColorSlider.ColorSlider greenSlider;
-        private CheckBox ModeCheckBox;
-
-        private SerialLink radioLink;
-        private bool isAltMode = false;
-        private bool bringPanelsForward = false;
-        private string channelCode;
-        private Panel StatusPanel0;
-        private Panel StatusPanel2;
-        private Panel StatusPanel4;
-        private Panel StatusPanelMain;
-        private Panel StatusPanel3;
-        private Panel StatusPanel1;
-        private Panel StatusPanel0Alt;
-        private ToolStripMenuItem menuHome;
-        private ToolStripMenuItem menuCalibrate;
-        private ToolStripMenuItem menuFilter;
-        private ToolStripMenuItem menuScan;
-        private ToolStripMenuItem menuTune;
-        private ToolStripMenuItem menuMode;
-        private ToolStripMenuItem menuMeter;
-        private ToolStripMenuItem menuTransmit;
     }
 }

@@ -6,17 +6,6 @@ namespace RadioControl
 {
 	public partial class MainForm8 : Form, IRecordStore
 	{
-		private const int ChannelCount = 10;
-
-		private const int DelayMilliseconds = 100;
-
-		private MainForm3 radioLink;
-
-		private bool isAltMode = false;
-
-		public static string CurrentMode;
-
-		public static DataTable ChannelTable2;
 
 		private void FillPageTable(string pageName)
 		{

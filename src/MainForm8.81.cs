@@ -160,34 +160,7 @@ namespace RadioControl
             downTimer.Elapsed -= new ElapsedEventHandler(OnDownTick);
             downTickCount = 0;
         }
-
         #endregion
-
-        private const int ChannelCount = 10;
-        private Color activeColor;
-        private Color inactiveColor;
-        private static System.Timers.Timer upTimer;
-        private static System.Timers.Timer downTimer;
-        private RadioPort.PortInfo[] devices;
-        private RadioPort selectedDevice;
-        private Button statusButton;
-        public TextBox FrequencyBox;
-        private TextBox KeyEntryBox;
-        private Button MuteButton;
-        private Button CutButton;
-        private MainForm3 radioLink;
-        private int cursorPosition;
-        private int digitIndexB;
-        private int keyValue;
-        private int sendRetries;
-        private int downTickCount;
-        private bool isCatSession;
-        private BackgroundWorker backgroundWorker;
-        private bool isFirstRun;
-        private bool abortRequested;
-        private string selectedVfo;
-
-        public static string CurrentMode;
 
         private bool TryOpenPort() // Start data receive
         {

@@ -14,15 +14,15 @@ public partial class MainForm8 :
   /// values by watching them by name or by reading them in code.
   /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState01;
+  private static string atuStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState02;
+  private static string agAudioValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState03;
+  private static string agSubAudioValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState04;
+  private static string anAntennaValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState05;
+  private static string anSubAntennaValue;
   /// <summary>
   /// The gauge range is static. Changing it affects every gauge that reads it, not only the gauge
   /// on this form.
@@ -30,148 +30,152 @@ public partial class MainForm8 :
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static double MaxGaugeValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState06;
+  private static string bcAutoNotchValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState07;
+  private static string bcSubAutoNotchValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState08;
+  private static string biBreakInValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState09;
+  private static string bnBandValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState10;
+  private static string bnSubBandValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState11;
+  private static string bpManualNotchValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState12;
+  private static string bpSubManualNotchValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState13;
+  private static string bpManualNotchLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState14;
+  private static string bpSubManualNotchLevelValue;
   /// <summary>
   /// This is a static counter, so its value carries over between connections unless code resets it.
   /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static int ErrorCount;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState15;
+  private static string coContourAPFValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState16;
+  private static string coSubContourAPFValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState17;
+  private static string coContourLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState18;
+  private static string coSubContourLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState19;
+  private static string coAPFLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState20;
+  private static string coSubAPFLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState21;
+  private static string cwSideToneValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState22;
+  private static string returnedEXDataValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState23;
+  private static string faFrequencyValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState24;
+  private static string fbFrequencyValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState25;
+  private static string frFunctionRXValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState26;
+  private static string fsFastStepValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState27;
+  private static string agcValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState28;
+  private static string gtSubAGCValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState29;
+  private static string idRadioInfoValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState30;
+  private static string ifGeneralInfoValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState31;
+  private static string isIFShiftValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState32;
+  private static string isIFSubShiftValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState33;
+  private static string km1MessageValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState34;
+  private static string km2MessageValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState35;
+  private static string km3MessageValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState36;
+  private static string km4MessageValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState37;
+  private static string km5MessageValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState38;
+  private static string kpKeyerPitchValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState39;
+  private static string krKeyerValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState40;
+  private static string ksKeyerSpeedValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState41;
+  private static string lkLockValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState42;
+  private static string mcMemoryChannelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState43;
+  private static string mdModeValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState44;
+  private static string mdCachedValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState45;
+  private static string mdSubCachedValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState46;
+  private static string mdSubModeValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState47;
+  private static string meterTypeValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState48;
+  private static string mgMicGainValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState49;
+  private static string mlMonitorStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState50;
+  private static string mlMonitorLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState51;
+  private static string mxMoxStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState52;
+  private static string naNarrowStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState53;
+  private static string naSubNarrowStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState54;
+  private static string nbStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState55;
+  private static string nbSubStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState56;
+  private static string nbNoiseBlankerLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState57;
+  private static string nbSubNoiseBlankerLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState58;
+  private static string nbSubNoiseBlankerValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState59;
+  private static string nrNoiseReductionStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState60;
+  private static string nrNoiseReductionSubStatusValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState61;
+  private static string nrNoiseReductionLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState62;
+  private static string nrNoiseReductionSubLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState63;
+  private static string nlLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState64;
+  private static string nlSubLevelValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState65;
+  private static string oiOppositeBandInfoValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState66;
+  private static string osRepeaterOffsetValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState67;
+  private static string ctRepeaterToneValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState68;
+  private static string osSubRepeaterOffsetValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState69;
+  private static string ctSubRepeaterToneValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState70;
+  private static string preAmpValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState71;
+  private static string paSubPreAmpValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState72;
+  private static string pbPlayBackValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState73;
+  private static string pcRequestPowerOutValue;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private static string radioState74;
+  private static string plProcessorLevelValue;
+  /// <summary>
+  /// Every backing field in this class is hidden from the debugger's variable windows, so
+  /// inspect state through the public properties while debugging.
+  /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static string processorStatus;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -226,6 +230,10 @@ public partial class MainForm8 :
   private static string readMeter8;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static string readMeter9;
+  /// <summary>
+  /// The antenna selections are four independent flags with nothing here enforcing that only
+  /// one is set, so callers keep any one-of-four rule themselves.
+  /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static bool rxAntenna1Flag;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -234,6 +242,10 @@ public partial class MainForm8 :
   private static bool rxAntenna3Flag;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static bool rxAntenna4Flag;
+  /// <summary>
+  /// Sub-receiver counterparts of the main antenna flags, kept separately so each receiver's
+  /// selection changes without touching the other.
+  /// </summary>
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
   private static bool rxSubAntenna1Flag;
   [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -364,8 +376,6 @@ public partial class MainForm8 :
   private static System.Timers.Timer BlinkTimer;
   private static System.Timers.Timer TimeoutTimer;
   private string ConfigPath;
-  [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-  private MainForm8.DataReceivedHandler dataReceived;
   /// <summary>
   /// This is the lowest refresh rate allowed. It is 1 rather than 0, which keeps any rate-derived
   /// interval or division away from zero.
@@ -383,8 +393,6 @@ public partial class MainForm8 :
   private const int DelayMilliseconds = 100;
   private ContextMenuStrip gaugeContextMenu;
   public string ModeName;
-  private Color activeColor;
-  private Color inactiveColor;
   /// <summary>
   /// Each child process is kept in a field so it can be checked or ended later. Unless it is ended
   /// explicitly, it is not ended when this form closes.
