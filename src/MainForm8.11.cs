@@ -94,7 +94,7 @@ namespace RadioControl {
                 // after Start stops later passes from adding a second handler or thread. The flags
                 // are never cleared here, so a port that closes and reopens is not restarted by
                 // this loop.
-                if(radioLink.AuxPort3Open && !portOpened) {
+                if(radioLink.AuxPortOpen && !portOpened) {
                     PollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                     WorkerThread2 = new Thread(new ThreadStart(PollAuxPort3));
                     WorkerThread2.Start();
@@ -108,7 +108,7 @@ namespace RadioControl {
                     isConnected = true;
                 }
                 // Same one-time start, guarded by its own flag.
-                if(radioLink.AuxPort2Open && !isTransmitting) {
+                if(radioLink.AuxPort3Open && !isTransmitting) {
                     UpdateTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed5);
                     WorkerThread4 = new Thread(new ThreadStart(PollAuxPort2));
                     WorkerThread4.Start();
@@ -122,7 +122,7 @@ namespace RadioControl {
                     isReceiving = true;
                 }
                 // Same one-time start, for the primary auxiliary port.
-                if(radioLink.AuxPortOpen && !isTuning) {
+                if(radioLink.AuxPort5Open && !isTuning) {
                     BlinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                     WorkerThread6 = new Thread(new ThreadStart(PollAuxPort));
                     WorkerThread6.Start();

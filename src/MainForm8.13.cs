@@ -1,4 +1,3 @@
-using com.mitov;
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;

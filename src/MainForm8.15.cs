@@ -38,28 +38,28 @@ namespace RadioControl
 						{
 							if (flag)
 							{
-								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(40905) + this.faFrequency + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(40905) + faFrequency + EmbeddedStrings.ReadString(18086));
 								// Each pushed item is followed by DelayMilliseconds of pause, so
 								// the receiver gets separate writes. The full cycle then waits for
 								// the configured rate. For example, with all four flags on, a 20
 								// ms delay and a rate of 500, one cycle takes about 4*20+500 = 580
 								// ms.
-								Thread.Sleep(this.DelayMilliseconds);
+								Thread.Sleep(DelayMilliseconds);
 							}
 							if (flag2)
 							{
-								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(42166) + this.fbFrequency + EmbeddedStrings.ReadString(18086));
-								Thread.Sleep(this.DelayMilliseconds);
+								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(42166) + fbFrequency + EmbeddedStrings.ReadString(18086));
+								Thread.Sleep(DelayMilliseconds);
 							}
 							if (flag3)
 							{
-								this.radioLink.auxPort2.Write(this.bnBand + EmbeddedStrings.ReadString(18086));
-								Thread.Sleep(this.DelayMilliseconds);
+								this.radioLink.auxPort2.Write(bnBand + EmbeddedStrings.ReadString(18086));
+								Thread.Sleep(DelayMilliseconds);
 							}
 							if (flag4)
 							{
-								this.radioLink.auxPort2.Write(this.ifGeneralInfo + EmbeddedStrings.ReadString(18086));
-								Thread.Sleep(this.DelayMilliseconds);
+								this.radioLink.auxPort2.Write(ifGeneralInfo + EmbeddedStrings.ReadString(18086));
+								Thread.Sleep(DelayMilliseconds);
 							}
 							Thread.Sleep(num);
 						}
@@ -89,39 +89,39 @@ namespace RadioControl
 								// This command does not get a reply. It only makes sure the
 								// refresh timer is running. The check keeps an already running
 								// timer from being restarted.
-								if (!this.RefreshTimer.Enabled)
+								if (!RefreshTimer.Enabled)
 								{
-									this.RefreshTimer.Enabled = true;
-									this.RefreshTimer.Start();
+									RefreshTimer.Enabled = true;
+									RefreshTimer.Start();
 								}
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51638))
 							{
-								this.radioLink.auxPort2.Write(this.AtuStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(AtuStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51650))
 							{
-								this.radioLink.auxPort2.Write(this.agAudio + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(agAudio + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68505))
 							{
-								this.radioLink.auxPort2.Write(this.anAntenna + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(anAntenna + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51664))
 							{
-								this.radioLink.auxPort2.Write(this.bcAutoNotch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bcAutoNotch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51678))
 							{
-								this.radioLink.auxPort2.Write(this.biBreakIn + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(biBreakIn + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51690))
 							{
-								this.radioLink.auxPort2.Write(this.bpManualNotch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bpManualNotch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51706))
 							{
-								this.radioLink.auxPort2.Write(this.bpManualNotchLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bpManualNotchLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68514))
 							{
@@ -129,39 +129,39 @@ namespace RadioControl
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51756))
 							{
-								this.radioLink.auxPort2.Write(this.coContourAPF + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coContourAPF + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51789))
 							{
-								this.radioLink.auxPort2.Write(this.coContourLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coContourLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51800))
 							{
-								this.radioLink.auxPort2.Write(this.coContourAPF + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coContourAPF + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51839))
 							{
-								this.radioLink.auxPort2.Write(this.cwSideTone + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(cwSideTone + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(67792))
 							{
-								this.radioLink.auxPort2.Write(this.ctcssTone + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ctcssTone + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51851))
 							{
-								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(40905) + this.faFrequency + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(40905) + faFrequency + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51858))
 							{
-								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(42166) + this.fbFrequency + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(42166) + fbFrequency + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68521))
 							{
-								this.radioLink.auxPort2.Write(this.frFunctionRX + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(frFunctionRX + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51865))
 							{
-								this.radioLink.auxPort2.Write(this.fsFastStep + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(fsFastStep + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51877))
 							{
@@ -170,31 +170,31 @@ namespace RadioControl
 								// unchanged.
 								if (this.isAltMode)
 								{
-									string split = this.ftSplit.Replace(EmbeddedStrings.ReadString(131390), EmbeddedStrings.ReadString(51884));
+									string split = ftSplit.Replace(EmbeddedStrings.ReadString(131390), EmbeddedStrings.ReadString(51884));
 									this.radioLink.auxPort2.Write(split + EmbeddedStrings.ReadString(18086));
 								}
 								else
 								{
-									this.radioLink.auxPort2.Write(this.ftSplit + EmbeddedStrings.ReadString(18086));
+									this.radioLink.auxPort2.Write(ftSplit + EmbeddedStrings.ReadString(18086));
 								}
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51889))
 							{
-								this.radioLink.auxPort2.Write(this.Agc + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(Agc + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52726))
 							{
 								// The reply is chosen from CurrentMode and uses a fixed string for
 								// each known mode. Any other mode gets the last default string.
-								if (this.CurrentMode == EmbeddedStrings.ReadString(42068))
+								if (CurrentMode == EmbeddedStrings.ReadString(42068))
 								{
 									this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(68971));
 								}
-								else if (this.CurrentMode == EmbeddedStrings.ReadString(68986))
+								else if (CurrentMode == EmbeddedStrings.ReadString(68986))
 								{
 									this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(69015));
 								}
-								else if (this.CurrentMode == EmbeddedStrings.ReadString(42041))
+								else if (CurrentMode == EmbeddedStrings.ReadString(42041))
 								{
 									this.radioLink.auxPort2.Write(EmbeddedStrings.ReadString(69030));
 								}
@@ -205,71 +205,71 @@ namespace RadioControl
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51912))
 							{
-								this.radioLink.auxPort2.Write(this.ifGeneralInfo + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ifGeneralInfo + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51940))
 							{
-								this.radioLink.auxPort2.Write(this.isIFShift + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(isIFShift + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52016))
 							{
-								this.radioLink.auxPort2.Write(this.kpKeyerPitch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(kpKeyerPitch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51954))
 							{
-								this.radioLink.auxPort2.Write(this.krKeyer + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(krKeyer + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52028))
 							{
-								this.radioLink.auxPort2.Write(this.ksKeyerSpeed + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ksKeyerSpeed + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52040))
 							{
-								this.radioLink.auxPort2.Write(this.lkLock + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(lkLock + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51617))
 							{
-								this.radioLink.auxPort2.Write(this.mdCached + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(mdCached + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52052))
 							{
-								this.radioLink.auxPort2.Write(this.mgMicGain + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(mgMicGain + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52075) || text2 == EmbeddedStrings.ReadString(52089))
 							{
-								this.radioLink.auxPort2.Write(this.mlMonitorStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(mlMonitorStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52098))
 							{
-								this.radioLink.auxPort2.Write(this.mxMoxStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(mxMoxStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52122))
 							{
-								this.radioLink.auxPort2.Write(this.naNarrowStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(naNarrowStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52136))
 							{
-								this.radioLink.auxPort2.Write(this.nbStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nbStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52150))
 							{
-								this.radioLink.auxPort2.Write(this.nlLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nlLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52164))
 							{
-								this.radioLink.auxPort2.Write(this.nrNoiseReductionStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nrNoiseReductionStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51605))
 							{
-								this.radioLink.auxPort2.Write(this.oiOppositeBandInfo + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(oiOppositeBandInfo + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52192))
 							{
-								this.radioLink.auxPort2.Write(this.PreAmp + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(PreAmp + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52206))
 							{
-								this.radioLink.auxPort2.Write(this.pbPlayBack + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(pbPlayBack + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68537))
 							{
@@ -277,23 +277,23 @@ namespace RadioControl
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52220))
 							{
-								this.radioLink.auxPort2.Write(this.pcRequestPowerOut + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(pcRequestPowerOut + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68546) || text2 == EmbeddedStrings.ReadString(68555))
 							{
-								this.radioLink.auxPort2.Write(this.plProcessorLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(plProcessorLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68564))
 							{
-								this.radioLink.auxPort2.Write(this.prProcessorStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(prProcessorStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52244))
 							{
-								this.radioLink.auxPort2.Write(this.prProcessorStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(prProcessorStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52258))
 							{
-								this.radioLink.auxPort2.Write(this.prEqualizerStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(prEqualizerStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68593))
 							{
@@ -301,19 +301,19 @@ namespace RadioControl
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52267))
 							{
-								this.radioLink.auxPort2.Write(this.raAttenuator + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(raAttenuator + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68600))
 							{
-								this.radioLink.auxPort2.Write(this.rfRoofingFilter + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rfRoofingFilter + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52281))
 							{
-								this.radioLink.auxPort2.Write(this.rgRFGain + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rgRFGain + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52318))
 							{
-								this.radioLink.auxPort2.Write(this.nrNoiseReductionLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nrNoiseReductionLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52295))
 							{
@@ -324,247 +324,247 @@ namespace RadioControl
 								// instead.
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation0 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation0 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68675))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation1 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation1 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68684))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation2 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation2 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68693))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation3 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation3 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68702))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation4 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation4 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68711))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation5 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation5 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68720))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation6 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation6 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68729))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation7 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation7 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(211150))
 							{
 								this.radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
 								Thread.Sleep(50);
-								this.radioLink.auxPort2.Write(this.RadioInformation8 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(RadioInformation8 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52332))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter0 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter0 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52346))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter1 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter1 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52355))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter2 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter2 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52367))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter3 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter3 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52376))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter4 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter4 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52385))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter5 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter5 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52394))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter6 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter6 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52403))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter7 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter7 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52412))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter8 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter8 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(211159))
 							{
-								this.radioLink.auxPort2.Write(this.ReadMeter9 + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ReadMeter9 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52421))
 							{
-								this.radioLink.auxPort2.Write(this.rsRadioStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rsRadioStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52433))
 							{
-								this.radioLink.auxPort2.Write(this.rtClarifierStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rtClarifierStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52463))
 							{
-								this.radioLink.auxPort2.Write(this.scScan + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(scScan + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52475))
 							{
-								this.radioLink.auxPort2.Write(this.sdQSKDelay + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(sdQSKDelay + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52487))
 							{
-								this.radioLink.auxPort2.Write(this.shWidth + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(shWidth + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52512))
 							{
-								this.radioLink.auxPort2.Write(this.smSMeter + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(smSMeter + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52526))
 							{
-								this.radioLink.auxPort2.Write(this.sqSquelch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(sqSquelch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52540))
 							{
-								this.radioLink.auxPort2.Write(this.tsTXWStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(tsTXWStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(51631))
 							{
-								this.radioLink.auxPort2.Write(this.txSet + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(txSet + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52552))
 							{
-								this.radioLink.auxPort2.Write(this.ulUnlockPLLStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ulUnlockPLLStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52588))
 							{
-								this.radioLink.auxPort2.Write(this.voxDelay + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(voxDelay + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52576))
 							{
-								this.radioLink.auxPort2.Write(this.voxGain + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(voxGain + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(67704))
 							{
-								this.radioLink.auxPort2.Write(this.vsVFOSelect + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(vsVFOSelect + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52564))
 							{
-								this.radioLink.auxPort2.Write(this.voxStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(voxStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(52600))
 							{
-								this.radioLink.auxPort2.Write(this.xtClarifierStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(xtClarifierStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68747))
 							{
-								this.radioLink.auxPort2.Write(this.agSubAudio + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(agSubAudio + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68756))
 							{
-								this.radioLink.auxPort2.Write(this.anSubAntenna + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(anSubAntenna + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68765))
 							{
-								this.radioLink.auxPort2.Write(this.bcSubAutoNotch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bcSubAutoNotch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68774))
 							{
-								this.radioLink.auxPort2.Write(this.bpSubManualNotch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bpSubManualNotch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68785))
 							{
-								this.radioLink.auxPort2.Write(this.bpSubManualNotchLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(bpSubManualNotchLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68796))
 							{
-								this.radioLink.auxPort2.Write(this.coSubContourAPF + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coSubContourAPF + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68807))
 							{
-								this.radioLink.auxPort2.Write(this.coSubContourLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coSubContourLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68818))
 							{
-								this.radioLink.auxPort2.Write(this.coSubContourAPF + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(coSubContourAPF + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68829))
 							{
-								this.radioLink.auxPort2.Write(this.gtSubAGC + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(gtSubAGC + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68838))
 							{
-								this.radioLink.auxPort2.Write(this.isIFSubShift + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(isIFSubShift + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68847))
 							{
-								this.radioLink.auxPort2.Write(this.mdSubCached + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(mdSubCached + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68856))
 							{
-								this.radioLink.auxPort2.Write(this.naSubNarrowStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(naSubNarrowStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68865))
 							{
-								this.radioLink.auxPort2.Write(this.nbSubStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nbSubStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68874))
 							{
-								this.radioLink.auxPort2.Write(this.nlSubLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nlSubLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68883))
 							{
-								this.radioLink.auxPort2.Write(this.nrNoiseReductionSubStatus + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nrNoiseReductionSubStatus + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68892))
 							{
-								this.radioLink.auxPort2.Write(this.paSubPreAmp + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(paSubPreAmp + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68901))
 							{
-								this.radioLink.auxPort2.Write(this.raSubAttenuator + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(raSubAttenuator + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(211573))
 							{
-								this.radioLink.auxPort2.Write(this.rfSubRoofingFilter + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rfSubRoofingFilter + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68910))
 							{
-								this.radioLink.auxPort2.Write(this.rgSubRFGain + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(rgSubRFGain + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68919))
 							{
-								this.radioLink.auxPort2.Write(this.nrNoiseReductionSubLevel + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(nrNoiseReductionSubLevel + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68928))
 							{
-								this.radioLink.auxPort2.Write(this.shSubWidth + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(shSubWidth + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68937))
 							{
-								this.radioLink.auxPort2.Write(this.smSubSMeter + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(smSubSMeter + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68946))
 							{
-								this.radioLink.auxPort2.Write(this.sqSubSquelch + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(sqSubSquelch + EmbeddedStrings.ReadString(18086));
 							}
 							else if (text2 == EmbeddedStrings.ReadString(68955))
 							{
@@ -572,7 +572,7 @@ namespace RadioControl
 							}
 							else if (text2 == EmbeddedStrings.ReadString(131383))
 							{
-								this.radioLink.auxPort2.Write(this.ftSplit + EmbeddedStrings.ReadString(18086));
+								this.radioLink.auxPort2.Write(ftSplit + EmbeddedStrings.ReadString(18086));
 							}
 							else if (!text.Contains(EmbeddedStrings.ReadString(69135)))
 							{
@@ -583,14 +583,14 @@ namespace RadioControl
 								if (text.Contains(EmbeddedStrings.ReadString(51583)) && text.Length == 9)
 								{
 									this.radioLink.SendCommand(text, true);
-									Thread.Sleep(this.DelayMilliseconds);
-									this.radioLink.auxPort2.Write(this.returnedEXData + EmbeddedStrings.ReadString(18086));
+									Thread.Sleep(DelayMilliseconds);
+									this.radioLink.auxPort2.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
 								}
 								else if (text.Contains(EmbeddedStrings.ReadString(51583)) && text.Length == 6)
 								{
 									this.radioLink.SendCommand(text, true);
-									Thread.Sleep(this.DelayMilliseconds);
-									this.radioLink.auxPort2.Write(this.returnedEXData + EmbeddedStrings.ReadString(18086));
+									Thread.Sleep(DelayMilliseconds);
+									this.radioLink.auxPort2.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
 								}
 								else if (text.Contains(EmbeddedStrings.ReadString(40213)) && ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 								{

@@ -1,4 +1,3 @@
-using Mitov.BasicLab;
 using Mitov.InstrumentLab;
 using System;
 using System.Timers;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.IO.Ports;
 using Newtonsoft.Json.Linq;
-using LicenseSpring;
 
 namespace RadioControl
 {

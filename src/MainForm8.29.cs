@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LicenseSpring;
 using System.Net.NetworkInformation;
 using System.Drawing.Imaging;
 using NAudio;

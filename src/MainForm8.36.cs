@@ -4,7 +4,6 @@ using System.Media;
 using System.IO.Ports;
 using System.Security.Cryptography;
 using Mitov;
-using LicenseSpring;
 using Microsoft.Win32;
 using System.Data.Common;
 using static System.Net.Mime.MediaTypeNames;

@@ -35,7 +35,7 @@ namespace RadioControl {
                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                         // The stored attenuator value is kept in step with the command just sent,
                         // so it must be changed together with the command string in each branch.
-                        this.raAttenuator = EmbeddedStrings.ReadString(69734);
+                        raAttenuator = EmbeddedStrings.ReadString(69734);
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                             // Any announcement still playing is cancelled first, so that quick
                             // repeated clicks do not queue up stale level names.
@@ -48,7 +48,7 @@ namespace RadioControl {
                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70832), true);
                             this.ReloadButton.ForeColor = this.activeColor;
                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                            this.raAttenuator = EmbeddedStrings.ReadString(69743);
+                            raAttenuator = EmbeddedStrings.ReadString(69743);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                 SpeechAnnouncer.CancelSpeech();
                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -59,7 +59,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70843), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raAttenuator = EmbeddedStrings.ReadString(69752);
+                                raAttenuator = EmbeddedStrings.ReadString(69752);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -73,7 +73,7 @@ namespace RadioControl {
                                     // other branches undo.
                                     this.ReloadButton.ForeColor = this.inactiveColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                    this.raAttenuator = EmbeddedStrings.ReadString(69725);
+                                    raAttenuator = EmbeddedStrings.ReadString(69725);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));
@@ -92,7 +92,7 @@ namespace RadioControl {
                         string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70810), true);
                         this.ReloadButton.ForeColor = this.activeColor;
                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                        this.raAttenuator = EmbeddedStrings.ReadString(69734);
+                        raAttenuator = EmbeddedStrings.ReadString(69734);
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                             SpeechAnnouncer.CancelSpeech();
                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128872));
@@ -103,7 +103,7 @@ namespace RadioControl {
                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70832), true);
                             this.ReloadButton.ForeColor = this.activeColor;
                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                            this.raAttenuator = EmbeddedStrings.ReadString(69743);
+                            raAttenuator = EmbeddedStrings.ReadString(69743);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                 SpeechAnnouncer.CancelSpeech();
                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -114,7 +114,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70843), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raAttenuator = EmbeddedStrings.ReadString(69752);
+                                raAttenuator = EmbeddedStrings.ReadString(69752);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -125,7 +125,7 @@ namespace RadioControl {
                                     string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70821), true);
                                     this.ReloadButton.ForeColor = this.inactiveColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                    this.raAttenuator = EmbeddedStrings.ReadString(69725);
+                                    raAttenuator = EmbeddedStrings.ReadString(69725);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));
@@ -167,7 +167,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70810), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raAttenuator = EmbeddedStrings.ReadString(69734);
+                                raAttenuator = EmbeddedStrings.ReadString(69734);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128872));
@@ -178,7 +178,7 @@ namespace RadioControl {
                                     string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70832), true);
                                     this.ReloadButton.ForeColor = this.activeColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                    this.raAttenuator = EmbeddedStrings.ReadString(69743);
+                                    raAttenuator = EmbeddedStrings.ReadString(69743);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -189,7 +189,7 @@ namespace RadioControl {
                                         string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70843), true);
                                         this.ReloadButton.ForeColor = this.activeColor;
                                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                        this.raAttenuator = EmbeddedStrings.ReadString(69752);
+                                        raAttenuator = EmbeddedStrings.ReadString(69752);
                                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                             SpeechAnnouncer.CancelSpeech();
                                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -200,7 +200,7 @@ namespace RadioControl {
                                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70821), true);
                                             this.ReloadButton.ForeColor = this.inactiveColor;
                                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                            this.raAttenuator = EmbeddedStrings.ReadString(69725);
+                                            raAttenuator = EmbeddedStrings.ReadString(69725);
                                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                                 SpeechAnnouncer.CancelSpeech();
                                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));
@@ -219,7 +219,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229417), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raSubAttenuator = EmbeddedStrings.ReadString(228135);
+                                raSubAttenuator = EmbeddedStrings.ReadString(228135);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128872));
@@ -230,7 +230,7 @@ namespace RadioControl {
                                     string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229428), true);
                                     this.ReloadButton.ForeColor = this.activeColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                    this.raSubAttenuator = EmbeddedStrings.ReadString(228144);
+                                    raSubAttenuator = EmbeddedStrings.ReadString(228144);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -241,7 +241,7 @@ namespace RadioControl {
                                         string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229439), true);
                                         this.ReloadButton.ForeColor = this.activeColor;
                                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                        this.raSubAttenuator = EmbeddedStrings.ReadString(211371);
+                                        raSubAttenuator = EmbeddedStrings.ReadString(211371);
                                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                             SpeechAnnouncer.CancelSpeech();
                                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -252,7 +252,7 @@ namespace RadioControl {
                                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229450), true);
                                             this.ReloadButton.ForeColor = this.inactiveColor;
                                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                            this.raSubAttenuator = EmbeddedStrings.ReadString(228126);
+                                            raSubAttenuator = EmbeddedStrings.ReadString(228126);
                                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                                 SpeechAnnouncer.CancelSpeech();
                                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));
@@ -277,7 +277,7 @@ namespace RadioControl {
                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70810), true);
                             this.ReloadButton.ForeColor = this.activeColor;
                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                            this.raAttenuator = EmbeddedStrings.ReadString(69734);
+                            raAttenuator = EmbeddedStrings.ReadString(69734);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                 SpeechAnnouncer.CancelSpeech();
                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128839));
@@ -291,7 +291,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70832), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raAttenuator = EmbeddedStrings.ReadString(69743);
+                                raAttenuator = EmbeddedStrings.ReadString(69743);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128872));
@@ -302,7 +302,7 @@ namespace RadioControl {
                                     string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70843), true);
                                     this.ReloadButton.ForeColor = this.activeColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                    this.raAttenuator = EmbeddedStrings.ReadString(69752);
+                                    raAttenuator = EmbeddedStrings.ReadString(69752);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -316,7 +316,7 @@ namespace RadioControl {
                                         string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229461), true);
                                         this.ReloadButton.ForeColor = this.activeColor;
                                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                        this.raAttenuator = EmbeddedStrings.ReadString(228153);
+                                        raAttenuator = EmbeddedStrings.ReadString(228153);
                                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                             SpeechAnnouncer.CancelSpeech();
                                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -330,7 +330,7 @@ namespace RadioControl {
                                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(70821), true);
                                             this.ReloadButton.ForeColor = this.inactiveColor;
                                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                            this.raAttenuator = EmbeddedStrings.ReadString(69725);
+                                            raAttenuator = EmbeddedStrings.ReadString(69725);
                                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                                 SpeechAnnouncer.CancelSpeech();
                                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));
@@ -350,7 +350,7 @@ namespace RadioControl {
                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229417), true);
                             this.ReloadButton.ForeColor = this.activeColor;
                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                            this.raSubAttenuator = EmbeddedStrings.ReadString(228135);
+                            raSubAttenuator = EmbeddedStrings.ReadString(228135);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                 SpeechAnnouncer.CancelSpeech();
                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128839));
@@ -363,7 +363,7 @@ namespace RadioControl {
                                 string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229428), true);
                                 this.ReloadButton.ForeColor = this.activeColor;
                                 this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                this.raSubAttenuator = EmbeddedStrings.ReadString(228144);
+                                raSubAttenuator = EmbeddedStrings.ReadString(228144);
                                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                     SpeechAnnouncer.CancelSpeech();
                                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128872));
@@ -374,7 +374,7 @@ namespace RadioControl {
                                     string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229439), true);
                                     this.ReloadButton.ForeColor = this.activeColor;
                                     this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                    this.raSubAttenuator = EmbeddedStrings.ReadString(211371);
+                                    raSubAttenuator = EmbeddedStrings.ReadString(211371);
                                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                         SpeechAnnouncer.CancelSpeech();
                                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128916));
@@ -387,7 +387,7 @@ namespace RadioControl {
                                         string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229472), true);
                                         this.ReloadButton.ForeColor = this.activeColor;
                                         this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-                                        this.raSubAttenuator = EmbeddedStrings.ReadString(228162);
+                                        raSubAttenuator = EmbeddedStrings.ReadString(228162);
                                         if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                             SpeechAnnouncer.CancelSpeech();
                                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128962));
@@ -400,7 +400,7 @@ namespace RadioControl {
                                             string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(229450), true);
                                             this.ReloadButton.ForeColor = this.inactiveColor;
                                             this.ReloadButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-                                            this.raSubAttenuator = EmbeddedStrings.ReadString(69725);
+                                            raSubAttenuator = EmbeddedStrings.ReadString(69725);
                                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                                                 SpeechAnnouncer.CancelSpeech();
                                                 SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(128801));

@@ -20,28 +20,28 @@ namespace RadioControl
             // This branch flips isSecondaryMode rather than setting it, so calling it twice
             // returns to the starting state. BuildInfoFrames must run after the flip so the frames
             // reflect the new value.
-            if (this.CurrentMode == EmbeddedStrings.ReadString(54332))
+            if (CurrentMode == EmbeddedStrings.ReadString(54332))
             {
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(71059), true);
-                if (this.isSecondaryMode)
+                if (isSecondaryMode)
                 {
-                    this.isSecondaryMode = false;
+                    isSecondaryMode = false;
                 }
                 else
                 {
-                    this.isSecondaryMode = true;
+                    isSecondaryMode = true;
                 }
                 this.BuildInfoFrames();
                 this.modeButton.ForeColor = this.inactiveColor;
             }
-            else if (this.CurrentMode == EmbeddedStrings.ReadString(42139) || this.CurrentMode == EmbeddedStrings.ReadString(42068))
+            else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068))
             {
-                this.isSecondaryMode = true;
+                isSecondaryMode = true;
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(211182), true);
                 // frFunctionRX is read later by RefreshPanelEnabled, which takes its third
                 // character via Substring(2, 1). Any value stored here must be at least three
                 // characters long or that call throws.
-                this.frFunctionRX = EmbeddedStrings.ReadString(227505);
+                frFunctionRX = EmbeddedStrings.ReadString(227505);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(51605), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(51889), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(68829), true);
@@ -54,11 +54,11 @@ namespace RadioControl
             }
             else if (this.isAltMode)
             {
-                this.isSecondaryMode = true;
+                isSecondaryMode = true;
                 // The CurrentMode check appears twice, once before and once after the common
                 // sequence. One extra command goes first and two go last, so the shared block sits
                 // between them.
-                if (this.CurrentMode == EmbeddedStrings.ReadString(148357))
+                if (CurrentMode == EmbeddedStrings.ReadString(148357))
                 {
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(68847), true);
                 }
@@ -72,7 +72,7 @@ namespace RadioControl
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(68838), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(68928), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(51858), true);
-                if (this.CurrentMode == EmbeddedStrings.ReadString(148357))
+                if (CurrentMode == EmbeddedStrings.ReadString(148357))
                 {
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(229658), true);
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(229671), true);
@@ -87,7 +87,7 @@ namespace RadioControl
             }
             else
             {
-                this.isSecondaryMode = true;
+                isSecondaryMode = true;
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(229649), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(51605), true);
                 this.radioLink.SendCommand(EmbeddedStrings.ReadString(68829), true);
@@ -112,7 +112,7 @@ namespace RadioControl
         /// </summary>
         private void RefreshPanelEnabled(object sender, EventArgs e)
         {
-            if (this.CurrentMode == EmbeddedStrings.ReadString(42041) || this.CurrentMode == EmbeddedStrings.ReadString(42112))
+            if (CurrentMode == EmbeddedStrings.ReadString(42041) || CurrentMode == EmbeddedStrings.ReadString(42112))
             {
                 if (this.alertButton.ForeColor == this.activeColor)
                 {
@@ -140,7 +140,7 @@ namespace RadioControl
                     this.SecondaryStatusButton.Enabled = true;
                 }
             }
-            else if (this.CurrentMode == EmbeddedStrings.ReadString(148301) || this.CurrentMode == EmbeddedStrings.ReadString(148328))
+            else if (CurrentMode == EmbeddedStrings.ReadString(148301) || CurrentMode == EmbeddedStrings.ReadString(148328))
             {
                 if (this.alertButton.ForeColor == this.activeColor)
                 {
@@ -169,7 +169,7 @@ namespace RadioControl
                     // This needs frFunctionRX to hold at least three characters; otherwise
                     // Substring throws ArgumentOutOfRangeException. Only the third character picks
                     // which commands are sent.
-                    if (this.frFunctionRX.Substring(2, 1) == EmbeddedStrings.ReadString(23807))
+                    if (frFunctionRX.Substring(2, 1) == EmbeddedStrings.ReadString(23807))
                     {
                         this.radioLink.SendCommand(EmbeddedStrings.ReadString(229759), true);
                         this.radioLink.SendCommand(EmbeddedStrings.ReadString(229770), true);
@@ -184,7 +184,7 @@ namespace RadioControl
                     this.SecondaryStatusButton.Enabled = true;
                 }
             }
-            else if (this.CurrentMode == EmbeddedStrings.ReadString(148357))
+            else if (CurrentMode == EmbeddedStrings.ReadString(148357))
             {
                 if (this.alertButton.ForeColor == this.activeColor)
                 {
@@ -220,13 +220,13 @@ namespace RadioControl
         private void ToggleMode(object sender, EventArgs e)
         {
             this.radioLink.SendCommand(EmbeddedStrings.ReadString(71059), true);
-            if (this.isSecondaryMode)
+            if (isSecondaryMode)
             {
-                this.isSecondaryMode = false;
+                isSecondaryMode = false;
             }
             else
             {
-                this.isSecondaryMode = true;
+                isSecondaryMode = true;
             }
             this.BuildInfoFrames();
             this.modeButton.ForeColor = this.inactiveColor;
@@ -284,7 +284,7 @@ namespace RadioControl
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(71112), true);
                     this.MemoryButton2.ForeColor = this.inactiveColor;
                     this.MemoryButton2.FlatStyle = FlatStyle.Popup;
-                    this.ftSplit = EmbeddedStrings.ReadString(131733);
+                    ftSplit = EmbeddedStrings.ReadString(131733);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
                         SpeechAnnouncer.CancelSpeech();
@@ -298,7 +298,7 @@ namespace RadioControl
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(71121), true);
                     this.MemoryButton2.ForeColor = this.activeColor;
                     this.MemoryButton2.FlatStyle = FlatStyle.Standard;
-                    this.ftSplit = EmbeddedStrings.ReadString(131740);
+                    ftSplit = EmbeddedStrings.ReadString(131740);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
                         SpeechAnnouncer.CancelSpeech();
@@ -313,7 +313,7 @@ namespace RadioControl
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(229781), true);
                     this.MemoryButton2.ForeColor = this.inactiveColor;
                     this.MemoryButton2.FlatStyle = FlatStyle.Popup;
-                    this.ftSplit = EmbeddedStrings.ReadString(70624);
+                    ftSplit = EmbeddedStrings.ReadString(70624);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
                         SpeechAnnouncer.CancelSpeech();
@@ -325,7 +325,7 @@ namespace RadioControl
                     this.radioLink.SendCommand(EmbeddedStrings.ReadString(229790), true);
                     this.MemoryButton2.ForeColor = this.activeColor;
                     this.MemoryButton2.FlatStyle = FlatStyle.Standard;
-                    this.ftSplit = EmbeddedStrings.ReadString(70631);
+                    ftSplit = EmbeddedStrings.ReadString(70631);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
                         SpeechAnnouncer.CancelSpeech();
@@ -360,7 +360,7 @@ namespace RadioControl
         /// </summary>
         private void SelectSecondTab(object sender, EventArgs e)
         {
-            this.idleCounter = this.ChannelCount;
+            this.idleCounter = ChannelCount;
             this.LoadButton.ForeColor = this.inactiveColor;
             this.LoadButton.FlatStyle = FlatStyle.Popup;
             this.SaveButton.ForeColor = this.activeColor;

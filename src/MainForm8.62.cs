@@ -5,7 +5,6 @@ using System.IO.Compression;
 using ElmeLix.Properties;
 using WaveFormats = NAudio.Wave.WaveFormat;
 using NAudio.Wave;
-using LicenseSpring;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Net.Sockets;

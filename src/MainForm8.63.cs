@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.IO.Ports;
 using System.Globalization;
 using NAudio.Wave;
-using LicenseSpring;
 
 namespace RadioControl
 {

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using System.IO.Ports;
 using NAudio.Wave;
 using NAudio.Wave.SampleProviders;
-using LicenseSpring;
 using static RadioControl.EmbeddedStrings;
 
 namespace RadioControl

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SQLite;
 using System.IO.Ports;
-using System.Speech.Recognition;
 using System.Windows.Forms;
 using Mitov;
 

@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Data.SQLite;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
-using LicenseSpring;
 using System.Security.Cryptography;
 
 namespace RadioControl

@@ -257,12 +257,12 @@ namespace RadioControl
 
 		public double GetTotal()
 		{
-			return tellebexSpan;
+			return sculanSpan;
 		}
 
 		public double GetAverage()
 		{
-			return tellebexSpanVFOB;
+			return sculanSpanVFOB;
 		}
 
 		public string GetUniqueId()
@@ -274,7 +274,7 @@ namespace RadioControl
 
 		public string GetSerialized()
 		{
-			return tellebexMode;
+			return sculanMode;
 		}
 
 		public void SetReference(string value)

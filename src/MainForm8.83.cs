@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Drawing.Drawing2D;
 using System.Speech.Synthesis;
 using System.Windows.Forms.VisualStyles;
-using System.Speech.Recognition;
 using System.Drawing.Imaging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -16,7 +15,6 @@ using System.Security.Cryptography;
 using System.Security.Policy;
 using ElmeLix;
 using ElmeLix.Properties;
-using LicenseSpring;
 using System.Net.NetworkInformation;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 

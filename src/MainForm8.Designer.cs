@@ -94,7 +94,7 @@ namespace RadioControl
 
         private void ShowAboutDialog(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Form aboutForm = new AboutForm();
+            System.Windows.Forms.Form aboutForm = new AboutForm2();
             System.Windows.Forms.DialogResult result = aboutForm.ShowDialog();
         }
 

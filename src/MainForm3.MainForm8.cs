@@ -1,0 +1,108 @@
+using ElmeLix.Properties;
+using NAudio.Wave;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The members the radio window MainForm8 calls on its link (radioLink) beside those in
+    /// MainForm3.cs, and the window itself as the main window opens it.
+    /// </summary>
+    public partial class MainForm3
+    {
+        private MainForm8 radioWindow8;
+
+        /// <summary>
+        /// Commands that aux programs send to VFO A are rewritten before they reach the radio
+        /// while both of these are set: the first says the radio needs it, the second (the
+        /// window's check box) allows it.
+        /// </summary>
+        public bool NeedsFrequencyRewrite;
+        public bool FrequencyRewriteEnabled;
+        public bool FlagEnabled { get => FrequencyRewriteEnabled; set => FrequencyRewriteEnabled = value; }
+        public bool IsSplitSelected => FrequencyRewriteEnabled;
+        public bool CopyTxFreqToOppositeVfo => NeedsFrequencyRewrite;
+        public bool c479ef7a2e8d8308c56b4b909b2bea694 => NeedsFrequencyRewrite;
+        public bool c9670a9ae63b6b62b51c069473318f333 => FrequencyRewriteEnabled;
+
+        /// <summary>
+        /// Cleared by the radio window each time it restyles its buttons.
+        /// </summary>
+        public bool isAudioStreaming;
+
+        /// <summary>
+        /// The player of the radio's audio on a network connection; the window turns it up once
+        /// it has loaded.
+        /// </summary>
+        public WaveOutEvent AudioOutput { get; private set; } = new WaveOutEvent();
+
+        /// <summary>
+        /// True once the link has its radio: the radio window waits for it before it polls.
+        /// </summary>
+        public bool IsReady => IsPortOpen;
+        public bool c26e6b9a53f0cfcd4ad20777757a42617 => IsPortOpen;
+
+        // Each aux port's state under the names MainForm8 reads it by.
+        public bool AuxPort1Enabled => IsAuxPortConnected;
+        public bool AuxPort5Enabled => IsAuxPort5Connected;
+        public bool AuxPort6Enabled => IsAuxPort6Connected;
+        public bool AuxCommandPortOpen => IsAuxPort2Connected;
+        public bool AuxPollPortOpen => IsAuxPort4Connected;
+        public bool AuxPollPort2Open => IsAuxPort6Connected;
+
+        // Other names MainForm8 uses for SendCommand.
+        public string SendCatCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SendAndReceive(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string ReplaceCommandsInString(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SendQuery(string command, bool waitForReply) => SendCommand(command, waitForReply);
+        public string SendRequest(string command, bool waitForReply) => SendCommand(command, waitForReply);
+
+        // An aux program's transmit and receive requests, under the name each aux loop uses.
+        public void StartTransmit() => TransmitOn();
+        public void StopTransmit() => TransmitOff();
+        public void HandleAuxQueryA() => TransmitOn();
+        public void HandleAuxQueryB() => TransmitOff();
+        public void EnableAuxControl() => TransmitOn();
+        public void DisableAuxControl() => TransmitOff();
+        public void StartLinkReceive() => TransmitOn();
+        public void StopLinkReceive() => TransmitOff();
+        public void UsbModeOff() => TransmitOn();
+        public void UsbModeOn() => TransmitOff();
+        public void cee7bd7507a9e7c39646b3161f6329908() => TransmitOn();
+        public void ceab5583572c9da6f1bf92d520c1d57b3() => TransmitOff();
+
+        /// <summary>
+        /// Takes the settings as the configuration window last saved them.
+        /// </summary>
+        public void RefreshState() => Settings.Default.Reload();
+
+        /// <summary>
+        /// Opens the audio output again on the device the AudioReceiveDevice setting names (the
+        /// default device when none matches).
+        /// </summary>
+        public void RestartAudioOutput()
+        {
+            AudioOutput.Stop();
+            AudioOutput.Dispose();
+            int device = -1;
+            for (int n = 0; n < WaveOut.DeviceCount; n++)
+                if (WaveOut.GetCapabilities(n).ProductName == Settings.Default.AudioReceiveDevice)
+                    device = n;
+            AudioOutput = new WaveOutEvent { DeviceNumber = device };
+        }
+
+        public void RestartAudioOutputWithFormat() => RestartAudioOutput();
+
+        /// <summary>
+        /// Creates the radio window MainForm8 on this link and shows it; a window already open is
+        /// brought to the front.
+        /// </summary>
+        public MainForm8 ShowRadioWindow8()
+        {
+            if (radioWindow8 == null || radioWindow8.IsDisposed)
+                radioWindow8 = new MainForm8(this);
+            radioWindow8.Show();
+            radioWindow8.BringToFront();
+            return radioWindow8;
+        }
+    }
+}
