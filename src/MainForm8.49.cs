@@ -32,7 +32,7 @@ namespace RadioControl
                     isSecondaryMode = true;
                 }
                 this.BuildInfoFrames();
-                this.modeButton.ForeColor = this.inactiveColor;
+                this.ModeButton.ForeColor = this.inactiveColor;
             }
             else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068))
             {
@@ -229,7 +229,7 @@ namespace RadioControl
                 isSecondaryMode = true;
             }
             this.BuildInfoFrames();
-            this.modeButton.ForeColor = this.inactiveColor;
+            this.ModeButton.ForeColor = this.inactiveColor;
             if (ElmeLix.Properties.Settings.Default.SpeechEnable)
             {
                 SpeechAnnouncer.CancelSpeech();
