@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The radio window MainForm8 on the main window's link to the stand-in radio: its controls
+    /// send their commands through MainForm3, the radio keeps what they set.
+    /// </summary>
+    public class P4MainForm8Tests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            Settings.Default.SpeechEnable = false;
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        private static T Field<T>(MainForm8 window, string name) => (T)typeof(MainForm8).GetField(name, Private).GetValue(window);
+
+        private static void PressKey(Control control, Keys key) =>
+            typeof(Control).GetMethod("OnKeyDown", Private).Invoke(control, new object[] { new KeyEventArgs(key) });
+
+        [Theory]
+        [InlineData("14.074.000", 5, Keys.Up, "FA14075000;", "14.075.000")]
+        [InlineData("14.074.000", 1, Keys.Down, "FA13074000;", "13.074.000")]
+        [InlineData("7.074.000", 8, Keys.Up, "FA07074001;", "7.074.001")]
+        public void TheArrowKeysStepTheFrequencyDigitUnderTheCaret(string shown, int caret, Keys key, string kept, string shownAfter)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm8(link))
+            {
+                window.FrequencyBox.Text = shown;
+                window.FrequencyBox.SelectionStart = caret;
+
+                PressKey(window.FrequencyBox, key);
+
+                Assert.Equal(kept, link.SendCommand("FA;", true));
+                Assert.Equal(shownAfter, window.FrequencyBox.Text);
+            }
+        }
+
+        [Fact]
+        public void AFrequencyAboveTheRadiosRangeIsNotSent()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm8(link))
+            {
+                link.SendCommand("FA14074000;", false);
+                window.FrequencyBox.Text = "450.000.000";
+                window.FrequencyBox.SelectionStart = 0;
+
+                PressKey(window.FrequencyBox, Keys.Up);
+
+                Assert.Equal("FA14074000;", link.SendCommand("FA;", true));
+                Assert.Equal("450.000.000", window.FrequencyBox.Text);
+            }
+        }
+
+        [Theory]
+        [InlineData(6, Keys.Right, "IS 101400;")]
+        [InlineData(-2, Keys.Left, "IS 000600;")]
+        public void TheIfShiftSliderSendsItsLevelWithTheDirectionFirst(int start, Keys key, string kept)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm8(link))
+            {
+                typeof(MainForm8).GetField("isAltMode", Private).SetValue(window, true);
+                MainForm8.isSecondaryMode = false;
+                var slider = Field<ColorSlider.ColorSlider>(window, "FineSlider");
+                slider.Minimum = -50;
+                slider.Maximum = 50;
+                slider.Value = start;
+
+                PressKey(slider, key);
+
+                Assert.Equal(kept, link.SendCommand("IS;", true));
+            }
+        }
+
+        [Fact]
+        public void AFrequencyFromTheLogbookIsPassedOnToTheWindowsItOpened()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm8(link))
+            {
+                var told = new List<KeyValueEventArgs>();
+                window.StatusChanged += (sender, e) => told.Add(e);
+
+                window.ImportRecord("14074", "call", "DL1ABC");
+                window.ImportRecord("not a frequency", "call", "DL2XYZ");
+
+                var only = Assert.Single(told);
+                Assert.Equal("call", only.Key);
+                Assert.Equal("DL1ABC", only.Value);
+            }
+        }
+    }
+}
