@@ -30,12 +30,6 @@ namespace RadioControl
         public bool isAudioStreaming;
 
         /// <summary>
-        /// The player of the radio's audio on a network connection; the window turns it up once
-        /// it has loaded.
-        /// </summary>
-        public WaveOutEvent AudioOutput { get; private set; } = new WaveOutEvent();
-
-        /// <summary>
         /// True once the link has its radio: the radio window waits for it before it polls.
         /// </summary>
         public bool IsReady => IsPortOpen;
@@ -76,18 +70,17 @@ namespace RadioControl
         public void RefreshState() => Settings.Default.Reload();
 
         /// <summary>
-        /// Opens the audio output again on the device the AudioReceiveDevice setting names (the
-        /// default device when none matches).
+        /// Stops the audio output and points it at the device the AudioReceiveDevice setting
+        /// names (the default device when none matches), where it plays when started again.
         /// </summary>
         public void RestartAudioOutput()
         {
             AudioOutput.Stop();
-            AudioOutput.Dispose();
             int device = -1;
             for (int n = 0; n < WaveOut.DeviceCount; n++)
                 if (WaveOut.GetCapabilities(n).ProductName == Settings.Default.AudioReceiveDevice)
                     device = n;
-            AudioOutput = new WaveOutEvent { DeviceNumber = device };
+            AudioOutput.DeviceNumber = device;
         }
 
         public void RestartAudioOutputWithFormat() => RestartAudioOutput();
