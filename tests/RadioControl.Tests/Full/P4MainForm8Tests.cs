@@ -64,6 +64,7 @@ namespace RadioControl.Tests
                 PressKey(window.FrequencyBox, Keys.Up);
 
                 Assert.Equal("FA14074000;", link.SendCommand("FA;", true));
+                Assert.Equal(new[] { "ID;", "FA14074000;", "FA;" }, radio.Received());
                 Assert.Equal("450.000.000", window.FrequencyBox.Text);
             }
         }
