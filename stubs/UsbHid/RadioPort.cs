@@ -73,6 +73,8 @@ namespace RadioControl
 
         public static PortInfo[] AllDevices() => GetPorts();
 
+        public static PortInfo[] GetDevices() => GetPorts();
+
         public void Write(byte[] data)
         {
             stream.Write(data, 0, data.Length);
@@ -84,6 +86,8 @@ namespace RadioControl
         /// </summary>
         public void SetFeature(byte[] report) => Write(report);
 
+        public void Send(byte[] data) => Write(data);
+
         public void Close()
         {
             reading = false;
@@ -91,6 +95,8 @@ namespace RadioControl
         }
 
         public void Dispose() => Close();
+
+        public void endReadLoop() => Close();
 
         private void ReadLoop()
         {
