@@ -1,8 +1,8 @@
 namespace RadioControl
 {
     /// <summary>
-    /// A socket of TransmitState's session: Option0 control, Option1 command, Option2 audio,
-    /// Option3 scope.
+    /// The LAN stream's sockets, in TransmitState's order: Option0 control, Option1 command,
+    /// Option2 audio, Option3 scope. NetworkMonitor indexes its counters by the value.
     /// </summary>
     public enum FilterMode
     {

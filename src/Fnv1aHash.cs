@@ -1,21 +1,20 @@
 namespace RadioControl
 {
     /// <summary>
-    /// The 32-bit FNV-1a hash of a string's UTF-16 code units, the hash that picks the case of a
-    /// switch on strings (each case then compares the full string). A null string hashes to 0.
+    /// The 32-bit FNV-1a hash of a string's UTF-16 code units, as the switch statements on
+    /// strings choose their case by; null hashes to 0.
     /// </summary>
     internal static class Fnv1aHash
     {
-        private const uint OffsetBasis = 2166136261;
-        private const uint Prime = 16777619;
-
-        public static uint ComputeHash(string text)
+        internal static uint ComputeHash(string s)
         {
-            if (text == null)
-                return 0;
-            uint hash = OffsetBasis;
-            foreach (char c in text)
-                hash = (c ^ hash) * Prime;
+            uint hash = 0;
+            if (s != null)
+            {
+                hash = 2166136261u;
+                foreach (char c in s)
+                    hash = (c ^ hash) * 16777619u;
+            }
             return hash;
         }
     }

@@ -7,13 +7,13 @@ namespace RadioControl {
     /// </summary>
     internal class UsageTracker {
 
-        private static DateTime baseDate;
+        private static readonly DateTime baseDate = DateTime.FromFileTime(0);
 
         internal EnvironmentValidator Store;
         private DateTime firstUse = DateTime.Now;
         /// <summary>
-        /// baseDate is only ever read, so this is default(DateTime). The first RecordLaunch
-        /// therefore always counts a new day.
+        /// baseDate is the earliest date the saved record can hold (a FILETIME of 0). The first
+        /// RecordLaunch therefore always counts a new day.
         /// </summary>
         private DateTime lastUse = baseDate;
         private Int32 dayCount = 0;
@@ -128,6 +128,27 @@ namespace RadioControl {
                 SaveState();
             }
         }
+
+        // The licence checks read the counts under these names: the days since first use, the
+        // days of use, the launches and the minutes of use.
+        internal Int32 UseCount => DaysSinceFirstUse;
+        internal Int32 ElapsedSpan => DayCount;
+        internal Int32 ElapsedOffset => LaunchCount;
+        internal Int32 TrialUsage => SessionCount;
+
+        /// <summary>
+        /// True once a count has reached the 32767 ceiling, as all do when the clock was set back.
+        /// </summary>
+        internal Boolean LimitReached
+        {
+            get
+            {
+                EnsureLoaded();
+                return launchCount >= 32767 || dayCount >= 32767 || sessionCount >= 32767;
+            }
+        }
+
+        internal void Update() => RecordLaunch();
 
         public void Reset()
         {

@@ -1,7 +1,5 @@
-// Stand-in for ColorSlider.ColorSlider (the ColorSlider slider control, not served by NuGet): only
-// the members the project calls. A plain control: it keeps its value inside Minimum..Maximum,
-// rejects a value outside that range as the control does, and moves by the mouse wheel and the
-// arrow keys, raising Scroll as it moves. Its colours and scale settings are kept, not drawn.
+// Stands in for the ColorSlider control library (namespace ColorSlider), which no package feed
+// serves: a slider drawn in the colours the callers set, with the members the project calls.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,113 +8,211 @@ namespace ColorSlider
 {
     public class ColorSlider : Control
     {
-        private int value;
         private int minimum;
         private int maximum = 100;
-
-        public ColorSlider()
-        {
-            SetStyle(ControlStyles.Selectable, true);
-        }
+        private int value;
 
         public event ScrollEventHandler Scroll;
 
-        public int Value
+        public ColorSlider()
         {
-            get { return value; }
-            set
-            {
-                if (value < minimum || value > maximum)
-                    throw new ArgumentOutOfRangeException(nameof(Value), value, "Value is outside the Minimum..Maximum range.");
-                if (this.value != value)
-                {
-                    this.value = value;
-                    Invalidate();
-                }
-            }
+            SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
+                | ControlStyles.Selectable | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
+            Size = new Size(200, 30);
         }
 
         public int Minimum
         {
-            get { return minimum; }
+            get => minimum;
             set
             {
                 minimum = value;
                 if (maximum < minimum)
                     maximum = minimum;
-                if (this.value < minimum)
-                    this.value = minimum;
+                SetValue(Math.Max(this.value, minimum));
             }
         }
 
         public int Maximum
         {
-            get { return maximum; }
+            get => maximum;
             set
             {
                 maximum = value;
                 if (minimum > maximum)
                     minimum = maximum;
-                if (this.value > maximum)
-                    this.value = maximum;
+                SetValue(Math.Min(this.value, maximum));
             }
+        }
+
+        /// <summary>
+        /// The thumb's position; a value outside Minimum..Maximum is held at the nearer end.
+        /// </summary>
+        public int Value
+        {
+            get => value;
+            set => SetValue(Math.Max(minimum, Math.Min(maximum, value)));
         }
 
         public uint SmallChange { get; set; } = 1;
         public uint LargeChange { get; set; } = 5;
+        /// <summary>
+        /// How many steps one turn of the mouse wheel divides the bar into.
+        /// </summary>
         public int MouseWheelBarPartitions { get; set; } = 10;
-        public Orientation Orientation { get; set; }
-        public Color BarInnerColor { get; set; }
-        public Color BarPenColorBottom { get; set; }
-        public Color BarPenColorTop { get; set; }
-        public Color ElapsedInnerColor { get; set; }
-        public Color ElapsedPenColorBottom { get; set; }
-        public Color ElapsedPenColorTop { get; set; }
-        public Color ThumbInnerColor { get; set; }
-        public Color ThumbOuterColor { get; set; }
-        public Color ThumbPenColor { get; set; }
-        public Color TickColor { get; set; }
-        public Size BorderRoundRectSize { get; set; }
-        public Size ThumbRoundRectSize { get; set; }
-        public Size ThumbSize { get; set; }
-        public int ScaleDivisions { get; set; }
-        public int ScaleSubDivisions { get; set; }
-        public bool ShowDivisionsText { get; set; }
+        public Orientation Orientation { get; set; } = Orientation.Horizontal;
+        public TickStyle TickStyle { get; set; } = TickStyle.None;
+        public int ScaleDivisions { get; set; } = 10;
+        public int ScaleSubDivisions { get; set; } = 5;
         public bool ShowSmallScale { get; set; }
+        public bool ShowDivisionsText { get; set; }
         public float TickAdd { get; set; }
         public float TickDivide { get; set; }
-        public TickStyle TickStyle { get; set; }
+        public Size ThumbSize { get; set; } = new Size(16, 16);
+        public Size ThumbRoundRectSize { get; set; } = new Size(8, 8);
+        public Size BorderRoundRectSize { get; set; } = new Size(8, 8);
+        public Color BarInnerColor { get; set; } = Color.SaddleBrown;
+        public Color BarPenColorTop { get; set; } = Color.Gainsboro;
+        public Color BarPenColorBottom { get; set; } = Color.Gainsboro;
+        public Color ElapsedInnerColor { get; set; } = Color.SteelBlue;
+        public Color ElapsedPenColorTop { get; set; } = Color.LightSteelBlue;
+        public Color ElapsedPenColorBottom { get; set; } = Color.LightSteelBlue;
+        public Color ThumbInnerColor { get; set; } = Color.White;
+        public Color ThumbOuterColor { get; set; } = Color.White;
+        public Color ThumbPenColor { get; set; } = Color.Silver;
+        public Color TickColor { get; set; } = Color.White;
+
+        private void SetValue(int newValue)
+        {
+            if (newValue == value)
+                return;
+            value = newValue;
+            Invalidate();
+        }
+
+        /// <summary>
+        /// Moves the thumb as the user does and tells the Scroll handlers.
+        /// </summary>
+        private void ScrollTo(int newValue, ScrollEventType type)
+        {
+            int old = value;
+            SetValue(Math.Max(minimum, Math.Min(maximum, newValue)));
+            Scroll?.Invoke(this, new ScrollEventArgs(type, old, value,
+                Orientation == Orientation.Horizontal ? ScrollOrientation.HorizontalScroll : ScrollOrientation.VerticalScroll));
+        }
+
+        private int ValueAt(Point p)
+        {
+            bool horizontal = Orientation == Orientation.Horizontal;
+            int thumb = horizontal ? ThumbSize.Width : ThumbSize.Height;
+            int length = (horizontal ? ClientSize.Width : ClientSize.Height) - thumb;
+            if (length <= 0)
+                return value;
+            int offset = (horizontal ? p.X : ClientSize.Height - p.Y) - thumb / 2;
+            return minimum + (int)Math.Round((double)offset * (maximum - minimum) / length);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left)
+                return;
+            Focus();
+            Capture = true;
+            ScrollTo(ValueAt(e.Location), ScrollEventType.ThumbTrack);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (Capture && e.Button == MouseButtons.Left)
+                ScrollTo(ValueAt(e.Location), ScrollEventType.ThumbTrack);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (!Capture)
+                return;
+            Capture = false;
+            ScrollTo(value, ScrollEventType.EndScroll);
+        }
 
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
             int step = Math.Max(1, (maximum - minimum) / Math.Max(1, MouseWheelBarPartitions));
-            MoveBy(e.Delta > 0 ? step : -step, e.Delta > 0 ? ScrollEventType.SmallIncrement : ScrollEventType.SmallDecrement);
+            ScrollTo(value + Math.Sign(e.Delta) * step, e.Delta > 0 ? ScrollEventType.SmallIncrement : ScrollEventType.SmallDecrement);
         }
 
         protected override bool IsInputKey(Keys keyData)
         {
-            return keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
+            switch (keyData & Keys.KeyCode)
+            {
+                case Keys.Left:
+                case Keys.Right:
+                case Keys.Up:
+                case Keys.Down:
+                    return true;
+            }
+            return base.IsInputKey(keyData);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
-            if (e.KeyCode == Keys.Right || e.KeyCode == Keys.Up)
-                MoveBy((int)SmallChange, ScrollEventType.SmallIncrement);
-            else if (e.KeyCode == Keys.Left || e.KeyCode == Keys.Down)
-                MoveBy(-(int)SmallChange, ScrollEventType.SmallDecrement);
-            else if (e.KeyCode == Keys.PageUp)
-                MoveBy((int)LargeChange, ScrollEventType.LargeIncrement);
-            else if (e.KeyCode == Keys.PageDown)
-                MoveBy(-(int)LargeChange, ScrollEventType.LargeDecrement);
+            switch (e.KeyCode)
+            {
+                case Keys.Right:
+                case Keys.Up:
+                    ScrollTo(value + (int)SmallChange, ScrollEventType.SmallIncrement);
+                    break;
+                case Keys.Left:
+                case Keys.Down:
+                    ScrollTo(value - (int)SmallChange, ScrollEventType.SmallDecrement);
+                    break;
+                case Keys.PageUp:
+                    ScrollTo(value + (int)LargeChange, ScrollEventType.LargeIncrement);
+                    break;
+                case Keys.PageDown:
+                    ScrollTo(value - (int)LargeChange, ScrollEventType.LargeDecrement);
+                    break;
+                case Keys.Home:
+                    ScrollTo(minimum, ScrollEventType.First);
+                    break;
+                case Keys.End:
+                    ScrollTo(maximum, ScrollEventType.Last);
+                    break;
+            }
         }
 
-        private void MoveBy(int delta, ScrollEventType type)
+        protected override void OnPaint(PaintEventArgs e)
         {
-            int old = value;
-            Value = Math.Max(minimum, Math.Min(maximum, value + delta));
-            Scroll?.Invoke(this, new ScrollEventArgs(type, old, value, Orientation == Orientation.Horizontal ? ScrollOrientation.HorizontalScroll : ScrollOrientation.VerticalScroll));
+            base.OnPaint(e);
+            bool horizontal = Orientation == Orientation.Horizontal;
+            int thumbLength = horizontal ? ThumbSize.Width : ThumbSize.Height;
+            int thumbWidth = horizontal ? ThumbSize.Height : ThumbSize.Width;
+            int length = Math.Max(0, (horizontal ? ClientSize.Width : ClientSize.Height) - thumbLength);
+            int at = maximum > minimum ? (int)((long)(value - minimum) * length / (maximum - minimum)) : 0;
+            int across = (horizontal ? ClientSize.Height : ClientSize.Width) / 2;
+            Rectangle bar, elapsed, thumb;
+            if (horizontal)
+            {
+                bar = new Rectangle(thumbLength / 2, across - 2, length, 4);
+                elapsed = new Rectangle(bar.X, bar.Y, at, bar.Height);
+                thumb = new Rectangle(at, across - thumbWidth / 2, thumbLength, thumbWidth);
+            }
+            else
+            {
+                bar = new Rectangle(across - 2, thumbLength / 2, 4, length);
+                elapsed = new Rectangle(bar.X, bar.Bottom - at, bar.Width, at);
+                thumb = new Rectangle(across - thumbWidth / 2, ClientSize.Height - thumbLength - at, thumbWidth, thumbLength);
+            }
+            using (var b = new SolidBrush(BarInnerColor)) e.Graphics.FillRectangle(b, bar);
+            using (var p = new Pen(BarPenColorTop)) e.Graphics.DrawRectangle(p, bar);
+            using (var b = new SolidBrush(ElapsedInnerColor)) e.Graphics.FillRectangle(b, elapsed);
+            using (var b = new SolidBrush(Enabled ? ThumbInnerColor : Color.Gray)) e.Graphics.FillRectangle(b, thumb);
+            using (var p = new Pen(ThumbPenColor)) e.Graphics.DrawRectangle(p, thumb);
         }
     }
 }
