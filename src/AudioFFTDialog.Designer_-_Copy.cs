@@ -38,6 +38,15 @@ namespace RadioControl {
         public AudioFftForm( IRecordStore recordStore ) {
             InitializeComponent();
             this.recordStore = recordStore;
+            // The pin connections were kept in the window's resources, which are not in the
+            // project: the first channel of the capture goes through the Fourier transform and
+            // into dB, which the scope's first channel, the waterfall and the generic filter show.
+            channelSplitter.InputPin.Connect( audioIn.OutputPin );
+            fourier.InputPin.Connect( channelSplitter.OutputPins[ 0 ] );
+            realTodB.InputPin.Connect( fourier.SpectrumOutputPin );
+            realTodB.OutputPin.Connect( scope.InputPins[ 0 ] );
+            realTodB.OutputPin.Connect( waterfall.InputPin );
+            realTodB.OutputPin.Connect( genericReal.InputPin );
         }
 
         private static ElmeLix.Properties.Settings UserSettings {

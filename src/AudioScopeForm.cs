@@ -25,6 +25,9 @@ namespace RadioControl {
 		public AudioScopeForm(IRecordStore recordStore) {
 			InitializeComponent();
 			this.recordStore = recordStore;
+			// The pin connections were kept in the window's resources, which are not in the
+			// project: the capture feeds the scope's first channel.
+			this.audioIn.OutputPin.Connect(this.scope.InputPins[0]);
 		}
 		/// <summary>
 		/// Reports whether a point lies strictly inside the bounds of any attached screen. A point
