@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace RadioControl {
     public partial class ScopeForm : Form {
-        private DeviceInfo[] devices;
+        private DeviceInfo[] devices = new DeviceInfo[16];
         private ChannelParams commonParams;
         private ControlBlockB tunerBParams, tunerAParams;
 

@@ -2039,7 +2039,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50002")]
         public string ScuAudioPort {
             get {
                 return ((string)(this[nameof(ScuAudioPort)]));
@@ -2050,7 +2050,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50001")]
         public string ScuCatPort {
             get {
                 return ((string)(this[nameof(ScuCatPort)]));
@@ -2061,7 +2061,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50000")]
         public string ScuControlPort {
             get {
                 return ((string)(this[nameof(ScuControlPort)]));
@@ -2072,7 +2072,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50003")]
         public string ScuScopePort {
             get {
                 return ((string)(this[nameof(ScuScopePort)]));

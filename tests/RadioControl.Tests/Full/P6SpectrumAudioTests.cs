@@ -1,0 +1,217 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Mitov.PlotLab;
+using NAudio.Wave;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// Part P6's windows as the radio windows open them, on audio, samples and a networked radio
+    /// that the tests make: the audio FFT and scope windows, the SDR device the panadapters find,
+    /// and TransmitState's session with the stand-in network server.
+    /// </summary>
+    public class P6SpectrumAudioTests
+    {
+        private static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+
+        /// <summary>A WAV file of a sine of the given frequency and amplitude (full scale 1).</summary>
+        private static string MakeTone(int sampleRate, double frequency, double amplitude)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "tone-" + Guid.NewGuid().ToString("N") + ".wav");
+            using (var writer = new WaveFileWriter(path, new WaveFormat(sampleRate, 16, 1)))
+            {
+                var samples = Enumerable.Range(0, sampleRate).Select(i => (float)(amplitude * Math.Sin(2 * Math.PI * frequency * i / sampleRate))).ToArray();
+                writer.WriteSamples(samples, 0, samples.Length);
+            }
+            return path;
+        }
+
+        /// <summary>Shows the window and runs its message loop until the channel has data.</summary>
+        private static double[] ShownChannel(Form form, Scope scope, int channel)
+        {
+            double[] values = new double[0];
+            form.Show();
+            for (int i = 0; i < 60 && values.Length == 0; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+                scope.Channels[channel].Data.Get(out _, out values);
+            }
+            return values;
+        }
+
+        [Fact]
+        public void TheAudioFftShowsAToneAsAPeakAtItsFrequency()
+        {
+            // The window captures at 8000 Hz and shows 512 bins: 1000 Hz is bin 128. A tone of
+            // half full scale is 16384 in 16-bit units, 84.3 dB.
+            string wav = MakeTone(8000, 1000, 0.5);
+            Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", wav);
+            Settings.Default.AudioFFTDevice = "";
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var form = new AudioFftForm(null))
+                {
+                    double[] spectrum = ShownChannel(form, Field<Scope>(form, "scope"), 0);
+
+                    Assert.Equal(512, spectrum.Length);
+                    int peak = Array.IndexOf(spectrum, spectrum.Max());
+                    Assert.Equal(128, peak);
+                    Assert.InRange(spectrum[peak], 83.3, 85.3);
+                    Assert.True(spectrum.Where((v, i) => Math.Abs(i - peak) > 2).All(v => v < spectrum[peak] - 40));
+                    Assert.Empty(watcher.Messages);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", null);
+                File.Delete(wav);
+            }
+        }
+
+        [Fact]
+        public void TheAudioScopeShowsTheCapturedSamples()
+        {
+            // The window captures at 16000 Hz; a quarter of full scale peaks at 8192.
+            string wav = MakeTone(16000, 500, 0.25);
+            Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", wav);
+            Settings.Default.AudioScopeDevice = "";
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var form = new AudioScopeForm(null))
+                {
+                    double[] samples = ShownChannel(form, Field<Scope>(form, "scope"), 0);
+
+                    Assert.NotEmpty(samples);
+                    Assert.InRange(samples.Max(), 8000, 8200);
+                    Assert.InRange(samples.Min(), -8200, -8000);
+                    Assert.Equal("Stand-in audio capture", Settings.Default.AudioScopeDevice);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", null);
+                File.Delete(wav);
+            }
+        }
+
+        [Fact]
+        public void ThePanadapterFindsTheSdrDevice()
+        {
+            using (var form = new ScopeForm((IRecordStore)null))
+            {
+                Assert.True(form.InitializeApi());
+                Assert.True(form.DiscoverDevices());
+                Assert.Equal(1, form.RSP_NumberOfDevices);
+                Assert.Equal("STANDIN0001", form.DeviceNames[0]);
+                Assert.Equal(1u, form.SpectrumData2[0]);
+                Assert.True(form.ReleaseApi());
+            }
+        }
+
+        /// <summary>
+        /// Starts stubs/lanradio/lan_standin.py on its own loopback address and points the
+        /// settings at it.
+        /// </summary>
+        private sealed class StandInServer : IDisposable
+        {
+            public const string Address = "127.0.0.2";
+            private readonly Process process;
+
+            public string LogFile { get; } = Path.Combine(Path.GetTempPath(), "lan-" + Guid.NewGuid().ToString("N") + ".log");
+
+            public StandInServer()
+            {
+                Settings.Default.ScuControlPort = "51000";
+                Settings.Default.ScuCatPort = "51001";
+                Settings.Default.ScuAudioPort = "51002";
+                Settings.Default.ScuScopePort = "51003";
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(dir, "RadioControl.csproj")))
+                    dir = Path.GetDirectoryName(dir);
+                string script = Path.Combine(dir, "stubs", "lanradio", "lan_standin.py");
+                process = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" --address {Address} --ports 51000 51001 51002 51003 --user op --password secret --log \"{LogFile}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true
+                });
+                process.StandardOutput.ReadLine();
+            }
+
+            public void Dispose()
+            {
+                if (!process.HasExited)
+                    process.Kill();
+                process.WaitForExit();
+                File.Delete(LogFile);
+            }
+        }
+
+        [Fact]
+        public async Task TransmitStateLogsInAndPassesACatCommand()
+        {
+            using (var server = new StandInServer())
+            {
+                var answer = new TaskCompletionSource<string>();
+                EventHandler<CommandEventArgs> onCommand = (sender, e) => answer.TrySetResult(e.Command);
+                TransmitState.CommandReceived += onCommand;
+                try
+                {
+                    await TransmitState.ConnectAsync(StandInServer.Address, "op", "secret");
+                    Assert.Equal(SignalLevel.Option2, TransmitState.CurrentState);
+
+                    TransmitState.SendCommand("FA00014074000;FA;");
+
+                    Assert.Same(answer.Task, await Task.WhenAny(answer.Task, Task.Delay(5000)));
+                    Assert.Equal("FA00014074000;", answer.Task.Result);
+                    Assert.Equal(new[] { "FA00014074000;", "FA;" }, File.ReadAllLines(server.LogFile));
+                }
+                finally
+                {
+                    TransmitState.CommandReceived -= onCommand;
+                    await TransmitState.DisconnectAsync();
+                }
+                Assert.Equal(SignalLevel.Option0, TransmitState.CurrentState);
+                Assert.Throws<InvalidOperationException>(() => TransmitState.SendCommand("FA;"));
+            }
+        }
+
+        [Fact]
+        public async Task TheMainWindowPlaysTheNetworkedRadiosAudio()
+        {
+            using (var server = new StandInServer())
+            using (var link = new MainForm3())
+            {
+                Settings.Default.SculanIPAddress = StandInServer.Address;
+                Settings.Default.SculanUserID = "op";
+                Settings.Default.SculanPassword = "secret";
+                try
+                {
+                    await link.RunStartupAsync();
+                    var output = Assert.IsType<StandIns.StandInWavePlayer>(link.AudioOutput);
+                    for (int i = 0; i < 30 && output.BytesPlayed == 0; i++)
+                        await Task.Delay(100);
+
+                    Assert.True(link.isAudioStreaming);
+                    Assert.Equal(PlaybackState.Playing, output.PlaybackState);
+                    Assert.True(output.BytesPlayed > 0);
+                }
+                finally
+                {
+                    await TransmitState.DisconnectAsync();
+                }
+            }
+        }
+    }
+}
