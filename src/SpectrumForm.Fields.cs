@@ -21,13 +21,13 @@ namespace RadioControl
         private int sampleIndex;
         private int skipCounter;
         private bool gainRefreshPending;
-        private bool deviceOpen;
+        public bool deviceOpen;
         private bool isReady;
         private bool running2;
         private bool isRunning3;
         private bool isRestarting;
         private bool autoConnectPending;
-        private string deviceModel;
+        public string deviceModel;
         private string[] deviceNames = new string[16];
         private uint[] bufferSizes = new uint[16];
         private string[] RSP_DevNm;
@@ -40,19 +40,19 @@ namespace RadioControl
         private bool busy;
 
         // IQ correction: with Gain 1 and Phase 0 a bin is passed on unchanged.
-        private double Gain = 1.0;
-        private double Phase;
+        public double Gain = 1.0;
+        public double Phase;
         private bool useTable;
         private double[] sinTable;
         private double[] cosTable;
-        private bool IqSwapped;
+        public bool IqSwapped;
         private bool iqSwapLatched;
         private bool IfMode;
 
         // Tuning and view.
-        private double BaseOffset;
+        public double BaseOffset;
         private double CalibrationOffset;
-        private double DisplayOffset;
+        public double DisplayOffset;
         private double splitOffset;
         private int frequencyOffsetKhz;
         private double centerFreqMhz;
@@ -70,14 +70,14 @@ namespace RadioControl
         private int lastDirection;
         private string lastBand;
         private string ModeName;
-        private string PassbandMode;
+        public string PassbandMode;
         private int TuneIncrement;
         private int tuneIncrementVoice;
         private int tuneIncrementDigital;
         private bool qsySnap;
         private bool qsy1kHzSnap;
         private bool crosshairEnabled;
-        private bool ShowCursors;
+        public bool ShowCursors;
         private bool miniInterface;
         private bool optionsFormOpen;
         private int frameRateCode;
