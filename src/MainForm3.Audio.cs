@@ -15,7 +15,7 @@ namespace RadioControl
         private BufferedWaveProvider receivedAudio;
 
         /// <summary>Plays the audio received from the networked radio.</summary>
-        public IWavePlayer AudioOutput { get; private set; }
+        public IWavePlayer AudioOutput { get; private set; } = OpenAudioOutput(Settings.Default.AudioReceiveDevice);
 
         /// <summary>True while received audio is being played.</summary>
         public bool isAudioStreaming;

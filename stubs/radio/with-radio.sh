@@ -8,6 +8,9 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 [ "$here/ptyshim.so" -nt "$here/ptyshim.c" ] || gcc -shared -fPIC -o "$here/ptyshim.so" "$here/ptyshim.c" -ldl
 export LD_PRELOAD="$here/ptyshim.so" MONO_IOMAP=all
+# The SDR device stand-in (stubs/sdrplay) that the program builds beside itself, found here too
+# when the program runs from a copy (as the test runner makes).
+export LD_LIBRARY_PATH="$(dirname "$here")/sdrplay${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 if [ "$1" = --model ]; then
   python3 "$here/radio_standin.py" "${RADIO_TTY:-/dev/ttyUSB90}" "$2" --log /tmp/radio-commands.log >/dev/null &
   radio=$!

@@ -16,12 +16,15 @@ namespace RadioControl.Tests
         [Fact]
         public void TheAveragingFilterBlendsEachSpectrumIntoTheLast()
         {
+            // The weights are single precision, so values agree to about 7 digits.
             var filter = new ExponentialSmoother { WindowSize = 10 };
-            Assert.Equal(new[] { 10.0, 20.0 }, filter.Smooth(new[] { 10.0, 20.0 }, true));
+            double[] first = filter.Smooth(new[] { 10.0, 20.0 }, true);
+            Assert.Equal(10.0, first[0], 5);
+            Assert.Equal(20.0, first[1], 5);
 
             double[] second = filter.Smooth(new[] { 20.0, 0.0 }, false);
-            Assert.Equal(11.0, second[0], 6);
-            Assert.Equal(18.0, second[1], 6);
+            Assert.Equal(11.0, second[0], 5);
+            Assert.Equal(18.0, second[1], 5);
 
             // A window below 1 counts as 1: the spectrum passes unchanged.
             filter.WindowSize = 0;

@@ -188,7 +188,7 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public async Task TheMainWindowPlaysTheNetworkedRadiosAudio()
+        public void TheMainWindowPlaysTheNetworkedRadiosAudio()
         {
             using (var server = new StandInServer())
             using (var link = new MainForm3())
@@ -198,10 +198,10 @@ namespace RadioControl.Tests
                 Settings.Default.SculanPassword = "secret";
                 try
                 {
-                    await link.RunStartupAsync();
+                    Assert.True(Task.Run(() => link.RunStartupAsync()).Wait(30000));
                     var output = Assert.IsType<StandIns.StandInWavePlayer>(link.AudioOutput);
                     for (int i = 0; i < 30 && output.BytesPlayed == 0; i++)
-                        await Task.Delay(100);
+                        Thread.Sleep(100);
 
                     Assert.True(link.isAudioStreaming);
                     Assert.Equal(PlaybackState.Playing, output.PlaybackState);
@@ -209,7 +209,7 @@ namespace RadioControl.Tests
                 }
                 finally
                 {
-                    await TransmitState.DisconnectAsync();
+                    Task.Run(() => TransmitState.DisconnectAsync()).Wait();
                 }
             }
         }
