@@ -2,8 +2,6 @@ namespace RadioControl
 {
     public partial class CommandForm : System.Windows.Forms.Form
     {
-        private System.Drawing.Color PrimaryColor;
-        private System.Drawing.Color SecondaryColor;
         private void ShowFirstMenu(object sender, System.EventArgs e)
         {
             Panel08.BringToFront();
@@ -147,30 +145,5 @@ namespace RadioControl
             }
             base.Dispose(disposing);
         }
-        private System.Windows.Forms.Panel Panel01;
-        private System.Windows.Forms.Button Button04;
-        private System.Windows.Forms.Button Button05;
-        private System.Windows.Forms.Button Button06;
-        private System.Windows.Forms.Button Button07;
-        private System.Windows.Forms.Button Button08;
-        private System.Windows.Forms.Button Button09;
-        private System.Windows.Forms.Button Button10;
-        private System.Windows.Forms.Panel Panel08;
-        private System.Windows.Forms.Panel Panel09;
-        private System.Windows.Forms.Panel Panel10;
-        private System.Windows.Forms.Panel Panel11;
-        private System.Windows.Forms.Panel Panel12;
-        private System.Windows.Forms.Button Button11;
-        private System.Windows.Forms.Button Button12;
-        private System.Windows.Forms.Button Button13;
-        private System.Windows.Forms.Panel Panel14;
-        private System.Windows.Forms.Button Button15;
-        private System.Windows.Forms.Button Button16;
-        private System.Windows.Forms.Button Button17;
-        private System.Windows.Forms.Panel Panel16;
-        private System.Windows.Forms.Panel Panel17;
-        private System.Windows.Forms.Panel Panel18;
-        private IRecordStore deviceLink;
-        private System.ComponentModel.IContainer components;
     }
 }

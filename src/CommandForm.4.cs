@@ -35,10 +35,10 @@ namespace RadioControl
 
             // Each change is sent twice: as a text command built from a prefix, a command string,
             // the value and a terminator, and as a numbered message with the same value.
-            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23443) + ml + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.ApplyFilter(groupFivePrefix + EmbeddedStrings.ReadString(23443) + ml + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
             // Message 130 carries only the padded magnitude, never the sign, so the sign reaches
             // the radio only through the text command above.
-            deviceLink.SendMessage(130, val.PadLeft(2, '0'));
+            deviceLink.SetCellText(130, val.PadLeft(2, '0'));
         }
         private void SendHourSelection(object sender, EventArgs e)
         {
@@ -50,8 +50,8 @@ namespace RadioControl
 
             // Values are padded to two digits, so "7" goes out as "07"; text already two or more
             // characters long is left as is.
-            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(131, val.PadLeft(2, '0'));
+            deviceLink.ApplyFilter(groupFivePrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(131, val.PadLeft(2, '0'));
         }
         private void SendMinuteSelection(object sender, EventArgs e)
         {
@@ -61,8 +61,8 @@ namespace RadioControl
             ComboBox cb = (ComboBox)sender;
             string val = cb.SelectedItem.ToString();
 
-            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(132, val.PadLeft(2, '0'));
+            deviceLink.ApplyFilter(groupFivePrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(132, val.PadLeft(2, '0'));
         }
         private void SendHourIndexSelection(object sender, EventArgs e)
         {
@@ -75,8 +75,8 @@ namespace RadioControl
             // selection sends "-1".
             string val = cb.SelectedIndex.ToString();
 
-            deviceLink.Add(groupFivePrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(133, val);
+            deviceLink.ApplyFilter(groupFivePrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(133, val);
         }
         private void SendStartValue(object sender, EventArgs e)
         {
@@ -89,8 +89,8 @@ namespace RadioControl
             string val = mfk.Value.ToString();
 
             // Gain values are padded to three digits, so 45 is sent as "045".
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23438) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(134, val.PadLeft(3, '0'));
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23438) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(134, val.PadLeft(3, '0'));
         }
         private void SendEndValue(object sender, EventArgs e)
         {
@@ -102,8 +102,8 @@ namespace RadioControl
 
             // This reuses command string 23443, the same one the signed-hour handler uses, but
             // under the gain prefix instead of the group-five prefix.
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23443) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(135, val.PadLeft(3, '0'));
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23443) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(135, val.PadLeft(3, '0'));
         }
         private void SendOffsetValue(object sender, EventArgs e)
         {
@@ -113,8 +113,8 @@ namespace RadioControl
             NumericUpDown mfk = (NumericUpDown)sender;
             string val = mfk.Value.ToString();
 
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(136, val.PadLeft(3, '0'));
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23448) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(136, val.PadLeft(3, '0'));
         }
         private void SendIntervalValue(object sender, EventArgs e)
         {
@@ -124,8 +124,8 @@ namespace RadioControl
             NumericUpDown mfk = (NumericUpDown)sender;
             string val = mfk.Value.ToString();
 
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(137, val.PadLeft(3, '0'));
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23453) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(137, val.PadLeft(3, '0'));
         }
         private void SendStartIndexValue(object sender, EventArgs e)
         {
@@ -136,8 +136,8 @@ namespace RadioControl
             // Sends the list position, not the item text; with nothing selected this is "-1".
             string val = ddl.SelectedIndex.ToString();
 
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(138, val);
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23458) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(138, val);
         }
         private void SendDurationSelection(object sender, EventArgs e)
         {
@@ -148,8 +148,8 @@ namespace RadioControl
             // Padding is to three digits here, while the hour and minute lists use two.
             string val = ddl.SelectedItem.ToString();
 
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23463) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(139, val.PadLeft(3, '0'));
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23463) + val.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(139, val.PadLeft(3, '0'));
         }
         private void SendDurationIndex(object sender, EventArgs e)
         {
@@ -159,8 +159,8 @@ namespace RadioControl
             ComboBox ddl = (ComboBox)sender;
             string val = ddl.SelectedIndex.ToString();
 
-            deviceLink.Add(agcPrefix + EmbeddedStrings.ReadString(23468) + val + EmbeddedStrings.ReadString(18086));
-            deviceLink.SendMessage(140, val);
+            deviceLink.ApplyFilter(agcPrefix + EmbeddedStrings.ReadString(23468) + val + EmbeddedStrings.ReadString(18086));
+            deviceLink.SetCellText(140, val);
         }
 
         /// <summary>
@@ -177,45 +177,45 @@ namespace RadioControl
             // Clearing the text first keeps SelectedText from being added to what is already
             // shown.
             ComboBox10.ResetText();
-            string settingn = deviceLink.Get(0, 1);
+            string settingn = deviceLink.GetSlice(0, 1);
             ComboBox10.SelectedText = settingn;
 
             ComboBox14.ResetText();
-            settingn = deviceLink.Get(1, 1);
+            settingn = deviceLink.GetSlice(1, 1);
             ComboBox14.SelectedText = settingn;
 
             ComboBox13.ResetText();
-            settingn = deviceLink.Get(2, 1);
+            settingn = deviceLink.GetSlice(2, 1);
             ComboBox13.SelectedText = settingn;
 
-            settingn = deviceLink.Get(3, 1);
+            settingn = deviceLink.GetSlice(3, 1);
             // Slots read this way must hold a whole number that is a valid position in that list;
             // otherwise Convert.ToInt32 or SelectedIndex throws.
             ComboBox02.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(4, 1);
+            settingn = deviceLink.GetSlice(4, 1);
             ComboBox11.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(5, 1);
+            settingn = deviceLink.GetSlice(5, 1);
             ComboBox12.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(6, 1);
+            settingn = deviceLink.GetSlice(6, 1);
             ComboBox01.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(7, 1);
+            settingn = deviceLink.GetSlice(7, 1);
             ComboBox03.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox04.ResetText();
-            settingn = deviceLink.Get(8, 1);
+            settingn = deviceLink.GetSlice(8, 1);
             ComboBox04.SelectedText = settingn;
 
-            settingn = deviceLink.Get(9, 1);
+            settingn = deviceLink.GetSlice(9, 1);
             ComboBox05.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(10, 1);
+            settingn = deviceLink.GetSlice(10, 1);
             ComboBox06.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(11, 1);
+            settingn = deviceLink.GetSlice(11, 1);
             ComboBox07.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox08.ResetText();
-            settingn = deviceLink.Get(12, 1);
+            settingn = deviceLink.GetSlice(12, 1);
             ComboBox08.SelectedText = settingn;
-            settingn = deviceLink.Get(13, 1);
+            settingn = deviceLink.GetSlice(13, 1);
             ComboBox09.SelectedIndex = Convert.ToInt32(settingn);
 
             suppressEvents = false;
@@ -228,46 +228,46 @@ namespace RadioControl
             suppressEvents = true;
 
             ComboBox24.ResetText();
-            string settingn = deviceLink.Get(14, 1);
+            string settingn = deviceLink.GetSlice(14, 1);
             ComboBox24.SelectedText = settingn;
 
             ComboBox19.ResetText();
-            settingn = deviceLink.Get(15, 1);
+            settingn = deviceLink.GetSlice(15, 1);
             ComboBox19.SelectedText = settingn;
 
             ComboBox18.ResetText();
-            settingn = deviceLink.Get(16, 1);
+            settingn = deviceLink.GetSlice(16, 1);
             ComboBox18.SelectedText = settingn;
 
-            settingn = deviceLink.Get(17, 1);
+            settingn = deviceLink.GetSlice(17, 1);
             ComboBox20.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(18, 1);
+            settingn = deviceLink.GetSlice(18, 1);
             ComboBox25.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(19, 1);
+            settingn = deviceLink.GetSlice(19, 1);
             ComboBox26.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(20, 1);
+            settingn = deviceLink.GetSlice(20, 1);
             ComboBox27.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(21, 1);
+            settingn = deviceLink.GetSlice(21, 1);
             ComboBox21.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox15.ResetText();
-            settingn = deviceLink.Get(22, 1);
+            settingn = deviceLink.GetSlice(22, 1);
             ComboBox15.SelectedText = settingn;
 
-            settingn = deviceLink.Get(23, 1);
+            settingn = deviceLink.GetSlice(23, 1);
             ComboBox22.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(24, 1);
+            settingn = deviceLink.GetSlice(24, 1);
             ComboBox23.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox28.ResetText();
-            settingn = deviceLink.Get(25, 1);
+            settingn = deviceLink.GetSlice(25, 1);
             ComboBox28.SelectedText = settingn;
 
-            settingn = deviceLink.Get(26, 1);
+            settingn = deviceLink.GetSlice(26, 1);
             ComboBox29.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(27, 1);
+            settingn = deviceLink.GetSlice(27, 1);
             ComboBox16.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(28, 1);
+            settingn = deviceLink.GetSlice(28, 1);
             ComboBox17.SelectedIndex = Convert.ToInt32(settingn);
 
             suppressEvents = false;
@@ -280,47 +280,47 @@ namespace RadioControl
             suppressEvents = true;
 
             ComboBox40.ResetText();
-            string settingn = deviceLink.Get(29, 1);
+            string settingn = deviceLink.GetSlice(29, 1);
             ComboBox40.SelectedText = settingn;
 
             ComboBox36.ResetText();
-            settingn = deviceLink.Get(30, 1);
+            settingn = deviceLink.GetSlice(30, 1);
             ComboBox36.SelectedText = settingn;
 
             ComboBox35.ResetText();
-            settingn = deviceLink.Get(31, 1);
+            settingn = deviceLink.GetSlice(31, 1);
             ComboBox35.SelectedText = settingn;
 
-            settingn = deviceLink.Get(32, 1);
+            settingn = deviceLink.GetSlice(32, 1);
             ComboBox37.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(33, 1);
+            settingn = deviceLink.GetSlice(33, 1);
             ComboBox41.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(34, 1);
+            settingn = deviceLink.GetSlice(34, 1);
             ComboBox42.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(35, 1);
+            settingn = deviceLink.GetSlice(35, 1);
             ComboBox43.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(36, 1);
+            settingn = deviceLink.GetSlice(36, 1);
             ComboBox38.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox32.ResetText();
-            settingn = deviceLink.Get(37, 1);
+            settingn = deviceLink.GetSlice(37, 1);
             ComboBox32.SelectedText = settingn;
 
-            settingn = deviceLink.Get(38, 1);
+            settingn = deviceLink.GetSlice(38, 1);
             ComboBox39.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox30.ResetText();
-            settingn = deviceLink.Get(39, 1);
+            settingn = deviceLink.GetSlice(39, 1);
             ComboBox30.SelectedText = settingn;
 
-            settingn = deviceLink.Get(40, 1);
+            settingn = deviceLink.GetSlice(40, 1);
             ComboBox31.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox33.ResetText();
-            settingn = deviceLink.Get(41, 1);
+            settingn = deviceLink.GetSlice(41, 1);
             ComboBox33.SelectedText = settingn;
 
-            settingn = deviceLink.Get(42, 1);
+            settingn = deviceLink.GetSlice(42, 1);
             ComboBox34.SelectedIndex = Convert.ToInt32(settingn);
 
             suppressEvents = false;
@@ -333,44 +333,44 @@ namespace RadioControl
             suppressEvents = true;
 
             ComboBox55.ResetText();
-            string settingn = deviceLink.Get(45, 1);
+            string settingn = deviceLink.GetSlice(45, 1);
             ComboBox55.SelectedText = settingn;
 
             ComboBox51.ResetText();
-            settingn = deviceLink.Get(46, 1);
+            settingn = deviceLink.GetSlice(46, 1);
             ComboBox51.SelectedText = settingn;
 
             ComboBox50.ResetText();
-            settingn = deviceLink.Get(47, 1);
+            settingn = deviceLink.GetSlice(47, 1);
             ComboBox50.SelectedText = settingn;
 
-            settingn = deviceLink.Get(48, 1);
+            settingn = deviceLink.GetSlice(48, 1);
             ComboBox44.SelectedIndex = Convert.ToInt32(settingn);
             // Slot 49 is skipped, so this list takes slot 50.
-            settingn = deviceLink.Get(50, 1);
+            settingn = deviceLink.GetSlice(50, 1);
             ComboBox52.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(51, 1);
+            settingn = deviceLink.GetSlice(51, 1);
             ComboBox56.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(52, 1);
+            settingn = deviceLink.GetSlice(52, 1);
             ComboBox57.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(53, 1);
+            settingn = deviceLink.GetSlice(53, 1);
             ComboBox58.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(54, 1);
+            settingn = deviceLink.GetSlice(54, 1);
             ComboBox53.SelectedIndex = Convert.ToInt32(settingn);
 
             ComboBox47.ResetText();
-            settingn = deviceLink.Get(55, 1);
+            settingn = deviceLink.GetSlice(55, 1);
             ComboBox47.SelectedText = settingn;
 
-            settingn = deviceLink.Get(56, 1);
+            settingn = deviceLink.GetSlice(56, 1);
             ComboBox45.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(57, 1);
+            settingn = deviceLink.GetSlice(57, 1);
             ComboBox54.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(58, 1);
+            settingn = deviceLink.GetSlice(58, 1);
             ComboBox46.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(59, 1);
+            settingn = deviceLink.GetSlice(59, 1);
             ComboBox48.SelectedIndex = Convert.ToInt32(settingn);
-            settingn = deviceLink.Get(60, 1);
+            settingn = deviceLink.GetSlice(60, 1);
             ComboBox49.SelectedIndex = Convert.ToInt32(settingn);
 
             suppressEvents = false;

@@ -18,39 +18,39 @@ namespace RadioControl
             // emptied first; without ResetText the new value would be joined to whatever was shown
             // before.
             ComboBox68.ResetText();
-            string e = deviceLink.ReadMenuValue(61, 1);
+            string e = deviceLink.GetSlice(61, 1);
             ComboBox68.SelectedText = e;
             ComboBox64.ResetText();
-            e = deviceLink.ReadMenuValue(62, 1);
+            e = deviceLink.GetSlice(62, 1);
             ComboBox64.SelectedText = e;
             ComboBox63.ResetText();
-            e = deviceLink.ReadMenuValue(63, 1);
+            e = deviceLink.GetSlice(63, 1);
             ComboBox63.SelectedText = e;
-            e = deviceLink.ReadMenuValue(64, 1);
+            e = deviceLink.GetSlice(64, 1);
             // The reply is used as a list position: "3" selects the fourth item. Text that is not
             // a number makes Convert throw, and a number outside the item range makes
             // SelectedIndex throw.
             ComboBox59.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(65, 1);
+            e = deviceLink.GetSlice(65, 1);
             ComboBox72.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(66, 1);
+            e = deviceLink.GetSlice(66, 1);
             ComboBox65.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(67, 1);
+            e = deviceLink.GetSlice(67, 1);
             ComboBox69.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(68, 1);
+            e = deviceLink.GetSlice(68, 1);
             ComboBox70.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(69, 1);
+            e = deviceLink.GetSlice(69, 1);
             ComboBox71.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(70, 1);
+            e = deviceLink.GetSlice(70, 1);
             ComboBox66.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox62.ResetText();
-            e = deviceLink.ReadMenuValue(71, 1);
+            e = deviceLink.GetSlice(71, 1);
             ComboBox62.SelectedText = e;
-            e = deviceLink.ReadMenuValue(72, 1);
+            e = deviceLink.GetSlice(72, 1);
             ComboBox60.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(73, 1);
+            e = deviceLink.GetSlice(73, 1);
             ComboBox67.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(74, 1);
+            e = deviceLink.GetSlice(74, 1);
             ComboBox61.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }
@@ -62,16 +62,16 @@ namespace RadioControl
         private void LoadDisplayOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(75, 1);
+            string e = deviceLink.GetSlice(75, 1);
             ComboBox77.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(76, 1);
+            e = deviceLink.GetSlice(76, 1);
             ComboBox76.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(77, 1);
+            e = deviceLink.GetSlice(77, 1);
             ComboBox75.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(78, 1);
+            e = deviceLink.GetSlice(78, 1);
             ComboBox74.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox73.ResetText();
-            e = deviceLink.ReadMenuValue(79, 1);
+            e = deviceLink.GetSlice(79, 1);
             ComboBox73.SelectedText = e;
             suppressEvents = false;
         }
@@ -83,17 +83,17 @@ namespace RadioControl
         private void LoadAudioOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(80, 1);
+            string e = deviceLink.GetSlice(80, 1);
             ComboBox83.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(81, 1);
+            e = deviceLink.GetSlice(81, 1);
             ComboBox82.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(82, 1);
+            e = deviceLink.GetSlice(82, 1);
             ComboBox81.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(83, 1);
+            e = deviceLink.GetSlice(83, 1);
             ComboBox80.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(84, 1);
+            e = deviceLink.GetSlice(84, 1);
             ComboBox79.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(85, 1);
+            e = deviceLink.GetSlice(85, 1);
             ComboBox78.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }
@@ -106,42 +106,42 @@ namespace RadioControl
         {
             suppressEvents = true;
             ComboBox93.ResetText();
-            string e = deviceLink.ReadMenuValue(86, 1);
+            string e = deviceLink.GetSlice(86, 1);
             ComboBox93.SelectedText = e;
             ComboBox88.ResetText();
-            e = deviceLink.ReadMenuValue(87, 1);
+            e = deviceLink.GetSlice(87, 1);
             ComboBox88.SelectedText = e;
             ComboBox87.ResetText();
-            e = deviceLink.ReadMenuValue(88, 1);
+            e = deviceLink.GetSlice(88, 1);
             ComboBox87.SelectedText = e;
-            e = deviceLink.ReadMenuValue(89, 1);
+            e = deviceLink.GetSlice(89, 1);
             ComboBox89.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(90, 1);
+            e = deviceLink.GetSlice(90, 1);
             ComboBox94.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(91, 1);
+            e = deviceLink.GetSlice(91, 1);
             ComboBox95.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(92, 1);
+            e = deviceLink.GetSlice(92, 1);
             ComboBox96.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(93, 1);
+            e = deviceLink.GetSlice(93, 1);
             ComboBox90.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox85.ResetText();
-            e = deviceLink.ReadMenuValue(94, 1);
+            e = deviceLink.GetSlice(94, 1);
             ComboBox85.SelectedText = e;
-            e = deviceLink.ReadMenuValue(95, 1);
+            e = deviceLink.GetSlice(95, 1);
             ComboBox91.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(96, 1);
+            e = deviceLink.GetSlice(96, 1);
             ComboBox92.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(97, 1);
+            e = deviceLink.GetSlice(97, 1);
             ComboBox101.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(98, 1);
+            e = deviceLink.GetSlice(98, 1);
             ComboBox84.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(99, 1);
+            e = deviceLink.GetSlice(99, 1);
             ComboBox100.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(100, 1);
+            e = deviceLink.GetSlice(100, 1);
             ComboBox86.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(101, 1);
+            e = deviceLink.GetSlice(101, 1);
             ComboBox98.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(102, 1);
+            e = deviceLink.GetSlice(102, 1);
             ComboBox97.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }
@@ -152,20 +152,20 @@ namespace RadioControl
         private void LoadInputOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(103, 1);
+            string e = deviceLink.GetSlice(103, 1);
             ComboBox104.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(104, 1);
+            e = deviceLink.GetSlice(104, 1);
             ComboBox105.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(105, 1);
+            e = deviceLink.GetSlice(105, 1);
             ComboBox107.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(106, 1);
+            e = deviceLink.GetSlice(106, 1);
             ComboBox106.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox103.ResetText();
-            e = deviceLink.ReadMenuValue(107, 1);
+            e = deviceLink.GetSlice(107, 1);
             ComboBox103.SelectedText = e;
-            e = deviceLink.ReadMenuValue(108, 1);
+            e = deviceLink.GetSlice(108, 1);
             ComboBox102.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(109, 1);
+            e = deviceLink.GetSlice(109, 1);
             // Setting Value throws if the number is below Minimum or above Maximum of the control,
             // so the control's range has to cover every value the radio can report for item 109.
             NumericUpDown01.Value = System.Convert.ToDecimal(e);
@@ -178,7 +178,7 @@ namespace RadioControl
         private void LoadPrinterOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(110, 1);
+            string e = deviceLink.GetSlice(110, 1);
             ComboBox99.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }
@@ -190,18 +190,18 @@ namespace RadioControl
         private void LoadStorageOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(111, 1);
+            string e = deviceLink.GetSlice(111, 1);
             ComboBox113.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(112, 1);
+            e = deviceLink.GetSlice(112, 1);
             ComboBox112.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(113, 1);
+            e = deviceLink.GetSlice(113, 1);
             ComboBox111.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(114, 1);
+            e = deviceLink.GetSlice(114, 1);
             ComboBox110.SelectedIndex = System.Convert.ToInt32(e);
-            e = deviceLink.ReadMenuValue(115, 1);
+            e = deviceLink.GetSlice(115, 1);
             ComboBox109.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox108.ResetText();
-            e = deviceLink.ReadMenuValue(128, 1);
+            e = deviceLink.GetSlice(128, 1);
             ComboBox108.SelectedText = e;
             suppressEvents = false;
         }
@@ -212,18 +212,18 @@ namespace RadioControl
         private void LoadSecurityOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(129, 1);
+            string e = deviceLink.GetSlice(129, 1);
             ComboBox118.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox117.ResetText();
-            e = deviceLink.ReadMenuValue(130, 1);
+            e = deviceLink.GetSlice(130, 1);
             ComboBox117.SelectedText = e;
             ComboBox116.ResetText();
-            e = deviceLink.ReadMenuValue(131, 1);
+            e = deviceLink.GetSlice(131, 1);
             ComboBox116.SelectedText = e;
             ComboBox115.ResetText();
-            e = deviceLink.ReadMenuValue(132, 1);
+            e = deviceLink.GetSlice(132, 1);
             ComboBox115.SelectedText = e;
-            e = deviceLink.ReadMenuValue(133, 1);
+            e = deviceLink.GetSlice(133, 1);
             ComboBox114.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }
@@ -235,22 +235,22 @@ namespace RadioControl
         private void LoadTimingOptions()
         {
             suppressEvents = true;
-            string e = deviceLink.ReadMenuValue(134, 1);
+            string e = deviceLink.GetSlice(134, 1);
             // The fields are filled in the order 05, 04, 02, 03, following the menu item numbers,
             // not the control names.
             NumericUpDown05.Value = System.Convert.ToDecimal(e);
-            e = deviceLink.ReadMenuValue(135, 1);
+            e = deviceLink.GetSlice(135, 1);
             NumericUpDown04.Value = System.Convert.ToDecimal(e);
-            e = deviceLink.ReadMenuValue(136, 1);
+            e = deviceLink.GetSlice(136, 1);
             NumericUpDown02.Value = System.Convert.ToDecimal(e);
-            e = deviceLink.ReadMenuValue(137, 1);
+            e = deviceLink.GetSlice(137, 1);
             NumericUpDown03.Value = System.Convert.ToDecimal(e);
-            e = deviceLink.ReadMenuValue(138, 1);
+            e = deviceLink.GetSlice(138, 1);
             ComboBox121.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox120.ResetText();
-            e = deviceLink.ReadMenuValue(139, 1);
+            e = deviceLink.GetSlice(139, 1);
             ComboBox120.SelectedText = e;
-            e = deviceLink.ReadMenuValue(140, 1);
+            e = deviceLink.GetSlice(140, 1);
             ComboBox119.SelectedIndex = System.Convert.ToInt32(e);
             suppressEvents = false;
         }

@@ -281,6 +281,23 @@ namespace RadioControl
         }
 
         /// <summary>
+        /// Asks the keyer for its speed pot and returns the byte it answers with: 128 plus the pot's
+        /// offset above WKSpeedMin. Returns 0 when the write throws or no byte comes in time.
+        /// </summary>
+        public int ReadSpeedPot()
+        {
+            try
+            {
+                keyerPort.Write(new byte[] { CmdGetSpeedPot }, 0, 1);
+                return keyerPort.ReadByte();
+            }
+            catch (Exception)
+            {
+                return 0;
+            }
+        }
+
+        /// <summary>
         /// All three generation handlers apply the same settings. They differ only in the label
         /// they return.
         /// </summary>

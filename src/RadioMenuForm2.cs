@@ -204,12 +204,12 @@ namespace RadioControl
                     {
                         numericForm = new NumericEntryForm(this);
                         numericForm.StartPosition = FormStartPosition.CenterParent;
-                        numericForm.valueUpDown.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
-                        numericForm.valueUpDown.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
-                        numericForm.valueUpDown.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
+                        numericForm.valueInput.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
+                        numericForm.valueInput.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
+                        numericForm.valueInput.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
                         // Assigning a Value outside Minimum/Maximum throws. The empty catch below
                         // then swallows it and no dialog appears.
-                        numericForm.valueUpDown.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
+                        numericForm.valueInput.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
                         indexDigits = Convert.ToInt32(radio.GetSlice(e.RowIndex, 8));
                         DialogResult valueResult = numericForm.ShowDialog();
                         if (valueResult == DialogResult.OK)
@@ -230,14 +230,14 @@ namespace RadioControl
                     {
                         numericForm = new NumericEntryForm(this);
                         numericForm.StartPosition = FormStartPosition.CenterParent;
-                        numericForm.valueUpDown.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
-                        numericForm.valueUpDown.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
-                        numericForm.valueUpDown.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
-                        numericForm.unitLabel.Text = EmbeddedStrings.ReadString(209109);
+                        numericForm.valueInput.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
+                        numericForm.valueInput.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
+                        numericForm.valueInput.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
+                        numericForm.valueLabel.Text = EmbeddedStrings.ReadString(209109);
                         if (Convert.ToString(radio.GetSlice(e.RowIndex, 3)) == EmbeddedStrings.ReadString(209150))
-                            numericForm.valueUpDown.Value = 0;
+                            numericForm.valueInput.Value = 0;
                         else
-                            numericForm.valueUpDown.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
+                            numericForm.valueInput.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
                         numericResult = numericForm.ShowDialog();
                         if (numericResult == DialogResult.OK)
                         {
@@ -281,11 +281,11 @@ namespace RadioControl
                     {
                         numericForm = new NumericEntryForm(this);
                         numericForm.StartPosition = FormStartPosition.CenterParent;
-                        numericForm.valueUpDown.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
-                        numericForm.valueUpDown.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
-                        numericForm.valueUpDown.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
-                        numericForm.valueUpDown.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
-                        numericForm.valueUpDown.DecimalPlaces = 1;
+                        numericForm.valueInput.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
+                        numericForm.valueInput.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
+                        numericForm.valueInput.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
+                        numericForm.valueInput.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
+                        numericForm.valueInput.DecimalPlaces = 1;
                         numericResult = numericForm.ShowDialog();
                         if (numericResult == DialogResult.OK)
                         {
@@ -304,11 +304,11 @@ namespace RadioControl
                         String signedValue = "";
                         numericForm = new NumericEntryForm(this);
                         numericForm.StartPosition = FormStartPosition.CenterParent;
-                        numericForm.valueUpDown.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
-                        numericForm.valueUpDown.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
-                        numericForm.valueUpDown.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
-                        numericForm.valueUpDown.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
-                        numericForm.valueUpDown.DecimalPlaces = 1;
+                        numericForm.valueInput.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
+                        numericForm.valueInput.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
+                        numericForm.valueInput.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
+                        numericForm.valueInput.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
+                        numericForm.valueInput.DecimalPlaces = 1;
                         numericResult = numericForm.ShowDialog();
                         if (numericResult == DialogResult.OK)
                         {
@@ -334,11 +334,11 @@ namespace RadioControl
                     {
                         numericForm = new NumericEntryForm(this);
                         numericForm.StartPosition = FormStartPosition.CenterParent;
-                        numericForm.valueUpDown.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
-                        numericForm.valueUpDown.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
-                        numericForm.valueUpDown.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
-                        numericForm.valueUpDown.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
-                        numericForm.valueUpDown.DecimalPlaces = 1;
+                        numericForm.valueInput.Minimum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 5));
+                        numericForm.valueInput.Maximum = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 6));
+                        numericForm.valueInput.Increment = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 7));
+                        numericForm.valueInput.Value = Convert.ToDecimal(radio.GetSlice(e.RowIndex, 3));
+                        numericForm.valueInput.DecimalPlaces = 1;
                         numericResult = numericForm.ShowDialog();
                         if (numericResult == DialogResult.OK)
                         {

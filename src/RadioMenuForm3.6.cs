@@ -17,48 +17,48 @@ namespace RadioControl
             // the selected part of the box. Without the reset, the new value could be joined onto
             // the old text.
             combo95.ResetText();
-            string value = connection.GetMenuValue(73, 1);
+            string value = connection.GetSlice(73, 1);
             combo95.SelectedText = value;
             combo94.ResetText();
-            value = connection.GetMenuValue(74, 1);
+            value = connection.GetSlice(74, 1);
             combo94.SelectedText = value;
             combo93.ResetText();
-            value = connection.GetMenuValue(75, 1);
+            value = connection.GetSlice(75, 1);
             combo93.SelectedText = value;
             combo60.ResetText();
-            value = connection.GetMenuValue(76, 1);
+            value = connection.GetSlice(76, 1);
             combo60.SelectedText = value;
             combo56.ResetText();
-            value = connection.GetMenuValue(77, 1);
+            value = connection.GetSlice(77, 1);
             combo56.SelectedText = value;
             combo55.ResetText();
-            value = connection.GetMenuValue(78, 1);
+            value = connection.GetSlice(78, 1);
             combo55.SelectedText = value;
 
             // These items are read as list positions. Convert.ToInt32 throws on text that is not
             // an integer, and SelectedIndex throws for any index outside -1 to Items.Count - 1.
             // For example, "2" needs at least three items in the list.
-            value = connection.GetMenuValue(79, 1);
+            value = connection.GetSlice(79, 1);
             combo57.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(80, 1);
+            value = connection.GetSlice(80, 1);
             combo61.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(81, 1);
+            value = connection.GetSlice(81, 1);
             combo62.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(82, 1);
+            value = connection.GetSlice(82, 1);
             combo63.SelectedIndex = System.Convert.ToInt32(value);
 
             combo54.ResetText();
-            value = connection.GetMenuValue(83, 1);
+            value = connection.GetSlice(83, 1);
             combo54.SelectedText = value;
-            value = connection.GetMenuValue(84, 1);
+            value = connection.GetSlice(84, 1);
             combo98.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(85, 1);
+            value = connection.GetSlice(85, 1);
             combo58.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(86, 1);
+            value = connection.GetSlice(86, 1);
             combo59.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(87, 1);
+            value = connection.GetSlice(87, 1);
             combo65.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(88, 1);
+            value = connection.GetSlice(88, 1);
             combo64.SelectedIndex = System.Convert.ToInt32(value);
 
             // This reset is reached only when every read above succeeds.
@@ -72,15 +72,15 @@ namespace RadioControl
         private void LoadSquelchSettings()
         {
             suppressEvents = true;
-            string value = connection.GetMenuValue(89, 1);
+            string value = connection.GetSlice(89, 1);
             combo68.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(90, 1);
+            value = connection.GetSlice(90, 1);
             combo69.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(91, 1);
+            value = connection.GetSlice(91, 1);
             combo67.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(92, 1);
+            value = connection.GetSlice(92, 1);
             combo66.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(93, 1);
+            value = connection.GetSlice(93, 1);
             numeric1.Value = System.Convert.ToDecimal(value);
             suppressEvents = false;
         }
@@ -91,11 +91,11 @@ namespace RadioControl
         private void LoadToneSettings()
         {
             suppressEvents = true;
-            string value = connection.GetMenuValue(94, 1);
+            string value = connection.GetSlice(94, 1);
             combo101.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(95, 1);
+            value = connection.GetSlice(95, 1);
             combo71.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(96, 1);
+            value = connection.GetSlice(96, 1);
             combo70.SelectedIndex = System.Convert.ToInt32(value);
             suppressEvents = false;
         }
@@ -106,22 +106,22 @@ namespace RadioControl
         private void LoadMemorySettings()
         {
             suppressEvents = true;
-            string value = connection.GetMenuValue(97, 1);
+            string value = connection.GetSlice(97, 1);
             combo72.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(98, 1);
+            value = connection.GetSlice(98, 1);
             combo100.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(99, 1);
+            value = connection.GetSlice(99, 1);
             combo99.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(100, 1);
+            value = connection.GetSlice(100, 1);
             combo75.SelectedIndex = System.Convert.ToInt32(value);
 
             // This one is assigned through Text rather than SelectedText. Text replaces the whole
             // box, so the ResetText call just before it has no extra effect on the result.
             combo74.ResetText();
-            value = connection.GetMenuValue(101, 1);
+            value = connection.GetSlice(101, 1);
             combo74.Text = value;
             combo73.ResetText();
-            value = connection.GetMenuValue(102, 1);
+            value = connection.GetSlice(102, 1);
             combo73.SelectedText = value;
             suppressEvents = false;
         }
@@ -133,29 +133,29 @@ namespace RadioControl
         private void LoadLevelSettings()
         {
             suppressEvents = true;
-            string value = connection.GetMenuValue(103, 1);
+            string value = connection.GetSlice(103, 1);
             numeric4.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(104, 1);
+            value = connection.GetSlice(104, 1);
             combo104.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(105, 1);
+            value = connection.GetSlice(105, 1);
             numeric9.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(106, 1);
+            value = connection.GetSlice(106, 1);
             numeric8.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(107, 1);
+            value = connection.GetSlice(107, 1);
             numeric2.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(108, 1);
+            value = connection.GetSlice(108, 1);
             numeric7.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(109, 1);
+            value = connection.GetSlice(109, 1);
             numeric6.Value = System.Convert.ToDecimal(value);
-            value = connection.GetMenuValue(110, 1);
+            value = connection.GetSlice(110, 1);
             // Here the value goes through Convert.ToInt32 and then widens to decimal. Text such as
             // "1.5" throws at this step, whereas ToDecimal would accept it.
             numeric3.Value = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(111, 1);
+            value = connection.GetSlice(111, 1);
             numeric5.Value = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(112, 1);
+            value = connection.GetSlice(112, 1);
             combo102.SelectedIndex = System.Convert.ToInt32(value);
-            value = connection.GetMenuValue(113, 1);
+            value = connection.GetSlice(113, 1);
             combo76.SelectedIndex = System.Convert.ToInt32(value);
             suppressEvents = false;
         }
@@ -387,7 +387,7 @@ namespace RadioControl
         /// </summary>
         private void SaveWindowPlacement(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            connection.EndMenuSession();
+            connection.Commit();
 
             // A minimized form reports a parked off-screen location and a shrunken size. Restoring
             // the form to Normal first means the real bounds are stored.

@@ -20,8 +20,8 @@ namespace RadioControl
 			// items must match the radio's numbering for this setting.
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate8 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(106, value);
+			client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(106, value);
 		}
 		void OnPrimaryItemChanged(object sender, EventArgs e)
 		{
@@ -32,8 +32,8 @@ namespace RadioControl
 			// Here the shown item text is sent, padded to two digits: item "5" goes out as "05".
 			string value = cbb.SelectedItem.ToString();
 
-			client.SendCommand(commandTemplate8 + EmbeddedStrings.ReadString(23448) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(119, value.PadLeft(2, '0'));
+			client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23448) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(119, value.PadLeft(2, '0'));
 		}
 		void OnSecondaryIndexChanged(object sender, EventArgs e)
 		{
@@ -43,8 +43,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate8 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(120, value);
+			client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(120, value);
 		}
 		void OnNumericValueChanged(object sender, EventArgs e)
 		{
@@ -56,8 +56,8 @@ namespace RadioControl
 
 			// The value is padded to four digits, so 25 becomes "0025"; a value with more digits,
 			// or a decimal point from nonzero DecimalPlaces, is sent unpadded as is.
-			client.SendCommand(commandTemplate8 + EmbeddedStrings.ReadString(23458) + value.PadLeft(4, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(121, value.PadLeft(4, '0'));
+			client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23458) + value.PadLeft(4, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(121, value.PadLeft(4, '0'));
 		}
 		void OnAltPrimaryIndexChanged(object sender, EventArgs e)
 		{
@@ -67,8 +67,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate9 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(110, value);
+			client.ApplyFilter(commandTemplate9 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(110, value);
 		}
 		void OnAltSecondaryIndexChanged(object sender, EventArgs e)
 		{
@@ -78,8 +78,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate10 + EmbeddedStrings.ReadString(23458) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(126, value);
+			client.ApplyFilter(commandTemplate10 + EmbeddedStrings.ReadString(23458) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(126, value);
 		}
 
 		void OnAltTertiaryIndexChanged(object sender, EventArgs e)
@@ -90,8 +90,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate10 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(122, value);
+			client.ApplyFilter(commandTemplate10 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(122, value);
 		}
 
 		void OnAltQuaternaryIndexChanged(object sender, EventArgs e)
@@ -102,8 +102,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate10 + EmbeddedStrings.ReadString(23443) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(123, value);
+			client.ApplyFilter(commandTemplate10 + EmbeddedStrings.ReadString(23443) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(123, value);
 		}
 		void OnAltPrimaryItemChanged(object sender, EventArgs e)
 		{
@@ -115,8 +115,8 @@ namespace RadioControl
 			// item text, padded to two digits: position 3 becomes "03".
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate10 + EmbeddedStrings.ReadString(23498) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(137, value.PadLeft(2, '0'));
+			client.ApplyFilter(commandTemplate10 + EmbeddedStrings.ReadString(23498) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(137, value.PadLeft(2, '0'));
 		}
 		void OnTertiaryIndexChanged(object sender, EventArgs e)
 		{
@@ -126,8 +126,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 			
-			client.SendCommand(commandTemplate11 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(141, value);
+			client.ApplyFilter(commandTemplate11 + EmbeddedStrings.ReadString(23438) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(141, value);
 		}
 
 		void OnSignedItemChanged(object sender, EventArgs e)
@@ -152,10 +152,10 @@ namespace RadioControl
 			{
 				add = EmbeddedStrings.ReadString(23516);
 			}
-			client.SendCommand(commandTemplate11 + EmbeddedStrings.ReadString(23443) + add + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+			client.ApplyFilter(commandTemplate11 + EmbeddedStrings.ReadString(23443) + add + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
 			// Only the padded magnitude is stored, without the sign, so "-3" and "3" both store
 			// "03".
-			client.SetMenuValue(142, value.PadLeft(2, '0'));
+			client.SetCellText(142, value.PadLeft(2, '0'));
 		}
 		void OnTertiaryItemChanged(object sender, EventArgs e)
 		{
@@ -165,8 +165,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedItem.ToString();
 
-			client.SendCommand(commandTemplate11 + EmbeddedStrings.ReadString(23448) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(143, value.PadLeft(2, '0'));
+			client.ApplyFilter(commandTemplate11 + EmbeddedStrings.ReadString(23448) + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(143, value.PadLeft(2, '0'));
 		}
 		void OnQuinaryIndexChanged(object sender, EventArgs e)
 		{
@@ -176,8 +176,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate11 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(144, value);
+			client.ApplyFilter(commandTemplate11 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(144, value);
 		}
 
 		void OnNumericValueChangedA(object sender, EventArgs e)
@@ -189,8 +189,8 @@ namespace RadioControl
 			string value = nud.Value.ToString();
 
 			// Three-digit field: 7 becomes "007", 120 stays "120".
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23438) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(145, value.PadLeft(3, '0'));
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23438) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(145, value.PadLeft(3, '0'));
 		}
 		void OnNumericValueChangedB(object sender, EventArgs e)
 		{
@@ -200,8 +200,8 @@ namespace RadioControl
 			NumericUpDown nud = (NumericUpDown)sender;
 			string value = nud.Value.ToString();
 
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23443) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(146, value.PadLeft(3, '0'));
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23443) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(146, value.PadLeft(3, '0'));
 		}
 		void OnNumericValueChangedC(object sender, EventArgs e)
 		{
@@ -211,8 +211,8 @@ namespace RadioControl
 			NumericUpDown nud = (NumericUpDown)sender;
 			string value = nud.Value.ToString();
 
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23448) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(147, value.PadLeft(3, '0'));
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23448) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(147, value.PadLeft(3, '0'));
 		}
 		void OnNumericValueChangedD(object sender, EventArgs e)
 		{
@@ -221,8 +221,8 @@ namespace RadioControl
 			
 			NumericUpDown nud = (NumericUpDown)sender;
 			string value = nud.Value.ToString();
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23453) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(148, value.PadLeft(3, '0'));
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23453) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(148, value.PadLeft(3, '0'));
 		}
 		void OnSenaryIndexChanged(object sender, EventArgs e)
 		{
@@ -232,8 +232,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 			
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23458) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(149, value);
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23458) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(149, value);
 		}
 		void OnSenaryItemChanged(object sender, EventArgs e)
 		{
@@ -243,8 +243,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedItem.ToString();
 
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23463) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(150, value.PadLeft(3, '0'));
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23463) + value.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(150, value.PadLeft(3, '0'));
 		}
 		void OnSeptenaryIndexChanged(object sender, EventArgs e)
 		{
@@ -254,8 +254,8 @@ namespace RadioControl
 			ComboBox cbb = (ComboBox)sender;
 			string value = cbb.SelectedIndex.ToString();
 
-			client.SendCommand(commandTemplate12 + EmbeddedStrings.ReadString(23468) + value + EmbeddedStrings.ReadString(18086));
-			client.SetMenuValue(151, value);
+			client.ApplyFilter(commandTemplate12 + EmbeddedStrings.ReadString(23468) + value + EmbeddedStrings.ReadString(18086));
+			client.SetCellText(151, value);
 		}
 		void ResetTimeControls()
 		{
@@ -265,56 +265,56 @@ namespace RadioControl
 			suppressEvents = true;//開始讀取機器目前狀態 
 			menuCombo0.ResetText();
 			// The second argument is 1 for every field read here.
-			string value = client.GetMenuValue(0, 1);
+			string value = client.GetSlice(0, 1);
 			// Text-style fields are cleared first and then filled through SelectedText, which
 			// replaces the current selection; without ResetText the stored value would be merged
 			// into the previous text instead of replacing it.
 			menuCombo0.SelectedText = value;
 			menuCombo1.ResetText();
-			value = client.GetMenuValue(1, 1);
+			value = client.GetSlice(1, 1);
 			menuCombo1.SelectedText = value;
 			menuCombo2.ResetText();
-			value = client.GetMenuValue(2, 1);
+			value = client.GetSlice(2, 1);
 			menuCombo2.SelectedText = value;
 			menuCombo3.ResetText();
-			value = client.GetMenuValue(3, 1);
+			value = client.GetSlice(3, 1);
 			menuCombo3.SelectedText = value;
 			menuCombo4.ResetText();
-			value = client.GetMenuValue(4, 1);
+			value = client.GetSlice(4, 1);
 			menuCombo4.SelectedText = value;
 			menuCombo5.ResetText();
-			value = client.GetMenuValue(5, 1);
+			value = client.GetSlice(5, 1);
 			menuCombo5.SelectedText = value;
-			value = client.GetMenuValue(6, 1);
+			value = client.GetSlice(6, 1);
 			// Index-style fields store the list position, so the stored value must parse as an
 			// integer within the item count or this throws.
 			menuCombo6.SelectedIndex = System.Convert.ToInt32(value);
 
 			menuCombo7.ResetText();
-			value = client.GetMenuValue(7, 1);
+			value = client.GetSlice(7, 1);
 			menuCombo7.SelectedText = value;
-			value = client.GetMenuValue(8, 1);
+			value = client.GetSlice(8, 1);
 			menuCombo8.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(9, 1);
+			value = client.GetSlice(9, 1);
 			menuCombo9.SelectedIndex = System.Convert.ToInt32(value);
 
 			menuCombo10.ResetText();
-			value = client.GetMenuValue(10, 1);
+			value = client.GetSlice(10, 1);
 			menuCombo10.SelectedText = value;
-			value = client.GetMenuValue(11, 1);
+			value = client.GetSlice(11, 1);
 			menuCombo11.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(12, 1);
+			value = client.GetSlice(12, 1);
 			menuCombo12.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(13, 1);
+			value = client.GetSlice(13, 1);
 			menuCombo13.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(14, 1);
+			value = client.GetSlice(14, 1);
 			menuCombo14.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(15, 1);
+			value = client.GetSlice(15, 1);
 			menuCombo15.SelectedIndex = System.Convert.ToInt32(value);
 
 			// Must be cleared on the way out or every later user change is dropped silently. An
@@ -329,62 +329,62 @@ namespace RadioControl
 			// throws.
 			suppressEvents = true;//開始讀取機器目前狀態 
 			menuCombo16.ResetText();
-			string value = client.GetMenuValue(16, 1);
+			string value = client.GetSlice(16, 1);
 			menuCombo16.SelectedText = value;
 
 			menuCombo17.ResetText();
-			value = client.GetMenuValue(17, 1);
+			value = client.GetSlice(17, 1);
 			menuCombo17.SelectedText = value;
 
 			menuCombo18.ResetText();
-			value = client.GetMenuValue(18, 1);
+			value = client.GetSlice(18, 1);
 			menuCombo18.SelectedText = value;
 
 			menuCombo19.ResetText();
-			value = client.GetMenuValue(19, 1);
+			value = client.GetSlice(19, 1);
 			menuCombo19.SelectedText = value;
 
 			menuCombo20.ResetText();
-			value = client.GetMenuValue(20, 1);
+			value = client.GetSlice(20, 1);
 			menuCombo20.SelectedText = value;
 
 			menuCombo21.ResetText();
-			value = client.GetMenuValue(21, 1);
+			value = client.GetSlice(21, 1);
 			menuCombo21.SelectedText = value;
 
-			value = client.GetMenuValue(22, 1);
+			value = client.GetSlice(22, 1);
 			menuCombo22.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(23, 1);
+			value = client.GetSlice(23, 1);
 			menuCombo23.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(24, 1);
+			value = client.GetSlice(24, 1);
 			menuCombo24.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(25, 1);
+			value = client.GetSlice(25, 1);
 			menuCombo25.SelectedIndex = System.Convert.ToInt32(value);
 
 			menuCombo26.ResetText();
-			value = client.GetMenuValue(26, 1);
+			value = client.GetSlice(26, 1);
 			menuCombo26.SelectedText = value;
 
-			value = client.GetMenuValue(27, 1);
+			value = client.GetSlice(27, 1);
 			menuCombo27.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(28, 1);
+			value = client.GetSlice(28, 1);
 			menuCombo28.SelectedIndex = System.Convert.ToInt32(value);
 
 			menuCombo29.ResetText();
-			value = client.GetMenuValue(29, 1);
+			value = client.GetSlice(29, 1);
 			menuCombo29.SelectedText = value;
 
-			value = client.GetMenuValue(30, 1);
+			value = client.GetSlice(30, 1);
 			menuCombo30.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(31, 1);
+			value = client.GetSlice(31, 1);
 			menuCombo31.SelectedIndex = System.Convert.ToInt32(value);
 
-			value = client.GetMenuValue(32, 1);
+			value = client.GetSlice(32, 1);
 			menuCombo32.SelectedIndex = System.Convert.ToInt32(value);
 
 			suppressEvents = false;//結束讀取機器目前狀態

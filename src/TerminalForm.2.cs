@@ -167,7 +167,7 @@ namespace RadioControl
                 AutoRecord.Checked = true;
                 // Lets the checked state repaint before the connect call, which may block.
                 System.Windows.Forms.Application.DoEvents();
-                keyerFound = InstanceHolder.Instance.connectToKeyer();
+                keyerFound = InstanceHolder.Instance.Connect();
 
                 if (keyerFound)
                 {
@@ -179,8 +179,8 @@ namespace RadioControl
                         // The byte values passed to write here set the keyer's command sequence;
                         // their order is kept as shown.
                         byte sc = 94;
-                        InstanceHolder.Instance.write(5, 5, sc, 0, 4);            // Clear Buffer Command
-                        InstanceHolder.Instance.write(2, keyerSpeedAscii, 0, 0, 2);  // Set to keyerSpeed
+                        InstanceHolder.Instance.WriteBytes(5, 5, sc, 0, 4);            // Clear Buffer Command
+                        InstanceHolder.Instance.WriteBytes(2, keyerSpeedAscii, 0, 0, 2);  // Set to keyerSpeed
                         ClockLabel.Visible = false;
                     }
                     else if (IsVerbose && ElmeLix.Properties.Settings.Default.WKSpeedEnable)
@@ -188,7 +188,7 @@ namespace RadioControl
                         ClockLabel.Visible = true;
                         //  Get keyer speed pot setting
                         int sr;
-                        sr = InstanceHolder.Instance.speedRead();
+                        sr = InstanceHolder.Instance.ReadSpeedPot();
                         // Same offset rule as the poll loop: the pot byte minus 128 plus
                         // WKSpeedMin.
                         string speed = "Keyer: " + Convert.ToString(sr - 128 + ElmeLix.Properties.Settings.Default.WKSpeedMin);
@@ -303,7 +303,7 @@ namespace RadioControl
                                     // queued rows; the rest go on later passes.
                                     string storageString = contactTable.Rows[0]["keyerData"].ToString();
                                     contactTable.Rows[0].Delete();
-                                    InstanceHolder.Instance.directString(storageString.ToUpper());
+                                    InstanceHolder.Instance.SendText(storageString.ToUpper());
                                 }
                             }
 
@@ -338,8 +338,8 @@ namespace RadioControl
                                 if (isBusy)
                                 {
                                     ResetSendButton(null);
-                                    InstanceHolder.Instance.write(10, 0, 0, 0, 1);
-                                    InstanceHolder.Instance.KeyerClearBuffer();
+                                    InstanceHolder.Instance.WriteBytes(10, 0, 0, 0, 1);
+                                    InstanceHolder.Instance.ClearInput();
                                     RetryAttempts = 0;
                                     System.Threading.Thread.Sleep(100); // necessary delay before clearing buffer sent as a character
                                     inbytes = InstanceHolder.Instance.keyerPort.ReadByte();
@@ -467,11 +467,11 @@ namespace RadioControl
                                     // the first drain after it is set.
                                     if (!IsAutoLogging)
                                     {
-                                        Config.append();
+                                        Config.Save();
                                     }
                                     else
                                     {
-                                        Config.dec_append();
+                                        Config.Load();
                                         IsAutoLogging = false;
                                     }
 
@@ -488,7 +488,7 @@ namespace RadioControl
                                 {
                                     // An empty queue at tick time ends the send, resetting the
                                     // connect button if connected.
-                                    Config.dec_append();
+                                    Config.Load();
 
                                     if (isConnected)
                                     {
@@ -538,11 +538,11 @@ namespace RadioControl
                                 {
                                     if (!IsAutoLogging)
                                     {
-                                        Config.append();
+                                        Config.Save();
                                     }
                                     else
                                     {
-                                        Config.dec_append();
+                                        Config.Load();
                                         IsAutoLogging = false;
                                     }
 
@@ -555,7 +555,7 @@ namespace RadioControl
                                 }
                                 else
                                 {
-                                    Config.dec_append();
+                                    Config.Load();
 
                                     if (isConnected)
                                     {

@@ -92,7 +92,7 @@ namespace RadioControl {
                         if (AutoRecord.Checked && callPrefix == "Default")
                         {
 
-                            InstanceHolder.Instance.SendCommand(message);
+                            InstanceHolder.Instance.SendText(message);
 
 
                         }
@@ -116,7 +116,7 @@ namespace RadioControl {
                                 if (AutoRecord.Checked && callPrefix == "Default")
                                 {
 
-                                    InstanceHolder.Instance.SendCommand(message);
+                                    InstanceHolder.Instance.SendText(message);
 
 
                                 }

@@ -110,9 +110,9 @@ namespace RadioControl
             clearButton.Enabled = true;
             // The same command is sent twice with a 50 ms gap in between. The order and the pause
             // are kept as they are.
-            Config.Send(EmbeddedStrings.ReadString(119045));
+            Config.ApplyFilter(EmbeddedStrings.ReadString(119045));
             Thread.Sleep(50);
-            Config.Send(EmbeddedStrings.ReadString(119045));
+            Config.ApplyFilter(EmbeddedStrings.ReadString(119045));
         }
 
         private void SendText(string text)
@@ -301,9 +301,9 @@ namespace RadioControl
                     ErrorCount = 0;
                     // The encoder queue is cleared and then the encoder is reset after a pause.
                     // The sleep blocks the UI thread for the whole 500 ms.
-                    InstanceHolder.Instance.SendCommand(0x0A, 0, 0, 0, 1);
+                    InstanceHolder.Instance.WriteBytes(0x0A, 0, 0, 0, 1);
                     Thread.Sleep(500);	// allow time for the character to be sent;
-                    InstanceHolder.Instance.ResetEncoder();
+                    InstanceHolder.Instance.ClearInput();
                     //remove strikethroughs from the text box;
                     int lengthAA = logBox.TextLength;
                     // This scans the log for struck-out characters, starting at index 2. At the
@@ -330,7 +330,7 @@ namespace RadioControl
                     logBox.SelectionFont = new Font(logBox.Font,
                         logBox.Font.Style | FontStyle.Regular);
 
-                    int buffer_level = InstanceHolder.Instance.GetBufferLevel();
+                    int buffer_level = InstanceHolder.Instance.ReadSpeedPot();
                         // The displayed value is the buffer level minus 128 plus WKSpeedMin. For
                         // example, a level of 130 with a minimum of 10 shows 12.
                         string bufferString = EmbeddedStrings.ReadString(118462) + Convert.ToString(buffer_level - 128 + Properties.Settings.Default.WKSpeedMin);	// get buffer level and convert to string for display;
@@ -351,10 +351,10 @@ namespace RadioControl
                 if (AutoRecord.Checked && callPrefix == EmbeddedStrings.ReadString(17680))
                 {
                     // restart the buffer - clear out the encoder queue;
-                    InstanceHolder.Instance.SendCommand(0x0A, 0, 0, 0, 1);
+                    InstanceHolder.Instance.WriteBytes(0x0A, 0, 0, 0, 1);
             // The pause is 250 ms here, half the wait used in the transmit toggle.
             Thread.Sleep(250);	// allow time for the character to be sent;
-            InstanceHolder.Instance.ResetEncoder();
+            InstanceHolder.Instance.ClearInput();
                 }
                 if (isBusy)
                 {
@@ -399,7 +399,7 @@ namespace RadioControl
                 // Pending UI messages are processed so the toggle finishes before StopTransmit.
                 Application.DoEvents();
 
-                Config.StopTransmit();
+                Config.Load();
             }
             isDirty = true; // turn off ports if port is open when window is closed;
             // CancelAsync throws InvalidOperationException when cancellation is not supported,
@@ -414,7 +414,7 @@ namespace RadioControl
                 statusWorker.CancelAsync();	// stop the background process;
 
             }
-            Config.CloseConnection();
+            Config.Flush();
             Application.DoEvents();
             if (WindowState == FormWindowState.Minimized)
             {
@@ -571,7 +571,7 @@ namespace RadioControl
             if (IsVerbose && !Properties.Settings.Default.WKSpeedEnable)
             {
                 // WKEncoder send WPM command;
-                InstanceHolder.Instance.SendCommand(0x02, b, 0, 0, 2);
+                InstanceHolder.Instance.WriteBytes(0x02, b, 0, 0, 2);
             }
             string s1 = speedTrackBar.Value.ToString();	// convert to a string to put leading zeroes;
             // The value is padded to three digits, for example 7 becomes "007".

@@ -111,7 +111,7 @@ namespace RadioControl
                 // Convert.ToByte throws OverflowException for values outside 0 to 255, so the
                 // slider's range must stay within a byte.
                 byte m = Convert.ToByte(PollInterval);
-                InstanceHolder.Instance.SendCommand(2, m, 0, 0, 2);
+                InstanceHolder.Instance.WriteBytes(2, m, 0, 0, 2);
             }
         }
 
@@ -137,7 +137,7 @@ namespace RadioControl
                     // slider speed, so only one of the two sources sets the speed.
                     if ((IsVerbose == true) && (ElmeLix.Properties.Settings.Default.WKSpeedEnable == false))
                     {
-                        InstanceHolder.Instance.SendCommand(2, ad, 0, 0, 2);
+                        InstanceHolder.Instance.WriteBytes(2, ad, 0, 0, 2);
                     }
                     else if ((IsVerbose == true) && (ElmeLix.Properties.Settings.Default.WKSpeedEnable == true))
                     {
