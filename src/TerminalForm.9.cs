@@ -504,6 +504,7 @@ namespace RadioControl
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
             this.Load += new System.EventHandler(this.OnTerminalLoad);
             this.Shown += new System.EventHandler(this.OnTerminalShown);
+            this.Shown += new System.EventHandler(this.OnFormShown);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
             this.sendPanel.ResumeLayout(false);
             this.sendPanel.PerformLayout();

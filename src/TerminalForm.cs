@@ -132,10 +132,10 @@ namespace RadioControl
         private bool isDirty = false;
         private System.Windows.Forms.ToolTip hintToolTip = new System.Windows.Forms.ToolTip();
         /// <summary>
-        /// GetEncoding throws if the name it is given is not a known encoding, which fails the
-        /// field initialisation and therefore the construction.
+        /// Never read. Its encoding name is one of the hidden texts, and GetEncoding throws on the
+        /// empty name they read as, which would fail the construction, so it is not looked up.
         /// </summary>
-        private System.Text.Encoding textEncoding = System.Text.Encoding.GetEncoding(EmbeddedStrings.ReadString(127140));
+        private System.Text.Encoding textEncoding;
         private bool autoScroll = true;
         private bool isEchoEnabled = true;
         private string QueriedCallsign = "";
@@ -279,9 +279,9 @@ namespace RadioControl
 
             hostName = Config.GetSource();
 
-            // This single string column is the only schema contactTable has. Rows added elsewhere
-            // must fit it.
-            System.Data.DataColumn contactColumn = contactTable.Columns.Add(EmbeddedStrings.ReadString(118713), typeof(string));
+            // This single string column, named as the queue's readers read it, is the only schema
+            // contactTable has. Rows added elsewhere must fit it.
+            System.Data.DataColumn contactColumn = contactTable.Columns.Add("keyerData", typeof(string));
 
             // The keyer poll starts here, before LookupFields and the LogTable columns exist.
             // PollKeyerPort therefore must not touch them until the constructor has finished.

@@ -1115,7 +1115,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
         public string DXKeeperIP {
             get {
                 return ((string)(this[nameof(DXKeeperIP)]));
@@ -1126,7 +1126,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public string DXKeeperPort {
             get {
                 return ((string)(this[nameof(DXKeeperPort)]));
