@@ -137,7 +137,8 @@ namespace RadioControl
                 combo100 = MenuLayout.Combo(HandleFourthPrefixChanged98, 10),
                 combo99 = MenuLayout.Combo(SendGroupOrdinal, 10),
                 combo75 = MenuLayout.Combo(SendGroupOrdinalAlt, 10),
-                combo73 = MenuLayout.Combo(SendGroupSignedItem));
+                combo74 = MenuLayout.Combo(SendGroupSignedItem),
+                combo73 = MenuLayout.Combo(SendGroupItemPadded));
             MenuLayout.Page(panel13,
                 numeric4 = MenuLayout.Spin(SendUnitValue),
                 combo104 = MenuLayout.Combo(SendUnitIndex, 10),
