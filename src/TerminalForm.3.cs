@@ -796,12 +796,12 @@ namespace RadioControl {
 
                     }
 
-                    // The file is accepted only if its root is named "commandButtons" and it holds
-                    // a "CommandButtons" table. The two names differ in case.
-                    if (dataSet.DataSetName == "commandButtons")
+                    // The file is accepted only if it is the message editor's file: a
+                    // "TerminalMessages" root holding its "TerminalMessagesTable" of Name and Line.
+                    if (dataSet.DataSetName == "TerminalMessages")
                     {
 
-                        DataTable dataTable = dataSet.Tables["CommandButtons"];
+                        DataTable dataTable = dataSet.Tables["TerminalMessagesTable"];
                         string obj;
 
                         int i = 0;
@@ -809,8 +809,8 @@ namespace RadioControl {
                         // reported through the catch below.
                         while (i < 10)
                         {
-                            buttonTips[i, 0] = dataTable.Rows[i]["LabelName"].ToString();
-                            obj = dataTable.Rows[i]["Message"].ToString();
+                            buttonTips[i, 0] = dataTable.Rows[i]["Name"].ToString();
+                            obj = dataTable.Rows[i]["Line"].ToString();
                             // The file stores a carriage return as the two characters backslash
                             // and r. For example, "73\r" in the file becomes "73" followed by a
                             // real CR.
