@@ -1,0 +1,183 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The radio menu editor, command buttons, macros and CW memories, each opened on the radio
+    /// window MainForm4 over the link MainForm3 opens to the stand-in radio. Under the hidden-text
+    /// fallback a command's prefix, code and terminator read as empty, so what reaches the radio
+    /// is the value as the handler formats it.
+    /// </summary>
+    public class P8MenuTests
+    {
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        internal static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+
+        private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
+
+        /// <summary>
+        /// A list read by its text holds no entries of its own; the entry the user picks is added.
+        /// </summary>
+        private static void Pick(Form form, string combo, string item)
+        {
+            ComboBox list = Field<ComboBox>(form, combo);
+            list.Items.Add(item);
+            list.SelectedItem = item;
+        }
+
+        /// <summary>
+        /// Ends whatever the window wrote with a read of its own, so the stand-in logs it, and
+        /// returns what the stand-in logged last.
+        /// </summary>
+        private static string LastReceived(MainForm3 link, StandInRadio radio, string probe = "ID;")
+        {
+            link.SendCommand(probe, true);
+            return radio.Received().Last();
+        }
+
+        /// <summary>
+        /// MainForm4 reads and stores its menu slots in column 1 of FilterTable for this model; the
+        /// table is the radio's menu as the window last read it, here 141 slots holding value.
+        /// </summary>
+        private sealed class MenuSlots : IDisposable
+        {
+            private readonly DataTable saved = MainForm4.FilterTable;
+            private readonly string savedMode = MainForm4.CurrentMode;
+
+            public MenuSlots(string value)
+            {
+                var table = new DataTable();
+                table.Columns.Add("Menu");
+                table.Columns.Add("Value");
+                for (int i = 0; i < 141; i++)
+                    table.Rows.Add(Convert.ToString(i + 1), value);
+                MainForm4.FilterTable = table;
+                MainForm4.CurrentMode = "KX2";
+            }
+
+            public void Dispose()
+            {
+                MainForm4.FilterTable = saved;
+                MainForm4.CurrentMode = savedMode;
+            }
+        }
+
+        [Fact]
+        public void AMenuItemIsReadChangedAndReadBack()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            using (new MenuSlots("3"))
+            using (var menu = new CommandForm(window))
+            {
+                menu.Show();
+                Click(menu, "Button01");
+                ComboBox item = Field<ComboBox>(menu, "ComboBox02");
+                Assert.Equal(3, item.SelectedIndex);
+
+                item.SelectedIndex = 7;
+                Assert.Equal("07", window.GetSlice(3, 1));
+                Assert.Equal("07;", LastReceived(link, radio, ";"));
+
+                Click(menu, "Button09");
+                Click(menu, "Button10");
+                Assert.Equal(7, item.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void EachMenuCommandCarriesItsValueAsItsHandlerFormatsIt()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            using (new MenuSlots("3"))
+            using (var menu = new CommandForm(window))
+            {
+                menu.Show();
+                Click(menu, "Button01");
+                // Filling a page from the radio sends nothing back: slot 3 keeps "3", not "03".
+                Assert.Equal("3", window.GetSlice(3, 1));
+
+                Pick(menu, "ComboBox10", "7");
+                Assert.Equal("0007", window.GetSlice(0, 1));
+                Pick(menu, "ComboBox04", "5");
+                Assert.Equal("005", window.GetSlice(8, 1));
+                Pick(menu, "ComboBox04", "12345");
+                Assert.Equal("12345", window.GetSlice(8, 1));
+                Field<ComboBox>(menu, "ComboBox11").SelectedIndex = 9;
+                Assert.Equal("9", window.GetSlice(4, 1));
+
+                Click(menu, "Button14");
+                Click(menu, "Button03");
+                Click(menu, "Button16");
+                // A negative value: its sign goes in the command's marker, the slot keeps the
+                // padded magnitude only.
+                Pick(menu, "ComboBox117", "-5");
+                Assert.Equal("05", window.GetSlice(130, 1));
+
+                Click(menu, "Button17");
+                Field<NumericUpDown>(menu, "NumericUpDown05").Value = 45;
+                Assert.Equal("045", window.GetSlice(134, 1));
+            }
+        }
+
+        [Fact]
+        public void ACwMemoryIsSentAndAnEmptyOneOrAnEmptyCommandIsNot()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            using (var memories = new CwMemoryForm(window))
+            {
+                memories.Show();
+                Field<TextBox>(memories, "messageTextBox1").Text = "CQ TEST";
+                Click(memories, "saveButton");
+                Assert.Equal("ID;", LastReceived(link, radio));
+                // Box 2 is empty, so saving sent that one memory only.
+                string[] received = radio.Received();
+                Assert.Equal("CQ TEST;", received[received.Length - 2]);
+
+                // The memory button's command is a hidden text, and the link refuses the empty
+                // command.
+                int before = received.Length;
+                Click(memories, "memoryButton1");
+                Assert.Equal("ID;", LastReceived(link, radio));
+                Assert.Equal(before + 1, radio.Received().Length);
+            }
+        }
+
+        [Fact]
+        public void AMacroButtonWithNothingSavedSendsNothing()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            using (var watcher = new ModalWatcher())
+            using (var macros = new MacroForm(window))
+            {
+                Settings.Default.Macro1 = "";
+                macros.Show();
+                macros.Macro1Button.PerformClick();
+                Assert.Equal("ID;", LastReceived(link, radio));
+                Assert.Empty(watcher.Messages);
+            }
+        }
+    }
+}

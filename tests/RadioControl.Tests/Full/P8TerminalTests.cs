@@ -1,0 +1,165 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using ElmeLix.Properties;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The CW terminal and the keyer behind it, on the radio window MainForm4 over the link to the
+    /// stand-in radio, with stubs/keyer/keyer_standin.py as the keyer.
+    /// </summary>
+    public class P8TerminalTests
+    {
+        private sealed class StandInKeyer : IDisposable
+        {
+            private readonly Process process;
+
+            public string PortName { get; }
+            private string LogFile { get; }
+
+            public StandInKeyer()
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "keyer-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                PortName = Path.Combine(dir, "tty");
+                LogFile = Path.Combine(dir, "text.log");
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(root, "RadioControl.csproj")))
+                    root = Path.GetDirectoryName(root);
+                process = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(root, "stubs", "keyer", "keyer_standin.py")}\" \"{PortName}\" --log \"{LogFile}\"")
+                {
+                    UseShellExecute = false,
+                    RedirectStandardOutput = true
+                });
+                process.StandardOutput.ReadLine();
+            }
+
+            /// <summary>All the text the keyer was given, in order.</summary>
+            public string Received() => File.Exists(LogFile) ? File.ReadAllText(LogFile).Replace("\n", "") : "";
+
+            public void Dispose()
+            {
+                if (!process.HasExited)
+                    process.Kill();
+                process.WaitForExit();
+            }
+        }
+
+        private static MainForm3 OpenLink(StandInRadio radio)
+        {
+            Settings.Default.ComPort = radio.PortName;
+            Settings.Default.BaudRate = "38400";
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
+
+        /// <summary>
+        /// The settings a terminal starts from: no message file, no keyer connected at the last
+        /// close, no log window, and the logger endpoint on this machine.
+        /// </summary>
+        private static void TerminalSettings(string messageFile = "")
+        {
+            Settings.Default.TerminalMessageFileName = messageFile;
+            Settings.Default.AssignTerminalFileToMode = false;
+            Settings.Default.WKConnected = false;
+            Settings.Default.LogOpen = false;
+            Settings.Default.DXKeeperIP = "127.0.0.1";
+            Settings.Default.DXKeeperPort = "0";
+        }
+
+        private static bool WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(5);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void TypedTextGoesToTheKeyerAndItsEchoIsStruckOut()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var keyer = new StandInKeyer())
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            {
+                TerminalSettings();
+                Settings.Default.WKComport = keyer.PortName;
+                using (var terminal = new TerminalForm(window))
+                {
+                    terminal.Show();
+                    Application.DoEvents();
+                    CheckBox keyerBox = P8MenuTests.Field<CheckBox>(terminal, "AutoRecord");
+                    typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(keyerBox, new object[] { EventArgs.Empty });
+                    Assert.True(terminal.IsVerbose);
+                    P8MenuTests.Field<Button>(terminal, "connectButton").PerformClick();
+
+                    RichTextBox log = P8MenuTests.Field<RichTextBox>(terminal, "logBox");
+                    MethodInfo keyPress = typeof(TerminalForm).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(KeyPressEventArgs) }, null);
+                    foreach (char c in "cq!")
+                        keyPress.Invoke(terminal, new object[] { log, new KeyPressEventArgs(c) });
+
+                    // "!" is one of the characters the keyer is never given.
+                    Assert.Equal("CQ", log.Text);
+                    Assert.True(WaitFor(() => keyer.Received() == "CQ"), keyer.Received());
+                    Assert.True(WaitFor(() => { log.Select(0, 2); return log.SelectionFont != null && log.SelectionFont.Strikeout; }));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheKeyerOpensReportsItsSpeedPotAndKeysText()
+        {
+            using (var keyer = new StandInKeyer())
+            {
+                Settings.Default.WKComport = keyer.PortName;
+                CwKeyer cw = InstanceHolder.Instance;
+                Assert.True(cw.Connect());
+                // The answers to the second open and to the status read are dropped.
+                System.Threading.Thread.Sleep(200);
+                cw.ClearInput();
+                Assert.Equal(128 + 10, cw.ReadSpeedPot());
+                cw.SendText("TEST");
+                Assert.True(WaitFor(() => keyer.Received() == "TEST"));
+                cw.Disconnect();
+                Assert.Equal(0, cw.ReadSpeedPot());
+            }
+        }
+
+        [Fact]
+        public void MessagesSavedInTheEditorAreTheTerminalsButtonsWhenItOpens()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "messages-" + Guid.NewGuid().ToString("N") + ".xml");
+            TerminalSettings(file);
+            using (new ModalWatcher())
+            using (var editor = new MessageEditorForm())
+            {
+                editor.Show();
+                P8MenuTests.Field<TextBox>(editor, "prefixTextBox1").Text = "CQ";
+                P8MenuTests.Field<TextBox>(editor, "appendedTextBox1").Text = "CQ CQ DE";
+                P8MenuTests.Field<Button>(editor, "saveButton").PerformClick();
+            }
+            Assert.True(File.Exists(file));
+
+            using (var radio = new StandInRadio("0570"))
+            using (var link = OpenLink(radio))
+            using (var window = new MainForm4(link))
+            using (var terminal = new TerminalForm(window))
+            {
+                terminal.Show();
+                Application.DoEvents();
+                Button f1 = P8MenuTests.Field<Button>(terminal, "f1Button");
+                Assert.Equal("CQ", f1.Text);
+                Assert.Equal("CQ CQ DE", P8MenuTests.Field<ToolTip>(terminal, "toolTip").GetToolTip(f1));
+            }
+        }
+    }
+}
