@@ -16,7 +16,7 @@ namespace RadioControl.Tests
     /// </summary>
     public class P8MenuTests
     {
-        private static MainForm3 OpenLink(StandInRadio radio)
+        internal static MainForm3 OpenLink(StandInRadio radio)
         {
             Settings.Default.ComPort = radio.PortName;
             Settings.Default.BaudRate = "38400";

@@ -49,15 +49,6 @@ namespace RadioControl.Tests
             }
         }
 
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
-
         /// <summary>
         /// The settings a terminal starts from: no message file, no keyer connected at the last
         /// close, no log window, and the logger endpoint on this machine.
@@ -88,7 +79,7 @@ namespace RadioControl.Tests
         {
             using (var radio = new StandInRadio("0570"))
             using (var keyer = new StandInKeyer())
-            using (var link = OpenLink(radio))
+            using (var link = P8MenuTests.OpenLink(radio))
             using (var window = new MainForm4(link))
             {
                 TerminalSettings();
@@ -150,7 +141,7 @@ namespace RadioControl.Tests
             Assert.True(File.Exists(file));
 
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = P8MenuTests.OpenLink(radio))
             using (var window = new MainForm4(link))
             using (var terminal = new TerminalForm(window))
             {
