@@ -40,19 +40,19 @@ namespace RadioControl
         public string ExecuteCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
         public string SendCommandGetResponse(string command, bool waitForReply) => SendCommand(command, waitForReply);
 
-        // An aux program's transmit and receive requests, under the name each aux loop uses.
-        public void SetTransmitting() => TransmitOn();
-        public void SetReceiving() => TransmitOff();
-        public void HandleAuxRequestA() => TransmitOn();
-        public void HandleAuxRequestB() => TransmitOff();
-        public void InvokeFirstRemoteAction() => TransmitOn();
-        public void InvokeSecondRemoteAction() => TransmitOff();
-        public void HandleRemoteCommandA() => TransmitOn();
-        public void HandleRemoteCommandB() => TransmitOff();
-        public void ScanUp() => TransmitOn();
-        public void ScanDown() => TransmitOff();
-        public void HandleNetworkEventA() => TransmitOn();
-        public void HandleNetworkEventB() => TransmitOff();
+        // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
+        public void SetTransmitting() => QueryPower();
+        public void SetReceiving() => PowerOn();
+        public void HandleAuxRequestA() => QueryPower();
+        public void HandleAuxRequestB() => PowerOn();
+        public void InvokeFirstRemoteAction() => QueryPower();
+        public void InvokeSecondRemoteAction() => PowerOn();
+        public void HandleRemoteCommandA() => QueryPower();
+        public void HandleRemoteCommandB() => PowerOn();
+        public void ScanUp() => QueryPower();
+        public void ScanDown() => PowerOn();
+        public void HandleNetworkEventA() => QueryPower();
+        public void HandleNetworkEventB() => PowerOn();
 
         /// <summary>
         /// Reads again whether the radio's port and the aux ports are open.

@@ -8,11 +8,6 @@ namespace RadioControl
     /// </summary>
     public partial class MainForm3
     {
-        /// <summary>
-        /// Set while the network link streams the radio's audio.
-        /// </summary>
-        public bool isAudioStreaming;
-
         // The two flags under which a VFO A set command of a program on an aux port is rewritten
         // before it goes to the radio.
         public bool TransverterEnabled => SwapVfoEnabled;
@@ -62,14 +57,14 @@ namespace RadioControl
         // port.
         public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();
-        public void RunAuxActionA() => TransmitOn();
-        public void Flip8ClarifierButtons() => TransmitOn();
-        public void EnableRemote() => TransmitOn();
-        public void DisableSplit() => TransmitOn();
-        public void RunAuxActionB() => TransmitOff();
-        public void Flip9ClarifierButtons() => TransmitOff();
-        public void DisableRemote() => TransmitOff();
-        public void EnableSplit() => TransmitOff();
+        public void RunAuxActionA() => QueryPower();
+        public void Flip8ClarifierButtons() => QueryPower();
+        public void EnableRemote() => QueryPower();
+        public void DisableSplit() => QueryPower();
+        public void RunAuxActionB() => PowerOn();
+        public void Flip9ClarifierButtons() => PowerOn();
+        public void DisableRemote() => PowerOn();
+        public void EnableSplit() => PowerOn();
 
         public MainForm6 RadioWindow6;
 

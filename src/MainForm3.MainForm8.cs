@@ -45,19 +45,19 @@ namespace RadioControl
         public string SendQuery(string command, bool waitForReply) => SendCommand(command, waitForReply);
         public string SendRequest(string command, bool waitForReply) => SendCommand(command, waitForReply);
 
-        // An aux program's transmit and receive requests, under the name each aux loop uses.
-        public void StartTransmit() => TransmitOn();
-        public void StopTransmit() => TransmitOff();
-        public void HandleAuxQueryA() => TransmitOn();
-        public void HandleAuxQueryB() => TransmitOff();
-        public void EnableAuxControl() => TransmitOn();
-        public void DisableAuxControl() => TransmitOff();
-        public void StartLinkReceive() => TransmitOn();
-        public void StopLinkReceive() => TransmitOff();
-        public void UsbModeOff() => TransmitOn();
-        public void UsbModeOn() => TransmitOff();
-        public void cee7bd7507a9e7c39646b3161f6329908() => TransmitOn();
-        public void ceab5583572c9da6f1bf92d520c1d57b3() => TransmitOff();
+        // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
+        public void StartTransmit() => QueryPower();
+        public void StopTransmit() => PowerOn();
+        public void HandleAuxQueryA() => QueryPower();
+        public void HandleAuxQueryB() => PowerOn();
+        public void EnableAuxControl() => QueryPower();
+        public void DisableAuxControl() => PowerOn();
+        public void StartLinkReceive() => QueryPower();
+        public void StopLinkReceive() => PowerOn();
+        public void UsbModeOff() => QueryPower();
+        public void UsbModeOn() => PowerOn();
+        public void cee7bd7507a9e7c39646b3161f6329908() => QueryPower();
+        public void ceab5583572c9da6f1bf92d520c1d57b3() => PowerOn();
 
         /// <summary>
         /// Takes the settings as the configuration window last saved them.

@@ -69,13 +69,13 @@ namespace RadioControl
 
         public void ResetConnection() => ClearBuffers();
 
-        // The names under which MainForm9's aux-port loops hand on a client's keying requests.
-        public void HandleAuxOn() => TransmitOn();
-        public void ActivateRemote() => TransmitOn();
-        public void PulseCwKey() => TransmitOn();
-        public void HandleAuxOff() => TransmitOff();
-        public void DeactivateRemote() => TransmitOff();
-        public void PulsePtt() => TransmitOff();
+        // The names under which MainForm9's aux-port loops hand on a client's power requests.
+        public void HandleAuxOn() => QueryPower();
+        public void ActivateRemote() => QueryPower();
+        public void PulseCwKey() => QueryPower();
+        public void HandleAuxOff() => PowerOn();
+        public void DeactivateRemote() => PowerOn();
+        public void PulsePtt() => PowerOn();
 
         /// <summary>
         /// Takes the scope settings as the configuration window last saved them.

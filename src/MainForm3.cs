@@ -228,6 +228,14 @@ namespace RadioControl
 
         public void TransmitOn() => SendCommand("TX1;", false);
 
+        /// <summary>
+        /// An aux-port client's power requests, which the link handles itself: the state read and
+        /// the switch-on.
+        /// </summary>
+        public string QueryPower() => SendCommand("PS;", true);
+
+        public void PowerOn() => SendCommand("PS1;", false);
+
         public void TransmitOff() => SendCommand("TX0;", false);
 
         private static SerialPort ReopenPort(SerialPort current, string name, string baudRate)

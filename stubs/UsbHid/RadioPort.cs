@@ -74,8 +74,6 @@ namespace RadioControl
         public static PortInfo[] AllDevices() => GetPorts();
         public static PortInfo[] GetDevices() => GetPorts();
 
-        public static PortInfo[] GetDevices() => GetPorts();
-
         public void Write(byte[] data)
         {
             stream.Write(data, 0, data.Length);
