@@ -84,7 +84,8 @@ namespace RadioControl.Tests
             {
                 TerminalSettings();
                 Settings.Default.WKComport = keyer.PortName;
-                using (var terminal = new TerminalForm(window))
+                var terminal = new TerminalForm(window);
+                try
                 {
                     terminal.Show();
                     Application.DoEvents();
@@ -102,6 +103,11 @@ namespace RadioControl.Tests
                     Assert.Equal("CQ", log.Text);
                     Assert.True(WaitFor(() => keyer.Received() == "CQ"), keyer.Received());
                     Assert.True(WaitFor(() => { log.Select(0, 2); return log.SelectionFont != null && log.SelectionFont.Strikeout; }));
+                }
+                finally
+                {
+                    // Closing, not only disposing, stops the terminal's keyer poll.
+                    terminal.Close();
                 }
             }
         }
@@ -143,13 +149,15 @@ namespace RadioControl.Tests
             using (var radio = new StandInRadio("0570"))
             using (var link = P8MenuTests.OpenLink(radio))
             using (var window = new MainForm4(link))
-            using (var terminal = new TerminalForm(window))
             {
+                var terminal = new TerminalForm(window);
                 terminal.Show();
                 Application.DoEvents();
                 Button f1 = P8MenuTests.Field<Button>(terminal, "f1Button");
-                Assert.Equal("CQ", f1.Text);
-                Assert.Equal("CQ CQ DE", P8MenuTests.Field<ToolTip>(terminal, "toolTip").GetToolTip(f1));
+                string label = f1.Text, message = P8MenuTests.Field<ToolTip>(terminal, "toolTip").GetToolTip(f1);
+                terminal.Close();
+                Assert.Equal("CQ", label);
+                Assert.Equal("CQ CQ DE", message);
             }
         }
     }
