@@ -1,3 +1,6 @@
+using System;
+using System.Configuration;
+using System.Linq;
 using ElmeLix.Properties;
 using Xunit;
 
@@ -13,14 +16,16 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void SettingsAreKeptAfterASaveAndReload()
+        public void EverySettingIsKeptAfterASaveAndReload()
         {
             string before = Settings.Default.ComPort;
             Settings.Default.ComPort = "/tmp/kept-port";
+            var values = Settings.Default.Properties.Cast<SettingsProperty>().ToDictionary(p => p.Name, p => Convert.ToString(Settings.Default[p.Name]));
             Settings.Default.Save();
             Settings.Default.ComPort = "changed";
             Settings.Default.Reload();
-            Assert.Equal("/tmp/kept-port", Settings.Default.ComPort);
+            foreach (var value in values)
+                Assert.Equal(value.Value, Convert.ToString(Settings.Default[value.Key]));
             Settings.Default.ComPort = before;
             Settings.Default.Save();
         }
