@@ -106,12 +106,19 @@ namespace RadioControl
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
                 TryOpenMainPort();
+            if (IsPortOpen)
+                ShowRadioWindow();
         }
 
         /// <summary>
         /// Opens the setup window, MainForm7, owned by this window.
         /// </summary>
         partial void ShowSetup();
+
+        /// <summary>
+        /// Opens the radio window for the connected radio.
+        /// </summary>
+        partial void ShowRadioWindow();
 
         /// <summary>
         /// Sets isLicenseValid from the program's licence check.
