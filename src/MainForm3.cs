@@ -106,12 +106,19 @@ namespace RadioControl
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
                 TryOpenMainPort();
+            if (IsPortOpen)
+                ShowRadioWindow();
         }
 
         /// <summary>
         /// Opens the setup window, MainForm7, owned by this window.
         /// </summary>
         partial void ShowSetup();
+
+        /// <summary>
+        /// Opens the radio window for the connected radio.
+        /// </summary>
+        partial void ShowRadioWindow();
 
         /// <summary>
         /// Sets isLicenseValid from the program's licence check.
@@ -227,6 +234,14 @@ namespace RadioControl
         public int BytesToRead() => port != null && port.IsOpen ? port.BytesToRead : 0;
 
         public void TransmitOn() => SendCommand("TX1;", false);
+
+        /// <summary>
+        /// An aux-port client's power requests, which the link handles itself: the state read and
+        /// the switch-on.
+        /// </summary>
+        public string QueryPower() => SendCommand("PS;", true);
+
+        public void PowerOn() => SendCommand("PS1;", false);
 
         public void TransmitOff() => SendCommand("TX0;", false);
 

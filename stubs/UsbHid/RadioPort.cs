@@ -72,7 +72,6 @@ namespace RadioControl
         }
 
         public static PortInfo[] AllDevices() => GetPorts();
-
         public static PortInfo[] GetDevices() => GetPorts();
 
         public void Write(byte[] data)

@@ -1,0 +1,84 @@
+using System.Drawing;
+using ElmeLix.Properties;
+
+namespace RadioControl
+{
+    /// <summary>
+    /// The members of the radio link that the compact radio window, MainForm6, calls.
+    /// </summary>
+    public partial class MainForm3
+    {
+        // The two flags under which a VFO A set command of a program on an aux port is rewritten
+        // before it goes to the radio.
+        public bool TransverterEnabled => SwapVfoEnabled;
+        public bool TransverterActive => SwapVfoActive;
+        public bool AuxRewriteEnabled => SwapVfoEnabled;
+        public bool AuxRewriteActive => SwapVfoActive;
+        public bool IsTranslatingCommands => SwapVfoEnabled;
+        public bool UsesShortFrequencyFormat => SwapVfoActive;
+
+        public bool canOpenAux => IsPortOpen;
+        public bool IsCommandServerConnected => IsPortOpen;
+        public bool IsAuxPortOpen => IsAuxPortConnected;
+
+        // Each aux port that is open at the window's start gets its polling thread.
+        public bool EnableLogging => IsAuxPortConnected;
+        public bool EnablePttPolling => IsAuxPort2Connected;
+        public bool EnableScan => IsAuxPort3Connected;
+        public bool EnableMutePolling => IsAuxPort4Connected;
+        public bool EnableAlarm => IsAuxPort5Connected;
+        public bool EnableStatus => IsAuxPort6Connected;
+
+        /// <summary>
+        /// The colour of a button that is on, from the ButtonOnColor setting.
+        /// </summary>
+        public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
+        public Color IndicatorColor => ButtonOnColor;
+
+        // Other names the window uses for SendCommand.
+        public string SendReceive(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string EnqueueCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string slc(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string TranslateCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string QueryDeviceState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string ReadValue(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+        public string ReadBoolSetting(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
+
+        // After the radio answered with its error reply, and before the model read: what no one
+        // has read yet is dropped.
+        public void RecoverFromError() => ClearBuffers();
+        public void DiscardPendingInput() => ClearBuffers();
+
+        public void Reconnect() => TryOpenMainPort();
+
+        public void RefreshSettings() => RefreshScopeSettings();
+
+        // The transmit requests (TX1;, TX0;) and key requests (KY1;, KY0;) of a program on an aux
+        // port.
+        public void KeyTransmitter() => TransmitOn();
+        public void UnkeyTransmitter() => TransmitOff();
+        public void RunAuxActionA() => QueryPower();
+        public void Flip8ClarifierButtons() => QueryPower();
+        public void EnableRemote() => QueryPower();
+        public void DisableSplit() => QueryPower();
+        public void RunAuxActionB() => PowerOn();
+        public void Flip9ClarifierButtons() => PowerOn();
+        public void DisableRemote() => PowerOn();
+        public void EnableSplit() => PowerOn();
+
+        public MainForm6 RadioWindow6;
+
+        /// <summary>
+        /// Opens the compact radio window MainForm6 on this link. It serves the radios that its
+        /// DetectModel tells apart (the models CwMemoryForm pairs with it), when the MiniInterface
+        /// setting is on; the main window opens it once the radio has answered. When it has
+        /// loaded it hides this window, and closing it ends the program.
+        /// </summary>
+        public MainForm6 ShowRadioWindow6()
+        {
+            RadioWindow6 = new MainForm6(this);
+            RadioWindow6.Show();
+            return RadioWindow6;
+        }
+    }
+}
