@@ -6,7 +6,8 @@ namespace RadioControl {
     using System.Xml;
 
     /// <summary>
-    /// Reads delimited text a line at a time. The first line that is read names the columns;
+    /// Reads delimited text a line at a time, from a file, a reader, or the text file of a table
+    /// named by a query. The first line that is read names the columns;
     /// every later line gives its values, split at Delimiter. A line with more values than there
     /// are names adds unnamed (null) columns. The settings (delimiter, skipping of empty lines)
     /// round-trip through an XML document.
@@ -18,6 +19,7 @@ namespace RadioControl {
         private const String SkipEmptyLinesElement = "SkipEmptyLines";
 
         private TextReader reader;
+        private String table;
 
         protected DataSourceBase()
         {
@@ -53,6 +55,30 @@ namespace RadioControl {
             Values = new List<String>();
             LineNumber = 0;
             State = PortSelection.Option1;
+        }
+
+        /// <summary>
+        /// Names the table the next Load reads, as a query of the form "select * from TABLE".
+        /// </summary>
+        public void SetQuery(String query)
+        {
+            String[] words = (query ?? "").Split((Char[])null, StringSplitOptions.RemoveEmptyEntries);
+            Int32 from = Array.FindIndex(words, w => String.Equals(w, "from", StringComparison.OrdinalIgnoreCase));
+            table = from >= 0 && from + 1 < words.Length ? words[from + 1] : null;
+        }
+
+        /// <summary>
+        /// Opens the table of the last query: the text file of that name (.csv) beside the
+        /// program. False, with nothing open, when there is no such file.
+        /// </summary>
+        public Boolean Load()
+        {
+            Close();
+            String path = table == null ? null : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, table + ".csv");
+            if (path == null || !File.Exists(path))
+                return false;
+            Open(path);
+            return true;
         }
 
         public void Close()

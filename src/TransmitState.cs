@@ -124,6 +124,9 @@ namespace RadioControl
             remove { SpectrumReceived -= value; }
         }
 
+        /// The setup window's name for DisconnectAsync.
+        public static Task ShutdownAsync() => DisconnectAsync();
+
         // =====================================================================
         // Public API
         // =====================================================================
