@@ -7,11 +7,6 @@ namespace Mitov.SignalLab
     {
         private OpenWire.Proxy.SinkPin inputPin;
 
-        public BasicGenericComplex()
-        {
-            InputPin = new OpenWire.Proxy.SinkPin();
-        }
-
         public BasicGenericComplex(System.ComponentModel.IContainer container) : base(container)
         {
             InputPin = new OpenWire.Proxy.SinkPin();

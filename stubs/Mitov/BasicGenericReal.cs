@@ -5,10 +5,6 @@ namespace Mitov.SignalLab
 {
     public class BasicGenericReal : CommonRealFilter
     {
-        public BasicGenericReal()
-        {
-        }
-
         public BasicGenericReal(System.ComponentModel.IContainer container) : base(container)
         {
         }

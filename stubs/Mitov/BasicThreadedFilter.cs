@@ -5,10 +5,6 @@ namespace Mitov.SignalLab
 {
     public class BasicThreadedFilter : Vcl.VclComponent
     {
-        public BasicThreadedFilter()
-        {
-        }
-
         public BasicThreadedFilter(System.ComponentModel.IContainer container) : base(container)
         {
         }

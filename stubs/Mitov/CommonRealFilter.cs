@@ -7,11 +7,6 @@ namespace Mitov.SignalLab
     {
         private OpenWire.Proxy.SinkPin inputPin;
 
-        public CommonRealFilter()
-        {
-            InputPin = new OpenWire.Proxy.SinkPin();
-        }
-
         public CommonRealFilter(System.ComponentModel.IContainer container) : base(container)
         {
             InputPin = new OpenWire.Proxy.SinkPin();

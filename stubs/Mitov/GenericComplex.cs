@@ -4,10 +4,6 @@ namespace Mitov.SignalLab
 {
     public class GenericComplex : BasicGenericComplex
     {
-        public GenericComplex()
-        {
-        }
-
         public GenericComplex(System.ComponentModel.IContainer container) : base(container)
         {
         }

@@ -4,10 +4,6 @@ namespace Mitov.SignalLab
 {
     public class GenericReal : BasicGenericReal
     {
-        public GenericReal()
-        {
-        }
-
         public GenericReal(System.ComponentModel.IContainer container) : base(container)
         {
         }

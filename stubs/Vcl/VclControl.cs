@@ -8,10 +8,6 @@ namespace Vcl
 {
     public class VclControl : Control, ISupportInitialize
     {
-        public VclControl()
-        {
-        }
-
         public VclControl(IContainer container)
         {
             container?.Add(this);
