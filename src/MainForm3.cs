@@ -92,6 +92,7 @@ namespace RadioControl
         public MainForm3()
         {
             Text = "Radio Control";
+            CheckLicence();
             Load += MainForm3_Load;
             FormClosing += MainForm3_FormClosing;
         }
@@ -99,16 +100,35 @@ namespace RadioControl
         private void MainForm3_Load(object sender, EventArgs e)
         {
             StartServers();
+            if (Settings.Default.FirstRun)
+                ImportSettings();
             if (Settings.Default.FirstRun || string.IsNullOrEmpty(Settings.Default.ConnectionType))
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
                 TryOpenMainPort();
+            if (IsPortOpen)
+                ShowRadioWindow();
         }
 
         /// <summary>
         /// Opens the setup window, MainForm7, owned by this window.
         /// </summary>
         partial void ShowSetup();
+
+        /// <summary>
+        /// Opens the radio window for the connected radio.
+        /// </summary>
+        partial void ShowRadioWindow();
+
+        /// <summary>
+        /// Sets isLicenseValid from the program's licence check.
+        /// </summary>
+        partial void CheckLicence();
+
+        /// <summary>
+        /// Takes the settings from an earlier installation's settings file, if there is one.
+        /// </summary>
+        partial void ImportSettings();
 
         /// <summary>
         /// Starts and stops the servers that other programs reach the radio through.
@@ -214,6 +234,14 @@ namespace RadioControl
         public int BytesToRead() => port != null && port.IsOpen ? port.BytesToRead : 0;
 
         public void TransmitOn() => SendCommand("TX1;", false);
+
+        /// <summary>
+        /// An aux-port client's power requests, which the link handles itself: the state read and
+        /// the switch-on.
+        /// </summary>
+        public string QueryPower() => SendCommand("PS;", true);
+
+        public void PowerOn() => SendCommand("PS1;", false);
 
         public void TransmitOff() => SendCommand("TX0;", false);
 

@@ -4,40 +4,11 @@ using System.Windows.Forms;
 
 namespace RadioControl {
     public partial class ScopeForm : Form {
-        private bool isDeviceLocked;
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_Open", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult SdrplayApiOpen();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_Close", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult CloseApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_LockDeviceApi", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult LockDeviceApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_UnlockDeviceApi", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult SdrplayApiUnlockDeviceApi();
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_GetDevices", CallingConvention = CallingConvention.Cdecl)]
-        public static extern unsafe ApiResult GetDevices([In, Out] DeviceInfo[] devices, uint* numDevices, uint maxDevices);
-
-        [DllImport("sdrplay_api.dll", EntryPoint = "sdrplay_api_DebugEnable", CallingConvention = CallingConvention.Cdecl)]
-        public static extern ApiResult DebugEnable(IntPtr deviceHandle, uint enable);
-
-        private DeviceInfo[] devices;
+        private DeviceInfo[] devices = new DeviceInfo[16];
         private ChannelParams commonParams;
         private ControlBlockB tunerBParams, tunerAParams;
-        private UpdateReason PendingChanges { get; set; }
-        private ChangeType StreamPendingChanges { get; set; }
 
-        public uint[] SpectrumData2 { get; set; }
-        public string[] DeviceNames { get; set; }
-        public int RSP_NumberOfDevices { get; set; }
-        public TunerSelection RSPduoProgrammedTuner { get; set; }
-        public DataFormat ActiveTunerAntenna { get; set; }
-        public OperatingMode ActiveTunerGainReduction { get; set; }
 
-        private static bool StreamASRChangedFlag { get; set; }
 
         public int Bandwidth {
             get {
@@ -52,8 +23,7 @@ namespace RadioControl {
                 if (RSPduoProgrammedTuner == TunerSelection.SingleTuner)
                     tunerAParams.TunerParams.BwType.Value = (BandwidthSetting)value;
                 else tunerBParams.TunerParams.BwType.Value = (BandwidthSetting)value;
-                // Only the last change is kept, so setting several properties before an update
-                // leaves only the final reason pending.
+                // The reason is added to those already pending (see PendingChanges).
                 PendingChanges = UpdateReason.BwType;
             }
         }
@@ -234,19 +204,19 @@ namespace RadioControl {
 
                 ActiveTunerGainReduction = OperatingMode.Single;
 
-                // isDeviceLocked is cleared around UpdateDeviceSettings and set again afterwards,
+                // isDeviceLocked is cleared around ApplyParameterUpdate and set again afterwards,
                 // so the queued changes set beforehand are handled in that call.
                 isDeviceLocked = false;
-                bool updated = UpdateDeviceSettings();
+                bool updated = ApplyParameterUpdate();
 
-                // The port is selected only after UpdateDeviceSettings has applied the sample rate
+                // The port is selected only after ApplyParameterUpdate has applied the sample rate
                 // and mode, and it is queued as a stream change for a later pass.
                 commonParams.Lo.Port =
                     '\x0001';
                 StreamPendingChanges =
                    ChangeType.PortSelect;
                 isDeviceLocked = true;
-                // Always returns true; the result of UpdateDeviceSettings is not passed on.
+                // Always returns true; the result of ApplyParameterUpdate is not passed on.
                 return true;
             }
             else {
@@ -263,7 +233,7 @@ namespace RadioControl {
                 ActiveTunerGainReduction = OperatingMode.Single;
 
                 isDeviceLocked = false;
-                bool updated = UpdateDeviceSettings();
+                bool updated = ApplyParameterUpdate();
                 isDeviceLocked = true;
                 return true;
             }
@@ -381,7 +351,7 @@ namespace RadioControl {
             // Only the first deviceCount entries are copied; SpectrumData2 and DeviceNames must
             // already hold at least that many slots, up to the 16 passed to GetDevices.
             for (int i = 0; i < RSP_NumberOfDevices; i++) {
-                SpectrumData2[i] = devices[i].HwVersion;
+                SpectrumData2[i] = devices[i].HardwareVersion;
                 DeviceNames[i] = new string(devices[i].SerialNumber);
                 // The serial number arrives as a fixed char buffer, so trailing NUL padding and
                 // blanks are stripped to leave a displayable name.

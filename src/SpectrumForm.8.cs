@@ -10,7 +10,6 @@ using NAudio.Wave;
 using System.Linq;
 using System.Data.SQLite;
 using ElmeLix.Properties;
-using LicenseSpring;
 
 namespace RadioControl
 {
@@ -275,7 +274,7 @@ namespace RadioControl
 							{
 								// Invoke is synchronous, so the click has finished before the
 								// sleep and the axis update that follow.
-								Invoke(new Action(PressActionButtonAgain));
+								Invoke(new Action(PressActionButton));
 							}
 							else
 							{

@@ -5,7 +5,7 @@ namespace RadioControl
         /// <summary>
         /// Opened by the radio window MainForm4, it works through that window's link to the radio.
         /// </summary>
-        public SpectrumForm(MainForm4 radioWindow)
+        public SpectrumForm(MainForm4 radioWindow) : this((IRecordStore)radioWindow)
         {
             radioConnection = radioWindow.RadioLink;
         }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.AdditionalScopeXAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.AdditionalScopeXAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class AdditionalScopeXAxis : Mitov.PlotLab.BasicScopeXAxis
+    public class AdditionalScopeXAxis : BasicScopeXAxis
     {
     }
 }

@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.AxisToolBar of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.AxisToolBar (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class AxisToolBar : Mitov.PlotLab.BasicDisplayToolBar
+    public class AxisToolBar : BasicDisplayToolBar
     {
-        public Mitov.PlotLab.AxisToolBarButtons Buttons { get; set; }
+        public global::Mitov.PlotLab.AxisToolBarButtons Buttons { get; set; }
     }
 }

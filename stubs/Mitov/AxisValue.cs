@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.AxisValue of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.AxisValue (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class AxisValue : Mitov.PlotLab.BasicRangedAxisValue
+    public class AxisValue : BasicRangedAxisValue
     {
-        public Mitov.PlotLab.BasicAxisValue Tick { get; set; }
+        public global::Mitov.PlotLab.BasicAxisValue Tick { get; set; }
     }
 }

@@ -1,9 +1,10 @@
-// Stands in for Mitov.PlotLab.BasicAxisValue of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.BasicAxisValue (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class BasicAxisValue
     {
-        public bool AutoScale { get; set; }
         public double Value { get; set; }
+        public bool AutoScale { get; set; }
+        public global::Mitov.PlotLab.DisplayOptionalValue Tick { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.BasicDisplayTitle of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.BasicDisplayTitle (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class BasicDisplayTitle : Mitov.PlotLab.CustomColorDisplayView
+    public class BasicDisplayTitle : CustomSizeDisplayView
     {
         public Vcl.VclFont Font { get; set; }
         public string Text { get; set; }

@@ -1,8 +1,9 @@
-// Stands in for Mitov.SignalLab.BasicOptionalLabel of Mitov SignalLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.SignalLab.BasicOptionalLabel (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.SignalLab
 {
     public class BasicOptionalLabel
     {
         public Vcl.VclFont Font { get; set; }
+        public bool Visible { get; set; }
     }
 }

@@ -1,11 +1,11 @@
-// Stands in for Mitov.PlotLab.BasicScopeXAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.BasicScopeXAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class BasicScopeXAxis : Mitov.PlotLab.DisplayAxis
+    public class BasicScopeXAxis : DisplayAxis
     {
-        public Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
-        public Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
-        public Mitov.PlotLab.ScopeMaxSample MaxSample { get; set; }
-        public Mitov.PlotLab.ScopeXAxisUnitScale UnitScale { get; set; }
+        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
+        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
+        public global::Mitov.PlotLab.ScopeMaxSample MaxSample { get; set; }
+        public global::Mitov.PlotLab.ScopeXAxisUnitScale UnitScale { get; set; }
     }
 }

@@ -1,10 +1,10 @@
-// Stands in for Mitov.PlotLab.BasicScopeYAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.BasicScopeYAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class BasicScopeYAxis : Mitov.PlotLab.DisplayAxis
+    public class BasicScopeYAxis : DisplayAxis
     {
-        public Mitov.PlotLab.ScopeAutoScaling AutoScaling { get; set; }
-        public Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
-        public Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScaling AutoScaling { get; set; }
+        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
+        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.ChannelMouseHitPoint of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ChannelMouseHitPoint (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ChannelMouseHitPoint : Mitov.PlotLab.DisplayOptionalHighlighting
+    public class ChannelMouseHitPoint : DisplayOptionalHighlighting
     {
-        public Mitov.SignalLab.OptionalLabel PointLabel { get; set; }
+        public global::Mitov.SignalLab.OptionalLabel PointLabel { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.CustomColorDisplayView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.CustomColorDisplayView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class CustomColorDisplayView : Mitov.PlotLab.CustomSizeDisplayView
+    public class CustomColorDisplayView : OptionalView
     {
-        public Mitov.PlotLab.DisplayViewBackground Background { get; set; }
+        public global::Mitov.PlotLab.DisplayViewBackground Background { get; set; }
     }
 }

@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.CustomSizeDisplayView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.CustomSizeDisplayView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class CustomSizeDisplayView : Mitov.PlotLab.OptionalView
+    public class CustomSizeDisplayView : CustomColorDisplayView
     {
-        public Mitov.PlotLab.DisplayViewSize ViewSize { get; set; }
+        public global::Mitov.PlotLab.DisplayViewSize ViewSize { get; set; }
     }
 }

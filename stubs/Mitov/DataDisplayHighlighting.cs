@@ -1,11 +1,11 @@
-// Stands in for Mitov.PlotLab.DataDisplayHighlighting of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DataDisplayHighlighting (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DataDisplayHighlighting : Mitov.PlotLab.DisplayHighlighting
+    public class DataDisplayHighlighting : DisplayHighlighting
     {
-        public Mitov.PlotLab.ChannelItemHighlighting ChannelLinks { get; set; }
-        public Mitov.PlotLab.ChannelItemHighlighting Channels { get; set; }
-        public Mitov.PlotLab.DisplayItemHighlighting Ellipses { get; set; }
-        public Mitov.PlotLab.DisplayItemHighlighting Zones { get; set; }
+        public global::Mitov.PlotLab.ChannelItemHighlighting ChannelLinks { get; set; }
+        public global::Mitov.PlotLab.ChannelItemHighlighting Channels { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting Ellipses { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting Zones { get; set; }
     }
 }

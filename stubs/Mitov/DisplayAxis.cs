@@ -1,17 +1,19 @@
-// Stands in for Mitov.PlotLab.DisplayAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayAxis : Mitov.PlotLab.TrackingOptionalAxis
+    public class DisplayAxis : TrackingOptionalAxis
     {
-        public Mitov.PlotLab.DisplayTitleLabel AxisLabel { get; set; }
-        public Mitov.PlotLab.ViewButtonSettings Button { get; set; }
-        public System.Drawing.Color Color { get; set; }
+        public global::Mitov.PlotLab.BasicAxisValue Max { get; set; }
+        public global::Mitov.PlotLab.BasicAxisValue Min { get; set; }
+        public global::Mitov.PlotLab.DisplayTitleLabel AxisLabel { get; set; }
+        public global::Mitov.PlotLab.ViewButtonSettings Button { get; set; }
+        public global::System.Drawing.Color Color { get; set; }
         public Vcl.VclFont Font { get; set; }
-        public Mitov.PlotLab.AxisFormat Format { get; set; }
-        public Mitov.PlotLab.MaxAxisValue Max { get; set; }
-        public Mitov.PlotLab.AxisValue Min { get; set; }
-        public Mitov.PlotLab.AxisToolBar ToolBar { get; set; }
-        public Mitov.PlotLab.DisplayAxisZoom Zooming { get; set; }
-        public OpenWire.Proxy.StatePin ZoomPin { get; set; }
+        public global::Mitov.PlotLab.AxisFormat Format { get; set; }
+        public global::Mitov.PlotLab.AxisToolBar ToolBar { get; set; }
+        public global::Mitov.PlotLab.DisplayAxisZoom Zooming { get; set; }
+        public global::OpenWire.Proxy.StatePin ZoomPin { get; set; }
+        public double CurrentMin { get; set; }
+        public double CurrentMax { get; set; }
     }
 }

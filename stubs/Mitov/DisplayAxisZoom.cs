@@ -1,9 +1,11 @@
-// Stands in for Mitov.PlotLab.DisplayAxisZoom of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayAxisZoom (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayAxisZoom : Mitov.PlotLab.BasicDisplayZoom
+    public class DisplayAxisZoom : BasicDisplayZoom
     {
+        public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
         public bool MousePan { get; set; }
-        public Mitov.PlotLab.DisplayValueRange Range { get; set; }
+        public double Max { get; set; }
+        public double Min { get; set; }
     }
 }

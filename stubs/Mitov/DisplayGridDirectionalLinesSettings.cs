@@ -1,9 +1,9 @@
-// Stands in for Mitov.PlotLab.DisplayGridDirectionalLinesSettings of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayGridDirectionalLinesSettings (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class DisplayGridDirectionalLinesSettings
     {
-        public Mitov.PlotLab.DisplayGridLineSettings Lines { get; set; }
-        public Mitov.PlotLab.DisplayGridLineSettings ZeroLine { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings Lines { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings ZeroLine { get; set; }
     }
 }

@@ -1,8 +1,7 @@
-// Stands in for Mitov.PlotLab.DisplayGridLineSettings of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayGridLineSettings (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayGridLineSettings : Mitov.PlotLab.VisibleDisplayProperty
+    public class DisplayGridLineSettings : Mitov.SignalLab.OptionalPenProperty
     {
-        public Vcl.VclPen Pen { get; set; }
     }
 }

@@ -1,12 +1,12 @@
-// Stands in for Mitov.PlotLab.DisplayHighlighting of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayHighlighting (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class DisplayHighlighting
     {
-        public Mitov.PlotLab.DisplayItemHighlighting CursorLinks { get; set; }
-        public Mitov.PlotLab.DisplayItemHighlighting Cursors { get; set; }
-        public Mitov.PlotLab.DisplayItemHighlighting Labels { get; set; }
-        public Mitov.PlotLab.DisplayItemHighlighting Markers { get; set; }
-        public Mitov.PlotLab.ChannelMouseHitPoint MouseHitPoint { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting CursorLinks { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting Cursors { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting Labels { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting Markers { get; set; }
+        public global::Mitov.PlotLab.ChannelMouseHitPoint MouseHitPoint { get; set; }
     }
 }

@@ -1,7 +1,9 @@
-// Stands in for Mitov.PlotLab.DisplayLabel of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayLabel (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayLabel : Mitov.SignalLab.OptionalLabel
+    public class DisplayLabel : global::Mitov.SignalLab.OptionalLabel
     {
+        public string Name { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
     }
 }

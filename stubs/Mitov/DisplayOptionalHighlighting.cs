@@ -1,8 +1,9 @@
-// Stands in for Mitov.PlotLab.DisplayOptionalHighlighting of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayOptionalHighlighting (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class DisplayOptionalHighlighting
     {
-        public System.Drawing.Color Color { get; set; }
+        public global::System.Drawing.Color Color { get; set; }
+        public bool Enabled { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.DisplayTitle of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayTitle (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayTitle : Mitov.PlotLab.BasicDisplayTitle
+    public class DisplayTitle : BasicDisplayTitle
     {
     }
 }

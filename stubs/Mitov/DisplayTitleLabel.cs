@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.DisplayTitleLabel of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayTitleLabel (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayTitleLabel : Mitov.SignalLab.OptionalLabel
+    public class DisplayTitleLabel : global::Mitov.SignalLab.OptionalLabel
     {
     }
 }

@@ -1,9 +1,9 @@
-// Stands in for Mitov.PlotLab.DisplayToolBar of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayToolBar (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class DisplayToolBar : Mitov.PlotLab.BasicDisplayToolBar
+    public class DisplayToolBar : BasicDisplayToolBar
     {
-        public Mitov.PlotLab.DisplayToolBarButtons Buttons { get; set; }
-        public Mitov.PlotLab.ToolBarPosition Position { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButtons Buttons { get; set; }
+        public global::Mitov.PlotLab.ToolBarPosition Position { get; set; }
     }
 }

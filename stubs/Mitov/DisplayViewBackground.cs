@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.DisplayViewBackground of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayViewBackground (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class DisplayViewBackground
     {
-        public System.Drawing.Color Color { get; set; }
+        public global::System.Drawing.Color Color { get; set; }
     }
 }

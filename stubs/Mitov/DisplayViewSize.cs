@@ -1,8 +1,9 @@
-// Stands in for Mitov.PlotLab.DisplayViewSize of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.DisplayViewSize (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class DisplayViewSize
     {
         public uint Size { get; set; }
+        public bool AutoSize { get; set; }
     }
 }

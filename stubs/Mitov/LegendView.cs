@@ -1,9 +1,9 @@
-// Stands in for Mitov.PlotLab.LegendView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.LegendView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class LegendView : Mitov.PlotLab.CustomColorDisplayView
+    public class LegendView : CustomSizeDisplayView
     {
-        public Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; }
+        public global::Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; }
         public Vcl.VclFont Font { get; set; }
     }
 }

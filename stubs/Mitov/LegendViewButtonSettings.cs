@@ -1,11 +1,11 @@
-// Stands in for Mitov.PlotLab.LegendViewButtonSettings of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.LegendViewButtonSettings (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class LegendViewButtonSettings : Mitov.PlotLab.BasicViewButtonSettings
+    public class LegendViewButtonSettings : BasicViewButtonSettings
     {
-        public System.Drawing.Color BorderColor { get; set; }
-        public System.Drawing.Color ButtonColor { get; set; }
-        public System.Drawing.Color DisabledColor { get; set; }
-        public System.Drawing.Color GlyphColor { get; set; }
+        public global::System.Drawing.Color BorderColor { get; set; }
+        public global::System.Drawing.Color ButtonColor { get; set; }
+        public global::System.Drawing.Color DisabledColor { get; set; }
+        public global::System.Drawing.Color GlyphColor { get; set; }
     }
 }

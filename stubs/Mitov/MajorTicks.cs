@@ -1,9 +1,9 @@
-// Stands in for Mitov.PlotLab.MajorTicks of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.MajorTicks (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class MajorTicks
     {
-        public Mitov.PlotLab.TicksStart StartFrom { get; set; }
+        public global::Mitov.PlotLab.TicksStart StartFrom { get; set; }
         public double Step { get; set; }
     }
 }

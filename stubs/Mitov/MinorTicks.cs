@@ -1,4 +1,4 @@
-// Stands in for Mitov.PlotLab.MinorTicks of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.MinorTicks (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class MinorTicks

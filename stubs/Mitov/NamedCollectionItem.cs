@@ -1,7 +1,7 @@
-// Stands in for Mitov.SignalLab.NamedCollectionItem of Mitov SignalLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.SignalLab.NamedCollectionItem (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.SignalLab
 {
-    public class NamedCollectionItem
+    public class NamedCollectionItem : global::Vcl.VclCollectionItem
     {
         public string Name { get; set; }
     }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.SignalLab.OptionalLabel of Mitov SignalLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.SignalLab.OptionalLabel (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.SignalLab
 {
-    public class OptionalLabel : Mitov.SignalLab.BasicOptionalLabel
+    public class OptionalLabel : BasicOptionalLabel
     {
         public string Text { get; set; }
     }

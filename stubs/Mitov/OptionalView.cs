@@ -1,4 +1,4 @@
-// Stands in for Mitov.PlotLab.OptionalView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.OptionalView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class OptionalView : Vcl.VclProperty

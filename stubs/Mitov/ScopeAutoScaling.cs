@@ -1,11 +1,11 @@
-// Stands in for Mitov.PlotLab.ScopeAutoScaling of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeAutoScaling (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class ScopeAutoScaling
     {
         public bool Enabled { get; set; }
         public uint MaxHistory { get; set; }
-        public Mitov.PlotLab.ScopeAutoScalingSpace SpaceAbove { get; set; }
-        public Mitov.PlotLab.ScopeAutoScalingSpace SpaceBelow { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceAbove { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceBelow { get; set; }
     }
 }

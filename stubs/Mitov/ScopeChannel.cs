@@ -1,8 +1,9 @@
-// Stands in for Mitov.PlotLab.ScopeChannel of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeChannel (Mitov, not served by NuGet): only what the project
+// calls.
 namespace Mitov.PlotLab
 {
-    public class ScopeChannel : Mitov.PlotLab.DisplayChannel
+    public class ScopeChannel : DisplayChannel
     {
-        public ScopeChannelData Data { get; } = new ScopeChannelData();
+        public ScopeChannelData Data { get; set; } = new ScopeChannelData();
     }
 }

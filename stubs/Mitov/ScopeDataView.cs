@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.ScopeDataView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeDataView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ScopeDataView : Mitov.PlotLab.CustomColorDisplayView
+    public class ScopeDataView : CustomColorDisplayView
     {
-        public Mitov.PlotLab.DisplayGridLineSettings Border { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings Border { get; set; }
     }
 }

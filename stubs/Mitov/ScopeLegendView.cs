@@ -1,11 +1,11 @@
-// Stands in for Mitov.PlotLab.ScopeLegendView of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeLegendView (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ScopeLegendView : Mitov.PlotLab.DataDisplayLegendView
+    public class ScopeLegendView : DataDisplayLegendView
     {
-        public Mitov.PlotLab.LegendGroup ChannelLinks { get; set; }
-        public Mitov.PlotLab.LegendGroup Channels { get; set; }
-        public Mitov.PlotLab.LegendGroup Ellipses { get; set; }
-        public Mitov.PlotLab.LegendGroup Zones { get; set; }
+        public global::Mitov.PlotLab.LegendGroup ChannelLinks { get; set; }
+        public global::Mitov.PlotLab.LegendGroup Channels { get; set; }
+        public global::Mitov.PlotLab.LegendGroup Ellipses { get; set; }
+        public global::Mitov.PlotLab.LegendGroup Zones { get; set; }
     }
 }

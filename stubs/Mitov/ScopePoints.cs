@@ -1,4 +1,4 @@
-// Stands in for Mitov.PlotLab.ScopePoints of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopePoints (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
     public class ScopePoints

@@ -1,8 +1,8 @@
-// Stands in for Mitov.PlotLab.ScopeXAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeXAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ScopeXAxis : Mitov.PlotLab.BasicScopeXAxis
+    public class ScopeXAxis : BasicScopeXAxis
     {
-        public ScopeXAxesCollection AdditionalAxes { get; } = new ScopeXAxesCollection();
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem> AdditionalAxes { get; set; }
     }
 }

@@ -1,7 +1,8 @@
-// Stands in for Mitov.PlotLab.ScopeYAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ScopeYAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ScopeYAxis : Mitov.PlotLab.BasicScopeYAxis
+    public class ScopeYAxis : BasicScopeYAxis
     {
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeYAxesCollectionItem> AdditionalAxes { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.ToolBarPosition of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ToolBarPosition (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ToolBarPosition : Vcl.VclProperty
+    public class ToolBarPosition : global::Vcl.VclProperty
     {
     }
 }

@@ -1,10 +1,10 @@
-// Stands in for Mitov.PlotLab.TrackingOptionalAxis of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.TrackingOptionalAxis (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class TrackingOptionalAxis : Mitov.PlotLab.CustomColorDisplayView
+    public class TrackingOptionalAxis : CustomSizeDisplayView
     {
-        public Mitov.PlotLab.MajorTicks MajorTicks { get; set; }
-        public Mitov.PlotLab.MinorTicks MinorTicks { get; set; }
-        public System.Drawing.Color TrackColor { get; set; }
+        public global::Mitov.PlotLab.MajorTicks MajorTicks { get; set; }
+        public global::Mitov.PlotLab.MinorTicks MinorTicks { get; set; }
+        public global::System.Drawing.Color TrackColor { get; set; }
     }
 }

@@ -1,7 +1,7 @@
-// Stands in for Mitov.PlotLab.ViewButtonSettings of Mitov PlotLab, which NuGet does not serve: only the members the project calls.
+// Stand-in for Mitov.PlotLab.ViewButtonSettings (Mitov, not served by NuGet): only what the project calls.
 namespace Mitov.PlotLab
 {
-    public class ViewButtonSettings : Mitov.PlotLab.BasicViewButtonSettings
+    public class ViewButtonSettings : BasicViewButtonSettings
     {
     }
 }

@@ -1,7 +1,8 @@
-// Stands in for OpenWire.Proxy.StatePin of OpenWire, which NuGet does not serve: only the members the project calls.
+// Stand-in for OpenWire.Proxy.StatePin (OpenWire, not served by NuGet): a pin that shares a state
+// (for instance a display's zoom) with other components; the project only assigns it.
 namespace OpenWire.Proxy
 {
-    public class StatePin
+    public class StatePin : Persistent
     {
     }
 }

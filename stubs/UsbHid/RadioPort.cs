@@ -85,6 +85,8 @@ namespace RadioControl
         /// </summary>
         public void SetFeature(byte[] report) => Write(report);
 
+        public void Send(byte[] data) => Write(data);
+
         public void Close()
         {
             reading = false;
@@ -92,6 +94,8 @@ namespace RadioControl
         }
 
         public void Dispose() => Close();
+
+        public void endReadLoop() => Close();
 
         private void ReadLoop()
         {

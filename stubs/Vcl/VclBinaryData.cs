@@ -1,4 +1,5 @@
-// Stands in for Vcl.VclBinaryData of the Mitov VCL wrapper library, which NuGet does not serve: only the members the project calls.
+// Stand-in for Vcl.VclBinaryData (Mitov, not served by NuGet): settings a Mitov component keeps in
+// the form's resources.
 namespace Vcl
 {
     public class VclBinaryData

@@ -1,10 +1,18 @@
-// Stands in for Vcl.VclBrush of the Mitov VCL wrapper library, which NuGet does not serve: only the members the project calls.
+// Stand-in for Vcl.VclBrush (Mitov, not served by NuGet): only what the project calls.
+using System.Drawing;
+
 namespace Vcl
 {
-    public class VclBrush
+    public class VclBrush : VclProperty
     {
-        public VclBrush(System.Drawing.Color color, int style)
+        public VclBrush(Color color, int style)
         {
+            Color = color;
+            Style = style;
         }
+
+        public Color Color { get; set; }
+
+        internal int Style { get; }
     }
 }
