@@ -56,23 +56,32 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void TheMainWindowShowsMainForm6AndStepsBack()
+        public void WithTheMiniInterfaceTheMainWindowShowsMainForm6AndStepsBack()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
             {
-                link.Show();
-                MainForm6 window = link.ShowRadioWindow6();
-                try
+                Settings.Default.ComPort = radio.PortName;
+                Settings.Default.BaudRate = "38400";
+                Settings.Default.ConnectionType = "Serial";
+                Settings.Default.FirstRun = false;
+                Settings.Default.MiniInterface = true;
+                using (var link = new MainForm3())
                 {
-                    Assert.True(window.Visible);
-                    Assert.Same(window, link.RadioWindow6);
-                    Assert.False(link.Visible);
-                }
-                finally
-                {
-                    window.IsActive = false;
-                    window.Close();
+                    try
+                    {
+                        link.Show();
+                        Assert.True(link.RadioWindow6.Visible);
+                        Assert.False(link.Visible);
+                    }
+                    finally
+                    {
+                        Settings.Default.MiniInterface = false;
+                        if (link.RadioWindow6 != null)
+                        {
+                            link.RadioWindow6.IsActive = false;
+                            link.RadioWindow6.Close();
+                        }
+                    }
                 }
             }
         }
