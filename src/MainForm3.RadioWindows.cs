@@ -11,7 +11,7 @@ namespace RadioControl
         /// </summary>
         partial void ShowRadioWindow()
         {
-            string answer = IdentificationRead.Substring(0, 2) + RadioId + CatTerminator;
+            string answer = IdentificationRead.Substring(0, 2) + RadioId;
             bool ninthFamily = answer.Contains(EmbeddedStrings.ReadString(52733)) || answer.Contains(EmbeddedStrings.ReadString(53123));
             if (ninthFamily)
             {

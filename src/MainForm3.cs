@@ -94,6 +94,7 @@ namespace RadioControl
             Text = "Radio Control";
             CheckLicence();
             Load += MainForm3_Load;
+            Shown += MainForm3_Shown;
             FormClosing += MainForm3_FormClosing;
         }
 
@@ -106,6 +107,13 @@ namespace RadioControl
                 ShowSetup();
             else if (Settings.Default.ConnectionType == "Serial")
                 TryOpenMainPort();
+        }
+
+        /// <summary>
+        /// The radio window opens once this window shows, since it hides this one.
+        /// </summary>
+        private void MainForm3_Shown(object sender, EventArgs e)
+        {
             if (IsPortOpen)
                 ShowRadioWindow();
         }
@@ -160,7 +168,7 @@ namespace RadioControl
             string answer = SendCommand(IdentificationRead, true);
             if (answer.Length > 2 && answer.StartsWith(IdentificationRead.Substring(0, 2)))
             {
-                RadioId = answer.Substring(2).TrimEnd(CatTerminator);
+                RadioId = answer.Substring(2);
                 PortErrorCode = 0;
                 IsPortOpen = true;
                 return true;
@@ -179,10 +187,11 @@ namespace RadioControl
         public bool TryOpenAuxPort6() => (auxPort6 = ReopenPort(auxPort6, Settings.Default.AUXComPort6, Settings.Default.AUXBaudRate6)) != null;
 
         /// <summary>
-        /// Writes a CAT command to the radio and returns the radio's answer, up to and including
-        /// its terminator. Only a read (a command of at most three characters before its
-        /// terminator, such as FA; or AG0;) is waited for; a set, or a read that nothing answers in
-        /// time, gives an empty answer. eventDisplay is the callers' flag for showing the exchange.
+        /// Writes a CAT command to the radio and returns the radio's answer without its
+        /// terminator, as the windows relay it with their own. Only a read (a command of at most
+        /// three characters before its terminator, such as FA; or AG0;) is waited for; a set, or a
+        /// read that nothing answers in time, gives an empty answer. eventDisplay is the callers'
+        /// flag for showing the exchange.
         /// </summary>
         public string SendCommand(string command, bool eventDisplay)
         {
@@ -194,9 +203,9 @@ namespace RadioControl
                 {
                     port.DiscardInBuffer();
                     port.Write(command);
-                    if (command.TrimEnd(CatTerminator).Length > 3)
+                    if (command[command.Length - 1] != CatTerminator || command.Length > 4)
                         return "";
-                    return port.ReadTo(CatTerminator.ToString()) + CatTerminator;
+                    return port.ReadTo(CatTerminator.ToString());
                 }
                 catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
                 {
@@ -211,8 +220,7 @@ namespace RadioControl
         public string c1ff948c4a2ace266527f091332ec8b84(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
 
         /// <summary>
-        /// Reads the radio's next answer, up to and including its terminator; empty when nothing
-        /// comes in time.
+        /// Reads the radio's next answer without its terminator; empty when nothing comes in time.
         /// </summary>
         public string ReadResponse()
         {
@@ -222,7 +230,7 @@ namespace RadioControl
                     return "";
                 try
                 {
-                    return port.ReadTo(CatTerminator.ToString()) + CatTerminator;
+                    return port.ReadTo(CatTerminator.ToString());
                 }
                 catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
                 {
@@ -256,10 +264,12 @@ namespace RadioControl
             int baud;
             if (string.IsNullOrEmpty(name) || !int.TryParse(baudRate, out baud))
                 return null;
+            // The aux clients' loops read whole commands with ReadLine.
             var serial = new SerialPort(name, baud, Parity.None, 8, StopBits.One)
             {
                 ReadTimeout = 1000,
-                WriteTimeout = 1000
+                WriteTimeout = 1000,
+                NewLine = CatTerminator.ToString()
             };
             try
             {

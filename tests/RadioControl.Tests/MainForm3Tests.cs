@@ -19,7 +19,7 @@ namespace RadioControl.Tests
                 Assert.Equal("0570", form.RadioId);
 
                 form.SendCommand("FA014074000;", true);
-                Assert.Equal("FA014074000;", form.SendCommand("FA;", true));
+                Assert.Equal("FA014074000", form.SendCommand("FA;", true));
             }
         }
 

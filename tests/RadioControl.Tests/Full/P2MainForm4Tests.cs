@@ -49,7 +49,7 @@ namespace RadioControl.Tests
             using (var window = new MainForm4(link))
             {
                 window.SetWeight(7074000.5);
-                Assert.Equal("FA07074000;", link.SendCommand("FA;", true));
+                Assert.Equal("FA07074000", link.SendCommand("FA;", true));
             }
         }
 
@@ -63,9 +63,9 @@ namespace RadioControl.Tests
                 MainForm4.CurrentMode = "FT857";
                 Raise(Find<Button>(window, "tabOneButton"), "OnClick", EventArgs.Empty);
 
-                Assert.Equal("MD00;", link.SendCommand("MD;", true));
-                Assert.Equal("AG0255;", link.SendCommand("AG;", true));
-                Assert.Equal("PC001;", link.SendCommand("PC;", true));
+                Assert.Equal("MD00", link.SendCommand("MD;", true));
+                Assert.Equal("AG0255", link.SendCommand("AG;", true));
+                Assert.Equal("PC001", link.SendCommand("PC;", true));
                 Assert.Contains("TX0;", radio.Received());
             }
         }
