@@ -185,6 +185,7 @@ namespace RadioControl
                 // the user is asked to connect first and nothing changes.
                 if (((MainForm3)Owner).IsPortOpen == true)
                 {
+                    if (auxComPortComboBox.SelectedItem != null) { Settings.Default.AUXComPort = auxComPortComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort())
                     {
                         Aux1Button.Text = "Serial";
@@ -252,6 +253,7 @@ namespace RadioControl
                 {
                     // AUX 2 uses its own probe, owner flag and settings flag (AUXPresent2). The
                     // other AUX entries are left untouched.
+                    if (auxComPort2ComboBox.SelectedItem != null) { Settings.Default.AUXComPort2 = auxComPort2ComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort2())
                     {
                         Aux2Button.Text = "Serial";
@@ -312,6 +314,7 @@ namespace RadioControl
                 if (((MainForm3)Owner).IsPortOpen == true)
                 {
                     // AUX 3 probe. Only AUXPresent3 and IsAuxPort3Connected change here.
+                    if (auxComPort3ComboBox.SelectedItem != null) { Settings.Default.AUXComPort3 = auxComPort3ComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort3())
                     {
                         Aux3Button.Text = "Serial";
@@ -371,6 +374,7 @@ namespace RadioControl
                 if (((MainForm3)Owner).IsPortOpen == true)
                 {
                     // AUX 4 probe. Only AUXPresent4 and IsAuxPort4Connected change here.
+                    if (auxComPort4ComboBox.SelectedItem != null) { Settings.Default.AUXComPort4 = auxComPort4ComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort4())
                     {
                         Aux4Button.Text = "Serial";

@@ -382,6 +382,7 @@ namespace RadioControl
                     // On success, the button text, the owner's connection flag and AUXPresent5 are
                     // all set together. On failure, all three are set back together. This handler
                     // does not call Save.
+                    if (auxComPort5ComboBox.SelectedItem != null) { Settings.Default.AUXComPort5 = auxComPort5ComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort5())
                     {
                         AUX5Button.Text = EmbeddedStrings.ReadString(114677);
@@ -450,6 +451,7 @@ namespace RadioControl
                 {
                     // Button text, owner flag and AUXPresent6 are changed together. Nothing is
                     // saved here.
+                    if (auxComPort6ComboBox.SelectedItem != null) { Settings.Default.AUXComPort6 = auxComPort6ComboBox.SelectedItem.ToString(); }
                     if (((MainForm3)Owner).TryOpenAuxPort6())
                     {
                         AUX6Button.Text = EmbeddedStrings.ReadString(114677);
