@@ -94,18 +94,38 @@ namespace RadioControl.Tests
         [Fact]
         public void ClickingAScheduleRowTunesTheRadio()
         {
-            using (var radio = new StandInRadio("0570"))
-            using (MainForm3 link = OpenLink(radio))
-            using (var radioWindow = new MainForm9(link))
-            using (var schedule = new FilterForm(radioWindow))
-            using (var grid = new DataGridView { ColumnCount = 1, AllowUserToAddRows = false })
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            var tables = new[]
             {
-                grid.Rows.Add("7100");
-                typeof(FilterForm).GetMethod("SendFrequencyOnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(schedule, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
-                link.SendCommand("ID;", true);
+                new[] { "tblscheduleArea", "Frequency;Time;CountryID;Location;LanguageID\n7100;0000-2400;1;1;1\n" },
+                new[] { "tblscheduleCountry", "ID,Name\n1,A\n" },
+                new[] { "tblscheduleLanguage", "ID,Name\n1,B\n" },
+                new[] { "tblscheduleLocation", "ID,Name\n1,C\n" },
+            };
+            foreach (string[] table in tables)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, table[0] + ".csv"), table[1]);
+            try
+            {
+                using (var radio = new StandInRadio("0570"))
+                using (MainForm3 link = OpenLink(radio))
+                using (var radioWindow = new MainForm9(link))
+                using (var schedule = new FilterForm(radioWindow))
+                {
+                    schedule.Show();
+                    Application.DoEvents();
+                    DataGridView grid = Field<DataGridView>(schedule, "resultsGrid");
+                    Assert.Equal(1, grid.Rows.Count);
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                    link.SendCommand("ID;", true);
 
-                Assert.Contains("007100000;", radio.Received());
+                    Assert.Contains("007100000;", radio.Received());
+                }
+            }
+            finally
+            {
+                foreach (string[] table in tables)
+                    System.IO.File.Delete(System.IO.Path.Combine(folder, table[0] + ".csv"));
             }
         }
         private static void Click(Control control) =>
