@@ -6,6 +6,8 @@ set -u
 cd "$(dirname "$0")/.."
 dotnet build tests/RadioControl.Tests || exit 1
 out=tests/RadioControl.Tests/bin/Debug/net48
+# The program's saved settings start afresh for every run.
+export XDG_DATA_HOME=$(mktemp -d)
 passed=0 failed=0 status=0
 for file in $(grep -rlE '\[(Fact|Theory)' tests/RadioControl.Tests --include=*.cs | sort); do
   for class in $(grep -oE 'public class \w+' "$file" | awk '{print $3}'); do
