@@ -9,7 +9,8 @@ namespace RadioControl.Tests
 {
     /// <summary>
     /// The radio window MainForm8 on the main window's link to the stand-in radio: its controls
-    /// send their commands through MainForm3, the radio keeps what they set.
+    /// send their commands through MainForm3, the radio keeps what they set (read back through
+    /// the link, whose answers come without the terminator).
     /// </summary>
     public class P4MainForm8Tests
     {
@@ -31,9 +32,9 @@ namespace RadioControl.Tests
             typeof(Control).GetMethod("OnKeyDown", Private).Invoke(control, new object[] { new KeyEventArgs(key) });
 
         [Theory]
-        [InlineData("14.074.000", 5, Keys.Up, "FA14075000;", "14.075.000")]
-        [InlineData("14.074.000", 1, Keys.Down, "FA13074000;", "13.074.000")]
-        [InlineData("7.074.000", 8, Keys.Up, "FA07074001;", "7.074.001")]
+        [InlineData("14.074.000", 5, Keys.Up, "FA14075000", "14.075.000")]
+        [InlineData("14.074.000", 1, Keys.Down, "FA13074000", "13.074.000")]
+        [InlineData("7.074.000", 8, Keys.Up, "FA07074001", "7.074.001")]
         public void TheArrowKeysStepTheFrequencyDigitUnderTheCaret(string shown, int caret, Keys key, string kept, string shownAfter)
         {
             using (var radio = new StandInRadio("0570"))
@@ -63,15 +64,15 @@ namespace RadioControl.Tests
 
                 PressKey(window.FrequencyBox, Keys.Up);
 
-                Assert.Equal("FA14074000;", link.SendCommand("FA;", true));
+                Assert.Equal("FA14074000", link.SendCommand("FA;", true));
                 Assert.Equal(new[] { "ID;", "FA14074000;", "FA;" }, radio.Received());
                 Assert.Equal("450.000.000", window.FrequencyBox.Text);
             }
         }
 
         [Theory]
-        [InlineData(6, Keys.Right, "IS 101400;")]
-        [InlineData(-2, Keys.Left, "IS 000600;")]
+        [InlineData(6, Keys.Right, "IS 101400")]
+        [InlineData(-2, Keys.Left, "IS 000600")]
         public void TheIfShiftSliderSendsItsLevelWithTheDirectionFirst(int start, Keys key, string kept)
         {
             using (var radio = new StandInRadio("0570"))
