@@ -1806,6 +1806,10 @@ namespace RadioControl
 				{
 					string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 					string text7 = folderPath + EmbeddedStrings.ReadString(52612);
+					// Without the log's file name (a hidden text) the path is the folder itself,
+					// which cannot be appended to; the entry is then dropped.
+					if (Directory.Exists(text7))
+						return;
 					if (File.Exists(text7))
 					{
 						long length = new FileInfo(text7).Length;

@@ -22,7 +22,9 @@ namespace RadioControl.Tests
             return link;
         }
 
-        private static T Find<T>(Form window, string name) where T : Control => (T)window.Controls.Find(name, true).Single();
+        // Controls.Find ignores case, and the window holds both auxSlider and AuxSlider.
+        private static T Find<T>(Form window, string name) where T : Control =>
+            (T)window.Controls.Find(name, true).Single(c => c.Name == name);
 
         private static void Raise(Control control, string method, EventArgs e) =>
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
@@ -37,7 +39,9 @@ namespace RadioControl.Tests
                 Assert.True(window.Visible);
                 Assert.Same(window, link.ShowRadioWindow4());
                 window.Close();
-                Assert.NotSame(window, link.ShowRadioWindow4());
+                MainForm4 reopened = link.ShowRadioWindow4();
+                Assert.NotSame(window, reopened);
+                reopened.Close();
             }
         }
 
