@@ -652,6 +652,10 @@ namespace RadioControl
                 {
                     string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                     string text2 = path + EmbeddedStrings.ReadString(52612);
+                    // Without the log's file name (a hidden text) the path is the folder itself,
+                    // which cannot be appended to; the entry is then dropped.
+                    if (Directory.Exists(text2))
+                        return;
                     if (File.Exists(text2))
                     {
                         long num = new FileInfo(text2).Length;

@@ -24,6 +24,16 @@ namespace RadioControl.Tests
         }
 
         /// <summary>
+        /// The radio has taken every command sent before once it answers a read (a set command
+        /// goes out without waiting for the radio).
+        /// </summary>
+        private static string[] Received(MainForm3 link, StandInRadio radio)
+        {
+            link.SendCommand("ID;", false);
+            return radio.Received();
+        }
+
+        /// <summary>
         /// The user steps a slider one notch with the arrow key, as the window receives it.
         /// </summary>
         private static void StepRight(Form window, string sliderName)
@@ -37,18 +47,31 @@ namespace RadioControl.Tests
         public void TheMainWindowShowsMainForm9OnItsLink()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
             {
-                MainForm9 window = link.ShowRadioWindow9();
-                try
+                Settings.Default.ComPort = radio.PortName;
+                Settings.Default.BaudRate = "38400";
+                Settings.Default.ConnectionType = "Serial";
+                Settings.Default.FirstRun = false;
+                Settings.Default.MiniInterface = false;
+                using (var link = new MainForm3())
                 {
-                    Assert.True(window.Visible);
-                    Assert.Same(window, link.RadioWindow9);
-                }
-                finally
-                {
-                    window.IsActive = false;
-                    window.Close();
+                    try
+                    {
+                        link.Show();
+                        Assert.True(link.RadioWindow9.Visible);
+                        Assert.False(link.Visible);
+                    }
+                    finally
+                    {
+                        if (link.RadioWindow9 != null)
+                        {
+                            link.RadioWindow9.IsActive = false;
+                            link.RadioWindow9.Close();
+                        }
+                        // The splash of a load that the radio's answers ended early stays open.
+                        foreach (var splash in Application.OpenForms.OfType<SplashForm>().ToList())
+                            splash.Close();
+                    }
                 }
             }
         }
@@ -63,7 +86,7 @@ namespace RadioControl.Tests
                 MainForm9.faFrequency = "014074000";
                 StepRight(window, "ColorSlider12");
 
-                Assert.Contains("FA014074001;", radio.Received());
+                Assert.Contains("FA014074001;", Received(link, radio));
                 Assert.Equal("14.074.001", window.Controls.Find("frequencyBox", true).Single().Text);
             }
         }
@@ -77,7 +100,7 @@ namespace RadioControl.Tests
             {
                 StepRight(window, "ColorSlider11");
 
-                Assert.Contains("KP01;", radio.Received());
+                Assert.Contains("KP01;", Received(link, radio));
             }
         }
 
@@ -90,11 +113,11 @@ namespace RadioControl.Tests
             {
                 MainForm9.mdCached = "FM";
                 StepRight(window, "ColorSlider10");
-                Assert.DoesNotContain(radio.Received(), c => c.StartsWith("KS"));
+                Assert.DoesNotContain(Received(link, radio), c => c.StartsWith("KS"));
 
                 MainForm9.mdCached = "USB";
                 StepRight(window, "ColorSlider10");
-                Assert.Contains("KS002;", radio.Received());
+                Assert.Contains("KS002;", Received(link, radio));
             }
         }
 
@@ -111,7 +134,7 @@ namespace RadioControl.Tests
                 StepRight(window, "ColorSlider12");
 
                 Assert.Equal(0, slider.Value);
-                Assert.Contains("FA007000100;", radio.Received());
+                Assert.Contains("FA007000100;", Received(link, radio));
             }
         }
     }
