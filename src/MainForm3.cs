@@ -17,6 +17,10 @@ namespace RadioControl
         /// </summary>
         private const string IdentificationRead = "ID;";
         private const char CatTerminator = ';';
+        /// <summary>
+        /// How long, in milliseconds, a command longer than a short read waits for an answer.
+        /// </summary>
+        private const int LongCommandAnswerTime = 150;
 
         private readonly object portLock = new object();
 
@@ -188,10 +192,11 @@ namespace RadioControl
 
         /// <summary>
         /// Writes a CAT command to the radio and returns the radio's answer without its
-        /// terminator, as the windows relay it with their own. Only a read (a command of at most
-        /// three characters before its terminator, such as FA; or AG0;) is waited for; a set, or a
-        /// read that nothing answers in time, gives an empty answer. eventDisplay is the callers'
-        /// flag for showing the exchange.
+        /// terminator, as the windows relay it with their own. A short read (at most three
+        /// characters before its terminator, such as FA; or AG0;) is given the port's whole read
+        /// time; a longer command, which may be a read with parameters or a set that gets no
+        /// answer, only a short while. An unterminated command, or one that nothing answers in
+        /// time, gives an empty answer. eventDisplay is the callers' flag for showing the exchange.
         /// </summary>
         public string SendCommand(string command, bool eventDisplay)
         {
@@ -199,17 +204,24 @@ namespace RadioControl
             {
                 if (port == null || !port.IsOpen || string.IsNullOrEmpty(command))
                     return "";
+                int readTimeout = port.ReadTimeout;
                 try
                 {
                     port.DiscardInBuffer();
                     port.Write(command);
-                    if (command[command.Length - 1] != CatTerminator || command.Length > 4)
+                    if (command[command.Length - 1] != CatTerminator)
                         return "";
+                    if (command.Length > 4)
+                        port.ReadTimeout = LongCommandAnswerTime;
                     return port.ReadTo(CatTerminator.ToString());
                 }
                 catch (Exception e) when (e is TimeoutException || e is IOException || e is InvalidOperationException)
                 {
                     return "";
+                }
+                finally
+                {
+                    port.ReadTimeout = readTimeout;
                 }
             }
         }

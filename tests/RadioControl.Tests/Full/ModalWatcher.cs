@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace RadioControl.Tests
@@ -21,7 +22,10 @@ namespace RadioControl.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                 {
-                    Messages.Add(string.Join("|", form.Controls.Cast<Control>().Select(c => c.Text).Where(t => t.Length > 0).Prepend(form.Text)));
+                    // Mono's message box draws its text itself and keeps it in a field of its own.
+                    var texts = form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(f => f.FieldType == typeof(string)).Select(f => (string)f.GetValue(form));
+                    Messages.Add(string.Join("|", texts.Where(t => !string.IsNullOrEmpty(t)).Prepend(form.Text)));
                     form.Close();
                 }
             };
