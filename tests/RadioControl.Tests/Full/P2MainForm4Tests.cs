@@ -17,6 +17,7 @@ namespace RadioControl.Tests
         {
             Settings.Default.ComPort = radio.PortName;
             Settings.Default.BaudRate = "38400";
+            Settings.Default.ConnectionType = "Serial";
             var link = new MainForm3();
             Assert.True(link.TryOpenMainPort());
             return link;
