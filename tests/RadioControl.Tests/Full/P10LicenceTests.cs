@@ -67,6 +67,27 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TheSetupWindowRefusesTheRemoteConnectionWhileUnlicensed()
+        {
+            ElmeLix.Properties.Settings.Default.FirstRun = false;
+            ElmeLix.Properties.Settings.Default.SpeechEnable = false;
+            using (var main = new MainForm3())
+            using (var watcher = new ModalWatcher())
+            {
+                var setup = new MainForm7();
+                setup.Show(main);
+                var address = (System.Windows.Forms.TextBox)typeof(MainForm7).GetField("ipAddressTextBox", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(setup);
+                address.Text = "not an address";
+                setup.DetectButton.PerformClick();
+
+                // Refused at the licence check, before the address is even looked at.
+                Assert.Single(watcher.Messages);
+                Assert.Equal("not an address", address.Text);
+                Assert.False(main.IsRemoteConnected);
+            }
+        }
+
+        [Fact]
         public void EachStartCountsALaunchAndADayOnlyOnceADayAndTheCountIsKept()
         {
             var counter = new UsageTracker(new EnvironmentValidator());
