@@ -94,7 +94,7 @@ namespace RadioControl
         private bool buffersReady;
         private bool clearWaterfallPending;
         private bool needsRedraw;
-        private bool resetFilterPending;
+        private bool resetFilterPending = true;
         private bool autoAveraging;
         private int refreshState;
         private bool refreshPending;

@@ -24,7 +24,7 @@ namespace RadioControl
         public bool deviceOpen;
         private bool isReady;
         private bool running2;
-        private bool isRunning3;
+        private bool isRunning3 = true;
         private bool isRestarting;
         private bool autoConnectPending;
         public string deviceModel;
@@ -94,7 +94,7 @@ namespace RadioControl
         private double[] PeakHoldFull = new double[16384];
         private double[] AverageBuffer = new double[16384];
         private double[] PeakBuffer = new double[16384];
-        private bool FFTcalibrationtriggered;
+        private bool FFTcalibrationtriggered = true;
 
         private readonly object logLock = new object();
         private string logFilePath;

@@ -8,6 +8,7 @@ namespace RadioControl
         public SpectrumForm(IRecordStore radio)
         {
             this.radio = radio;
+            InitializeComponent();
         }
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class AxisDisplayLevelView : DisplayLevelView
     {
-        public global::Mitov.PlotLab.LevelAxis Axis { get; set; }
+        public global::Mitov.PlotLab.LevelAxis Axis { get; set; } = new global::Mitov.PlotLab.LevelAxis();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class AxisToolBar : BasicDisplayToolBar
     {
-        public global::Mitov.PlotLab.AxisToolBarButtons Buttons { get; set; }
+        public global::Mitov.PlotLab.AxisToolBarButtons Buttons { get; set; } = new global::Mitov.PlotLab.AxisToolBarButtons();
     }
 }

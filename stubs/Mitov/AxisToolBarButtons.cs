@@ -3,9 +3,9 @@ namespace Mitov.PlotLab
 {
     public class AxisToolBarButtons
     {
-        public global::Mitov.PlotLab.DisplayToolBarButton ZoomIn { get; set; }
-        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOff { get; set; }
-        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOneDir { get; set; }
-        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOut { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomIn { get; set; } = new global::Mitov.PlotLab.DisplayToolBarButton();
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOff { get; set; } = new global::Mitov.PlotLab.DisplayToolBarButton();
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOneDir { get; set; } = new global::Mitov.PlotLab.DisplayToolBarButton();
+        public global::Mitov.PlotLab.DisplayToolBarButton ZoomOut { get; set; } = new global::Mitov.PlotLab.DisplayToolBarButton();
     }
 }

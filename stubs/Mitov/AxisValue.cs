@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class AxisValue : BasicRangedAxisValue
     {
-        public global::Mitov.PlotLab.BasicAxisValue Tick { get; set; }
+        public global::Mitov.PlotLab.BasicAxisValue Tick { get; set; } = new global::Mitov.PlotLab.BasicAxisValue();
     }
 }

@@ -5,6 +5,6 @@ namespace Mitov.PlotLab
     {
         public double Value { get; set; }
         public bool AutoScale { get; set; }
-        public global::Mitov.PlotLab.DisplayOptionalValue Tick { get; set; }
+        public global::Mitov.PlotLab.DisplayOptionalValue Tick { get; set; } = new global::Mitov.PlotLab.DisplayOptionalValue();
     }
 }

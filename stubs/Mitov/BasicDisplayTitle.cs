@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class BasicDisplayTitle : CustomSizeDisplayView
     {
-        public Vcl.VclFont Font { get; set; }
+        public Vcl.VclFont Font { get; set; } = new global::Vcl.VclFont();
         public string Text { get; set; }
     }
 }

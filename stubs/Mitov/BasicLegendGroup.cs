@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class BasicLegendGroup
     {
-        public global::Mitov.PlotLab.DisplayLabel Caption { get; set; }
+        public global::Mitov.PlotLab.DisplayLabel Caption { get; set; } = new global::Mitov.PlotLab.DisplayLabel();
         public global::System.Windows.Forms.Cursor Cursor { get; set; }
     }
 }

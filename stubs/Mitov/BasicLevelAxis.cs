@@ -4,7 +4,7 @@ namespace Mitov.PlotLab
     public class BasicLevelAxis
     {
         public global::System.Drawing.Color Color { get; set; }
-        public Vcl.VclFont Font { get; set; }
+        public Vcl.VclFont Font { get; set; } = new global::Vcl.VclFont();
         public bool Visible { get; set; }
     }
 }

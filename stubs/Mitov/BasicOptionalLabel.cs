@@ -3,7 +3,7 @@ namespace Mitov.SignalLab
 {
     public class BasicOptionalLabel
     {
-        public Vcl.VclFont Font { get; set; }
+        public Vcl.VclFont Font { get; set; } = new global::Vcl.VclFont();
         public bool Visible { get; set; }
     }
 }

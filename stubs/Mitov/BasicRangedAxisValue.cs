@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class BasicRangedAxisValue : BasicAxisValue
     {
         public double DataValue { get; set; }
-        public global::Mitov.PlotLab.DisplayValueRange Range { get; set; }
+        public global::Mitov.PlotLab.DisplayValueRange Range { get; set; } = new global::Mitov.PlotLab.DisplayValueRange();
     }
 }

@@ -3,9 +3,9 @@ namespace Mitov.PlotLab
 {
     public class BasicScopeXAxis : DisplayAxis
     {
-        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; }
-        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; }
-        public global::Mitov.PlotLab.ScopeMaxSample MaxSample { get; set; }
-        public global::Mitov.PlotLab.ScopeXAxisUnitScale UnitScale { get; set; }
+        public global::Mitov.PlotLab.DisplayAxisCursorSettings CursorSettings { get; set; } = new global::Mitov.PlotLab.DisplayAxisCursorSettings();
+        public global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings DataView { get; set; } = new global::Mitov.PlotLab.DisplayGridDirectionalLinesSettings();
+        public global::Mitov.PlotLab.ScopeMaxSample MaxSample { get; set; } = new global::Mitov.PlotLab.ScopeMaxSample();
+        public global::Mitov.PlotLab.ScopeXAxisUnitScale UnitScale { get; set; } = new global::Mitov.PlotLab.ScopeXAxisUnitScale();
     }
 }

@@ -7,10 +7,10 @@ namespace Mitov.PlotLab
         {
         }
 
-        public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; }
-        public global::Mitov.PlotLab.WaterfallLegendView Legend { get; set; }
+        public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; } = new global::Mitov.PlotLab.DisplayHighlighting();
+        public global::Mitov.PlotLab.WaterfallLegendView Legend { get; set; } = new global::Mitov.PlotLab.WaterfallLegendView();
         public bool Vertical { get; set; }
-        public global::Mitov.PlotLab.WaterfallXAxis XAxis { get; set; }
-        public global::Mitov.PlotLab.WaterfallYAxis YAxis { get; set; }
+        public global::Mitov.PlotLab.WaterfallXAxis XAxis { get; set; } = new global::Mitov.PlotLab.WaterfallXAxis();
+        public global::Mitov.PlotLab.WaterfallYAxis YAxis { get; set; } = new global::Mitov.PlotLab.WaterfallYAxis();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ChannelMouseHitPoint : DisplayOptionalHighlighting
     {
-        public global::Mitov.SignalLab.OptionalLabel PointLabel { get; set; }
+        public global::Mitov.SignalLab.OptionalLabel PointLabel { get; set; } = new global::Mitov.SignalLab.OptionalLabel();
     }
 }

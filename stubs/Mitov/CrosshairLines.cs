@@ -3,9 +3,9 @@ namespace Mitov.PlotLab
 {
     public class CrosshairLines
     {
-        public global::Mitov.PlotLab.DisplayGridLineSettings Top { get; set; }
-        public global::Mitov.PlotLab.DisplayGridLineSettings Bottom { get; set; }
-        public global::Mitov.PlotLab.DisplayGridLineSettings Right { get; set; }
-        public global::Mitov.PlotLab.DisplayGridLineSettings Left { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings Top { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
+        public global::Mitov.PlotLab.DisplayGridLineSettings Bottom { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
+        public global::Mitov.PlotLab.DisplayGridLineSettings Right { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
+        public global::Mitov.PlotLab.DisplayGridLineSettings Left { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
     }
 }

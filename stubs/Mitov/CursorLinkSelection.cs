@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class CursorLinkSelection
     {
-        public global::Vcl.VclBrush Brush { get; set; }
+        public global::Vcl.VclBrush Brush { get; set; } = new global::Vcl.VclBrush();
         public bool Visible { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class CustomColorDisplayView : OptionalView
     {
-        public global::Mitov.PlotLab.DisplayViewBackground Background { get; set; }
+        public global::Mitov.PlotLab.DisplayViewBackground Background { get; set; } = new global::Mitov.PlotLab.DisplayViewBackground();
     }
 }

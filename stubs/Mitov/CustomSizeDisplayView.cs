@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class CustomSizeDisplayView : CustomColorDisplayView
     {
-        public global::Mitov.PlotLab.DisplayViewSize ViewSize { get; set; }
+        public global::Mitov.PlotLab.DisplayViewSize ViewSize { get; set; } = new global::Mitov.PlotLab.DisplayViewSize();
     }
 }

@@ -7,12 +7,12 @@ namespace Mitov.PlotLab
         {
         }
 
-        public global::Mitov.PlotLab.ScopeYAxis YAxis { get; set; }
-        public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; }
-        public global::Mitov.PlotLab.ScopeDataView DataView { get; set; }
+        public global::Mitov.PlotLab.ScopeYAxis YAxis { get; set; } = new global::Mitov.PlotLab.ScopeYAxis();
+        public global::Mitov.PlotLab.DisplayHighlighting Highlighting { get; set; } = new global::Mitov.PlotLab.DisplayHighlighting();
+        public global::Mitov.PlotLab.ScopeDataView DataView { get; set; } = new global::Mitov.PlotLab.ScopeDataView();
         public global::OpenWire.Proxy.PinList InputPins { get; set; }
-        public global::Mitov.PlotLab.ScopeLegendView Legend { get; set; }
-        public global::Mitov.PlotLab.ScopeXAxis XAxis { get; set; }
+        public global::Mitov.PlotLab.ScopeLegendView Legend { get; set; } = new global::Mitov.PlotLab.ScopeLegendView();
+        public global::Mitov.PlotLab.ScopeXAxis XAxis { get; set; } = new global::Mitov.PlotLab.ScopeXAxis();
         public global::OpenWire.Proxy.PinList XInputPins { get; set; }
     }
 }

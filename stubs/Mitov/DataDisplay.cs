@@ -8,10 +8,10 @@ namespace Mitov.PlotLab
         }
 
         public uint RefreshInterval { get; set; }
-        public global::Mitov.PlotLab.DisplayTitle Title { get; set; }
-        public global::Mitov.PlotLab.DisplayToolBar ToolBar { get; set; }
-        public global::Mitov.PlotLab.DisplayTrails Trails { get; set; }
-        public global::Mitov.PlotLab.DisplayZoom Zooming { get; set; }
+        public global::Mitov.PlotLab.DisplayTitle Title { get; set; } = new global::Mitov.PlotLab.DisplayTitle();
+        public global::Mitov.PlotLab.DisplayToolBar ToolBar { get; set; } = new global::Mitov.PlotLab.DisplayToolBar();
+        public global::Mitov.PlotLab.DisplayTrails Trails { get; set; } = new global::Mitov.PlotLab.DisplayTrails();
+        public global::Mitov.PlotLab.DisplayZoom Zooming { get; set; } = new global::Mitov.PlotLab.DisplayZoom();
         public new event System.EventHandler MouseDoubleClick;
 
         /// <summary>Zooms the view to the given X and Y ranges.</summary>

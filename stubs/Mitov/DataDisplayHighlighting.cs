@@ -3,9 +3,9 @@ namespace Mitov.PlotLab
 {
     public class DataDisplayHighlighting : DisplayHighlighting
     {
-        public global::Mitov.PlotLab.ChannelItemHighlighting ChannelLinks { get; set; }
-        public global::Mitov.PlotLab.ChannelItemHighlighting Channels { get; set; }
-        public global::Mitov.PlotLab.DisplayItemHighlighting Ellipses { get; set; }
-        public global::Mitov.PlotLab.DisplayItemHighlighting Zones { get; set; }
+        public global::Mitov.PlotLab.ChannelItemHighlighting ChannelLinks { get; set; } = new global::Mitov.PlotLab.ChannelItemHighlighting();
+        public global::Mitov.PlotLab.ChannelItemHighlighting Channels { get; set; } = new global::Mitov.PlotLab.ChannelItemHighlighting();
+        public global::Mitov.PlotLab.DisplayItemHighlighting Ellipses { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
+        public global::Mitov.PlotLab.DisplayItemHighlighting Zones { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
     }
 }

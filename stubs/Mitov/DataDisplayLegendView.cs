@@ -3,9 +3,9 @@ namespace Mitov.PlotLab
 {
     public class DataDisplayLegendView : LegendView
     {
-        public global::Mitov.PlotLab.LegendGroup CursorLinks { get; set; }
-        public global::Mitov.PlotLab.LegendGroup Cursors { get; set; }
-        public global::Mitov.PlotLab.LegendGroup Labels { get; set; }
-        public global::Mitov.PlotLab.LegendGroup MarkerGroups { get; set; }
+        public global::Mitov.PlotLab.LegendGroup CursorLinks { get; set; } = new global::Mitov.PlotLab.LegendGroup();
+        public global::Mitov.PlotLab.LegendGroup Cursors { get; set; } = new global::Mitov.PlotLab.LegendGroup();
+        public global::Mitov.PlotLab.LegendGroup Labels { get; set; } = new global::Mitov.PlotLab.LegendGroup();
+        public global::Mitov.PlotLab.LegendGroup MarkerGroups { get; set; } = new global::Mitov.PlotLab.LegendGroup();
     }
 }

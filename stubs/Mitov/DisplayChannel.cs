@@ -5,7 +5,7 @@ namespace Mitov.PlotLab
     {
         public global::System.Drawing.Color Color { get; set; }
         public global::System.Windows.Forms.Cursor MouseCursor { get; set; }
-        public global::Mitov.PlotLab.ScopePoints Points { get; set; }
+        public global::Mitov.PlotLab.ScopePoints Points { get; set; } = new global::Mitov.PlotLab.ScopePoints();
         public int XAxisIndex { get; set; }
         public int YAxisIndex { get; set; }
     }

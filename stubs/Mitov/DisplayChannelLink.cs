@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class DisplayChannelLink : OptionalDisplayCollectionItem
     {
-        public Vcl.VclBrush Brush { get; set; }
+        public Vcl.VclBrush Brush { get; set; } = new global::Vcl.VclBrush();
         public int FirstChannelIndex { get; set; }
         public int SecondChannelIndex { get; set; }
         public int Width { get; set; }

@@ -5,6 +5,6 @@ namespace Mitov.PlotLab
     {
         public global::System.Drawing.Color Color { get; set; }
         public bool Visible { get; set; }
-        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; } = new global::Mitov.PlotLab.MarkerPosition();
     }
 }

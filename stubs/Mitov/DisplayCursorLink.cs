@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class DisplayCursorLink : Mitov.SignalLab.NamedCollectionItem
     {
-        public global::Mitov.PlotLab.CursorLinkSelection Selection { get; set; }
+        public global::Mitov.PlotLab.CursorLinkSelection Selection { get; set; } = new global::Mitov.PlotLab.CursorLinkSelection();
     }
 }

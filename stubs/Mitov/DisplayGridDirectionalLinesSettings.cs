@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class DisplayGridDirectionalLinesSettings
     {
-        public global::Mitov.PlotLab.DisplayGridLineSettings Lines { get; set; }
-        public global::Mitov.PlotLab.DisplayGridLineSettings ZeroLine { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings Lines { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
+        public global::Mitov.PlotLab.DisplayGridLineSettings ZeroLine { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
     }
 }

@@ -3,10 +3,10 @@ namespace Mitov.PlotLab
 {
     public class DisplayHighlighting
     {
-        public global::Mitov.PlotLab.DisplayItemHighlighting CursorLinks { get; set; }
-        public global::Mitov.PlotLab.DisplayItemHighlighting Cursors { get; set; }
-        public global::Mitov.PlotLab.DisplayItemHighlighting Labels { get; set; }
-        public global::Mitov.PlotLab.DisplayItemHighlighting Markers { get; set; }
-        public global::Mitov.PlotLab.ChannelMouseHitPoint MouseHitPoint { get; set; }
+        public global::Mitov.PlotLab.DisplayItemHighlighting CursorLinks { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
+        public global::Mitov.PlotLab.DisplayItemHighlighting Cursors { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
+        public global::Mitov.PlotLab.DisplayItemHighlighting Labels { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
+        public global::Mitov.PlotLab.DisplayItemHighlighting Markers { get; set; } = new global::Mitov.PlotLab.DisplayItemHighlighting();
+        public global::Mitov.PlotLab.ChannelMouseHitPoint MouseHitPoint { get; set; } = new global::Mitov.PlotLab.ChannelMouseHitPoint();
     }
 }

@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class DisplayLabel : global::Mitov.SignalLab.OptionalLabel
     {
         public string Name { get; set; }
-        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; } = new global::Mitov.PlotLab.MarkerPosition();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class DisplayLevelView : TrackingOptionalAxis
     {
-        public global::Mitov.PlotLab.LevelDisplayLabel LevelLabel { get; set; }
+        public global::Mitov.PlotLab.LevelDisplayLabel LevelLabel { get; set; } = new global::Mitov.PlotLab.LevelDisplayLabel();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class DisplayMarker
     {
-        public global::Mitov.PlotLab.MarkerPosition Position { get; set; }
+        public global::Mitov.PlotLab.MarkerPosition Position { get; set; } = new global::Mitov.PlotLab.MarkerPosition();
     }
 }

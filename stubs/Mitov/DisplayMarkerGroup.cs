@@ -6,7 +6,7 @@ namespace Mitov.PlotLab
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayMarker> Markers { get; set; }
         public bool Visible { get; set; }
         public int Size { get; set; }
-        public global::Vcl.VclBrush Brush { get; set; }
-        public global::Mitov.PlotLab.CrosshairLines CrosshairLines { get; set; }
+        public global::Vcl.VclBrush Brush { get; set; } = new global::Vcl.VclBrush();
+        public global::Mitov.PlotLab.CrosshairLines CrosshairLines { get; set; } = new global::Mitov.PlotLab.CrosshairLines();
     }
 }

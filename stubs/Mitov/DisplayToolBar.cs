@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class DisplayToolBar : BasicDisplayToolBar
     {
-        public global::Mitov.PlotLab.DisplayToolBarButtons Buttons { get; set; }
-        public global::Mitov.PlotLab.ToolBarPosition Position { get; set; }
+        public global::Mitov.PlotLab.DisplayToolBarButtons Buttons { get; set; } = new global::Mitov.PlotLab.DisplayToolBarButtons();
+        public global::Mitov.PlotLab.ToolBarPosition Position { get; set; } = new global::Mitov.PlotLab.ToolBarPosition();
     }
 }

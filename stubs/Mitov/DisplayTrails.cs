@@ -4,6 +4,6 @@ namespace Mitov.PlotLab
     public class DisplayTrails
     {
         public global::System.Drawing.Color Color { get; set; }
-        public Vcl.VclFont Font { get; set; }
+        public Vcl.VclFont Font { get; set; } = new global::Vcl.VclFont();
     }
 }

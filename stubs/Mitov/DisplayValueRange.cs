@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class DisplayValueRange
     {
-        public global::Mitov.PlotLab.DisplayOptionalValue High { get; set; }
-        public global::Mitov.PlotLab.DisplayOptionalValue Low { get; set; }
+        public global::Mitov.PlotLab.DisplayOptionalValue High { get; set; } = new global::Mitov.PlotLab.DisplayOptionalValue();
+        public global::Mitov.PlotLab.DisplayOptionalValue Low { get; set; } = new global::Mitov.PlotLab.DisplayOptionalValue();
     }
 }

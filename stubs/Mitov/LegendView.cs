@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class LegendView : CustomSizeDisplayView
     {
-        public global::Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; }
-        public Vcl.VclFont Font { get; set; }
+        public global::Mitov.PlotLab.LegendViewButtonSettings Buttons { get; set; } = new global::Mitov.PlotLab.LegendViewButtonSettings();
+        public Vcl.VclFont Font { get; set; } = new global::Vcl.VclFont();
     }
 }

@@ -3,7 +3,7 @@ namespace Mitov.PlotLab
 {
     public class MajorTicks
     {
-        public global::Mitov.PlotLab.TicksStart StartFrom { get; set; }
+        public global::Mitov.PlotLab.TicksStart StartFrom { get; set; } = new global::Mitov.PlotLab.TicksStart();
         public double Step { get; set; }
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.SignalLab
 {
     public class OptionalPenProperty : Mitov.PlotLab.VisibleDisplayProperty
     {
-        public Vcl.VclPen Pen { get; set; }
+        public Vcl.VclPen Pen { get; set; } = new global::Vcl.VclPen();
     }
 }

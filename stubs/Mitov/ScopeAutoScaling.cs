@@ -5,7 +5,7 @@ namespace Mitov.PlotLab
     {
         public bool Enabled { get; set; }
         public uint MaxHistory { get; set; }
-        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceAbove { get; set; }
-        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceBelow { get; set; }
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceAbove { get; set; } = new global::Mitov.PlotLab.ScopeAutoScalingSpace();
+        public global::Mitov.PlotLab.ScopeAutoScalingSpace SpaceBelow { get; set; } = new global::Mitov.PlotLab.ScopeAutoScalingSpace();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeDataView : CustomColorDisplayView
     {
-        public global::Mitov.PlotLab.DisplayGridLineSettings Border { get; set; }
+        public global::Mitov.PlotLab.DisplayGridLineSettings Border { get; set; } = new global::Mitov.PlotLab.DisplayGridLineSettings();
     }
 }

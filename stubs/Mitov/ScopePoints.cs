@@ -3,8 +3,8 @@ namespace Mitov.PlotLab
 {
     public class ScopePoints
     {
-        public Vcl.VclBrush Brush { get; set; }
-        public Vcl.VclPen Pen { get; set; }
+        public Vcl.VclBrush Brush { get; set; } = new global::Vcl.VclBrush();
+        public Vcl.VclPen Pen { get; set; } = new global::Vcl.VclPen();
         public uint Size { get; set; }
         public bool UseChannelColor { get; set; }
     }

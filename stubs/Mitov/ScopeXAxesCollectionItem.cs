@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeXAxesCollectionItem
     {
-        public global::Mitov.PlotLab.AdditionalScopeXAxis Axis { get; set; }
+        public global::Mitov.PlotLab.AdditionalScopeXAxis Axis { get; set; } = new global::Mitov.PlotLab.AdditionalScopeXAxis();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeYAxesCollectionItem
     {
-        public global::Mitov.PlotLab.AdditionalScopeYAxis Axis { get; set; }
+        public global::Mitov.PlotLab.AdditionalScopeYAxis Axis { get; set; } = new global::Mitov.PlotLab.AdditionalScopeYAxis();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.SignalLab
 {
     public class Threading
     {
-        public global::Mitov.SignalLab.ThreadingQueue Queue { get; set; }
+        public global::Mitov.SignalLab.ThreadingQueue Queue { get; set; } = new global::Mitov.SignalLab.ThreadingQueue();
     }
 }

@@ -3,8 +3,8 @@ namespace Mitov.PlotLab
 {
     public class TrackingOptionalAxis : CustomSizeDisplayView
     {
-        public global::Mitov.PlotLab.MajorTicks MajorTicks { get; set; }
-        public global::Mitov.PlotLab.MinorTicks MinorTicks { get; set; }
+        public global::Mitov.PlotLab.MajorTicks MajorTicks { get; set; } = new global::Mitov.PlotLab.MajorTicks();
+        public global::Mitov.PlotLab.MinorTicks MinorTicks { get; set; } = new global::Mitov.PlotLab.MinorTicks();
         public global::System.Drawing.Color TrackColor { get; set; }
     }
 }

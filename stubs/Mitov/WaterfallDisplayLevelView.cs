@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class WaterfallDisplayLevelView : AxisDisplayLevelView
     {
-        public global::Mitov.PlotLab.ViewButtonSettings Button { get; set; }
+        public global::Mitov.PlotLab.ViewButtonSettings Button { get; set; } = new global::Mitov.PlotLab.ViewButtonSettings();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ZoomChangedEventArgs
     {
-        public global::Mitov.PlotLab.RealRanges ZoomValues { get; set; }
+        public global::Mitov.PlotLab.RealRanges ZoomValues { get; set; } = new global::Mitov.PlotLab.RealRanges();
     }
 }

@@ -5,6 +5,10 @@ namespace Vcl
 {
     public class VclBrush : VclProperty
     {
+        public VclBrush()
+        {
+        }
+
         public VclBrush(Color color, int style)
         {
             Color = color;

@@ -6,6 +6,10 @@ namespace Vcl
 {
     public class VclFont : VclProperty
     {
+        public VclFont()
+        {
+        }
+
         public VclFont(Color color, string name, int charset, int orientation, bool defaultPitch, int size, int style)
         {
             Color = color;

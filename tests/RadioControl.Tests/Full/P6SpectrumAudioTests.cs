@@ -120,6 +120,75 @@ namespace RadioControl.Tests
             }
         }
 
+        /// <summary>A radio window that reports the given frequency and answers "" or 0 to the rest.</summary>
+        private sealed class RadioAt : System.Runtime.Remoting.Proxies.RealProxy
+        {
+            private readonly string frequency;
+
+            public RadioAt(string frequency) : base(typeof(IRecordStore)) { this.frequency = frequency; }
+
+            public override System.Runtime.Remoting.Messaging.IMessage Invoke(System.Runtime.Remoting.Messaging.IMessage msg)
+            {
+                var call = (System.Runtime.Remoting.Messaging.IMethodCallMessage)msg;
+                Type type = ((MethodInfo)call.MethodBase).ReturnType;
+                object result = call.MethodName == "GetTitle" ? frequency
+                    : type == typeof(string) ? "" : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+                return new System.Runtime.Remoting.Messaging.ReturnMessage(result, null, 0, call.LogicalCallContext, call);
+            }
+        }
+
+        [Fact]
+        public void ThePanadapterShowsAnIqToneAsAPeakAtItsFrequency()
+        {
+            // 16384 I/Q samples of a complex tone 300 kHz above the tuned frequency, at the
+            // panadapter's 3.072 MHz: bin 1600 of 16384 (187.5 Hz a bin), a whole number of
+            // cycles, so the stand-in device plays it over and over without a seam; with a little
+            // noise, as a receiver has (about 22 dB a bin).
+            var noise = new Random(1);
+            string iq = Path.Combine(Path.GetTempPath(), "iq-" + Guid.NewGuid().ToString("N") + ".raw");
+            using (var writer = new BinaryWriter(File.Create(iq)))
+                for (int i = 0; i < 16384; i++)
+                {
+                    writer.Write((short)(8000 * Math.Cos(2 * Math.PI * 1600 * i / 16384) + noise.Next(-2000, 2001)));
+                    writer.Write((short)(8000 * Math.Sin(2 * Math.PI * 1600 * i / 16384) + noise.Next(-2000, 2001)));
+                }
+            Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_IQ", iq);
+            Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_RATE", "3072000");
+            Settings.Default.K3Scope = "SDRPlay";
+            Settings.Default.KX3ScopeSamplingRate = 3072000;
+            Settings.Default.SDRPlayFirstRunAPI3 = false;
+            Settings.Default.SDRPlayDeviceIndex = "0";
+            Settings.Default.ConnectionType = "Serial";
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var form = new SpectrumForm((IRecordStore)new RadioAt("14074000").GetTransparentProxy()))
+                {
+                    var scope = form.PlotScope;
+                    double[] spectrum = ShownChannel(form, scope, 0);
+
+                    // The form shows the bins from the lowest frequency up, one point a pixel of
+                    // the plot (its width less the 78-pixel margin), smoothed over 7 bins: the tone,
+                    // bin 8192 + 1600, stands 10 dB over the rest, at its frequency on the form's
+                    // axis (kHz).
+                    Assert.Equal(scope.Width - 78, spectrum.Length);
+                    int peak = Array.IndexOf(spectrum, spectrum.Max());
+                    Assert.True(spectrum.Where((v, i) => Math.Abs(i - peak) > 3).All(v => v < spectrum[peak] - 10));
+                    double min = scope.XAxis.Min.Tick.Value, max = ((AxisValue)scope.XAxis.Max).Tick.Value;
+                    Assert.Equal(3072, max - min, 3);
+                    double perPoint = (max - min) / spectrum.Length;
+                    Assert.InRange(min + (peak + 0.5) * perPoint - (min + max) / 2, 300 - perPoint, 300 + perPoint);
+                    Assert.Empty(watcher.Messages);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_IQ", null);
+                File.Delete(iq);
+            }
+        }
+
         /// <summary>
         /// Starts stubs/lanradio/lan_standin.py on its own loopback address and points the
         /// settings at it.
