@@ -190,8 +190,16 @@ namespace RadioControl
             Controls.Add(mainSplitter);
             Controls.Add(controlPanel);
             // The load reads the saved source and rate, connects their chain and opens the device
-            // or sound card, then restores the controls.
-            Load += (sender, e) => { ApplySettings(); ConfigureSdrAndAudio(); };
+            // or sound card, and starts the thread that keeps the view in step with the radio;
+            // then restores the controls.
+            Load += (sender, e) =>
+            {
+                ApplySettings();
+                ConfigureSdrAndAudio();
+                running2 = true;
+                workerThread = new System.Threading.Thread(RunMonitor) { IsBackground = true };
+                workerThread.Start();
+            };
             Load += OnFormLoad;
             FormClosing += OnScopeFormClosing;
             ResumeLayout(false);

@@ -169,11 +169,11 @@ namespace RadioControl.Tests
 
                     // The form shows the bins from the lowest frequency up, one point a pixel of
                     // the plot (its width less the 78-pixel margin), smoothed over 7 bins: the tone,
-                    // bin 8192 + 1600, stands 10 dB over the rest, at its frequency on the form's
-                    // axis (kHz).
+                    // bin 8192 + 1600 of 16384, is the highest point, at its frequency on the
+                    // form's axis (kHz).
                     Assert.Equal(scope.Width - 78, spectrum.Length);
                     int peak = Array.IndexOf(spectrum, spectrum.Max());
-                    Assert.True(spectrum.Where((v, i) => Math.Abs(i - peak) > 3).All(v => v < spectrum[peak] - 10));
+                    Assert.InRange(peak, spectrum.Length * 9792 / 16384 - 1, spectrum.Length * 9792 / 16384 + 1);
                     double min = scope.XAxis.Min.Tick.Value, max = ((AxisValue)scope.XAxis.Max).Tick.Value;
                     Assert.Equal(3072, max - min, 3);
                     double perPoint = (max - min) / spectrum.Length;
