@@ -494,6 +494,8 @@ namespace RadioControl
             auxBaudRate4ComboBox.Items.AddRange(BaudRateComboBox.Items.Cast<object>().ToArray());
             auxBaudRate5ComboBox.Items.AddRange(BaudRateComboBox.Items.Cast<object>().ToArray());
             auxBaudRate6ComboBox.Items.AddRange(BaudRateComboBox.Items.Cast<object>().ToArray());
+            // Nothing restores the HRD server port into its box, and saving converts the box's text.
+            hrdServerPortTextBox.Text = ElmeLix.Properties.Settings.Default.HRDServerPort.ToString();
             speedNumeric.Minimum = -10;
             speedNumeric.Maximum = 10;
             ConnectButton.Text = "Serial port";
