@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
+using ElmeLix.Properties;
+using Xunit;
 
 namespace RadioControl.Tests
 {
@@ -31,6 +33,30 @@ namespace RadioControl.Tests
         }
 
         public string[] Received() => File.Exists(LogFile) ? File.ReadAllLines(LogFile) : new string[0];
+
+        /// <summary>
+        /// What the radio has taken, once it has answered a read: a set goes out without waiting.
+        /// </summary>
+        public string[] ReceivedThrough(MainForm3 link)
+        {
+            link.SendCommand("ID;", false);
+            return Received();
+        }
+
+        /// <summary>
+        /// MainForm3's link opened on this radio, as the setup window leaves it after a serial
+        /// connection, with speech off.
+        /// </summary>
+        public MainForm3 OpenLink()
+        {
+            Settings.Default.ComPort = PortName;
+            Settings.Default.BaudRate = "38400";
+            Settings.Default.ConnectionType = "Serial";
+            Settings.Default.SpeechEnable = false;
+            var link = new MainForm3();
+            Assert.True(link.TryOpenMainPort());
+            return link;
+        }
 
         private static string RepoRoot()
         {

@@ -13,15 +13,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P2MainForm4Tests
     {
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            Settings.Default.ConnectionType = "Serial";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
         // Controls.Find ignores case, and the window holds both auxSlider and AuxSlider.
         private static T Find<T>(Form window, string name) where T : Control =>
@@ -34,7 +25,7 @@ namespace RadioControl.Tests
         public void TheMainWindowShowsTheRadioWindowOnce()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             {
                 MainForm4 window = link.ShowRadioWindow4();
                 Assert.True(window.Visible);
@@ -50,7 +41,7 @@ namespace RadioControl.Tests
         public void AFrequencySetThroughTheWindowIsWhatTheRadioReportsBack()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 window.SetWeight(7074000.5);
@@ -62,7 +53,7 @@ namespace RadioControl.Tests
         public void TheReceiveButtonPutsTheRadioInReceiveAndSetsModeAndGain()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 MainForm4.CurrentMode = "FT857";
@@ -79,7 +70,7 @@ namespace RadioControl.Tests
         public void TurningTheLevelSliderSendsItsValueWithTheModelsCommand()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 MainForm4.CurrentMode = "MAIN-SEND9";
@@ -95,7 +86,7 @@ namespace RadioControl.Tests
         public void AMemoryChannelThatIsNotANumberIsRejectedBeforeAnythingIsSent()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 int before = radio.Received().Length;
@@ -109,7 +100,7 @@ namespace RadioControl.Tests
         public void AMemoryChannelIsSelectedWithThreeDigitsAndSixForTheFt991()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 MainForm4.CurrentMode = "FT-891";

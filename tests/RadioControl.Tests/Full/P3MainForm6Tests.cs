@@ -16,24 +16,7 @@ namespace RadioControl.Tests
     /// </summary>
     public class P3MainForm6Tests
     {
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            Settings.Default.ConnectionType = "Serial";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
-        /// <summary>
-        /// The radio has taken every command sent before once it answers a read.
-        /// </summary>
-        private static string[] Received(MainForm3 link, StandInRadio radio)
-        {
-            link.SendCommand("ID;", false);
-            return radio.Received();
-        }
 
         private static T Field<T>(MainForm6 window, string name) =>
             (T)typeof(MainForm6).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(window);
@@ -90,7 +73,7 @@ namespace RadioControl.Tests
         public void TheTuningSliderSetsVfoAAndTheRadioKeepsIt()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             {
                 var window = new MainForm6(link);
                 try
@@ -98,7 +81,7 @@ namespace RadioControl.Tests
                     MainForm6.faFrequency = "014074000";
                     StepRight(window, "smoothingSlider");
 
-                    Assert.Contains("FA014074001;", Received(link, radio));
+                    Assert.Contains("FA014074001;", radio.ReceivedThrough(link));
                     Assert.Equal("14.074.001", Field<TextBox>(window, "FrequencyBox").Text);
                     Assert.StartsWith("FA014074001", link.SendCommand("FA;", false));
                 }
@@ -113,14 +96,14 @@ namespace RadioControl.Tests
         public void TheApfSliderSetsItsLevelOnTheRadio()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             {
                 var window = new MainForm6(link);
                 try
                 {
                     StepRight(window, "ratioSlider");
 
-                    Assert.Contains("CO30026;", Received(link, radio));
+                    Assert.Contains("CO30026;", radio.ReceivedThrough(link));
                     Assert.Equal("CO30026", MainForm6.coAPFLevel);
                 }
                 finally
@@ -134,18 +117,18 @@ namespace RadioControl.Tests
         public void TheIfShiftGoesOutInSidebandButNotInCw()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             {
                 var window = new MainForm6(link);
                 try
                 {
                     MainForm6.mdCached = "CR";
                     StepRight(window, "offsetSlider");
-                    Assert.DoesNotContain(Received(link, radio), c => c.StartsWith("IS"));
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("IS"));
 
                     MainForm6.mdCached = "USB";
                     StepRight(window, "offsetSlider");
-                    Assert.Contains("IS+0002;", Received(link, radio));
+                    Assert.Contains("IS+0002;", radio.ReceivedThrough(link));
                 }
                 finally
                 {
@@ -163,7 +146,7 @@ namespace RadioControl.Tests
         public void TheBandButtonOfTheShownFrequencyIsTheOneLit(string hertz, string band)
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             {
                 var window = new MainForm6(link);
                 try
@@ -233,7 +216,7 @@ namespace RadioControl.Tests
         public void AProgramOnAuxPort6ReadsTheWindowsFrequencyAndSetsTheRadios()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var program = new AuxProgram())
             {
                 MainForm6 window = StartAuxPort6(link, program);
@@ -244,7 +227,7 @@ namespace RadioControl.Tests
 
                     program.Port.Write("FA014250000;");
                     Assert.Equal("CA001;", program.Ask("CA;"));
-                    Assert.Contains("FA014250000;", Received(link, radio));
+                    Assert.Contains("FA014250000;", radio.ReceivedThrough(link));
                 }
                 finally
                 {
@@ -257,7 +240,7 @@ namespace RadioControl.Tests
         public void AMeterReadOnAuxPort6IsAnsweredByTheRadio()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var program = new AuxProgram())
             {
                 MainForm6 window = StartAuxPort6(link, program);
@@ -278,7 +261,7 @@ namespace RadioControl.Tests
         public void OnlyKeyOneAndZeroFromAuxPort6KeyTheRadio()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var program = new AuxProgram())
             {
                 Settings.Default.ConnectionType = "Aux_Port";
@@ -289,7 +272,7 @@ namespace RadioControl.Tests
                     program.Port.Write("KY1;");
                     Assert.Equal("CA001;", program.Ask("CA;"));
 
-                    Assert.Equal(new[] { "ID;", "TX1;", "ID;" }, Received(link, radio));
+                    Assert.Equal(new[] { "ID;", "TX1;", "ID;" }, radio.ReceivedThrough(link));
                 }
                 finally
                 {

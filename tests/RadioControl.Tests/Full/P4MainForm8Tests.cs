@@ -16,15 +16,6 @@ namespace RadioControl.Tests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            Settings.Default.SpeechEnable = false;
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
         private static T Field<T>(MainForm8 window, string name) => (T)typeof(MainForm8).GetField(name, Private).GetValue(window);
 
@@ -38,7 +29,7 @@ namespace RadioControl.Tests
         public void TheArrowKeysStepTheFrequencyDigitUnderTheCaret(string shown, int caret, Keys key, string kept, string shownAfter)
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm8(link))
             {
                 window.FrequencyBox.Text = shown;
@@ -55,7 +46,7 @@ namespace RadioControl.Tests
         public void AFrequencyAboveTheRadiosRangeIsNotSent()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm8(link))
             {
                 link.SendCommand("FA14074000;", false);
@@ -76,7 +67,7 @@ namespace RadioControl.Tests
         public void TheIfShiftSliderSendsItsLevelWithTheDirectionFirst(int start, Keys key, string kept)
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm8(link))
             {
                 typeof(MainForm8).GetField("isAltMode", Private).SetValue(window, true);
@@ -96,7 +87,7 @@ namespace RadioControl.Tests
         public void AFrequencyFromTheLogbookIsPassedOnToTheWindowsItOpened()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm8(link))
             {
                 var told = new List<KeyValueEventArgs>();

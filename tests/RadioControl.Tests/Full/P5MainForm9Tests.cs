@@ -13,25 +13,7 @@ namespace RadioControl.Tests
     /// </summary>
     public class P5MainForm9Tests
     {
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            Settings.Default.ConnectionType = "Serial";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
-        /// <summary>
-        /// The radio has taken every command sent before once it answers a read (a set command
-        /// goes out without waiting for the radio).
-        /// </summary>
-        private static string[] Received(MainForm3 link, StandInRadio radio)
-        {
-            link.SendCommand("ID;", false);
-            return radio.Received();
-        }
 
         /// <summary>
         /// The user steps a slider one notch with the arrow key, as the window receives it.
@@ -80,13 +62,13 @@ namespace RadioControl.Tests
         public void TheTuningSliderSetsTheRadiosFrequencyAndShowsIt()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
                 MainForm9.faFrequency = "014074000";
                 StepRight(window, "ColorSlider12");
 
-                Assert.Contains("FA014074001;", Received(link, radio));
+                Assert.Contains("FA014074001;", radio.ReceivedThrough(link));
                 Assert.Equal("14.074.001", window.Controls.Find("frequencyBox", true).Single().Text);
             }
         }
@@ -95,12 +77,12 @@ namespace RadioControl.Tests
         public void TheKeyerPitchSliderSetsTheLevelOnTheRadio()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
                 StepRight(window, "ColorSlider11");
 
-                Assert.Contains("KP01;", Received(link, radio));
+                Assert.Contains("KP01;", radio.ReceivedThrough(link));
             }
         }
 
@@ -108,16 +90,16 @@ namespace RadioControl.Tests
         public void TheKeyerSpeedGoesOutOnlyInSideband()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
                 MainForm9.mdCached = "FM";
                 StepRight(window, "ColorSlider10");
-                Assert.DoesNotContain(Received(link, radio), c => c.StartsWith("KS"));
+                Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("KS"));
 
                 MainForm9.mdCached = "USB";
                 StepRight(window, "ColorSlider10");
-                Assert.Contains("KS002;", Received(link, radio));
+                Assert.Contains("KS002;", radio.ReceivedThrough(link));
             }
         }
 
@@ -125,7 +107,7 @@ namespace RadioControl.Tests
         public void TheTuningSliderComesBackToTheMiddleAtItsEnd()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
                 MainForm9.faFrequency = "007000000";
@@ -134,7 +116,7 @@ namespace RadioControl.Tests
                 StepRight(window, "ColorSlider12");
 
                 Assert.Equal(0, slider.Value);
-                Assert.Contains("FA007000100;", Received(link, radio));
+                Assert.Contains("FA007000100;", radio.ReceivedThrough(link));
             }
         }
     }

@@ -21,14 +21,6 @@ namespace RadioControl.Tests
         /// The link to the stand-in radio; a read sent through it after a command returns only
         /// once the radio has taken that command in.
         /// </summary>
-        private static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
         [Fact]
         public void AFrequencyKeyedInOnTheKeypadGoesToTheRadio()
@@ -38,7 +30,7 @@ namespace RadioControl.Tests
             try
             {
                 using (var radio = new StandInRadio("0570"))
-                using (MainForm3 link = OpenLink(radio))
+                using (MainForm3 link = radio.OpenLink())
                 using (var radioWindow = new MainForm9(link))
                 {
                     KeypadForm._keypadLabel = "VFO A";
@@ -107,7 +99,7 @@ namespace RadioControl.Tests
             try
             {
                 using (var radio = new StandInRadio("0570"))
-                using (MainForm3 link = OpenLink(radio))
+                using (MainForm3 link = radio.OpenLink())
                 using (var radioWindow = new MainForm9(link))
                 using (var schedule = new FilterForm(radioWindow))
                 {

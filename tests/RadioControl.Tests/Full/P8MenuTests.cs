@@ -16,14 +16,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P8MenuTests
     {
-        internal static MainForm3 OpenLink(StandInRadio radio)
-        {
-            Settings.Default.ComPort = radio.PortName;
-            Settings.Default.BaudRate = "38400";
-            var link = new MainForm3();
-            Assert.True(link.TryOpenMainPort());
-            return link;
-        }
 
         internal static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
@@ -81,7 +73,7 @@ namespace RadioControl.Tests
         public void AMenuItemIsReadChangedAndReadBack()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             using (new MenuSlots("3"))
             using (var menu = new CommandForm(window))
@@ -105,7 +97,7 @@ namespace RadioControl.Tests
         public void EachMenuCommandCarriesItsValueAsItsHandlerFormatsIt()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             using (new MenuSlots("3"))
             using (var menu = new CommandForm(window))
@@ -142,7 +134,7 @@ namespace RadioControl.Tests
         public void ACwMemoryIsSentAndAnEmptyOneOrAnEmptyCommandIsNot()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             using (var memories = new CwMemoryForm(window))
             {
@@ -167,7 +159,7 @@ namespace RadioControl.Tests
         public void AMacroButtonWithNothingSavedSendsNothing()
         {
             using (var radio = new StandInRadio("0570"))
-            using (var link = OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             using (var watcher = new ModalWatcher())
             using (var macros = new MacroForm(window))

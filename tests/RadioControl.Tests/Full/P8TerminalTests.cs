@@ -79,7 +79,7 @@ namespace RadioControl.Tests
         {
             using (var radio = new StandInRadio("0570"))
             using (var keyer = new StandInKeyer())
-            using (var link = P8MenuTests.OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 TerminalSettings();
@@ -147,7 +147,7 @@ namespace RadioControl.Tests
             Assert.True(File.Exists(file));
 
             using (var radio = new StandInRadio("0570"))
-            using (var link = P8MenuTests.OpenLink(radio))
+            using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
             {
                 var terminal = new TerminalForm(window);
