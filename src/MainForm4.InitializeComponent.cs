@@ -1182,8 +1182,12 @@ namespace RadioControl
             ProcessorCheckBox.CheckedChanged += UpdateProcessorState;
             EqualizerButton.Click += UpdateEqualizerState;
             toggleButton2.Click += HandleToggleClick;
-            actionButton2.Click += OnModeButtonClick;
-            modeButton.Click += OnBandButtonClick;
+            actionButton2.Click += OnActionButtonClick;
+            modeButton.Click += OnModeButtonClick;
+            FrequencyBox.MouseDown += MoveCaretPastSpace;
+            FrequencyBox.KeyDown += OnFrequencyKeyDown;
+            frequencyBox.MouseDown += HandleVfoMouseDown;
+            frequencyBox.KeyDown += HandleVfoKeyDown;
             statusCheckBox.CheckedChanged += OnManualCheckChanged;
             contourCheckBox.CheckedChanged += ApplyContourMode;
             autoNotchButton.Click += OnAutoNotchClick;

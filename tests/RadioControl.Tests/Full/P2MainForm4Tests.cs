@@ -50,6 +50,47 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void AnArrowKeyInTheFrequencyBoxSendsTheStepAndRejectsOneAbove450MHz()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                var box = Find<TextBox>(window, "FrequencyBox");
+                box.Text = "400'000'000";
+                box.SelectionStart = 0;
+                Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Up));
+                Assert.Equal("400'000'000", box.Text);
+                Assert.Empty(radio.ReceivedThrough(link).Where(c => c.StartsWith("FA")));
+
+                box.SelectionStart = 0;
+                Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Assert.Equal("300'000'000", box.Text);
+                Assert.Equal("FA300000000", link.SendCommand("FA;", true));
+            }
+        }
+
+        [Fact]
+        public void TheReceiveButtonSetsTheModeForTheRadioTheWindowDetected()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                try
+                {
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("MD"));
+                    Raise(Find<Button>(window, "tabOneButton"), "OnClick", EventArgs.Empty);
+                    Assert.Equal("MD00", link.SendCommand("MD;", true));
+                }
+                finally
+                {
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
         public void TheReceiveButtonPutsTheRadioInReceiveAndSetsModeAndGain()
         {
             using (var radio = new StandInRadio("0570"))
