@@ -447,6 +447,7 @@ namespace RadioControl
             aboutMenuItem.Click += ToggleAuxWindow;
             FrequencyBox.KeyDown += FrequencyBoxKeyDown;
             EditBox.KeyDown += OnEditBoxKeyDown;
+            copyMenuItem.Click += ShowViewOne;
             deleteMenuItem.Click += ShowViewTwo;
             menuItemE.Click += ShowViewThree;
             cutMenuItem.Click += ShowViewFour;

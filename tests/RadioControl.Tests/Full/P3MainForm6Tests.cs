@@ -137,6 +137,30 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void TheNotchLevelGoesOutOnlyWhileAutoApplyIsTicked()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    StepRight(window, "notchSlider");
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("NA"));
+
+                    Field<CheckBox>(window, "autoApplyCheckBox").Checked = true;
+                    StepRight(window, "notchSlider");
+                    Assert.Contains("NA002;", radio.ReceivedThrough(link));
+                    Assert.Equal("NA002", MainForm6.bpManualNotchLevel);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
         [Theory]
         [InlineData("3499999", "BandButton1")]
         [InlineData("3500000", "BandButton2")]
@@ -249,6 +273,30 @@ namespace RadioControl.Tests
                     link.SendCommand("RM5100000;", true);
                     Assert.Equal("RM5100000;", program.Ask("RM;"));
                     Assert.Equal("CA001;", program.Ask("CA;"));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void AProgramOnAuxPort6ReadsTheModesTheWindowKeepsWithoutAskingTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var program = new AuxProgram())
+            {
+                MainForm6 window = StartAuxPort6(link, program);
+                try
+                {
+                    MainForm6.mdCached = "MD03";
+                    MainForm6.mdSubCached = "MD12";
+                    Assert.Equal("MD03;", program.Ask("MD0;"));
+                    Assert.Equal("MD12;", program.Ask("MD1;"));
+
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("MD"));
                 }
                 finally
                 {
