@@ -538,6 +538,8 @@ namespace RadioControl
             ModeButton.Click += ToggleButtonClick;
             ModeButton.MouseDown += OnModeButtonMouseDown;
             ConnectButton.Click += OnPttButtonClick;
+            RxButton.Click += UpdateModeDisplay;
+            ResetButton.Click += SetRxTxState;
             PrimaryStatusButton.Click += OnModeButtonClick;
             SecondaryStatusButton.Click += OnSubModeButtonClick;
             TransmitButton.Click += OnConnectClick;

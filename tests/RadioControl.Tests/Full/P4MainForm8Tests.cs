@@ -22,6 +22,9 @@ namespace RadioControl.Tests
         private static void PressKey(Control control, Keys key) =>
             typeof(Control).GetMethod("OnKeyDown", Private).Invoke(control, new object[] { new KeyEventArgs(key) });
 
+        private static void Press(Control control) =>
+            typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
+
         [Theory]
         [InlineData("14.074.000", 5, Keys.Up, "FA14075000", "14.075.000")]
         [InlineData("14.074.000", 1, Keys.Down, "FA13074000", "13.074.000")]
@@ -80,6 +83,35 @@ namespace RadioControl.Tests
                 PressKey(slider, key);
 
                 Assert.Equal(kept, link.SendCommand("IS;", true));
+            }
+        }
+
+        [Fact]
+        public void TheNotchLevelGoesToTheReceiverThatTheReceiveButtonsChose()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                // The frames the window rebuilds on a receiver change, as the radio's replies fill them.
+                MainForm8.faFrequency = MainForm8.fbFrequency = "14074000";
+                MainForm8.rtClarifierStatus = MainForm8.xtClarifierStatus = "RT0";
+                MainForm8.mdCached = MainForm8.mdSubCached = "MD02";
+                MainForm8.ifGeneralInfo = MainForm8.oiOppositeBandInfo = "IF" + new string('0', 25);
+                var notch = Field<CheckBox>(window, "ModeCheckBox");
+                var slider = Field<ColorSlider.ColorSlider>(window, "levelSlider");
+                slider.Maximum = 320;
+                notch.Checked = true;
+
+                Press(window.ResetButton);
+                slider.Value = 44;
+                PressKey(slider, Keys.Right);
+                Press(window.RxButton);
+                slider.Value = 11;
+                PressKey(slider, Keys.Right);
+
+                Assert.Equal("BC02045", link.SendCommand("BC;", true));
+                Assert.Equal("BD02012", link.SendCommand("BD;", true));
             }
         }
 
