@@ -115,6 +115,27 @@ namespace RadioControl.Tests
             }
         }
 
+        [Theory]
+        [InlineData("14074000", "BandButtonLow1")]
+        [InlineData("7074000", "BandButtonMid3")]
+        [InlineData("145500000", "BandButtonHigh2")]
+        public void TheFrequencyTheRadioReportsLightsTheButtonOfItsBand(string hertz, string lit)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.isSecondaryMode = false;
+                var litButton = Field<Button>(window, lit);
+
+                window.ApplyPrimaryFrequency(hertz);
+
+                foreach (Control button in Field<Panel>(window, "BrowsePanel").Controls)
+                    if (button is Button)
+                        Assert.Equal(button == litButton ? FlatStyle.Standard : FlatStyle.Popup, ((Button)button).FlatStyle);
+            }
+        }
+
         [Fact]
         public void AFrequencyFromTheLogbookIsPassedOnToTheWindowsItOpened()
         {
