@@ -90,7 +90,7 @@ namespace RadioControl
 				if (av == DialogResult.OK)
 				{
 					string ax = au.Frequency;
-					// Entered frequency times 1000, rounded to the nearest whole number: "14.074"
+					// The entry is in kHz, times 1000, rounded to the nearest whole number: "14074"
 					// becomes 14074000, which PadLeft widens to the nine digits of "FA014074000;".
 					int ay = Convert.ToInt32(Convert.ToDouble(ax) * 1000);
 					string fc = radioLink.SendCommand("FA" + Convert.ToString(ay).PadLeft(9, '0') + ";", true);

@@ -806,10 +806,9 @@ namespace RadioControl
             FormClosing += HandleMainFormClosing;
             base.Load += OnFormLoad3;
             base.Load += OnFormLoad2;
+            base.Load += OnFormLoad;
             KeyUp += OnFormKeyUp;
-            KeyDown += ProcessShortcut;
             Resize += OnFormResize;
-            KeyDown += OnFormKeyDown;
             Activated += OnFormActivated;
             Shown += SpeakOnShown;
             KeyDown += HandleKeyDown;

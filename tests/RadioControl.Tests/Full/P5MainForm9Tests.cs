@@ -1,4 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -28,6 +33,28 @@ namespace RadioControl.Tests
         [Fact]
         public void TheMainWindowShowsMainForm9OnItsLink()
         {
+            ShowFromTheMainWindow((radio, link) =>
+            {
+                Assert.True(link.RadioWindow9.Visible);
+                Assert.False(link.Visible);
+            });
+        }
+
+        [Fact]
+        public void TheWindowPutsTheRadioInItsModeWhenItOpens()
+        {
+            ShowFromTheMainWindow((radio, link) =>
+            {
+                Assert.Contains("MD02;", radio.ReceivedThrough(link));
+                Assert.Contains("PC006;", radio.Received());
+            });
+        }
+
+        /// <summary>
+        /// The program's start on the stand-in radio: the main window opens MainForm9 once it shows.
+        /// </summary>
+        private static void ShowFromTheMainWindow(Action<StandInRadio, MainForm3> check)
+        {
             using (var radio = new StandInRadio("0570"))
             {
                 Settings.Default.ComPort = radio.PortName;
@@ -40,8 +67,7 @@ namespace RadioControl.Tests
                     try
                     {
                         link.Show();
-                        Assert.True(link.RadioWindow9.Visible);
-                        Assert.False(link.Visible);
+                        check(radio, link);
                     }
                     finally
                     {
@@ -117,6 +143,101 @@ namespace RadioControl.Tests
 
                 Assert.Equal(0, slider.Value);
                 Assert.Contains("FA007000100;", radio.ReceivedThrough(link));
+            }
+        }
+
+        /// <summary>
+        /// A program on the other end of the aux port 5 line: a socat pair of pseudo-terminals,
+        /// the window's side opened by the link as the setup window's AUX 5 button opens it.
+        /// </summary>
+        private sealed class AuxPort5Program : IDisposable
+        {
+            private readonly Process socat;
+            public readonly SerialPort Port;
+
+            public AuxPort5Program(MainForm3 link)
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "aux5-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(dir);
+                string windowSide = Path.Combine(dir, "window"), programSide = Path.Combine(dir, "program");
+                socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={windowSide} pty,raw,echo=0,link={programSide}") { UseShellExecute = false });
+                for (int i = 0; i < 50 && !(File.Exists(windowSide) && File.Exists(programSide)); i++)
+                    Thread.Sleep(100);
+                Port = new SerialPort(programSide, 38400) { ReadTimeout = 3000 };
+                Port.Open();
+                Settings.Default.AUXComPort5 = windowSide;
+                Settings.Default.AUXBaudRate5 = "38400";
+                Assert.True(link.TryOpenAuxPort5());
+            }
+
+            public void Dispose()
+            {
+                Port.Dispose();
+                if (!socat.HasExited)
+                    socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void AProgramOnAuxPort5SetsTheRadiosModeBandAndFrequency()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var program = new AuxPort5Program(link))
+            using (var window = new MainForm9(link))
+            {
+                var loop = new Thread(window.RunAuxLoop) { IsBackground = true };
+                loop.Start();
+                try
+                {
+                    program.Port.Write("MD03;BS05;FA007074000;");
+                    Assert.Equal("FA007074000;", Ask(program, "FA;"));
+
+                    Assert.Equal(new[] { "MD03;", "BS05;", "FA007074000;" }, radio.ReceivedThrough(link).Where(c => c != "ID;"));
+                    // The window shows the frequency and marks the 40 m band's button.
+                    Assert.Equal("7074000", window.Controls.Find("frequencyBox", true).Single().Text);
+                    Assert.Equal(SystemColors.HotTrack, window.Controls.Find("Key3Button", true).Single().ForeColor);
+                    Assert.Equal(SystemColors.GrayText, window.Controls.Find("FitButton", true).Single().ForeColor);
+                }
+                finally
+                {
+                    window.IsActive = false;
+                    loop.Join(5000);
+                }
+            }
+        }
+
+        private static string Ask(AuxPort5Program program, string command)
+        {
+            program.Port.Write(command);
+            return program.Port.ReadTo(";") + ";";
+        }
+
+        [Fact]
+        public void CtrlEAsksForAFrequencyOnceAndTunesTheRadioToIt()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                int asked = 0;
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var entry in Application.OpenForms.OfType<FrequencyEntryForm>().ToList())
+                    {
+                        asked++;
+                        entry.Controls.OfType<TextBox>().Single().Text = "14074";
+                        entry.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(window, new object[] { new KeyEventArgs(Keys.Control | Keys.E) });
+
+                Assert.Equal(1, asked);
+                Assert.Contains("FA014074000;", radio.ReceivedThrough(link));
             }
         }
     }
