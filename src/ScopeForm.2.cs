@@ -16,7 +16,7 @@ namespace RadioControl
         bool autoSweeping;
 
         IRecordStore controller;
-        public double[] SpectrumData;
+        public double[] SpectrumData = new double[16384];
         bool qsySnap = false;
         bool miniInterface = false;
         bool needsReconnect;

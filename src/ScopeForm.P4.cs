@@ -8,6 +8,7 @@ namespace RadioControl
         public ScopeForm(IRecordStore radio)
         {
             controller = radio;
+            InitializeComponent();
         }
     }
 }

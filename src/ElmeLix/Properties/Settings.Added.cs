@@ -2303,7 +2303,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("205")]
         public int SpectrumSplitSizeVFOB {
             get {
                 return ((int)(this[nameof(SpectrumSplitSizeVFOB)]));

@@ -137,13 +137,17 @@ namespace RadioControl.Tests
             }
         }
 
-        [Fact]
-        public void ThePanadapterShowsAnIqToneAsAPeakAtItsFrequency()
+        /// <summary>
+        /// Opens a panadapter on the stand-in SDR device playing 16384 I/Q samples of a complex
+        /// tone 300 kHz above the tuned frequency, at the panadapters' 3.072 MHz: bin 1600 of
+        /// 16384 (187.5 Hz a bin), a whole number of cycles, so the device plays it over and over
+        /// without a seam; with a little noise, as a receiver has (about 22 dB a bin). Checks that
+        /// the form shows the bins from the lowest frequency up, one point a pixel of the plot
+        /// (its width less the 78-pixel margin), the tone (bin 8192 + 1600 of 16384) the highest
+        /// point, at its frequency on the form's axis (kHz).
+        /// </summary>
+        private static void AssertToneAt300kHz(Func<IRecordStore, Form> open, Func<Form, Scope> scopeOf)
         {
-            // 16384 I/Q samples of a complex tone 300 kHz above the tuned frequency, at the
-            // panadapter's 3.072 MHz: bin 1600 of 16384 (187.5 Hz a bin), a whole number of
-            // cycles, so the stand-in device plays it over and over without a seam; with a little
-            // noise, as a receiver has (about 22 dB a bin).
             var noise = new Random(1);
             string iq = Path.Combine(Path.GetTempPath(), "iq-" + Guid.NewGuid().ToString("N") + ".raw");
             using (var writer = new BinaryWriter(File.Create(iq)))
@@ -162,15 +166,11 @@ namespace RadioControl.Tests
             try
             {
                 using (var watcher = new ModalWatcher())
-                using (var form = new SpectrumForm((IRecordStore)new RadioAt("14074000").GetTransparentProxy()))
+                using (var form = open((IRecordStore)new RadioAt("14074000").GetTransparentProxy()))
                 {
-                    var scope = form.PlotScope;
+                    var scope = scopeOf(form);
                     double[] spectrum = ShownChannel(form, scope, 0);
 
-                    // The form shows the bins from the lowest frequency up, one point a pixel of
-                    // the plot (its width less the 78-pixel margin), smoothed over 7 bins: the tone,
-                    // bin 8192 + 1600 of 16384, is the highest point, at its frequency on the
-                    // form's axis (kHz).
                     Assert.Equal(scope.Width - 78, spectrum.Length);
                     int peak = Array.IndexOf(spectrum, spectrum.Max());
                     Assert.InRange(peak, spectrum.Length * 9792 / 16384 - 1, spectrum.Length * 9792 / 16384 + 1);
@@ -184,9 +184,17 @@ namespace RadioControl.Tests
             }
             finally
             {
+                ScopeForm.SdrplayApiUninit(IntPtr.Zero);
                 Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_IQ", null);
                 File.Delete(iq);
             }
+        }
+
+        [Fact]
+        public void ThePanadaptersShowAnIqToneAsAPeakAtItsFrequency()
+        {
+            AssertToneAt300kHz(radio => new SpectrumForm(radio), form => ((SpectrumForm)form).PlotScope);
+            AssertToneAt300kHz(radio => new ScopeForm(radio), form => ((ScopeForm)form).SpectrumScope);
         }
 
         /// <summary>
