@@ -99,8 +99,8 @@ namespace RadioControl
         private int refreshState;
         private bool refreshPending;
 
-        // Reporting of the spectrum to the network.
-        private bool reportingEnabled;
+        // Reporting of the spectrum to the network, switched by the UDP stream settings window.
+        private bool reportingEnabled => UdpStreamEnabled;
         private int reportCountdown;
         private int reportPort;
         public bool UdpStreamEnabled;
