@@ -436,6 +436,7 @@ namespace RadioControl
             autoNotchButton.Click += OnAutoNotchClick;
             narrowButton.Click += OnNarrowClick;
             keyerButton.Click += OnKeyerClick;
+            sessionMoveUpButton.Click += OnToggleFloatingPanel;
             diagnosticsRunButton.Click += OnVoxClick;
             clarifierButton.Click += OnClarifierClick;
             actionButton.Click += ToggleClarifier;

@@ -746,6 +746,7 @@ namespace RadioControl
             ColorSlider9.Scroll += OnVoxDelayScroll;
             DcsCheckBox.CheckedChanged += OnNotchCheckChanged;
             DcsCodeSlider.Scroll += OnVolumeScroll2;
+            DetailButton1.Click += OnOptionsClick;
             DetailButton2.Click += OnKrKeyerClick;
             DetailButton3.Click += OnVoxClick;
             DetailButton4.Click += RefreshTxWatch;

@@ -1412,7 +1412,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("418")]
         public int MacroFormXSize {
             get {
                 return ((int)(this[nameof(MacroFormXSize)]));
@@ -1423,7 +1423,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("144")]
         public int MacroFormYSize {
             get {
                 return ((int)(this[nameof(MacroFormYSize)]));
@@ -2897,7 +2897,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("531")]
         public int YaesuRadioMenuHeight {
             get {
                 return ((int)(this[nameof(YaesuRadioMenuHeight)]));
@@ -2919,7 +2919,7 @@ namespace ElmeLix.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        [global::System.Configuration.DefaultSettingValueAttribute("817")]
         public int YaesuRadioMenuWidth {
             get {
                 return ((int)(this[nameof(YaesuRadioMenuWidth)]));
