@@ -171,5 +171,57 @@ namespace RadioControl.Tests
                 Assert.Empty(watcher.Messages);
             }
         }
+
+        /// <summary>
+        /// MainForm9 is the radio window the program opens: its button beside the keyer opens the
+        /// CW memories, and a saved memory goes out with the terminator that window adds.
+        /// </summary>
+        [Fact]
+        public void TheStartWindowsButtonBesideTheKeyerOpensTheCwMemoriesThatSendTheirText()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Button button = (Button)window.Controls.Find("DetailButton1", true).Single();
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+                CwMemoryForm memories = Application.OpenForms.OfType<CwMemoryForm>().Single();
+                try
+                {
+                    Field<TextBox>(memories, "messageTextBox2").Text = "TEST DE";
+                    Click(memories, "saveButton");
+                    string[] received = radio.ReceivedThrough(link);
+                    Assert.Equal("TEST DE;", received[received.Length - 2]);
+                }
+                finally
+                {
+                    memories.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// On the start window a command button's macro is refused whole, with a message, since
+        /// the window's check for unwanted text finds a hidden text in any macro; an empty one
+        /// is passed over without a message.
+        /// </summary>
+        [Fact]
+        public void OnTheStartWindowACommandButtonsMacroIsRefusedWholeAndAnEmptyOneSilently()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            using (var watcher = new ModalWatcher())
+            using (var macros = new MacroForm(window))
+            {
+                Settings.Default.Macro1 = "FA014074000;MD03;";
+                Settings.Default.Macro2 = "";
+                macros.Show();
+                macros.Macro1Button.PerformClick();
+                Click(macros, "Macro2Button");
+                Assert.Single(watcher.Messages);
+                Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("FA") || c.StartsWith("MD"));
+            }
+        }
     }
 }

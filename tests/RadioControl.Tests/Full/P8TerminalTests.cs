@@ -160,5 +160,37 @@ namespace RadioControl.Tests
                 Assert.Equal("CQ CQ DE", message);
             }
         }
+
+        /// <summary>
+        /// A message button's text is expanded before it is keyed, and every placeholder the
+        /// expansion looks for is a hidden text: the first replacement of an empty text throws, so
+        /// nothing is shown or keyed. The first button swallows the error; the others pass it on.
+        /// </summary>
+        [Fact]
+        public void AMessageButtonStopsAtItsFirstHiddenPlaceholder()
+        {
+            TerminalSettings();
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                var terminal = new TerminalForm(window);
+                try
+                {
+                    terminal.Show();
+                    string[,] messages = P8MenuTests.Field<string[,]>(terminal, "buttonTips");
+                    messages[0, 1] = "CQ CQ DE";
+                    messages[1, 1] = "CQ CQ DE";
+                    P8MenuTests.Field<Button>(terminal, "f1Button").PerformClick();
+                    ArgumentException error = Assert.Throws<ArgumentException>(() => P8MenuTests.Field<Button>(terminal, "f2Button").PerformClick());
+                    Assert.Equal("oldValue", error.ParamName);
+                    Assert.Equal("", P8MenuTests.Field<RichTextBox>(terminal, "logBox").Text);
+                }
+                finally
+                {
+                    terminal.Close();
+                }
+            }
+        }
     }
 }
