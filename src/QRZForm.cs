@@ -627,7 +627,7 @@ namespace RadioControl
 			this.webClient.BaseAddress = "";
 			this.webClient.CachePolicy = null;
 			this.webClient.Credentials = null;
-			this.webClient.Encoding = ((System.Text.Encoding)(resources.GetObject(EmbeddedStrings.ReadString(118100))));
+			this.webClient.Encoding = ((System.Text.Encoding)(resources.GetObject(EmbeddedStrings.ReadString(118100)))) ?? this.webClient.Encoding;
 			this.webClient.Headers = ((System.Net.WebHeaderCollection)(resources.GetObject(EmbeddedStrings.ReadString(118139))));
 			this.webClient.QueryString = ((System.Collections.Specialized.NameValueCollection)(resources.GetObject(EmbeddedStrings.ReadString(118176))));
 			this.webClient.UseDefaultCredentials = false;

@@ -23,7 +23,7 @@ namespace RadioControl
           {
             // While lookups are blocked, LookupFields keeps the values from the previous lookup,
             // and those are logged again.
-            LookupFields = client.LookupCallsign(ElmeLix.Properties.Settings.Default.QRZUserID, ElmeLix.Properties.Settings.Default.QRZPassword, ApiKey, QueriedCallsign);
+            LookupFields = client.LookupCallsign(QueriedCallsign, "", "", "");
           }
           // Field 13 carries the service's status text. An empty status, or either of these two
           // markers, counts as a usable result.
@@ -32,8 +32,8 @@ namespace RadioControl
           LookupFields[13].Contains(EmbeddedStrings.ReadString(123255)))
           {
             LookupSummary = LookupFields[2] + EmbeddedStrings.ReadString(17024) + LookupFields[3] + EmbeddedStrings.ReadString(17024) + LookupFields[4] + EmbeddedStrings.ReadString(17024) + LookupFields[5] + EmbeddedStrings.ReadString(17024) + LookupFields[6] + EmbeddedStrings.ReadString(17024) + LookupFields[7];
-            // The key returned by the service replaces ApiKey, so the next lookup reuses it
-            // instead of logging in again.
+            // The licence id returned by the service replaces ApiKey, the key the lookup window
+            // (QrzForm) reuses instead of logging in again.
             ApiKey = LookupFields[15];
             // Both strings come from the same UtcNow reading, so the two time columns always
             // match.

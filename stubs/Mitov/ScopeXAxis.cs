@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeXAxis : BasicScopeXAxis
     {
-        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem> AdditionalAxes { get; set; }
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem> AdditionalAxes { get; set; } = new global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeXAxesCollectionItem>();
     }
 }

@@ -3,6 +3,6 @@ namespace Mitov.PlotLab
 {
     public class ScopeYAxis : BasicScopeYAxis
     {
-        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeYAxesCollectionItem> AdditionalAxes { get; set; }
+        public global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeYAxesCollectionItem> AdditionalAxes { get; set; } = new global::System.Collections.Generic.List<global::Mitov.PlotLab.ScopeYAxesCollectionItem>();
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
 
@@ -41,6 +42,41 @@ namespace RadioControl.Tests
             {
                 Assert.Equal("0", new CallsignClient().LookupCallsign("K9NONE", "", "", "")[13]);
                 Assert.Equal("License Not Found", new CallsignClient().LookupCallsign("", "", "", "")[13]);
+            }
+        }
+
+        [Fact]
+        public void TheTerminalLooksUpTheTypedCallAndRefusesAnEmptyOne()
+        {
+            using (new LookupStandIn(("K1ABC", Found), ("0004411223", Detail)))
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            using (var watcher = new ModalWatcher())
+            {
+                Settings.Default.TerminalMessageFileName = "";
+                Settings.Default.WKConnected = false;
+                Settings.Default.LogOpen = false;
+                var terminal = new TerminalForm(window);
+                try
+                {
+                    terminal.Show();
+                    var box = P8MenuTests.Field<TextBox>(terminal, "CallsignBox");
+                    var lookup = P8MenuTests.Field<Button>(terminal, "LookupButton");
+                    box.Text = "";
+                    lookup.PerformClick();
+                    Assert.Equal("", terminal.ApiKey);
+                    Assert.Contains(watcher.Messages, m => m.Contains("QRZ Username"));
+
+                    // The licence id of the call's licence comes back through the stand-in.
+                    box.Text = "K1ABC";
+                    lookup.PerformClick();
+                    Assert.Equal("0004411223", terminal.ApiKey);
+                }
+                finally
+                {
+                    terminal.Close();
+                }
             }
         }
 
