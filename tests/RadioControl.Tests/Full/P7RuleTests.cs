@@ -63,8 +63,24 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void APromotionDeclinedOrSnoozedForThisVersionStaysHidden()
+        public void APromotionShowsForANewVersionAndThenStaysHiddenAsChosen()
         {
+            Settings.Default.AddOnPacPromoLastVersion = "";
+            Settings.Default.AddOnPacPromoDontShow = true;
+            var closer = new Timer { Interval = 300 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form is ChoiceDialog) { closer.Stop(); form.Close(); return; }
+            };
+            closer.Start();
+            AddOnPacPromo.ShowPromoIfNeeded(null, false);
+            closer.Dispose();
+
+            Assert.Equal(Application.ProductVersion, Settings.Default.AddOnPacPromoLastVersion);
+            Assert.False(Settings.Default.AddOnPacPromoDontShow);
+            Assert.InRange(Settings.Default.AddOnPacPromoRemindAfterUtc, DateTime.UtcNow.AddDays(13), DateTime.UtcNow.AddDays(15));
+
             Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
             Settings.Default.AddOnPacPromoDontShow = true;
             Settings.Default.AddOnPacPromoRemindAfterUtc = new DateTime(2000, 1, 1);
