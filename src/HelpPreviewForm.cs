@@ -104,6 +104,7 @@ namespace RadioControl
             this.MinimizeBox = false;
             this.Name = "doc___disclaimer";
             this.Text = "Important Notice";
+            this.FormClosing += HelpPreviewForm_FormClosing;
             this.ResumeLayout(false);
         }
     }

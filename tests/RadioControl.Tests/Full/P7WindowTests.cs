@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -120,6 +121,29 @@ namespace RadioControl.Tests
                     System.IO.File.Delete(System.IO.Path.Combine(folder, table[0] + ".csv"));
             }
         }
+        [Fact]
+        public void TheTerminalsHelpOpensAgainAfterItIsClosed()
+        {
+            Settings.Default.TerminalMessageFileName = "";
+            Settings.Default.WKConnected = false;
+            Settings.Default.LogOpen = false;
+            using (var link = new MainForm3())
+            using (var radioWindow = new MainForm9(link))
+            using (var terminal = new TerminalForm(radioWindow))
+            {
+                terminal.Show();
+                ToolStripMenuItem help = Field<ToolStripMenuItem>(terminal, "aboutMenuItem");
+                help.PerformClick();
+                HelpPreviewForm first = Application.OpenForms.OfType<HelpPreviewForm>().Single();
+                first.Close();
+                help.PerformClick();
+
+                Assert.Single(Application.OpenForms.OfType<HelpPreviewForm>());
+                Assert.NotSame(first, Application.OpenForms.OfType<HelpPreviewForm>().Single());
+                Application.OpenForms.OfType<HelpPreviewForm>().Single().Close();
+            }
+        }
+
         private static void Click(Control control) =>
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
