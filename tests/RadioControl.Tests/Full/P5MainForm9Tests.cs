@@ -35,6 +35,9 @@ namespace RadioControl.Tests
                 Settings.Default.ConnectionType = "Serial";
                 Settings.Default.FirstRun = false;
                 Settings.Default.MiniInterface = false;
+                // The promotion MainForm9 shows on load has been answered for this version.
+                Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
+                Settings.Default.AddOnPacPromoDontShow = true;
                 using (var link = new MainForm3())
                 {
                     try
