@@ -643,6 +643,7 @@ namespace RadioControl
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RadioMenuForm2));
             this.titleLabel = new System.Windows.Forms.Label();
             this.closeButton = new System.Windows.Forms.Button();
+            this.headerButton = new System.Windows.Forms.Button();
             this.headerPanel = new System.Windows.Forms.Panel();
             this.buttonPanel = new System.Windows.Forms.Panel();
             this.loadButton = new System.Windows.Forms.Button();
@@ -690,10 +691,22 @@ namespace RadioControl
             | System.Windows.Forms.AnchorStyles.Right));
             this.headerPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.headerPanel.Controls.Add(this.titleLabel);
+            this.headerPanel.Controls.Add(this.headerButton);
             this.headerPanel.Location = new System.Drawing.Point(6, 8);
             this.headerPanel.Name = EmbeddedStrings.ReadString(873);
             this.headerPanel.Size = new System.Drawing.Size(803, 54);
             this.headerPanel.TabIndex = 303;
+            // 
+            // headerButton
+            // 
+            this.headerButton.BackColor = System.Drawing.Color.Gainsboro;
+            this.headerButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.headerButton.Location = new System.Drawing.Point(608, 14);
+            this.headerButton.Name = "headerButton";
+            this.headerButton.Size = new System.Drawing.Size(75, 25);
+            this.headerButton.TabIndex = 298;
+            this.headerButton.UseVisualStyleBackColor = false;
+            this.headerButton.Click += new System.EventHandler(this.HeaderButton_Click);
             // 
             // buttonPanel
             // 
@@ -826,6 +839,7 @@ namespace RadioControl
 
         System.Windows.Forms.Label titleLabel;
         System.Windows.Forms.Button closeButton;
+        System.Windows.Forms.Button headerButton;
         System.Windows.Forms.Panel headerPanel;
         System.Windows.Forms.Panel buttonPanel;
         System.Windows.Forms.Panel gridPanel;

@@ -201,6 +201,26 @@ namespace RadioControl.Tests
         }
 
         /// <summary>
+        /// The menu window made as the start window's menu item makes it: its header button opens
+        /// the header notice, though the window's Shown handler fails on the empty menu table.
+        /// </summary>
+        [Fact]
+        public void TheMenuWindowsHeaderButtonOpensTheHeaderNotice()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            using (var menu = new RadioMenuForm2(window))
+            {
+                Assert.Throws<ArgumentOutOfRangeException>(() => menu.Show());
+                Button button = (Button)menu.Controls.Find("headerButton", true).Single();
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+                Form notice = Application.OpenForms.OfType<HeaderForm>().Single();
+                notice.Close();
+            }
+        }
+
+        /// <summary>
         /// On the start window a command button's macro is refused whole, with a message, since
         /// the window's check for unwanted text finds a hidden text in any macro; an empty one
         /// is passed over without a message.
