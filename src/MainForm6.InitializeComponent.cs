@@ -5,11 +5,32 @@ namespace RadioControl
     public partial class MainForm6 : Form, IRecordStore
     {
         private FlowLayoutPanel controlsPanel;
+        private Button altNoticeButton;
+        private Button hintButton1;
+        private Button hintButton2;
+        private Button hintButton3;
+        private Button hintButton4;
+        private Button hintButton5;
+        private Button hintButton6;
+        private Button hintButton7;
+        private Button modeStepButtonA;
+        private Button modeStepButtonB;
+        private Button modeStepButtonC;
+        private Button modeStepButtonD;
+        private Button panelButton1;
+        private Button panelButton2;
+        private Button panelButton3;
+        private Button panelButton4;
+        private Button panelButton5;
+        private Button panelButton6;
+        private Button reloadMacrosButton;
+        private Button keyButton;
 
         /// <summary>
         /// Creates the controls the pieces declare: the menu items in the menu bar, the pages in
         /// the tab control, the other controls one after another in a scrolling panel; each
-        /// handler that names one control is joined to it.
+        /// handler that names one control is joined to it; the buttons declared here, blank like the
+        /// others, carry the handlers that name no declared control.
         /// </summary>
         private void InitializeComponent()
         {
@@ -356,6 +377,26 @@ namespace RadioControl
             imageFlipMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             imageSeparator = new System.Windows.Forms.ToolStripSeparator();
             sliderToolTip = new System.Windows.Forms.ToolTip(components);
+            altNoticeButton = new System.Windows.Forms.Button();
+            hintButton1 = new System.Windows.Forms.Button();
+            hintButton2 = new System.Windows.Forms.Button();
+            hintButton3 = new System.Windows.Forms.Button();
+            hintButton4 = new System.Windows.Forms.Button();
+            hintButton5 = new System.Windows.Forms.Button();
+            hintButton6 = new System.Windows.Forms.Button();
+            hintButton7 = new System.Windows.Forms.Button();
+            modeStepButtonA = new System.Windows.Forms.Button();
+            modeStepButtonB = new System.Windows.Forms.Button();
+            modeStepButtonC = new System.Windows.Forms.Button();
+            modeStepButtonD = new System.Windows.Forms.Button();
+            panelButton1 = new System.Windows.Forms.Button();
+            panelButton2 = new System.Windows.Forms.Button();
+            panelButton3 = new System.Windows.Forms.Button();
+            panelButton4 = new System.Windows.Forms.Button();
+            panelButton5 = new System.Windows.Forms.Button();
+            panelButton6 = new System.Windows.Forms.Button();
+            reloadMacrosButton = new System.Windows.Forms.Button();
+            keyButton = new System.Windows.Forms.Button();
             mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 cutMenuItem, copyMenuItem, menuItemD, deleteMenuItem, menuItemE, menuItemF, gridSortMenuItem, gridFilterMenuItem,
                 fileMenuItem, editMenuItem, fileSeparator, ReconnectMenuItem, saveMenuItem, exitMenuItem, radioMenuItem, zoomMenuItem,
@@ -400,7 +441,10 @@ namespace RadioControl
                 MonitorLevelSlider, MicGainSlider, RequestPowerSlider, keyerSpeedSlider, KeyerPitchSlider, clarifierSlider, bandwidthSlider, notchSlider,
                 agcSlider, scaleSlider, offsetSlider, ratioSlider, toleranceSlider, smoothingSlider, sensitivitySlider, colorHeaderLabel,
                 colorValueLabel, colorPreviewBox, colorNameLabel, colorCodeLabel, lowSlider, highSlider, imageBrowseButton, ConnectedIcon,
-                DisconnectedIcon, StatusLabel, BandButton12
+                DisconnectedIcon, StatusLabel, BandButton12,
+                altNoticeButton, hintButton1, hintButton2, hintButton3, hintButton4, hintButton5, hintButton6, hintButton7,
+                modeStepButtonA, modeStepButtonB, modeStepButtonC, modeStepButtonD, panelButton1, panelButton2, panelButton3, panelButton4,
+                panelButton5, panelButton6, reloadMacrosButton, keyButton
             });
             secondaryStatusButton.Click += OnStateCycleClick;
             mainStatusButton.Click += OnAttenuatorModeClick;
@@ -513,6 +557,33 @@ namespace RadioControl
             EditBox.MouseDown += OnEditBoxMouseDown;
             CtcssToneBox.SelectedIndexChanged += CtcssToneChanged;
             DcsToneBox.SelectedIndexChanged += DcsToneChanged;
+            PanelButtonOne.Click += StepUpOnClick;
+            PanelButtonTwo.Click += StepDownOnClick;
+            OkButton.Click += SecondaryStepUpOnClick;
+            CancelButton.Click += SecondaryStepDownOnClick;
+            helpMenuItem.Click += OnOpenHelpLinkClick;
+            StatusLabel.Click += OnStatusButtonClick;
+            sessionPanel.Click += SendPanelToBack;
+            altNoticeButton.Click += ShowAltNotice;
+            hintButton1.Click += ShowHintOne;
+            hintButton2.Click += ShowHintTwo;
+            hintButton3.Click += ShowHintThree;
+            hintButton4.Click += ShowHintFour;
+            hintButton5.Click += ShowHintFive;
+            hintButton6.Click += ShowHintSix;
+            hintButton7.Click += ShowHintSeven;
+            modeStepButtonA.Click += ShowModeMessageA;
+            modeStepButtonB.Click += ShowModeMessageB;
+            modeStepButtonC.Click += ShowModeMessageC;
+            modeStepButtonD.Click += ShowModeMessageD;
+            panelButton1.Click += BringPanelOneToFront;
+            panelButton2.Click += BringPanelTwoToFront;
+            panelButton3.Click += BringPanelThreeToFront;
+            panelButton4.Click += BringPanelFourToFront;
+            panelButton5.Click += BringPanelFiveToFront;
+            panelButton6.Click += BringPanelSixToFront;
+            reloadMacrosButton.Click += OnReloadMacros;
+            keyButton.Click += OnPollRadioStatus;
             controlsPanel.Dock = DockStyle.Fill;
             controlsPanel.AutoScroll = true;
             SuspendLayout();

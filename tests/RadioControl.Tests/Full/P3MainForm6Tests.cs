@@ -188,6 +188,128 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void TheHintAndKeyButtonsSendTheirCommands()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Click(window, "hintButton3");
+                    Assert.Contains("MD2C04;", radio.ReceivedThrough(link));
+                    Assert.Contains("MD2C02;", radio.ReceivedThrough(link));
+
+                    // "T 1" and "F" carry no semicolon, so the stand-in reads them with the next command.
+                    Click(window, "keyButton");
+                    Assert.Contains("T 1FID;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void AModeStepButtonSendsTheStepOfTheRadiosMode()
+        {
+            var mode = typeof(MainForm6).GetProperty("mdMode");
+            object before = mode.GetValue(null);
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    mode.SetValue(null, "0C");
+                    Click(window, "modeStepButtonB");
+                    Assert.Contains("IS0400;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    mode.SetValue(null, before);
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheAltNoticeGoesOutOnlyWhileTheMemoryButtonIsLit()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    typeof(MainForm6).GetField("activeColor", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, System.Drawing.Color.Red);
+                    Click(window, "altNoticeButton");
+                    Assert.DoesNotContain("OI01;", radio.ReceivedThrough(link));
+
+                    Field<Button>(window, "ActionButton").ForeColor = System.Drawing.Color.Red;
+                    Click(window, "altNoticeButton");
+                    Assert.Contains("OI01;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void APanelSwitchBringsItsPanelFirstAndTheSessionPanelGoesLast()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    var panels = Field<FlowLayoutPanel>(window, "controlsPanel").Controls;
+                    Click(window, "panelButton3");
+                    Assert.Equal(0, panels.GetChildIndex(Field<Panel>(window, "gaugePanel")));
+                    Assert.Contains("RM301;", radio.ReceivedThrough(link));
+
+                    Click(window, "sessionPanel");
+                    Assert.Equal(panels.Count - 1, panels.GetChildIndex(Field<Panel>(window, "sessionPanel")));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheMacroLabelsAreReloadedAndTheStatusLabelHides()
+        {
+            string label = Settings.Default.Macro1Label;
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Settings.Default.Macro1Label = "CQ";
+                    Click(window, "reloadMacrosButton");
+                    Assert.Equal("CQ", Field<Button>(window, "ConnectButton").Text);
+
+                    int changes = 0;
+                    Field<Label>(window, "StatusLabel").VisibleChanged += (s, e) => changes++;
+                    Click(window, "StatusLabel");
+                    Assert.Equal(1, changes);
+                }
+                finally
+                {
+                    Settings.Default.Macro1Label = label;
+                    Close(window);
+                }
+            }
+        }
+
         /// <summary>
         /// A program on the other end of the aux port 6 line, through a socat pair of
         /// pseudo-terminals.
