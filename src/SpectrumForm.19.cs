@@ -6,7 +6,7 @@ namespace RadioControl
     public partial class SpectrumForm : System.Windows.Forms.Form
     {
         private IRecordStore radio;
-        public double[] PeakHoldHalf;
+        public double[] PeakHoldHalf = new double[16384];
 
         private bool clearBuffers;
         public bool ReferenceLevelEnabled;

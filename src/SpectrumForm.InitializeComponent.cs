@@ -9,6 +9,8 @@ namespace RadioControl
     public partial class SpectrumForm : Form
     {
         private FlowLayoutPanel controlsFlow;
+        // The span step down and the two centre roundings, which no declared control names.
+        private Button stepDownButton, roundUpButton, roundDownButton;
 
         /// <summary>
         /// Creates the controls and components the pieces declare: the scope above the waterfall
@@ -21,6 +23,9 @@ namespace RadioControl
         {
             components = new System.ComponentModel.Container();
             controlsFlow = new FlowLayoutPanel();
+            stepDownButton = new Button();
+            roundUpButton = new Button();
+            roundDownButton = new Button();
             frequencyLabel = new Label();
             menuButton = new Button();
             gainLabel = new Label();
@@ -150,9 +155,10 @@ namespace RadioControl
             controlsFlow.AutoScroll = true;
             controlsFlow.Controls.AddRange(new Control[] {
                 actionButton, stopButton, resetButton, calibrateButton, refreshButton, zoomInButton,
-                firstToolButton, menuButton, OpenButton, CloseButton, LowBandButton, StopAllButton,
-                HighBandButton, Scope1Button, Scope2Button, Scope3Button, Scope4Button, Scope5Button,
-                Scope6Button, Scope7Button, Scope8Button, Scope9Button, Scope10Button,
+                stepDownButton, roundUpButton, roundDownButton, firstToolButton, menuButton, OpenButton,
+                CloseButton, LowBandButton, StopAllButton, HighBandButton, Scope1Button, Scope2Button,
+                Scope3Button, Scope4Button, Scope5Button, Scope6Button, Scope7Button, Scope8Button,
+                Scope9Button, Scope10Button,
                 AveragingComboBox, autoScaleCheck, fillCheckBox, peakHoldCheck, frequencyLabel,
                 gainLabel, statusLabel, rangeLabel, infoLabel, timeLabel, maxSlider, minSlider,
                 blueSlider, colorPanel, spectrumPanel, legendPanel, displayControl });
@@ -185,6 +191,30 @@ namespace RadioControl
             refreshTimer.Elapsed += OnRefreshTimer;
             qsySnapMenuItem.Click += OnQsySnapClick;
             qsy1kHzSnapMenuItem.Click += OnQsy1kHzSnapClick;
+            // The plot tunes to the clicked frequency and moves the crosshair with the pointer;
+            // the pan and zoom buttons are the ones their handlers highlight; a level slider's
+            // press and release save the band's levels.
+            PlotScope.Click += OnChartClickTune;
+            PlotScope.MouseMove += OnMouseMoveUpdateMarker;
+            calibrateButton.Click += OnPanModeClick;
+            firstToolButton.Click += OnZoomModeClick;
+            zoomInButton.Click += OnStepUpClick;
+            stepDownButton.Click += OnStepDownClick;
+            resetButton.Click += OnUndoZoomClick;
+            roundUpButton.Click += OnRoundUpClick;
+            roundDownButton.Click += OnRoundNearestClick;
+            OpenButton.Click += RestoreCursorLabels;
+            fillCheckBox.MouseUp += OnShowChannelLinkChanged;
+            autoScaleCheck.MouseUp += OnSpectrumPeaksChanged;
+            foreach (ColorSlider.ColorSlider slider in new[] { maxSlider, minSlider })
+            {
+                slider.MouseDown += OnReadoutMouseDown;
+                slider.MouseUp += OnReadoutMouseUp;
+            }
+            crosshairMenuItem.CheckOnClick = true;
+            crosshairMenuItem.Click += OnMouseCursorToggled;
+            helpMenuItem.Click += OpenHelpPage;
+            menuButton.Click += OnOpenOptionsClick;
 
             ClientSize = new System.Drawing.Size(1000, 600);
             Controls.Add(mainSplitter);

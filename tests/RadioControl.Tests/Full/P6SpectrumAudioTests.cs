@@ -138,15 +138,13 @@ namespace RadioControl.Tests
         }
 
         /// <summary>
-        /// Opens a panadapter on the stand-in SDR device playing 16384 I/Q samples of a complex
-        /// tone 300 kHz above the tuned frequency, at the panadapters' 3.072 MHz: bin 1600 of
-        /// 16384 (187.5 Hz a bin), a whole number of cycles, so the device plays it over and over
-        /// without a seam; with a little noise, as a receiver has (about 22 dB a bin). Checks that
-        /// the form shows the bins from the lowest frequency up, one point a pixel of the plot
-        /// (its width less the 78-pixel margin), the tone (bin 8192 + 1600 of 16384) the highest
-        /// point, at its frequency on the form's axis (kHz).
+        /// Plays 16384 I/Q samples of a complex tone 300 kHz above the tuned frequency on the
+        /// stand-in SDR device, at the panadapters' 3.072 MHz: bin 1600 of 16384 (187.5 Hz a bin),
+        /// a whole number of cycles, so the device plays it over and over without a seam; with a
+        /// little noise, as a receiver has (about 22 dB a bin). The panadapters' settings choose
+        /// that device. Returns the file, for <see cref="StopSdrTone"/>.
         /// </summary>
-        private static void AssertToneAt300kHz(Func<IRecordStore, Form> open, Func<Form, Scope> scopeOf)
+        private static string PlaySdrTone()
         {
             var noise = new Random(1);
             string iq = Path.Combine(Path.GetTempPath(), "iq-" + Guid.NewGuid().ToString("N") + ".raw");
@@ -163,6 +161,25 @@ namespace RadioControl.Tests
             Settings.Default.SDRPlayFirstRunAPI3 = false;
             Settings.Default.SDRPlayDeviceIndex = "0";
             Settings.Default.ConnectionType = "Serial";
+            return iq;
+        }
+
+        private static void StopSdrTone(string iq)
+        {
+            ScopeForm.SdrplayApiUninit(IntPtr.Zero);
+            Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_IQ", null);
+            File.Delete(iq);
+        }
+
+        /// <summary>
+        /// Opens a panadapter on the tone of <see cref="PlaySdrTone"/>. Checks that the form shows
+        /// the bins from the lowest frequency up, one point a pixel of the plot (its width less the
+        /// 78-pixel margin), the tone (bin 8192 + 1600 of 16384) the highest point, at its
+        /// frequency on the form's axis (kHz).
+        /// </summary>
+        private static void AssertToneAt300kHz(Func<IRecordStore, Form> open, Func<Form, Scope> scopeOf)
+        {
+            string iq = PlaySdrTone();
             try
             {
                 using (var watcher = new ModalWatcher())
@@ -184,9 +201,7 @@ namespace RadioControl.Tests
             }
             finally
             {
-                ScopeForm.SdrplayApiUninit(IntPtr.Zero);
-                Environment.SetEnvironmentVariable("SDRPLAY_STANDIN_IQ", null);
-                File.Delete(iq);
+                StopSdrTone(iq);
             }
         }
 
@@ -195,6 +210,80 @@ namespace RadioControl.Tests
         {
             AssertToneAt300kHz(radio => new SpectrumForm(radio), form => ((SpectrumForm)form).PlotScope);
             AssertToneAt300kHz(radio => new ScopeForm(radio), form => ((ScopeForm)form).SpectrumScope);
+        }
+
+        /// <summary>
+        /// The panadapter as MainForm9's spectrum menu item opens it, on the stand-in radio (which
+        /// MainForm9 has read at 14.074 MHz) and the SDR tone.
+        /// </summary>
+        private static void OnThePanadapter(Action<SpectrumForm, StandInRadio, MainForm3> check)
+        {
+            string iq = PlaySdrTone();
+            try
+            {
+                using (var radio = new StandInRadio("0570"))
+                using (var link = radio.OpenLink())
+                using (var window = new MainForm9(link))
+                {
+                    MainForm9.faFrequency = "014074000";
+                    Field<ToolStripMenuItem>(window, "GaugeTextItem").PerformClick();
+                    using (var form = Field<SpectrumForm>(window, "scopeForm"))
+                    {
+                        Application.DoEvents();
+                        check(form, radio, link);
+                        form.Close();
+                    }
+                }
+            }
+            finally
+            {
+                StopSdrTone(iq);
+            }
+        }
+
+        private static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+
+        [Fact]
+        public void AClickOnThePlotTunesTheRadioToTheFrequencyUnderThePointer()
+        {
+            OnThePanadapter((form, radio, link) =>
+            {
+                // The plot area starts 56 pixels in and is 80 pixels narrower than the scope;
+                // three quarters across it is three quarters up the shown span (kHz).
+                var scope = form.PlotScope;
+                Cursor.Position = scope.PointToScreen(new System.Drawing.Point(56 + (scope.Width - 80) * 3 / 4, scope.Height / 2));
+                Raise(scope, "OnClick", EventArgs.Empty);
+
+                double khz = scope.XAxis.Zooming.Min + (scope.XAxis.Zooming.Max - scope.XAxis.Zooming.Min) * 3 / 4;
+                Assert.Contains("SF3" + ((long)(khz * 1000)).ToString("D9") + ";", radio.ReceivedThrough(link));
+            });
+        }
+
+        [Fact]
+        public void ThePanAndZoomButtonsSetThePlotsMode()
+        {
+            OnThePanadapter((form, radio, link) =>
+            {
+                Field<Button>(form, "calibrateButton").PerformClick();
+                Assert.Equal(DisplayNavigateMode.Navigate, form.PlotScope.NavigateMode);
+                Field<Button>(form, "firstToolButton").PerformClick();
+                Assert.Equal(DisplayNavigateMode.Zoom, form.PlotScope.NavigateMode);
+            });
+        }
+
+        [Fact]
+        public void TheOptionsButtonOpensOneOptionsWindow()
+        {
+            OnThePanadapter((form, radio, link) =>
+            {
+                var options = Field<Button>(form, "menuButton");
+                options.PerformClick();
+                options.PerformClick();
+
+                var opened = Assert.Single(Application.OpenForms.OfType<ConfigurationForm2>());
+                opened.Close();
+            });
         }
 
         /// <summary>
