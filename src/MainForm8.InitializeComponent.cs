@@ -5,6 +5,9 @@ namespace RadioControl
 {
     public partial class MainForm8
     {
+        // The menu items of the about box and of the filter adjustment window, which no piece declares.
+        private ToolStripMenuItem aboutMenuItem, detailMenuItem;
+
         /// <summary>
         /// Creates the window's controls: the menu bar and the context menus with their items, the
         /// panels one after another in SkinPanel, each with the controls declared after it, and joins
@@ -430,6 +433,8 @@ namespace RadioControl
             indicatorTwoButton = new Button();
             eqSideButton = new Button();
             buttonMainFileCheckForUpdate = new ToolStripMenuItem();
+            aboutMenuItem = new ToolStripMenuItem();
+            detailMenuItem = new ToolStripMenuItem();
             contextMenuMemoryMax = new ContextMenuStrip();
             scheduleBox = new TextBox();
             contourValueTextBox = new TextBox();
@@ -463,7 +468,7 @@ namespace RadioControl
             checkBoxEqualizerEnable = new CheckBox();
             FlagCheckBox = new CheckBox();
             SuspendLayout();
-            MainMenu.Items.AddRange(new ToolStripItem[] { menuItem1, menuItem2, _reconnectMenuItem, menuItem3, menuItem4, menuItem5, menuSeparator1, menuItem6, menuItem7, menuSeparator2, buttonMainFileCheckForUpdate });
+            MainMenu.Items.AddRange(new ToolStripItem[] { menuItem1, menuItem2, _reconnectMenuItem, menuItem3, menuItem4, menuItem5, menuSeparator1, menuItem6, menuItem7, menuSeparator2, buttonMainFileCheckForUpdate, aboutMenuItem, detailMenuItem });
             contextMenu1.Items.AddRange(new ToolStripItem[] { menuItem8, menuItem9, menuItem10, FreqFormMenuItem, MacroFormMenuItem });
             contextMenu2.Items.AddRange(new ToolStripItem[] { menuItem11, KX3ScopeMenuItem, KX3SamplingMenuItem, K3ScopeMenuItem, K3ScopeAltMenuItem, ClFormMenuItem });
             contextMenu3.Items.AddRange(new ToolStripItem[] { menuItem12, menuItem13, menuItem14, menuItem15, menuItem16, menuItem17, menuItem18, menuItem19, ClarifierMenuItem, menuItem20, menuItem21, menuItem22, Kx3ScopeFifthMenuItem, menuItem23, menuItem24, ClarifierResetMenuItem });
@@ -508,8 +513,16 @@ namespace RadioControl
             SkinPanel.Controls.AddRange(new Control[] { panel1, ArchivePanel, MemoryPanel, ProfilePanel, HelpPanel, HomePanel, ReportsPanel, panel2, StatusPanel0, StatusPanel2, StatusPanel4, StatusPanelMain, StatusPanel3, StatusPanel1, StatusPanel0Alt, panel3, panel4, panel5, ChannelPanel, panel6, panel7, panel8, BrowsePanel, panel9, panel10, panel11, panel12, mainPanel, ButtonPanel1, ButtonPanel2, ButtonPanel3, ButtonPanel4, ButtonPanel5, ButtonPanel6, ButtonPanel7, ButtonPanel8, ButtonPanel9, ButtonPanel10 });
             base.Load += MainForm_Load;
             FormClosing += SaveStateOnClose;
+            FormClosing += HandleFormClosing;
+            Activated += HandleFormActivated;
+            KeyDown += HandleKeyDown3;
+            KeyUp += HandleKeyUp;
+            PreviewKeyDown += HandlePreviewKeyDown;
             FrequencyBox.KeyDown += HandleKeyDown2;
             KeyEntryBox.KeyDown += OnSecondBoxKeyDown;
+            KeyEntryBox.MouseDown += OnSecondBoxMouseDown;
+            EditButton.Click += OnStepUpClick;
+            ApplyButton.Click += OnStepDownClick;
             AudioSlider.Scroll += OnAudioGainScroll;
             firstSlider.Scroll += OnSubAudioScroll;
             fifthSlider.Scroll += OnRfGainScroll;
@@ -563,6 +576,11 @@ namespace RadioControl
             SecondaryButton2.Click += NarrowButton_Click;
             ChannelButton.Click += OnSideToneClick;
             keyerButton.Click += OnKeyerClick;
+            button14.Click += TogglePopup;
+            SlotButton4.Click += OnRoofingFilterChanged;
+            SlotButton3.Click += OnRoofingMdCacheChanged;
+            SlotButton2.Click += OnRoofingFilterMenuClick;
+            SlotButton1.Click += OnRoofingSubFilterChanged;
             voxButton.Click += OnVoxClick;
             indicatorOneButton.Click += FlashIndicatorOne;
             indicatorTwoButton.Click += FlashIndicatorTwo;
@@ -594,6 +612,8 @@ namespace RadioControl
             menuMode.Click += SelectSubManualNotchMeter;
             menuMeter.Click += menuMeter_Click;
             buttonMainFileCheckForUpdate.Click += CheckForUpdates;
+            aboutMenuItem.Click += ShowAboutDialog;
+            detailMenuItem.Click += OpenDetailForm;
             Controls.Add(SkinPanel);
             Controls.Add(MainMenu);
             MainMenuStrip = MainMenu;

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Properties;
@@ -24,6 +27,12 @@ namespace RadioControl.Tests
 
         private static void Press(Control control) =>
             typeof(Control).GetMethod("OnClick", Private).Invoke(control, new object[] { EventArgs.Empty });
+
+        private static void Choose(ToolStripItem item) =>
+            typeof(ToolStripItem).GetMethod("OnClick", Private).Invoke(item, new object[] { EventArgs.Empty });
+
+        private static void Raise(Control control, string on, EventArgs e) =>
+            typeof(Control).GetMethod(on, Private).Invoke(control, new object[] { e });
 
         [Theory]
         [InlineData("14.074.000", 5, Keys.Up, "FA14075000", "14.075.000")]
@@ -152,6 +161,135 @@ namespace RadioControl.Tests
                 var only = Assert.Single(told);
                 Assert.Equal("call", only.Key);
                 Assert.Equal("DL1ABC", only.Value);
+            }
+        }
+
+        [Fact]
+        public void TheStepButtonsStepTheDigitClickedInTheSecondBox()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var box = Field<TextBox>(window, "KeyEntryBox");
+                box.Text = "7.074.000";
+                window.FrequencyBox.Text = "14.074.000";
+                // The steps went to the first box, as a click in it leaves them; a click at the
+                // second box's left edge, on its first digit, turns them to the second box.
+                typeof(MainForm8).GetField("editingFrequency", Private).SetValue(window, true);
+                Raise(box, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                Press(Field<Button>(window, "EditButton"));
+                Assert.Equal("8.074.000", box.Text);
+                Press(Field<Button>(window, "ApplyButton"));
+                Press(Field<Button>(window, "ApplyButton"));
+
+                Assert.Equal("6.074.000", box.Text);
+                Assert.Equal(new[] { "FA008074000;", "FA007074000;", "FA006074000;" }, radio.ReceivedThrough(link).Skip(1).Take(3));
+            }
+        }
+
+        [Theory]
+        [InlineData("SlotButton4", "RF_ROOFING_FILTER")]
+        [InlineData("SlotButton3", "RF_ROOFING_FILTER_6kHz")]
+        [InlineData("SlotButton2", "RF_ROOFING_FILTER_15kHz")]
+        [InlineData("SlotButton1", "RF_ROOFING_FILTER_50kHz")]
+        public void ARoofingFilterButtonSendsItsFilter(string button, string sent)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.isSecondaryMode = false;
+                MainForm8.mdCached = "USB";
+
+                Press(Field<Button>(window, button));
+
+                // The window sends the filter without a terminator, so it reaches the radio ahead of the next command.
+                Assert.Equal(sent + "ID;", radio.ReceivedThrough(link).Last());
+            }
+        }
+
+        [Fact]
+        public void TheFormsShortcutKeysBringTheirPanelForwardOnKeyDownAndKeyUp()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var panels = Field<Panel>(window, "SkinPanel").Controls;
+
+                Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.B));
+                Assert.Equal(0, panels.GetChildIndex(Field<Panel>(window, "BrowsePanel")));
+                Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.C));
+                Assert.Equal(0, panels.GetChildIndex(Field<Panel>(window, "ChannelPanel")));
+            }
+        }
+
+        [Fact]
+        public void TheArrowKeysAnnounceTheNoiseBlankerMode()
+        {
+            // A voice on the PATH that keeps what it is given to speak.
+            string dir = Path.Combine(Path.GetTempPath(), "voice-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string spoken = Path.Combine(dir, "spoken");
+            File.WriteAllText(Path.Combine(dir, "espeak-ng"), "#!/bin/sh\n{ cat; echo; } >> " + spoken + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "espeak-ng")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            try
+            {
+                Settings.Default.SpeechEnable = true;
+
+                Raise(window, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Down));
+                System.Threading.Thread.Sleep(500);
+                Raise(window, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Down));
+                System.Threading.Thread.Sleep(500);
+
+                Assert.Equal(new[] { "noise blanker mode two", "noise blanker mode three" }, File.ReadAllLines(spoken));
+            }
+            finally
+            {
+                Settings.Default.SpeechEnable = false;
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
+        public void TheButtonBesideTheKeyerOpensAndClosesTheCwMemories()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var button = Field<Button>(window, "button14");
+
+                Press(button);
+                var memories = Application.OpenForms.OfType<CwMemoryForm>().Single();
+                Press(button);
+
+                Assert.True(memories.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void TheMenuOpensTheFilterAdjustmentWindowOnTheRadiosFilterValue()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.vfFilter = "VF00127";
+
+                Choose(Field<ToolStripMenuItem>(window, "detailMenuItem"));
+                Application.DoEvents();
+
+                var adjustment = Application.OpenForms.OfType<AdjustmentForm>().Single();
+                Assert.Equal("127", ((TextBox)typeof(AdjustmentForm).GetField("textBoxFilter", Private).GetValue(adjustment)).Text);
+                adjustment.Close();
             }
         }
     }
