@@ -1,3 +1,6 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
 
@@ -51,6 +54,19 @@ namespace RadioControl.Tests
                 Assert.Equal("Not Found", setup.ConnectButton.Text);
                 Assert.Equal(new[] { "ID;", "ID;", "ID;" }, radio.Received());
                 Assert.Contains(watcher.Messages, m => m.Contains("Serial connection not found on the configured port"));
+            }
+        }
+
+        [Fact]
+        public void TheSetupWindowsAboutButtonOpensTheAboutWindow()
+        {
+            using (var main = new MainForm3())
+            {
+                MainForm7 setup = OpenSetup(main, "");
+                var about = (Button)typeof(MainForm7).GetField("aboutButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(setup);
+                // On its page behind the first: clicked as the button raises it.
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(about, new object[] { System.EventArgs.Empty });
+                Application.OpenForms.OfType<AboutForm2>().Single().Close();
             }
         }
     }
