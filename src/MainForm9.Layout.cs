@@ -5,10 +5,17 @@ namespace RadioControl
 {
     public partial class MainForm9 : Form, IRecordStore
     {
+        // No piece declares a control for these handlers' jobs (the fixed frequency steps and the
+        // channel-key announcements), so the layout adds one each.
+        private Button StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton;
+
         /// <summary>
         /// Creates the window's controls that the pieces declare, lays them out in rows and joins
         /// each to the handler that reads it: a slider's Scroll, a check box's CheckedChanged, a
-        /// button's or menu item's Click, where one handler alone names the control first.
+        /// button's or menu item's Click, where one handler alone names the control first. Handlers
+        /// that name none are joined to the control they act on (the clarifier reset to the button
+        /// beside the offset box, the keypad to a click on the frequency box, the digit steps to
+        /// the two buttons those boxes show), or to a button added here.
         /// </summary>
         private void InitializeComponent()
         {
@@ -263,6 +270,15 @@ namespace RadioControl
             IconPictureBox3 = new PictureBox();
             IconLabel = new Label();
             IconButton = new Button();
+            StepUp1000Button = new Button();
+            StepUp3000Button = new Button();
+            StepUp5000Button = new Button();
+            StepUp10000Button = new Button();
+            StepDown1000Button = new Button();
+            StepDown3000Button = new Button();
+            StepDown5000Button = new Button();
+            StepDown10000Button = new Button();
+            ChannelKeyButton = new Button();
             FileMenuItem = new ToolStripMenuItem();
             ViewMenuItem = new ToolStripMenuItem();
             ChannelRenameItem = new ToolStripMenuItem();
@@ -372,7 +388,7 @@ namespace RadioControl
             SuspendLayout();
             MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
             var place = new Point(4, 28);
-            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton })
+            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton })
             {
                 c.Size = new Size(120, 28);
                 c.Location = place;
@@ -629,6 +645,15 @@ namespace RadioControl
             IconPictureBox3.Name = "IconPictureBox3";
             IconLabel.Name = "IconLabel";
             IconButton.Name = "IconButton";
+            StepUp1000Button.Name = "StepUp1000Button";
+            StepUp3000Button.Name = "StepUp3000Button";
+            StepUp5000Button.Name = "StepUp5000Button";
+            StepUp10000Button.Name = "StepUp10000Button";
+            StepDown1000Button.Name = "StepDown1000Button";
+            StepDown3000Button.Name = "StepDown3000Button";
+            StepDown5000Button.Name = "StepDown5000Button";
+            StepDown10000Button.Name = "StepDown10000Button";
+            ChannelKeyButton.Name = "ChannelKeyButton";
             FileMenuItem.Name = "FileMenuItem";
             ViewMenuItem.Name = "ViewMenuItem";
             ChannelRenameItem.Name = "ChannelRenameItem";
@@ -722,7 +747,10 @@ namespace RadioControl
             AutoScaleCheckBox.CheckedChanged += SpeechToggled;
             AuxiliaryItem.Click += OnAuxiliaryClick;
             CancelButton.Click += FlashSecondButton;
+            CancelButton2.Click += OnStepDownClick;
+            ChannelKeyButton.PreviewKeyDown += HandleChannelKey;
             ClearButton.Click += PulseReadButton;
+            ColorButton1.Click += OnStepUpClick2;
             ColorItem2.Click += OnMeterToggleCheckedChanged;
             ColorSlider1.Scroll += OnVolumeScroll;
             ColorSlider10.Scroll += OnKeyerSpeedScroll;
@@ -785,6 +813,7 @@ namespace RadioControl
             SamplingRateMenuItemB.Click += OnScope96kClick;
             SamplingRateMenuItemC.Click += OnScope44kClick;
             ScaleComboBox.SelectedIndexChanged += DcsToneChanged;
+            ServiceButton.Click += ResetClarifierDisplay;
             SettingsLabel2.Click += ToggleStatusLabel;
             SettingsLabel3.Click += ToggleLock;
             ShareButton3.Click += OnPowerButtonClick;
@@ -792,9 +821,18 @@ namespace RadioControl
             SliderItem3.Click += OnFirstWindowClick;
             SliderItem4.Click += OnSecondWindowClick;
             SquelchButton.Click += OnAutoNotchClick;
+            StepDown10000Button.Click += StepDown10000Clicked;
+            StepDown1000Button.Click += StepDown1000Clicked;
+            StepDown3000Button.Click += StepDown3000Clicked;
+            StepDown5000Button.Click += StepDown5000Clicked;
+            StepUp10000Button.Click += StepUp10000Clicked;
+            StepUp1000Button.Click += StepUp1000Clicked;
+            StepUp3000Button.Click += StepUp3000Clicked;
+            StepUp5000Button.Click += StepUp5000Clicked;
             ToolsSubItem6.Click += ToggleMemoryList;
             UnitComboBox.KeyPress += OnChannelKeyPress;
             UnitComboBox.SelectedIndexChanged += CtcssToneChanged;
+            UpdateButton.Click += ToggleStyleButton;
             UpdateButton2.Click += OnAttenuatorButtonClick;
             ViewButton1.Click += OnModeButtonClick2;
             ViewButton3.Click += OnNarrowClick;
@@ -802,6 +840,7 @@ namespace RadioControl
             ViewCheckBox.CheckedChanged += OnSideToneCheckChanged;
             bandwidthSlider.Scroll += OnBandwidthScroll;
             frequencyBox.KeyDown += OnFrequencyKeyDown;
+            frequencyBox.MouseClick += OpenKeypadOnClick;
             frequencyBox.MouseDown += OnFrequencyMouseDown;
             radioMenuItem.Click += ShowControlPanel;
             FormClosing += HandleMainFormClosing;

@@ -25,9 +25,18 @@ namespace RadioControl.Tests
         /// </summary>
         private static void StepRight(Form window, string sliderName)
         {
-            var slider = (Control)window.Controls.Find(sliderName, true).Single();
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(slider, new object[] { new KeyEventArgs(Keys.Right) });
+            Raise(window, sliderName, "OnKeyDown", new KeyEventArgs(Keys.Right));
+        }
+
+        /// <summary>
+        /// Raises one of the named control's events (its protected On... method), as the user's
+        /// click or key raises it.
+        /// </summary>
+        private static void Raise(Form window, string controlName, string method, EventArgs e)
+        {
+            var control = window.Controls.Find(controlName, true).Single();
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
+                .Invoke(control, new object[] { e });
         }
 
         [Fact]
@@ -241,6 +250,118 @@ namespace RadioControl.Tests
 
                 Assert.Equal(1, asked);
                 Assert.Contains("FA014074000;", radio.ReceivedThrough(link));
+            }
+        }
+
+        [Fact]
+        public void TheFixedStepButtonsTuneFromTheFrequencyBox()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                window.Controls.Find("frequencyBox", true).Single().Text = "14.074.000";
+                Raise(window, "StepUp1000Button", "OnClick", EventArgs.Empty);
+                Raise(window, "StepDown10000Button", "OnClick", EventArgs.Empty);
+
+                Assert.Equal(new[] { "FA014075000;", "FA014064000;" }, radio.ReceivedThrough(link).Where(c => c.StartsWith("FA")));
+            }
+        }
+
+        [Fact]
+        public void TheUpAndDownButtonsStepTheDigitSelectedInTheEditBox()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                window.Controls.Find("NameTextBox", true).Single().Text = "14.074.000";
+                // A click with the caret at the start selects the ten-megahertz digit.
+                Raise(window, "NameTextBox", "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Raise(window, "ColorButton1", "OnClick", EventArgs.Empty);
+                Raise(window, "CancelButton2", "OnClick", EventArgs.Empty);
+
+                Assert.Equal(new[] { "FA024074000;", "FA014074000;" }, radio.ReceivedThrough(link).Where(c => c.StartsWith("FA")));
+            }
+        }
+
+        [Fact]
+        public void AClickOnTheFrequencyBoxOpensItsKeypad()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                MainForm9.Flag03 = false;
+                Raise(window, "frequencyBox", "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                var keypad = Application.OpenForms.OfType<KeypadForm>().Single();
+                Assert.True(keypad.Visible);
+                keypad.Close();
+            }
+        }
+
+        [Fact]
+        public void TheClarifierResetSetsTheOffsetToZero()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                window.Controls.Find("offsetTextBox", true).Single().Text = "120";
+                Raise(window, "ServiceButton", "OnClick", EventArgs.Empty);
+
+                Assert.Contains("CF0000;", radio.ReceivedThrough(link));
+                Assert.Equal("0", window.Controls.Find("offsetTextBox", true).Single().Text);
+            }
+        }
+
+        [Fact]
+        public void TheTransmitButtonTogglesItsLookOnEachClick()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                var button = window.Controls.Find("UpdateButton", true).Single();
+                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(SystemColors.GrayText, button.ForeColor);
+                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(SystemColors.HotTrack, button.ForeColor);
+            }
+        }
+
+        /// <summary>
+        /// Speech goes to espeak-ng: a script of that name first on PATH keeps what it is given.
+        /// </summary>
+        [Fact]
+        public void TheChannelKeyAnnouncesTheNextFunctionOnEachArrow()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "speech-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string said = Path.Combine(dir, "said"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(dir, "espeak-ng"), "#!/bin/sh\ncat >> '" + said + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "espeak-ng")).WaitForExit();
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+                Settings.Default.SpeechEnable = true;
+                try
+                {
+                    foreach (var key in new[] { Keys.Down, Keys.Down, Keys.Up })
+                    {
+                        Raise(window, "ChannelKeyButton", "OnPreviewKeyDown", new PreviewKeyDownEventArgs(key));
+                        Thread.Sleep(500);
+                    }
+                    Assert.Equal("memory, memory mode, memory, ", File.ReadAllText(said));
+                }
+                finally
+                {
+                    Settings.Default.SpeechEnable = false;
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
             }
         }
     }
