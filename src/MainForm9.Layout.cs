@@ -5,8 +5,9 @@ namespace RadioControl
 {
     public partial class MainForm9 : Form, IRecordStore
     {
-        // No piece declares a control for these handlers' jobs (the fixed frequency steps and the
-        // channel-key announcements), so the layout adds one each.
+        // No piece declares a control for these handlers' jobs (the fixed frequency steps, the
+        // channel-key announcements and the forum page), so the layout adds one each.
+        private ToolStripMenuItem ForumMenuItem;
         private Button StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton;
 
         /// <summary>
@@ -279,6 +280,7 @@ namespace RadioControl
             StepDown5000Button = new Button();
             StepDown10000Button = new Button();
             ChannelKeyButton = new Button();
+            ForumMenuItem = new ToolStripMenuItem();
             FileMenuItem = new ToolStripMenuItem();
             ViewMenuItem = new ToolStripMenuItem();
             ChannelRenameItem = new ToolStripMenuItem();
@@ -386,7 +388,7 @@ namespace RadioControl
             SliderContextMenu = new ContextMenuStrip(components);
             FileOpenDialog = new OpenFileDialog();
             SuspendLayout();
-            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
+            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
             var place = new Point(4, 28);
             foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton })
             {
@@ -684,6 +686,7 @@ namespace RadioControl
             ThemeMenuItem.Name = "ThemeMenuItem";
             LanguageMenuItem.Name = "LanguageMenuItem";
             HelpMenuItem.Name = "HelpMenuItem";
+            ForumMenuItem.Name = "ForumMenuItem";
             TrayShowItem.Name = "TrayShowItem";
             TrayExitItem.Name = "TrayExitItem";
             SamplingRateMenuItemB.Name = "SamplingRateMenuItemB";
@@ -785,7 +788,9 @@ namespace RadioControl
             FilterApplyButton.Click += ToggleClarifier;
             FilterClearButton.Click += OnRtClarifierClick;
             FilterMenuItem3.Click += TogglePresetWindow;
+            ForumMenuItem.Click += OpenForum;
             FrequencyMenuItem.Click += ToggleLogForm;
+            HelpMenuItem.Click += ShowHelpDialog;
             GaugeSettingsItem1.Click += SelectFirstMeter;
             GaugeSettingsItem2.Click += SelectSecondMeter;
             GaugeSettingsItem3.Click += SelectThirdMeter;

@@ -254,6 +254,29 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TheHelpMenuShowsTheAboutWindow()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                int shown = 0;
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (var about in Application.OpenForms.OfType<AboutForm2>().ToList())
+                    {
+                        shown++;
+                        about.Close();
+                    }
+                };
+                timer.Start();
+                window.HelpMenuItem.PerformClick();
+                Assert.Equal(1, shown);
+            }
+        }
+
+        [Fact]
         public void TheFixedStepButtonsTuneFromTheFrequencyBox()
         {
             using (var radio = new StandInRadio("0570"))
