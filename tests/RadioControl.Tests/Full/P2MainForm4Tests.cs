@@ -154,5 +154,142 @@ namespace RadioControl.Tests
                 Assert.Contains("MC0000042;", received);
             }
         }
+
+        private static void Click(ToolStripItem item) =>
+            typeof(ToolStripItem).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+
+        private static ToolStripMenuItem Item(Form window, string name) =>
+            (ToolStripMenuItem)window.MainMenuStrip.Items.Find(name, false).Single();
+
+        [Fact]
+        public void TheStepButtonsStepTheDigitUnderTheCaretOfTheBoxLastClicked()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                var main = Find<TextBox>(window, "FrequencyBox");
+                main.Text = "7'074'000";
+                Raise(main, "OnMouseDown", new MouseEventArgs(MouseButtons.None, 1, 0, 0, 0));
+                Raise(Find<Button>(window, "upMenuButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal("8'074'000", main.Text);
+                Assert.Equal(8074000, long.Parse(link.SendCommand("FA;", true).Substring(2)));
+
+                var sub = Find<TextBox>(window, "frequencyBox");
+                sub.Text = "7'074'000";
+                Raise(sub, "OnMouseDown", new MouseEventArgs(MouseButtons.None, 1, 0, 0, 0));
+                Raise(Find<Button>(window, "cancelButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal("6'074'000", sub.Text);
+                Assert.Equal(6074000, long.Parse(link.SendCommand("IF;", true).Substring(2)));
+            }
+        }
+
+        [Fact]
+        public void TheStepUpButtonSendsTheMainFrequencyOneKilohertzHigher()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "FT-891";
+                Find<TextBox>(window, "FrequencyBox").Text = "7'074'000";
+                Raise(Find<Button>(window, "stepUpButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal(7075000, long.Parse(link.SendCommand("IF;", true).Substring(2)));
+            }
+        }
+
+        [Fact]
+        public void AViewItemChecksOnlyItselfAndSendsItsDisplayCommand()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "FT-891";
+                Click(Item(window, "menuItemPanel5"));
+                Click(Item(window, "homeMenuItem"));
+
+                Assert.True(Item(window, "homeMenuItem").Checked);
+                Assert.False(Item(window, "menuItemPanel5").Checked);
+                string[] received = radio.ReceivedThrough(link);
+                Assert.Equal(new[] { "#DDM0;", "DD1;" }, received.Where(c => c.Contains("DD")));
+            }
+        }
+
+        [Fact]
+        public void TheCommandItemsAndTheRoofingFilterButtonSendTheirCommands()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.IsCompact = false;
+                Click(Item(window, "commandMenuItem4"));
+                Raise(Find<Button>(window, "roofingFilterButton"), "OnClick", EventArgs.Empty);
+
+                string[] received = radio.ReceivedThrough(link);
+                Assert.Contains("#DBC2;", received);
+                Assert.Contains("RF;", received);
+            }
+        }
+
+        [Fact]
+        public void OpeningTheMenuBarEnablesOnlyTheScopeAndLoggingItemsTheSettingsAllow()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                string scope = Settings.Default.K3Scope;
+                try
+                {
+                    Settings.Default.K3Scope = "Dual Pan";
+                    link.isCwSkimmerEnabled = false;
+                    window.MainMenuStrip.GetType().GetMethod("OnMenuActivate", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(window.MainMenuStrip, new object[] { EventArgs.Empty });
+
+                    Assert.False(Item(window, "Rate1MenuItem").Enabled);
+                    Assert.True(Item(window, "kx3ScopeMenuItem").Enabled);
+                    Assert.False(Item(window, "loggingMenuItem").Enabled);
+                }
+                finally
+                {
+                    Settings.Default.K3Scope = scope;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheCwMemoryItemOpensTheMemoryWindowAndClosesItAgain()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                window.Show();
+                Click(Item(window, "cwMemoryMenuItem"));
+                Assert.Single(Application.OpenForms.OfType<CwMemoryForm>());
+                Click(Item(window, "cwMemoryMenuItem"));
+                Assert.Empty(Application.OpenForms.OfType<CwMemoryForm>());
+            }
+        }
+
+        [Fact]
+        public void TheBackButtonsSendTheirControlBehindTheOthersAndSetTheStatus()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                var small = Find<Button>(window, "SmallWindowButton");
+                Raise(small, "OnClick", EventArgs.Empty);
+                Assert.Equal(small.Parent.Controls.Count - 1, small.Parent.Controls.GetChildIndex(small));
+
+                var slider = Find<ColorSlider.ColorSlider>(window, "FirstSlider");
+                Raise(Find<Button>(window, "overlayOneButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal(slider.Parent.Controls.Count - 1, slider.Parent.Controls.GetChildIndex(slider));
+                Assert.Equal("Enable Logging", Find<Label>(window, "StatusLabel").Text);
+            }
+        }
     }
 }
