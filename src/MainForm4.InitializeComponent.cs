@@ -6,6 +6,7 @@ namespace RadioControl
     {
         private FlowLayoutPanel controlsPanel;
         private System.Windows.Forms.ToolStripMenuItem cwMemoryMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem aboutDialogMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem4;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem5;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem6;
@@ -427,6 +428,7 @@ namespace RadioControl
             updateCheckButton = new System.Windows.Forms.Button();
             SmallWindowButton = new System.Windows.Forms.Button();
             cwMemoryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            aboutDialogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -824,6 +826,7 @@ namespace RadioControl
             updateCheckButton.Name = "updateCheckButton";
             SmallWindowButton.Name = "SmallWindowButton";
             cwMemoryMenuItem.Name = "cwMemoryMenuItem";
+            aboutDialogMenuItem.Name = "aboutDialogMenuItem";
             commandMenuItem4.Name = "commandMenuItem4";
             commandMenuItem5.Name = "commandMenuItem5";
             commandMenuItem6.Name = "commandMenuItem6";
@@ -929,6 +932,7 @@ namespace RadioControl
             mainMenu.Items.Add(spectrumVfoMenuItem);
             mainMenu.Items.Add(separator6);
             mainMenu.Items.Add(cwMemoryMenuItem);
+            mainMenu.Items.Add(aboutDialogMenuItem);
             mainMenu.Items.Add(commandMenuItem4);
             mainMenu.Items.Add(commandMenuItem5);
             mainMenu.Items.Add(commandMenuItem6);
@@ -1290,6 +1294,7 @@ namespace RadioControl
             mainMenu.MenuActivate += ApplyScopeState;
             mainMenu.MenuActivate += RefreshLoggingMenu;
             cwMemoryMenuItem.Click += TogglePopup;
+            aboutDialogMenuItem.Click += ShowAboutDialog;
             commandMenuItem4.Click += SendCommandFour;
             commandMenuItem5.Click += SendCommandFive;
             commandMenuItem6.Click += SendCommandSix;
