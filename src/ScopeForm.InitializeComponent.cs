@@ -8,6 +8,7 @@ namespace RadioControl
     public partial class ScopeForm : Form
     {
         private FlowLayoutPanel controlsFlow;
+        private Button scaleUpButton, scaleDownButton, undoZoomButton, roundUpButton, roundDownButton, udpSettingsButton;
 
         /// <summary>
         /// Creates the controls and components the pieces declare, as SpectrumForm's layout does:
@@ -101,6 +102,12 @@ namespace RadioControl
             Scope9Button = new Button();
             Scope10Button = new Button();
             AutoScaleCheck = new CheckBox();
+            scaleUpButton = new Button();
+            scaleDownButton = new Button();
+            undoZoomButton = new Button();
+            roundUpButton = new Button();
+            roundDownButton = new Button();
+            udpSettingsButton = new Button();
             captureWorker = new System.ComponentModel.BackgroundWorker { WorkerSupportsCancellation = true };
             refreshTimer = new System.Timers.Timer();
             statusTimer = new System.Timers.Timer();
@@ -150,7 +157,8 @@ namespace RadioControl
                 startButton, stopButton, calibrateButton, resetButton, saveButton, ConnectButton,
                 accentButton, closeButton, OpenButton, PlayButton, RecordButton, Scope1Button,
                 Scope2Button, Scope3Button, Scope4Button, Scope5Button, Scope6Button, Scope7Button,
-                Scope8Button, Scope9Button, Scope10Button, averagingComboBox, AutoScaleCheck,
+                Scope8Button, Scope9Button, Scope10Button, scaleUpButton, scaleDownButton, undoZoomButton,
+                roundUpButton, roundDownButton, udpSettingsButton, averagingComboBox, AutoScaleCheck,
                 fillVfobCheckBox, fillVfoaCheckBox, enableAudioCheck, titleLabel, frequencyValueLabel,
                 gainValueLabel, sampleRateLabel, statusLabel, infoLabel, minLevelSlider, greenSlider,
                 blueSlider, leftPanel, rightPanel, settingsPanel, displayArea });
@@ -194,6 +202,24 @@ namespace RadioControl
             optionsMenuItem.Click += OnQsy1kHzSnapToggled;
             crosshairMenuItem.Click += OnCrosshairCheckedChanged;
             refreshTimer.Elapsed += OnRefreshTimerElapsed;
+            statusTimer.Elapsed += OnClearTimerElapsed;
+            accentButton.Click += EnablePanMode;
+            saveButton.Click += EnableZoomMode;
+            scaleUpButton.Click += IncreaseScale;
+            scaleDownButton.Click += DecreaseScale;
+            undoZoomButton.Click += UndoZoom2;
+            roundUpButton.Click += OnRoundCenterFrequencyUp;
+            roundDownButton.Click += OnRoundCenterFrequencyDown;
+            udpSettingsButton.Click += OnUdpSettingsClick;
+            SpectrumScope.Click += TuneToClickedFrequency;
+            SpectrumScope.MouseMove += OnMarkerMouseMove;
+            // A size change of the plot asks for a refresh, then recalculates the trace width and
+            // point limit for the new width (SizeChanged follows Resize).
+            SpectrumScope.Resize += OnExitRequested;
+            SpectrumScope.SizeChanged += RecalculateDisplay;
+            // Releasing a level slider keeps both levels for the current band.
+            minLevelSlider.MouseUp += OnDisplayMouseUp;
+            greenSlider.MouseUp += OnDisplayMouseUp;
 
             ClientSize = new System.Drawing.Size(1000, 600);
             Controls.Add(mainSplitter);
@@ -224,6 +250,16 @@ namespace RadioControl
             FormClosed += OnFormClosed;
             ResumeLayout(false);
             PerformLayout();
+        }
+
+        /// <summary>Opens the UDP stream settings window, unless it is open.</summary>
+        private void OnUdpSettingsClick(object sender, System.EventArgs e)
+        {
+            if (UdpSettingsOpen)
+                return;
+            receiverSettings = new UdpStreamSettingsForm(this);
+            UdpSettingsOpen = true;
+            receiverSettings.Show();
         }
 
         /// <summary>An axis end at the given value, with its tick.</summary>

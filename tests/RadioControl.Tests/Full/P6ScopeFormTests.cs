@@ -1,0 +1,112 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mitov.PlotLab;
+using Xunit;
+
+namespace RadioControl.Tests
+{
+    /// <summary>
+    /// The panadapter ScopeForm as the radio window MainForm4 opens it from its menu, on the link
+    /// to the stand-in radio: its plot, buttons and UDP stream settings window as the layout joins
+    /// them. The radio window is not shown, so the form's monitor loop waits and the centre stays
+    /// at 0 kHz on the axis the layout gives (-1536 to 1536 kHz).
+    /// </summary>
+    public class P6ScopeFormTests
+    {
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
+
+        private static void Raise(Control control, string method, EventArgs e) =>
+            typeof(Control).GetMethod(method, Private).Invoke(control, new object[] { e });
+
+        /// <summary>Runs the test on the scope window MainForm4's menu opens, then closes it.</summary>
+        private static void WithScope(Action<StandInRadio, MainForm3, ScopeForm> test)
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                Field<ToolStripMenuItem>(window, "spectrumVfoMenuItem").PerformClick();
+                using (var form = Field<ScopeForm>(window, "spectrumVfoForm"))
+                {
+                    Application.DoEvents();
+                    test(radio, link, form);
+                    form.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AClickOnThePlotTunesTheRadioToTheFrequencyUnderThePointer()
+        {
+            WithScope((radio, link, form) =>
+            {
+                // Three quarters across the plot (56 pixels in from the left, 24 from the right)
+                // is three quarters across the span: 768 kHz. MainForm4 sends it under IF.
+                Scope scope = form.SpectrumScope;
+                Cursor.Position = scope.PointToScreen(new Point(56 + (scope.Width - 80) * 3 / 4, scope.Height / 2));
+                Raise(scope, "OnClick", EventArgs.Empty);
+
+                Assert.Contains("IF00768000;", radio.ReceivedThrough(link));
+            });
+        }
+
+        [Fact]
+        public void TheRoundButtonsMoveTheCentreToTheNextHalfKilohertzOnTheRadio()
+        {
+            WithScope((radio, link, form) =>
+            {
+                Field<Button>(form, "roundUpButton").PerformClick();
+                Assert.Equal("FA00000500", link.SendCommand("FA;", true));
+                Field<Button>(form, "roundDownButton").PerformClick();
+                Assert.Equal("FA00000000", link.SendCommand("FA;", true));
+            });
+        }
+
+        [Fact]
+        public void TheModeButtonsSwitchThePlotBetweenPanAndZoom()
+        {
+            WithScope((radio, link, form) =>
+            {
+                Field<Button>(form, "accentButton").PerformClick();
+                Assert.Equal(DisplayNavigateMode.Pan, form.SpectrumScope.NavigateMode);
+                Field<Button>(form, "saveButton").PerformClick();
+                Assert.Equal(DisplayNavigateMode.Zoom, form.SpectrumScope.NavigateMode);
+            });
+        }
+
+        /// <summary>
+        /// The report itself stops on the hidden strings (GetBinSpacing), so this checks the
+        /// switch and the reference level reach the scope window, through one settings window.
+        /// </summary>
+        [Fact]
+        public void TheUdpSettingsWindowSwitchesTheScopesReportOn()
+        {
+            WithScope((radio, link, form) =>
+            {
+                var opener = Field<Button>(form, "udpSettingsButton");
+                opener.PerformClick();
+                opener.PerformClick();
+                var settings = Application.OpenForms.OfType<UdpStreamSettingsForm>().Single();
+                try
+                {
+                    Raise(settings.EnableCheckBox, "OnClick", EventArgs.Empty);
+                    Field<NumericUpDown>(settings, "referenceLevelUpDown").Value = -40;
+
+                    Assert.True(form.UdpStreamEnabled);
+                    Assert.True(form.AutoScaleCheck.Checked);
+                    Assert.Equal(40, form.UdpReferenceLevel);
+                }
+                finally
+                {
+                    settings.Close();
+                }
+                Assert.False(form.UdpSettingsOpen);
+            });
+        }
+    }
+}
