@@ -200,6 +200,7 @@ namespace RadioControl
             bandwidthMenuItem.Click += OnTuneStep10000Checked;
             qsySnapMenuItem.Click += OnQsySnapToggled;
             optionsMenuItem.Click += OnQsy1kHzSnapToggled;
+            crosshairMenuItem.CheckOnClick = true;
             crosshairMenuItem.Click += OnCrosshairCheckedChanged;
             refreshTimer.Elapsed += OnRefreshTimerElapsed;
             statusTimer.Elapsed += OnClearTimerElapsed;

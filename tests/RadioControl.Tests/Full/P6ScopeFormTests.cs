@@ -56,6 +56,21 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void WithTheCrosshairOnItsMarkerFollowsThePointerOverThePlot()
+        {
+            WithScope((radio, link, form) =>
+            {
+                // The right end of the plot (55 pixels in, 78 less wide) is the span's top, 1536 kHz.
+                Field<ToolStripMenuItem>(form, "crosshairMenuItem").PerformClick();
+                Scope scope = form.SpectrumScope;
+                Cursor.Position = scope.PointToScreen(new Point(55 + scope.Width - 78, scope.Height / 2));
+                Raise(scope, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+
+                Assert.Equal(1536, scope.MarkerGroups[1].Markers[0].Position.X, 6);
+            });
+        }
+
+        [Fact]
         public void TheRoundButtonsMoveTheCentreToTheNextHalfKilohertzOnTheRadio()
         {
             WithScope((radio, link, form) =>
