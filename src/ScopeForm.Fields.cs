@@ -102,7 +102,8 @@ namespace RadioControl
         // Reporting of the spectrum to the network, switched by the UDP stream settings window.
         private bool reportingEnabled => UdpStreamEnabled;
         private int reportCountdown;
-        private int reportPort;
+        // The report's reference level, which the UDP stream settings window sets.
+        private int reportPort => UdpReferenceLevel;
         public bool UdpStreamEnabled;
         public bool UdpSettingsOpen;
         public int UdpReferenceLevel;

@@ -253,11 +253,15 @@ namespace RadioControl
             PerformLayout();
         }
 
-        /// <summary>Opens the UDP stream settings window, unless it is open.</summary>
+        /// <summary>
+        /// Opens the UDP stream settings window, unless it is open; the report goes to the host and
+        /// port of the settings, read as SpectrumForm reads them when it opens.
+        /// </summary>
         private void OnUdpSettingsClick(object sender, System.EventArgs e)
         {
             if (UdpSettingsOpen)
                 return;
+            UdpReporter.LoadUdpConfig();
             receiverSettings = new UdpStreamSettingsForm(this);
             UdpSettingsOpen = true;
             receiverSettings.Show();
