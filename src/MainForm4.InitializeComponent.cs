@@ -7,6 +7,8 @@ namespace RadioControl
         private FlowLayoutPanel controlsPanel;
         private System.Windows.Forms.ToolStripMenuItem cwMemoryMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutDialogMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem primaryLinkMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem secondaryLinkMenuItem;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem4;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem5;
         private System.Windows.Forms.ToolStripMenuItem commandMenuItem6;
@@ -429,6 +431,8 @@ namespace RadioControl
             SmallWindowButton = new System.Windows.Forms.Button();
             cwMemoryMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             aboutDialogMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            primaryLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            secondaryLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
             commandMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
@@ -827,6 +831,8 @@ namespace RadioControl
             SmallWindowButton.Name = "SmallWindowButton";
             cwMemoryMenuItem.Name = "cwMemoryMenuItem";
             aboutDialogMenuItem.Name = "aboutDialogMenuItem";
+            primaryLinkMenuItem.Name = "primaryLinkMenuItem";
+            secondaryLinkMenuItem.Name = "secondaryLinkMenuItem";
             commandMenuItem4.Name = "commandMenuItem4";
             commandMenuItem5.Name = "commandMenuItem5";
             commandMenuItem6.Name = "commandMenuItem6";
@@ -933,6 +939,8 @@ namespace RadioControl
             mainMenu.Items.Add(separator6);
             mainMenu.Items.Add(cwMemoryMenuItem);
             mainMenu.Items.Add(aboutDialogMenuItem);
+            mainMenu.Items.Add(primaryLinkMenuItem);
+            mainMenu.Items.Add(secondaryLinkMenuItem);
             mainMenu.Items.Add(commandMenuItem4);
             mainMenu.Items.Add(commandMenuItem5);
             mainMenu.Items.Add(commandMenuItem6);
@@ -1295,6 +1303,8 @@ namespace RadioControl
             mainMenu.MenuActivate += RefreshLoggingMenu;
             cwMemoryMenuItem.Click += TogglePopup;
             aboutDialogMenuItem.Click += ShowAboutDialog;
+            primaryLinkMenuItem.Click += OpenPrimaryLink;
+            secondaryLinkMenuItem.Click += OpenSecondaryLink;
             commandMenuItem4.Click += SendCommandFour;
             commandMenuItem5.Click += SendCommandFive;
             commandMenuItem6.Click += SendCommandSix;
