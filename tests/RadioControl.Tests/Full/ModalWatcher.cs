@@ -33,5 +33,28 @@ namespace RadioControl.Tests
         }
 
         public void Dispose() => timer.Dispose();
+
+        /// <summary>
+        /// Runs the action and closes each window of type T that opens meanwhile, modal ones too;
+        /// gives how many opened.
+        /// </summary>
+        public static int ClosedWhile<T>(Action action) where T : Form
+        {
+            int shown = 0;
+            using (var closer = new Timer { Interval = 50 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (T form in Application.OpenForms.OfType<T>().ToList())
+                    {
+                        shown++;
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                action();
+            }
+            return shown;
+        }
     }
 }

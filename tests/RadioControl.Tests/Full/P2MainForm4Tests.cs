@@ -280,21 +280,7 @@ namespace RadioControl.Tests
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
             using (var window = new MainForm4(link))
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                int shown = 0;
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (var about in Application.OpenForms.OfType<AboutForm2>().ToList())
-                    {
-                        shown++;
-                        about.Close();
-                    }
-                };
-                timer.Start();
-                Click(Item(window, "aboutDialogMenuItem"));
-                Assert.Equal(1, shown);
-            }
+                Assert.Equal(1, ModalWatcher.ClosedWhile<AboutForm2>(() => Click(Item(window, "aboutDialogMenuItem"))));
         }
 
         [Fact]

@@ -259,21 +259,7 @@ namespace RadioControl.Tests
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                int shown = 0;
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (var about in Application.OpenForms.OfType<AboutForm2>().ToList())
-                    {
-                        shown++;
-                        about.Close();
-                    }
-                };
-                timer.Start();
-                window.HelpMenuItem.PerformClick();
-                Assert.Equal(1, shown);
-            }
+                Assert.Equal(1, ModalWatcher.ClosedWhile<AboutForm2>(() => window.HelpMenuItem.PerformClick()));
         }
 
         [Fact]
