@@ -218,8 +218,10 @@ namespace RadioControl
             // point limit for the new width (SizeChanged follows Resize).
             SpectrumScope.Resize += OnExitRequested;
             SpectrumScope.SizeChanged += RecalculateDisplay;
-            // Releasing a level slider keeps both levels for the current band.
+            // Pressing and releasing a level slider keep both levels for the current band.
+            minLevelSlider.MouseDown += OnDisplayMouseDown;
             minLevelSlider.MouseUp += OnDisplayMouseUp;
+            greenSlider.MouseDown += OnDisplayMouseDown;
             greenSlider.MouseUp += OnDisplayMouseUp;
 
             ClientSize = new System.Drawing.Size(1000, 600);
