@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
@@ -63,9 +62,8 @@ namespace RadioControl.Tests
             using (var main = new MainForm3())
             {
                 MainForm7 setup = OpenSetup(main, "");
-                var about = (Button)typeof(MainForm7).GetField("aboutButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(setup);
                 // On its page behind the first: clicked as the button raises it.
-                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(about, new object[] { System.EventArgs.Empty });
+                Reflected.Raise(Reflected.Field<Button>(setup, "aboutButton"), "OnClick", System.EventArgs.Empty);
                 Application.OpenForms.OfType<AboutForm2>().Single().Close();
             }
         }

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -17,9 +18,6 @@ namespace RadioControl.Tests
         // Controls.Find ignores case, and the window holds both auxSlider and AuxSlider.
         private static T Find<T>(Form window, string name) where T : Control =>
             (T)window.Controls.Find(name, true).Single(c => c.Name == name);
-
-        private static void Raise(Control control, string method, EventArgs e) =>
-            control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 
         [Fact]
         public void TheMainWindowShowsTheRadioWindowOnce()

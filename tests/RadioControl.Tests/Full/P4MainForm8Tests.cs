@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -30,9 +31,6 @@ namespace RadioControl.Tests
 
         private static void Choose(ToolStripItem item) =>
             typeof(ToolStripItem).GetMethod("OnClick", Private).Invoke(item, new object[] { EventArgs.Empty });
-
-        private static void Raise(Control control, string on, EventArgs e) =>
-            typeof(Control).GetMethod(on, Private).Invoke(control, new object[] { e });
 
         [Theory]
         [InlineData("14.074.000", 5, Keys.Up, "FA14075000", "14.075.000")]

@@ -32,12 +32,8 @@ namespace RadioControl.Tests
         /// Raises one of the named control's events (its protected On... method), as the user's
         /// click or key raises it.
         /// </summary>
-        private static void Raise(Form window, string controlName, string method, EventArgs e)
-        {
-            var control = window.Controls.Find(controlName, true).Single();
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null)
-                .Invoke(control, new object[] { e });
-        }
+        private static void Raise(Form window, string controlName, string method, EventArgs e) =>
+            Reflected.Raise(window.Controls.Find(controlName, true).Single(), method, e);
 
         [Fact]
         public void TheMainWindowShowsMainForm9OnItsLink()

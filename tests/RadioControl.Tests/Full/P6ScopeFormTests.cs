@@ -1,10 +1,10 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -16,13 +16,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P6ScopeFormTests
     {
-        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-
-        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, Private).GetValue(owner);
-
-        private static void Raise(Control control, string method, EventArgs e) =>
-            typeof(Control).GetMethod(method, Private).Invoke(control, new object[] { e });
-
         /// <summary>Runs the test on the scope window MainForm4's menu opens, then closes it.</summary>
         private static void WithScope(Action<StandInRadio, MainForm3, ScopeForm> test)
         {

@@ -10,6 +10,7 @@ using ElmeLix.Properties;
 using Mitov.PlotLab;
 using NAudio.Wave;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -20,9 +21,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P6SpectrumAudioTests
     {
-        private static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-
         /// <summary>A WAV file of a sine of the given frequency and amplitude (full scale 1).</summary>
         private static string MakeTone(int sampleRate, double frequency, double amplitude)
         {
@@ -240,9 +238,6 @@ namespace RadioControl.Tests
                 StopSdrTone(iq);
             }
         }
-
-        private static void Raise(Control control, string method, EventArgs e) =>
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
 
         [Fact]
         public void AClickOnThePlotTunesTheRadioToTheFrequencyUnderThePointer()

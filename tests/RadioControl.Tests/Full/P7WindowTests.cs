@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -15,9 +16,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P7WindowTests
     {
-        internal static T Field<T>(object owner, string name) =>
-            (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-
         /// <summary>
         /// The link to the stand-in radio; a read sent through it after a command returns only
         /// once the radio has taken that command in.

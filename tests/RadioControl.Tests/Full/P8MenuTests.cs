@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
+using static RadioControl.Tests.Reflected;
 
 namespace RadioControl.Tests
 {
@@ -16,9 +17,6 @@ namespace RadioControl.Tests
     /// </summary>
     public class P8MenuTests
     {
-
-        internal static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();
 

@@ -89,12 +89,12 @@ namespace RadioControl.Tests
                 {
                     terminal.Show();
                     Application.DoEvents();
-                    CheckBox keyerBox = P8MenuTests.Field<CheckBox>(terminal, "AutoRecord");
+                    CheckBox keyerBox = Reflected.Field<CheckBox>(terminal, "AutoRecord");
                     typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(keyerBox, new object[] { EventArgs.Empty });
                     Assert.True(terminal.IsVerbose);
-                    P8MenuTests.Field<Button>(terminal, "connectButton").PerformClick();
+                    Reflected.Field<Button>(terminal, "connectButton").PerformClick();
 
-                    RichTextBox log = P8MenuTests.Field<RichTextBox>(terminal, "logBox");
+                    RichTextBox log = Reflected.Field<RichTextBox>(terminal, "logBox");
                     MethodInfo keyPress = typeof(TerminalForm).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(KeyPressEventArgs) }, null);
                     foreach (char c in "cq!")
                         keyPress.Invoke(terminal, new object[] { log, new KeyPressEventArgs(c) });
@@ -140,9 +140,9 @@ namespace RadioControl.Tests
             using (var editor = new MessageEditorForm())
             {
                 editor.Show();
-                P8MenuTests.Field<TextBox>(editor, "prefixTextBox1").Text = "CQ";
-                P8MenuTests.Field<TextBox>(editor, "appendedTextBox1").Text = "CQ CQ DE";
-                P8MenuTests.Field<Button>(editor, "saveButton").PerformClick();
+                Reflected.Field<TextBox>(editor, "prefixTextBox1").Text = "CQ";
+                Reflected.Field<TextBox>(editor, "appendedTextBox1").Text = "CQ CQ DE";
+                Reflected.Field<Button>(editor, "saveButton").PerformClick();
             }
             Assert.True(File.Exists(file));
 
@@ -153,8 +153,8 @@ namespace RadioControl.Tests
                 var terminal = new TerminalForm(window);
                 terminal.Show();
                 Application.DoEvents();
-                Button f1 = P8MenuTests.Field<Button>(terminal, "f1Button");
-                string label = f1.Text, message = P8MenuTests.Field<ToolTip>(terminal, "toolTip").GetToolTip(f1);
+                Button f1 = Reflected.Field<Button>(terminal, "f1Button");
+                string label = f1.Text, message = Reflected.Field<ToolTip>(terminal, "toolTip").GetToolTip(f1);
                 terminal.Close();
                 Assert.Equal("CQ", label);
                 Assert.Equal("CQ CQ DE", message);
@@ -178,13 +178,13 @@ namespace RadioControl.Tests
                 try
                 {
                     terminal.Show();
-                    string[,] messages = P8MenuTests.Field<string[,]>(terminal, "buttonTips");
+                    string[,] messages = Reflected.Field<string[,]>(terminal, "buttonTips");
                     messages[0, 1] = "CQ CQ DE";
                     messages[1, 1] = "CQ CQ DE";
-                    P8MenuTests.Field<Button>(terminal, "f1Button").PerformClick();
-                    ArgumentException error = Assert.Throws<ArgumentException>(() => P8MenuTests.Field<Button>(terminal, "f2Button").PerformClick());
+                    Reflected.Field<Button>(terminal, "f1Button").PerformClick();
+                    ArgumentException error = Assert.Throws<ArgumentException>(() => Reflected.Field<Button>(terminal, "f2Button").PerformClick());
                     Assert.Equal("oldValue", error.ParamName);
-                    Assert.Equal("", P8MenuTests.Field<RichTextBox>(terminal, "logBox").Text);
+                    Assert.Equal("", Reflected.Field<RichTextBox>(terminal, "logBox").Text);
                 }
                 finally
                 {

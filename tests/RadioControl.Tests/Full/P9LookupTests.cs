@@ -61,8 +61,8 @@ namespace RadioControl.Tests
                 try
                 {
                     terminal.Show();
-                    var box = P8MenuTests.Field<TextBox>(terminal, "CallsignBox");
-                    var lookup = P8MenuTests.Field<Button>(terminal, "LookupButton");
+                    var box = Reflected.Field<TextBox>(terminal, "CallsignBox");
+                    var lookup = Reflected.Field<Button>(terminal, "LookupButton");
                     box.Text = "";
                     lookup.PerformClick();
                     Assert.Equal("", terminal.ApiKey);
