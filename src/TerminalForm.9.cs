@@ -9,6 +9,13 @@ namespace RadioControl
 
     public partial class TerminalForm : Form
     {
+        private System.Windows.Forms.Button slot11Button;
+        private System.Windows.Forms.Button slot12Button;
+        private System.Windows.Forms.Button slot13Button;
+        private System.Windows.Forms.Button slot14Button;
+        private System.Windows.Forms.Button slot15Button;
+        private System.Windows.Forms.Button slot16Button;
+
         private void BuildLayout()
         {
             this.components = new System.ComponentModel.Container();
@@ -66,6 +73,12 @@ namespace RadioControl
             this.logPanel = new System.Windows.Forms.Panel();
             this.toolbarPanel = new System.Windows.Forms.Panel();
             this.cancelButton = new System.Windows.Forms.Button();
+            this.slot11Button = new System.Windows.Forms.Button();
+            this.slot12Button = new System.Windows.Forms.Button();
+            this.slot13Button = new System.Windows.Forms.Button();
+            this.slot14Button = new System.Windows.Forms.Button();
+            this.slot15Button = new System.Windows.Forms.Button();
+            this.slot16Button = new System.Windows.Forms.Button();
             this.sendPanel.SuspendLayout();
             this.sendContextMenu.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.speedTrackBar)).BeginInit();
@@ -427,6 +440,12 @@ namespace RadioControl
             this.macroPanel.Controls.Add(this.startButton);
             this.macroPanel.Controls.Add(this.f8Button);
             this.macroPanel.Controls.Add(this.f9Button);
+            this.macroPanel.Controls.Add(this.slot11Button);
+            this.macroPanel.Controls.Add(this.slot12Button);
+            this.macroPanel.Controls.Add(this.slot13Button);
+            this.macroPanel.Controls.Add(this.slot14Button);
+            this.macroPanel.Controls.Add(this.slot15Button);
+            this.macroPanel.Controls.Add(this.slot16Button);
             this.macroPanel.Location = new System.Drawing.Point(9, 89);
             this.macroPanel.Name = EmbeddedStrings.ReadString(2260);
             this.macroPanel.Size = new System.Drawing.Size(575, 71);
@@ -451,6 +470,24 @@ namespace RadioControl
             this.f9Button.Text = EmbeddedStrings.ReadString(50543);
             this.f9Button.UseVisualStyleBackColor = false;
             this.f9Button.Click += new System.EventHandler(this.OnSlot9Click);
+            // Blank buttons for the message rows 11 to 16 (rows 10 to 15 of buttonTips), in the
+            // free left part of the second row of message buttons.
+            System.Windows.Forms.Button[] rowButtons = { this.slot11Button, this.slot12Button, this.slot13Button, this.slot14Button, this.slot15Button, this.slot16Button };
+            for (int i = 0; i < rowButtons.Length; i++)
+            {
+                rowButtons[i].BackColor = System.Drawing.Color.Gainsboro;
+                rowButtons[i].FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                rowButtons[i].Location = new System.Drawing.Point(8 + i * 39, 36);
+                rowButtons[i].Name = "slot" + (11 + i) + "Button";
+                rowButtons[i].Size = new System.Drawing.Size(36, 23);
+                rowButtons[i].UseVisualStyleBackColor = false;
+            }
+            this.slot11Button.Click += new System.EventHandler(this.OnSlot11Click);
+            this.slot12Button.Click += new System.EventHandler(this.OnSlot12Click);
+            this.slot13Button.Click += new System.EventHandler(this.OnSlot13Click);
+            this.slot14Button.Click += new System.EventHandler(this.OnSlot14Click);
+            this.slot15Button.Click += new System.EventHandler(this.OnSlot15Click);
+            this.slot16Button.Click += new System.EventHandler(this.OnSlot16Click);
             this.rigPanel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.rigPanel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
