@@ -5,6 +5,12 @@ namespace RadioControl
 {
     public partial class MainForm2
     {
+        private Button helpButton;
+        private Button webAppButton;
+        private Button savePresetOneButton;
+        private Button savePresetTwoButton;
+        private Button clearLogButton;
+
         /// <summary>
         /// Creates the DX cluster window's controls and joins them to their handlers. Texts come
         /// from the code (band keys and settings), so the buttons start without captions.
@@ -51,6 +57,11 @@ namespace RadioControl
             trayContextMenu = new ContextMenuStrip(components);
             exitMenuItem = new ToolStripMenuItem();
             colorPanel = new Panel();
+            helpButton = new Button();
+            webAppButton = new Button();
+            savePresetOneButton = new Button();
+            savePresetTwoButton = new Button();
+            clearLogButton = new Button();
             ((System.ComponentModel.ISupportInitialize)dataGrid).BeginInit();
             SuspendLayout();
 
@@ -70,7 +81,10 @@ namespace RadioControl
             resetButton.Location = new Point(660, 4);
             foreach (Button b in new[] { connectButton, searchButton, filterButton, resetButton })
                 b.Size = new Size(76, 24);
-            headerPanel.Controls.AddRange(new Control[] { logoPictureBox, titleLabel, versionLabel, statusLabel, connectButton, searchButton, filterButton, resetButton });
+            // A blank help button at the header's end.
+            helpButton.Location = new Point(740, 4);
+            helpButton.Size = new Size(36, 24);
+            headerPanel.Controls.AddRange(new Control[] { logoPictureBox, titleLabel, versionLabel, statusLabel, connectButton, searchButton, filterButton, resetButton, helpButton });
 
             bandPanel.Dock = DockStyle.Top;
             bandPanel.Height = 56;
@@ -90,6 +104,17 @@ namespace RadioControl
                 checkBoxes[i].Size = new Size(106, 20);
             }
             bandPanel.Controls.AddRange(checkBoxes);
+            // Blank buttons in the second row: the web app, saving the selected bands as preset I
+            // and II (under bandP1Button and bandP2Button) and clearing the log.
+            Button[] rowButtons = { webAppButton, savePresetOneButton, savePresetTwoButton, clearLogButton };
+            int[] rowX = { 560, 628, 676, 724 };
+            for (int i = 0; i < rowButtons.Length; i++)
+            {
+                rowButtons[i].Location = new Point(rowX[i], 32);
+                rowButtons[i].Size = new Size(46, 20);
+                rowButtons[i].FlatStyle = FlatStyle.Popup;
+            }
+            bandPanel.Controls.AddRange(rowButtons);
 
             gridPanel.Dock = DockStyle.Fill;
             dataGrid.Dock = DockStyle.Fill;
@@ -126,6 +151,11 @@ namespace RadioControl
             connectButton.Click += new System.EventHandler(OnOptionsClick);
             resetButton.Click += new System.EventHandler(ResetLog);
             logoPictureBox.Click += new System.EventHandler(OnAboutClick);
+            helpButton.Click += new System.EventHandler(OnHelpClick);
+            webAppButton.Click += new System.EventHandler(OpenHelp);
+            savePresetOneButton.Click += new System.EventHandler(SelectVfoA);
+            savePresetTwoButton.Click += new System.EventHandler(SelectVfoB);
+            clearLogButton.Click += new System.EventHandler(ClearLog);
 
             ClientSize = new Size(780, 420);
             Controls.Add(gridPanel);
