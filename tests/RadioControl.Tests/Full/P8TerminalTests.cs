@@ -162,6 +162,32 @@ namespace RadioControl.Tests
         }
 
         /// <summary>
+        /// The radio window that opens the terminal hands it the call of each spot it tunes to
+        /// (its StatusChanged, joined to OnCopyRequested): the call lands in the call box.
+        /// </summary>
+        [Fact]
+        public void ASpotTunedInTheRadioWindowPutsItsCallInTheTerminal()
+        {
+            TerminalSettings();
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Reflected.Field<ToolStripMenuItem>(window, "FilterMenuItem3").PerformClick();
+                var terminal = Reflected.Field<TerminalForm>(window, "ImportForm");
+                try
+                {
+                    window.ImportRecord("7074", "DL1ABC", "FT8");
+                    Assert.Equal("DL1ABC", Reflected.Field<TextBox>(terminal, "CallsignBox").Text);
+                }
+                finally
+                {
+                    terminal.Close();
+                }
+            }
+        }
+
+        /// <summary>
         /// A message button's text is expanded before it is keyed, and every placeholder the
         /// expansion looks for is a hidden text: the first replacement of an empty text throws, so
         /// nothing is shown or keyed. The first button swallows the error; the others pass it on.
