@@ -290,5 +290,146 @@ namespace RadioControl.Tests
                 adjustment.Close();
             }
         }
+
+        [Fact]
+        public void TheRightMeterItemsBringTheirPanelForwardAndTickOnlyThemselves()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var panels = Field<Panel>(window, "SkinPanel").Controls;
+                var home = Field<ToolStripMenuItem>(window, "HomeMenuItem");
+                var help = Field<ToolStripMenuItem>(window, "HelpMenuItem");
+
+                Choose(home);
+                Assert.Equal(0, panels.GetChildIndex(Field<Panel>(window, "HomePanel")));
+                Choose(help);
+
+                Assert.Equal(0, panels.GetChildIndex(Field<Panel>(window, "HelpPanel")));
+                Assert.True(help.Checked);
+                Assert.False(home.Checked);
+            }
+        }
+
+        [Fact]
+        public void TheLoadSaveAndExitButtonsSetTheTuningSlidersStep()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.faFrequency = "14074000";
+                var slider = Field<ColorSlider.ColorSlider>(window, "ColorSliderSecondary");
+                var sent = new List<string>();
+
+                foreach (var button in new[] { window.SaveButton, window.LoadButton, window.ExitButton })
+                {
+                    Press(button);
+                    Assert.Equal(FlatStyle.Standard, button.FlatStyle);
+                    PressKey(slider, Keys.Right);
+                    sent.Add(radio.ReceivedThrough(link).Last());
+                }
+
+                // The slider's frequency goes out as digits between a hidden prefix and terminator.
+                Assert.Equal(new[] { "14074010ID;", "14074001ID;", "14074100ID;" }, sent);
+                Assert.Equal(FlatStyle.Popup, window.SaveButton.FlatStyle);
+                Assert.Equal(FlatStyle.Popup, window.LoadButton.FlatStyle);
+            }
+        }
+
+        [Fact]
+        public void AClickInTheFirstBoxTurnsTheStepButtonsToItsDigit()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                window.FrequencyBox.Text = "7.074.000";
+
+                Raise(window.FrequencyBox, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Press(Field<Button>(window, "EditButton"));
+
+                Assert.Equal("8.074.000", window.FrequencyBox.Text);
+                Assert.Equal("FA08074000", link.SendCommand("FA;", true));
+            }
+        }
+
+        [Fact]
+        public void ADoubleClickInEitherFrequencyBoxOpensItsKeypad()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.IsCalibrated = MainForm8.IsLogging = false;
+                var doubleClick = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
+
+                Raise(window.FrequencyBox, "OnMouseDoubleClick", doubleClick);
+                Raise(Field<TextBox>(window, "KeyEntryBox"), "OnMouseDoubleClick", doubleClick);
+                Raise(window.FrequencyBox, "OnMouseDoubleClick", doubleClick);
+
+                var keypads = Application.OpenForms.OfType<KeypadForm>().ToList();
+                Assert.Equal(2, keypads.Count);
+                keypads.ForEach(keypad => keypad.Close());
+            }
+        }
+
+        [Fact]
+        public void TheFilterPresetIsStoredAndThenSentAsOneCommand()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                MainForm8.naNarrowStatus = "NA01";
+                MainForm8.isIFShift = "IS0+0100";
+                MainForm8.shWidth = "SH0012";
+
+                Press(Field<Button>(window, "savePresetButton"));
+                Assert.Equal("NA01IS0+0100SH0012", Settings.Default.FilterPreset1);
+                Press(Field<Button>(window, "loadPresetButton"));
+
+                // The terminators between the fields are hidden, so the preset reaches the radio as one run.
+                Assert.Equal("NA01IS0+0100SH0012ID;", radio.ReceivedThrough(link).Last());
+            }
+        }
+
+        [Fact]
+        public void TheLookButtonTogglesTheTransmitButtonsLookAndMainPanelGoesBackOnAClick()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var transmit = Field<Button>(window, "TransmitButton");
+                var look = Field<Button>(window, "transmitLookButton");
+                var panels = Field<Panel>(window, "SkinPanel").Controls;
+                var main = Field<Panel>(window, "mainPanel");
+
+                Press(look);
+                Assert.Equal(FlatStyle.Popup, transmit.FlatStyle);
+                Press(look);
+                Assert.Equal(FlatStyle.Standard, transmit.FlatStyle);
+
+                Press(main);
+                Assert.Equal(panels.Count - 1, panels.GetChildIndex(main));
+            }
+        }
+
+        [Fact]
+        public void TheExitItemAsksBeforeItEndsTheProgram()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            using (var watcher = new ModalWatcher())
+            {
+                Choose(Field<ToolStripMenuItem>(window, "exitMenuItem"));
+
+                Assert.Single(watcher.Messages);
+                Assert.False(window.IsDisposed);
+            }
+        }
     }
 }
