@@ -16,7 +16,8 @@ namespace RadioControl
         // Blank buttons, in ButtonPanel1, for the handlers that name no declared control: the fixed
         // steps of the frequency box, the receiver toggle, the help command, two spoken hints, two
         // right-meter panels, the filter preset, the mode's roofing preset, the meter pair and the
-        // transmit button's look.
+        // transmit button's look, the roofing preset and the flag box's state.
+        private Button roofingPresetButton, refreshStateButton;
         private Button stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button;
         private Button stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button;
         private Button receiverToggleButton, helpMessageButton, statusHintButton, helpHintButton;
@@ -488,6 +489,8 @@ namespace RadioControl
             meterOnButton = new Button();
             meterOffButton = new Button();
             transmitLookButton = new Button();
+            roofingPresetButton = new Button();
+            refreshStateButton = new Button();
             contextMenuMemoryMax = new ContextMenuStrip();
             scheduleBox = new TextBox();
             contourValueTextBox = new TextBox();
@@ -563,7 +566,7 @@ namespace RadioControl
             panel11.Controls.AddRange(new Control[] { fourthSlider, fifthSlider, AudioSlider, secondaryLabel2, label91, label92, PrimaryStatusButton, label93, label94 });
             panel12.Controls.AddRange(new Control[] { clarifierSlider, button21, FrequencyTextBox, label95, MuteButton, CutButton, groupBButton, recordLabel });
             ButtonPanel10.Controls.AddRange(new Control[] { channelButton1, channelButton2, channelButton3, channelButton4, channelButton5, channelButton6, btnMessageQuickMemory1, btnMessageQuickMemory2, btnMessageQuickMemory3, btnMessageQuickMemory4, btnMessageQuickMemory5, indicatorOneButton, indicatorTwoButton, eqSideButton, scheduleBox, contourValueTextBox, labelBufferButtonLabelA, labelBufferButtonLabelB, labelBufferChannelLabelA, labelBufferChannelLabelB, labelBufferInformationLabelA, labelBufferInformationLabelB, labelBufferMemoryLabelA, labelBufferMemoryLabelB, labelSegmentedA0, labelSegmentedA1, labelSegmentedB0, labelSegmentedB1, vfoALabel1, vfoALabel2, vfoALabel3, vfoALabel4, vfoALabel5, vfoBLabel1, vfoBLabel2, vfoBLabel3, vfoBLabel4, vfoBLabel5, filterLevelLabel, filterLevelSlider, eqSlider, contourLevelControl, filterCheckBox, checkBoxEqualizerEnable, FlagCheckBox });
-            ButtonPanel1.Controls.AddRange(new Control[] { stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button, receiverToggleButton, helpMessageButton, statusHintButton, helpHintButton, reportsPanelButton, activePanelButton, savePresetButton, loadPresetButton, modeRoofingButton, meterOnButton, meterOffButton, transmitLookButton });
+            ButtonPanel1.Controls.AddRange(new Control[] { stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button, receiverToggleButton, helpMessageButton, statusHintButton, helpHintButton, reportsPanelButton, activePanelButton, savePresetButton, loadPresetButton, modeRoofingButton, meterOnButton, meterOffButton, transmitLookButton, roofingPresetButton, refreshStateButton });
             SkinPanel.Controls.AddRange(new Control[] { panel1, ArchivePanel, MemoryPanel, ProfilePanel, HelpPanel, HomePanel, ReportsPanel, panel2, StatusPanel0, StatusPanel2, StatusPanel4, StatusPanelMain, StatusPanel3, StatusPanel1, StatusPanel0Alt, panel3, panel4, panel5, ChannelPanel, panel6, panel7, panel8, BrowsePanel, panel9, panel10, panel11, panel12, mainPanel, ButtonPanel1, ButtonPanel2, ButtonPanel3, ButtonPanel4, ButtonPanel5, ButtonPanel6, ButtonPanel7, ButtonPanel8, ButtonPanel9, ButtonPanel10 });
             base.Load += MainForm_Load;
             base.Load += OnFormLoad;
@@ -760,6 +763,16 @@ namespace RadioControl
             meterOnButton.Click += meterModeOn_Click;
             meterOffButton.Click += meterModeOff_Click;
             transmitLookButton.Click += ToggleButtonHighlight;
+            roofingPresetButton.Click += RoofingFilter_Click;
+            refreshStateButton.Click += RefreshEnabledState;
+            alertButton.Click += RefreshPanelEnabled;
+            enableCheckBox.Click += UpdateNoiseReductionState;
+            autoCheckBox.Click += HandleModeChanged;
+            SecondOptionBox.Click += HandleSecondaryCheck;
+            breakInButton.Click += HandleBreakInClick;
+            CutButton.Click += RtButtonClick;
+            MuteButton.Click += XtButtonClick;
+            menuTransmit.Click += menuTransmit_Click;
             Controls.Add(SkinPanel);
             Controls.Add(MainMenu);
             MainMenuStrip = MainMenu;

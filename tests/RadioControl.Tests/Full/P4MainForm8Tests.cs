@@ -431,5 +431,25 @@ namespace RadioControl.Tests
                 Assert.False(window.IsDisposed);
             }
         }
+
+        [Fact]
+        public void TheTransmitItemSwitchesTheMeterOnTransmitAndKeepsTheChoice()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                var item = Field<ToolStripMenuItem>(window, "menuTransmit");
+
+                Choose(item);
+                Assert.True(item.Checked);
+                Assert.True(Settings.Default.SwitchMeterOnTransmit);
+                Assert.Equal(0, Field<Panel>(window, "SkinPanel").Controls.GetChildIndex(Field<Panel>(window, "StatusPanel0")));
+                Choose(item);
+
+                Assert.False(item.Checked);
+                Assert.False(Settings.Default.SwitchMeterOnTransmit);
+            }
+        }
     }
 }
