@@ -6,17 +6,28 @@ namespace RadioControl
     public partial class MainForm9 : Form, IRecordStore
     {
         // No piece declares a control for these handlers' jobs (the fixed frequency steps, the
-        // channel-key announcements and the forum page), so the layout adds one each.
-        private ToolStripMenuItem ForumMenuItem;
+        // channel-key announcements, the forum page, the band map program, the update check and
+        // the help links; the keys that send their commands, the meter panels, the filter preset
+        // and the spoken hints), so the layout adds one each.
+        private ToolStripMenuItem ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2;
         private Button StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton;
+        private Button PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button;
+        private Button PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2;
+        private Button PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton;
+        private Button CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton;
+        private Button SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7;
+        private Button HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4;
+        private Button ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton;
+        private Button PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton;
 
         /// <summary>
         /// Creates the window's controls that the pieces declare, lays them out in rows and joins
         /// each to the handler that reads it: a slider's Scroll, a check box's CheckedChanged, a
         /// button's or menu item's Click, where one handler alone names the control first. Handlers
         /// that name none are joined to the control they act on (the clarifier reset to the button
-        /// beside the offset box, the keypad to a click on the frequency box, the digit steps to
-        /// the two buttons those boxes show), or to a button added here.
+        /// beside the offset box, the keypads to a click on each frequency box, the digit steps to
+        /// the two buttons those boxes show, the exit question to the tray's exit item), or to a
+        /// button or menu item added here.
         /// </summary>
         private void InitializeComponent()
         {
@@ -281,6 +292,70 @@ namespace RadioControl
             StepDown10000Button = new Button();
             ChannelKeyButton = new Button();
             ForumMenuItem = new ToolStripMenuItem();
+            PanelKey00Button = new Button();
+            PanelKey01Button = new Button();
+            PanelKey02Button = new Button();
+            PanelKey03Button = new Button();
+            PanelKey04Button = new Button();
+            PanelKey05Button = new Button();
+            PanelKey06Button = new Button();
+            PanelKey07Button = new Button();
+            PanelKey08Button = new Button();
+            PanelKey09Button = new Button();
+            PanelKey10Button = new Button();
+            PanelKey11Button = new Button();
+            PanelKey12Button = new Button();
+            StatusKeyButton = new Button();
+            PrefixKeyButton1 = new Button();
+            PrefixKeyButton2 = new Button();
+            PrefixKeyButton3 = new Button();
+            PrefixKeyButton4 = new Button();
+            PrefixKeyButton5 = new Button();
+            ScanKeyButton = new Button();
+            VolumeKeyButton = new Button();
+            SignalKeyButton = new Button();
+            MonitorKeyButton = new Button();
+            AgcKeyButton = new Button();
+            CommandKeyButton1 = new Button();
+            CommandKeyButton2 = new Button();
+            CommandKeyButton3 = new Button();
+            CommandKeyButton4 = new Button();
+            MemoryKeyButton1 = new Button();
+            MemoryKeyButton2 = new Button();
+            StatusQueryButton = new Button();
+            NoiseReductionButton = new Button();
+            SideToneTextButton = new Button();
+            HintButton1 = new Button();
+            HintButton2 = new Button();
+            HintButton3 = new Button();
+            HintButton4 = new Button();
+            HintButton5 = new Button();
+            HintButton6 = new Button();
+            HintButton7 = new Button();
+            HintButton8 = new Button();
+            NarrowViewButton = new Button();
+            WideViewButton = new Button();
+            ModeHintButton = new Button();
+            ModeAnnounceButton1 = new Button();
+            ModeAnnounceButton2 = new Button();
+            ModeAnnounceButton3 = new Button();
+            ModeAnnounceButton4 = new Button();
+            ModeKeyButton = new Button();
+            AltModeKeyButton = new Button();
+            LowPanelButton = new Button();
+            MidPanelButton = new Button();
+            HighPanelButton = new Button();
+            WidthPanelButton = new Button();
+            BandPanelButton = new Button();
+            ModePanelButton = new Button();
+            PresetSaveButton = new Button();
+            PresetLoadButton = new Button();
+            StatusSpeakButton = new Button();
+            AlertButton = new Button();
+            BandMapMenuItem = new ToolStripMenuItem();
+            UpdateCheckMenuItem = new ToolStripMenuItem();
+            HelpLinkMenuItem1 = new ToolStripMenuItem();
+            HelpLinkMenuItem2 = new ToolStripMenuItem();
             FileMenuItem = new ToolStripMenuItem();
             ViewMenuItem = new ToolStripMenuItem();
             ChannelRenameItem = new ToolStripMenuItem();
@@ -388,9 +463,9 @@ namespace RadioControl
             SliderContextMenu = new ContextMenuStrip(components);
             FileOpenDialog = new OpenFileDialog();
             SuspendLayout();
-            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
+            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
             var place = new Point(4, 28);
-            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton })
+            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton, PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button, PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2, PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton, CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton, SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7, HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4, ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton, PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton })
             {
                 c.Size = new Size(120, 28);
                 c.Location = place;
@@ -656,6 +731,66 @@ namespace RadioControl
             StepDown5000Button.Name = "StepDown5000Button";
             StepDown10000Button.Name = "StepDown10000Button";
             ChannelKeyButton.Name = "ChannelKeyButton";
+            PanelKey00Button.Name = "PanelKey00Button";
+            PanelKey01Button.Name = "PanelKey01Button";
+            PanelKey02Button.Name = "PanelKey02Button";
+            PanelKey03Button.Name = "PanelKey03Button";
+            PanelKey04Button.Name = "PanelKey04Button";
+            PanelKey05Button.Name = "PanelKey05Button";
+            PanelKey06Button.Name = "PanelKey06Button";
+            PanelKey07Button.Name = "PanelKey07Button";
+            PanelKey08Button.Name = "PanelKey08Button";
+            PanelKey09Button.Name = "PanelKey09Button";
+            PanelKey10Button.Name = "PanelKey10Button";
+            PanelKey11Button.Name = "PanelKey11Button";
+            PanelKey12Button.Name = "PanelKey12Button";
+            StatusKeyButton.Name = "StatusKeyButton";
+            PrefixKeyButton1.Name = "PrefixKeyButton1";
+            PrefixKeyButton2.Name = "PrefixKeyButton2";
+            PrefixKeyButton3.Name = "PrefixKeyButton3";
+            PrefixKeyButton4.Name = "PrefixKeyButton4";
+            PrefixKeyButton5.Name = "PrefixKeyButton5";
+            ScanKeyButton.Name = "ScanKeyButton";
+            VolumeKeyButton.Name = "VolumeKeyButton";
+            SignalKeyButton.Name = "SignalKeyButton";
+            MonitorKeyButton.Name = "MonitorKeyButton";
+            AgcKeyButton.Name = "AgcKeyButton";
+            CommandKeyButton1.Name = "CommandKeyButton1";
+            CommandKeyButton2.Name = "CommandKeyButton2";
+            CommandKeyButton3.Name = "CommandKeyButton3";
+            CommandKeyButton4.Name = "CommandKeyButton4";
+            MemoryKeyButton1.Name = "MemoryKeyButton1";
+            MemoryKeyButton2.Name = "MemoryKeyButton2";
+            StatusQueryButton.Name = "StatusQueryButton";
+            NoiseReductionButton.Name = "NoiseReductionButton";
+            SideToneTextButton.Name = "SideToneTextButton";
+            HintButton1.Name = "HintButton1";
+            HintButton2.Name = "HintButton2";
+            HintButton3.Name = "HintButton3";
+            HintButton4.Name = "HintButton4";
+            HintButton5.Name = "HintButton5";
+            HintButton6.Name = "HintButton6";
+            HintButton7.Name = "HintButton7";
+            HintButton8.Name = "HintButton8";
+            NarrowViewButton.Name = "NarrowViewButton";
+            WideViewButton.Name = "WideViewButton";
+            ModeHintButton.Name = "ModeHintButton";
+            ModeAnnounceButton1.Name = "ModeAnnounceButton1";
+            ModeAnnounceButton2.Name = "ModeAnnounceButton2";
+            ModeAnnounceButton3.Name = "ModeAnnounceButton3";
+            ModeAnnounceButton4.Name = "ModeAnnounceButton4";
+            ModeKeyButton.Name = "ModeKeyButton";
+            AltModeKeyButton.Name = "AltModeKeyButton";
+            LowPanelButton.Name = "LowPanelButton";
+            MidPanelButton.Name = "MidPanelButton";
+            HighPanelButton.Name = "HighPanelButton";
+            WidthPanelButton.Name = "WidthPanelButton";
+            BandPanelButton.Name = "BandPanelButton";
+            ModePanelButton.Name = "ModePanelButton";
+            PresetSaveButton.Name = "PresetSaveButton";
+            PresetLoadButton.Name = "PresetLoadButton";
+            StatusSpeakButton.Name = "StatusSpeakButton";
+            AlertButton.Name = "AlertButton";
             FileMenuItem.Name = "FileMenuItem";
             ViewMenuItem.Name = "ViewMenuItem";
             ChannelRenameItem.Name = "ChannelRenameItem";
@@ -687,6 +822,10 @@ namespace RadioControl
             LanguageMenuItem.Name = "LanguageMenuItem";
             HelpMenuItem.Name = "HelpMenuItem";
             ForumMenuItem.Name = "ForumMenuItem";
+            BandMapMenuItem.Name = "BandMapMenuItem";
+            UpdateCheckMenuItem.Name = "UpdateCheckMenuItem";
+            HelpLinkMenuItem1.Name = "HelpLinkMenuItem1";
+            HelpLinkMenuItem2.Name = "HelpLinkMenuItem2";
             TrayShowItem.Name = "TrayShowItem";
             TrayExitItem.Name = "TrayExitItem";
             SamplingRateMenuItemB.Name = "SamplingRateMenuItemB";
@@ -746,9 +885,14 @@ namespace RadioControl
             IconSeparator.Name = "IconSeparator";
             ColorSlider12.Minimum = -100;
             ColorSlider13.Minimum = -100;
+            AgcKeyButton.Click += OnAgcClick;
+            AlertButton.Click += OnSendClick;
+            AltModeKeyButton.Click += OnAltModeButtonClick;
             ApplyButton.Click += FlashFirstButton;
             AutoScaleCheckBox.CheckedChanged += SpeechToggled;
             AuxiliaryItem.Click += OnAuxiliaryClick;
+            BandMapMenuItem.Click += OpenWebsite;
+            BandPanelButton.Click += ShowBandPanel;
             CancelButton.Click += FlashSecondButton;
             CancelButton2.Click += OnStepDownClick;
             ChannelKeyButton.PreviewKeyDown += HandleChannelKey;
@@ -775,6 +919,10 @@ namespace RadioControl
             ColorSlider7.Scroll += OnSquelchScroll;
             ColorSlider8.Scroll += OnVoxGainScroll;
             ColorSlider9.Scroll += OnVoxDelayScroll;
+            CommandKeyButton1.Click += NotifyFirstCommand;
+            CommandKeyButton2.Click += NotifySecondCommand;
+            CommandKeyButton3.Click += NotifyThirdCommand;
+            CommandKeyButton4.Click += NotifyFourthCommand;
             DcsCheckBox.CheckedChanged += OnNotchCheckChanged;
             DcsCodeSlider.Scroll += OnVolumeScroll2;
             DetailButton1.Click += OnOptionsClick;
@@ -783,6 +931,7 @@ namespace RadioControl
             DetailButton4.Click += RefreshTxWatch;
             EnableCheckBox1.CheckedChanged += ToggleProcessor;
             EnableCheckBox2.CheckedChanged += ToggleMonitor;
+            ExitButton.Click += CycleMode;
             ExportButton.Click += PulsePingButton;
             ExportMenuItem.Click += OnScope192kClick;
             FilterApplyButton.Click += ToggleClarifier;
@@ -790,7 +939,6 @@ namespace RadioControl
             FilterMenuItem3.Click += TogglePresetWindow;
             ForumMenuItem.Click += OpenForum;
             FrequencyMenuItem.Click += ToggleLogForm;
-            HelpMenuItem.Click += ShowHelpDialog;
             GaugeSettingsItem1.Click += SelectFirstMeter;
             GaugeSettingsItem2.Click += SelectSecondMeter;
             GaugeSettingsItem3.Click += SelectThirdMeter;
@@ -801,31 +949,91 @@ namespace RadioControl
             GaugeSettingsItem8.Click += ToggleSwitchMeterOnTransmit;
             GaugeSlider2.Scroll += OnCwPitchScroll;
             GaugeTextItem.Click += OnScopeDefaultClick;
+            HelpButton.Click += ToggleMemoryChannel;
+            HelpLinkMenuItem1.Click += OpenHelpLink;
+            HelpLinkMenuItem2.Click += OnHelpLinkClick;
+            HelpMenuItem.Click += ShowHelpDialog;
+            HighPanelButton.Click += ShowHighPanel;
+            HintButton1.Click += SpeakFirstHint;
+            HintButton2.Click += SpeakSecondHint;
+            HintButton3.Click += SpeakThirdHint;
+            HintButton4.Click += SpeakFourthHint;
+            HintButton5.Click += SpeakFifthHint;
+            HintButton6.Click += SpeakSixthHint;
+            HintButton7.Click += SpeakSeventhHint;
+            HintButton8.Click += SpeakEighthHint;
             IconItem1.Click += OnToggleMenuItemClick;
+            LowPanelButton.Click += ShowLowPanel;
             MacroMenuItem.Click += ToggleBandScope;
+            MemoryKeyButton1.Click += AnnounceMemoryChannel;
+            MemoryKeyButton2.Click += AnnounceChannelAck;
+            MidPanelButton.Click += ShowMidPanel;
             Mode100Button.Click += SelectStepHundred;
             Mode10Button.Click += SelectStepTen;
             Mode1Button.Click += SelectStepOne;
+            ModeAnnounceButton1.Click += AnnounceModeOne;
+            ModeAnnounceButton2.Click += AnnounceModeTwo;
+            ModeAnnounceButton3.Click += AnnounceModeThree;
+            ModeAnnounceButton4.Click += AnnounceModeFour;
             ModeButton.Click += UpdateModeButton;
             ModeButton.MouseDown += ToneButtonMouseDown;
             ModeButton2.Click += ToggleBreakIn;
+            ModeHintButton.Click += SpeakModeHint;
+            ModeKeyButton.Click += OnModeButtonClick;
+            ModePanelButton.Click += ShowModePanel;
+            MonitorButton.Click += UpdateMonitor;
+            MonitorKeyButton.Click += OnMonitorClick;
             NameTextBox.KeyDown += EditBoxKeyDown;
             NameTextBox.MouseDown += EditBoxMouseDown;
+            NameTextBox.MouseClick += OpenKeypad;
+            NarrowViewButton.Click += SelectNarrow;
+            NoiseReductionButton.Click += ToggleNoiseReductionBox;
             PageButton.Click += ToggleSplit;
+            PanelKey00Button.Click += HandleFormLoad;
+            PanelKey01Button.Click += OnPanelKey01Click;
+            PanelKey02Button.Click += OnPanelKey02Click;
+            PanelKey03Button.Click += OnPanelKey03Click;
+            PanelKey04Button.Click += OnPanelKey04Click;
+            PanelKey05Button.Click += OnPanelKey05Click;
+            PanelKey06Button.Click += OnPanelKey06Click;
+            PanelKey07Button.Click += OnPanelKey07Click;
+            PanelKey08Button.Click += OnPanelKey08Click;
+            PanelKey09Button.Click += OnPanelKey09Click;
+            PanelKey10Button.Click += OnPanelKey10Click;
+            PanelKey11Button.Click += OnPanelKey11Click;
+            PanelKey12Button.Click += OnPanelKey12Click;
             PauseButton.Click += ToggleEqualizer;
+            PrefixKeyButton1.Click += OnStepUpClick;
+            PrefixKeyButton2.Click += OnStepDownClick2;
+            PrefixKeyButton3.Click += OnFirstModeClick;
+            PrefixKeyButton4.Click += OnSecondModeClick;
+            PrefixKeyButton5.Click += OnThirdModeClick;
+            PresetLoadButton.Click += LoadPresetFilter;
+            PresetSaveButton.Click += SavePresetFilter;
             PrintButton.Click += FlashThirdButton;
+            RestartButton.Click += OnCwSideToneClick;
             SamplingRateMenuItemA.Click += OnScope48kClick;
             SamplingRateMenuItemB.Click += OnScope96kClick;
             SamplingRateMenuItemC.Click += OnScope44kClick;
             ScaleComboBox.SelectedIndexChanged += DcsToneChanged;
+            ScaleContextMenu.Opening += DcsMenuOpening;
+            ScanKeyButton.Click += OnScanClick;
             ServiceButton.Click += ResetClarifierDisplay;
             SettingsLabel2.Click += ToggleStatusLabel;
             SettingsLabel3.Click += ToggleLock;
+            ShareButton.Click += ToggleTalk;
+            ShareButton2.Click += OnFilterClick;
             ShareButton3.Click += OnPowerButtonClick;
+            ShowAxisCheckBox.CheckedChanged += NoiseReductionChanged;
             ShowGridCheckBox.CheckedChanged += OnNotchCheckedChanged;
+            SideToneTextButton.Click += OnToggleTextClick;
+            SignalKeyButton.Click += OnSignalClick;
             SliderItem3.Click += OnFirstWindowClick;
             SliderItem4.Click += OnSecondWindowClick;
             SquelchButton.Click += OnAutoNotchClick;
+            StatusKeyButton.Click += OnStatusClick;
+            StatusQueryButton.Click += QueryStatus;
+            StatusSpeakButton.Click += SpeakStatus;
             StepDown10000Button.Click += StepDown10000Clicked;
             StepDown1000Button.Click += StepDown1000Clicked;
             StepDown3000Button.Click += StepDown3000Clicked;
@@ -835,14 +1043,20 @@ namespace RadioControl
             StepUp3000Button.Click += StepUp3000Clicked;
             StepUp5000Button.Click += StepUp5000Clicked;
             ToolsSubItem6.Click += ToggleMemoryList;
+            TrayExitItem.Click += ConfirmAndExit;
             UnitComboBox.KeyPress += OnChannelKeyPress;
             UnitComboBox.SelectedIndexChanged += CtcssToneChanged;
-            UpdateButton.Click += ToggleStyleButton;
+            UnitContextMenu.Opening += CtcssMenuOpening;
+            UpdateButton.Click += ToggleConnection;
             UpdateButton2.Click += OnAttenuatorButtonClick;
+            UpdateCheckMenuItem.Click += CheckForUpdates;
             ViewButton1.Click += OnModeButtonClick2;
             ViewButton3.Click += OnNarrowClick;
             ViewButton9.Click += RefreshMonitorButton;
             ViewCheckBox.CheckedChanged += OnSideToneCheckChanged;
+            VolumeKeyButton.Click += OnVolumeClick;
+            WideViewButton.Click += SelectWide;
+            WidthPanelButton.Click += ShowWidthPanel;
             bandwidthSlider.Scroll += OnBandwidthScroll;
             frequencyBox.KeyDown += OnFrequencyKeyDown;
             frequencyBox.MouseClick += OpenKeypadOnClick;
@@ -852,7 +1066,9 @@ namespace RadioControl
             base.Load += OnFormLoad3;
             base.Load += OnFormLoad2;
             base.Load += OnFormLoad;
+            base.Load += SpeakOnLoad;
             KeyUp += OnFormKeyUp;
+            KeyUp += OnSpaceBarKeyDown;
             Resize += OnFormResize;
             Activated += OnFormActivated;
             Shown += SpeakOnShown;

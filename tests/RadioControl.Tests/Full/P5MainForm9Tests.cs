@@ -322,17 +322,119 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void TheTransmitButtonTogglesItsLookOnEachClick()
+        public void TheTransmitButtonShowsTheTransmitIndicatorAndReleasingSpaceHidesIt()
+        {
+            ShowFromTheMainWindow((radio, link) =>
+            {
+                var window = link.RadioWindow9;
+                var indicator = window.Controls.Find("LogoPictureBox", true).Single();
+                Settings.Default.SpaceBarTransmit = true;
+                try
+                {
+                    Reflected.Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.False(indicator.Visible);
+
+                    // The button shows receive: a click keys the radio and shows the indicator.
+                    window.Controls.Find("UpdateButton", true).Single().ForeColor = Reflected.Field<Color>(window, "inactiveColor");
+                    Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
+                    Assert.True(indicator.Visible);
+                }
+                finally
+                {
+                    Settings.Default.SpaceBarTransmit = false;
+                }
+            });
+        }
+
+        [Fact]
+        public void AClickOnTheSecondBoxOpensItsOwnKeypad()
         {
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
-                var button = window.Controls.Find("UpdateButton", true).Single();
-                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
-                Assert.Equal(SystemColors.GrayText, button.ForeColor);
-                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
-                Assert.Equal(SystemColors.HotTrack, button.ForeColor);
+                MainForm9.Flag04 = false;
+                Raise(window, "NameTextBox", "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+
+                var keypad = Application.OpenForms.OfType<KeypadForm>().Single();
+                Assert.True(keypad.Visible);
+                Assert.Equal("keypadLabel", keypad.VfoLabel.Text);
+                keypad.Close();
+            }
+        }
+
+        [Fact]
+        public void TheMemoryButtonAndTheNoiseReductionButtonToggleTheirLook()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                // The window is not loaded, so the memory button starts in neither look: the
+                // first click takes it to the off look.
+                var memory = window.Controls.Find("HelpButton", true).Single();
+                Raise(window, "HelpButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(SystemColors.GrayText, memory.ForeColor);
+                Raise(window, "HelpButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(SystemColors.HotTrack, memory.ForeColor);
+
+                var noiseReduction = (CheckBox)window.Controls.Find("ShowAxisCheckBox", true).Single();
+                bool before = noiseReduction.Checked;
+                Raise(window, "NoiseReductionButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(!before, noiseReduction.Checked);
+                Raise(window, "NoiseReductionButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(before, noiseReduction.Checked);
+            }
+        }
+
+        [Fact]
+        public void ThePanelButtonsBringTheirMeterPanelsToTheFront()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                foreach (var (button, panel) in new[] { ("LowPanelButton", "GaugePanel5"), ("MidPanelButton", "GaugePanel4"), ("HighPanelButton", "GaugePanel1"),
+                    ("WidthPanelButton", "TrendPanel"), ("BandPanelButton", "GaugePanel2"), ("ModePanelButton", "GaugePanel3") })
+                {
+                    Raise(window, button, "OnClick", EventArgs.Empty);
+                    Assert.Equal(0, window.Controls.GetChildIndex(window.Controls.Find(panel, true).Single()));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFilterPresetKeepsTheWidthSettingsAndSendsThemBack()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                MainForm9.naNarrowStatus = "NA01";
+                MainForm9.isIFShift = "IS0+0100";
+                MainForm9.shWidth = "SH016";
+                Raise(window, "PresetSaveButton", "OnClick", EventArgs.Empty);
+                // The terminator between them is a hidden string, empty on the fallback.
+                Assert.Equal("NA01IS0+0100SH016", Settings.Default.FilterPreset1);
+
+                Settings.Default.FilterPreset1 = "NA01;IS0+0100;SH016;";
+                Raise(window, "PresetLoadButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(new[] { "NA01;", "IS0+0100;", "SH016;" }, radio.ReceivedThrough(link).Where(c => c != "ID;"));
+            }
+        }
+
+        [Fact]
+        public void TheExitItemAsksBeforeClosingTheWindow()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            using (var boxes = new ModalWatcher())
+            {
+                Reflected.Field<ToolStripMenuItem>(window, "TrayExitItem").PerformClick();
+
+                Assert.Contains(boxes.Messages, m => m.Contains("Do you wish to exit?"));
+                Assert.False(window.IsDisposed);
             }
         }
 
