@@ -6,10 +6,12 @@ namespace RadioControl
     public partial class MainForm9 : Form, IRecordStore
     {
         // No piece declares a control for these handlers' jobs (the fixed frequency steps, the
-        // channel-key announcements, the forum page, the band map program, the update check and
-        // the help links; the keys that send their commands, the meter panels, the filter preset
-        // and the spoken hints), so the layout adds one each.
+        // channel-key announcements, the forum page, the band map program, the update check, the
+        // help links, the clipboard pastes and the exit without a question; the keys that send
+        // their commands, the meter panels, the filter preset and the spoken hints), so the
+        // layout adds one each.
         private ToolStripMenuItem ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2;
+        private ToolStripMenuItem PasteKilohertzMenuItem, PasteMegahertzMenuItem, ShutdownMenuItem, ManualLinkMenuItem, WebsiteLinkMenuItem;
         private Button StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton;
         private Button PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button;
         private Button PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2;
@@ -19,6 +21,8 @@ namespace RadioControl
         private Button HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4;
         private Button ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton;
         private Button PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton;
+        private Button ScopeBackButton, ModeSelectButton1, ModeSelectButton2, ModeSelectButton3, ModeSelectButton4, ModeSelectButton5, ModeSelectButton6, ModeSelectButton7;
+        private Button ModeSelectButton8, ModeSelectButton9, ModeSelectButton10, CarrierButton, ToggleCommandButton;
 
         /// <summary>
         /// Creates the window's controls that the pieces declare, lays them out in rows and joins
@@ -352,10 +356,28 @@ namespace RadioControl
             PresetLoadButton = new Button();
             StatusSpeakButton = new Button();
             AlertButton = new Button();
+            ScopeBackButton = new Button();
+            ModeSelectButton1 = new Button();
+            ModeSelectButton2 = new Button();
+            ModeSelectButton3 = new Button();
+            ModeSelectButton4 = new Button();
+            ModeSelectButton5 = new Button();
+            ModeSelectButton6 = new Button();
+            ModeSelectButton7 = new Button();
+            ModeSelectButton8 = new Button();
+            ModeSelectButton9 = new Button();
+            ModeSelectButton10 = new Button();
+            CarrierButton = new Button();
+            ToggleCommandButton = new Button();
             BandMapMenuItem = new ToolStripMenuItem();
             UpdateCheckMenuItem = new ToolStripMenuItem();
             HelpLinkMenuItem1 = new ToolStripMenuItem();
             HelpLinkMenuItem2 = new ToolStripMenuItem();
+            PasteKilohertzMenuItem = new ToolStripMenuItem();
+            PasteMegahertzMenuItem = new ToolStripMenuItem();
+            ShutdownMenuItem = new ToolStripMenuItem();
+            ManualLinkMenuItem = new ToolStripMenuItem();
+            WebsiteLinkMenuItem = new ToolStripMenuItem();
             FileMenuItem = new ToolStripMenuItem();
             ViewMenuItem = new ToolStripMenuItem();
             ChannelRenameItem = new ToolStripMenuItem();
@@ -463,9 +485,9 @@ namespace RadioControl
             SliderContextMenu = new ContextMenuStrip(components);
             FileOpenDialog = new OpenFileDialog();
             SuspendLayout();
-            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
+            MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2, PasteKilohertzMenuItem, PasteMegahertzMenuItem, ShutdownMenuItem, ManualLinkMenuItem, WebsiteLinkMenuItem, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
             var place = new Point(4, 28);
-            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton, PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button, PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2, PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton, CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton, SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7, HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4, ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton, PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton })
+            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton, PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button, PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2, PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton, CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton, SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7, HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4, ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton, PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton, ScopeBackButton, ModeSelectButton1, ModeSelectButton2, ModeSelectButton3, ModeSelectButton4, ModeSelectButton5, ModeSelectButton6, ModeSelectButton7, ModeSelectButton8, ModeSelectButton9, ModeSelectButton10, CarrierButton, ToggleCommandButton })
             {
                 c.Size = new Size(120, 28);
                 c.Location = place;
@@ -791,6 +813,19 @@ namespace RadioControl
             PresetLoadButton.Name = "PresetLoadButton";
             StatusSpeakButton.Name = "StatusSpeakButton";
             AlertButton.Name = "AlertButton";
+            ScopeBackButton.Name = "ScopeBackButton";
+            ModeSelectButton1.Name = "ModeSelectButton1";
+            ModeSelectButton2.Name = "ModeSelectButton2";
+            ModeSelectButton3.Name = "ModeSelectButton3";
+            ModeSelectButton4.Name = "ModeSelectButton4";
+            ModeSelectButton5.Name = "ModeSelectButton5";
+            ModeSelectButton6.Name = "ModeSelectButton6";
+            ModeSelectButton7.Name = "ModeSelectButton7";
+            ModeSelectButton8.Name = "ModeSelectButton8";
+            ModeSelectButton9.Name = "ModeSelectButton9";
+            ModeSelectButton10.Name = "ModeSelectButton10";
+            CarrierButton.Name = "CarrierButton";
+            ToggleCommandButton.Name = "ToggleCommandButton";
             FileMenuItem.Name = "FileMenuItem";
             ViewMenuItem.Name = "ViewMenuItem";
             ChannelRenameItem.Name = "ChannelRenameItem";
@@ -826,6 +861,11 @@ namespace RadioControl
             UpdateCheckMenuItem.Name = "UpdateCheckMenuItem";
             HelpLinkMenuItem1.Name = "HelpLinkMenuItem1";
             HelpLinkMenuItem2.Name = "HelpLinkMenuItem2";
+            PasteKilohertzMenuItem.Name = "PasteKilohertzMenuItem";
+            PasteMegahertzMenuItem.Name = "PasteMegahertzMenuItem";
+            ShutdownMenuItem.Name = "ShutdownMenuItem";
+            ManualLinkMenuItem.Name = "ManualLinkMenuItem";
+            WebsiteLinkMenuItem.Name = "WebsiteLinkMenuItem";
             TrayShowItem.Name = "TrayShowItem";
             TrayExitItem.Name = "TrayExitItem";
             SamplingRateMenuItemB.Name = "SamplingRateMenuItemB";
@@ -895,6 +935,7 @@ namespace RadioControl
             BandPanelButton.Click += ShowBandPanel;
             CancelButton.Click += FlashSecondButton;
             CancelButton2.Click += OnStepDownClick;
+            CarrierButton.Click += SendCarrierCommand;
             ChannelKeyButton.PreviewKeyDown += HandleChannelKey;
             ClearButton.Click += PulseReadButton;
             ColorButton1.Click += OnStepUpClick2;
@@ -934,6 +975,7 @@ namespace RadioControl
             ExitButton.Click += CycleMode;
             ExportButton.Click += PulsePingButton;
             ExportMenuItem.Click += OnScope192kClick;
+            FileMenuItem.Click += SelectPanelSix;
             FilterApplyButton.Click += ToggleClarifier;
             FilterClearButton.Click += OnRtClarifierClick;
             FilterMenuItem3.Click += TogglePresetWindow;
@@ -963,8 +1005,14 @@ namespace RadioControl
             HintButton7.Click += SpeakSeventhHint;
             HintButton8.Click += SpeakEighthHint;
             IconItem1.Click += OnToggleMenuItemClick;
+            LogClearItem.Click += SelectPanelFour;
+            LogExportItem.Click += SelectPanelOne;
+            LogFilterItem.Click += SelectPanelFive;
+            LogSearchItem.Click += SelectPanelTwo;
             LowPanelButton.Click += ShowLowPanel;
             MacroMenuItem.Click += ToggleBandScope;
+            MainMenu.MenuActivate += UpdateK3ScopeMenus;
+            ManualLinkMenuItem.Click += OpenManualLink;
             MemoryKeyButton1.Click += AnnounceMemoryChannel;
             MemoryKeyButton2.Click += AnnounceChannelAck;
             MidPanelButton.Click += ShowMidPanel;
@@ -981,6 +1029,16 @@ namespace RadioControl
             ModeHintButton.Click += SpeakModeHint;
             ModeKeyButton.Click += OnModeButtonClick;
             ModePanelButton.Click += ShowModePanel;
+            ModeSelectButton1.Click += SelectModeOne;
+            ModeSelectButton10.Click += SelectModeTen;
+            ModeSelectButton2.Click += SelectModeTwo;
+            ModeSelectButton3.Click += SelectModeThree;
+            ModeSelectButton4.Click += SelectModeFour;
+            ModeSelectButton5.Click += SelectModeFive;
+            ModeSelectButton6.Click += SelectModeSix;
+            ModeSelectButton7.Click += SelectModeSeven;
+            ModeSelectButton8.Click += SelectModeEight;
+            ModeSelectButton9.Click += SelectModeNine;
             MonitorButton.Click += UpdateMonitor;
             MonitorKeyButton.Click += OnMonitorClick;
             NameTextBox.KeyDown += EditBoxKeyDown;
@@ -1002,6 +1060,8 @@ namespace RadioControl
             PanelKey10Button.Click += OnPanelKey10Click;
             PanelKey11Button.Click += OnPanelKey11Click;
             PanelKey12Button.Click += OnPanelKey12Click;
+            PasteKilohertzMenuItem.Click += PasteKilohertzFromClipboard;
+            PasteMegahertzMenuItem.Click += PasteMegahertzFromClipboard;
             PauseButton.Click += ToggleEqualizer;
             PrefixKeyButton1.Click += OnStepUpClick;
             PrefixKeyButton2.Click += OnStepDownClick2;
@@ -1018,6 +1078,7 @@ namespace RadioControl
             ScaleComboBox.SelectedIndexChanged += DcsToneChanged;
             ScaleContextMenu.Opening += DcsMenuOpening;
             ScanKeyButton.Click += OnScanClick;
+            ScopeBackButton.Click += SendScopeToBack;
             ServiceButton.Click += ResetClarifierDisplay;
             SettingsLabel2.Click += ToggleStatusLabel;
             SettingsLabel3.Click += ToggleLock;
@@ -1026,6 +1087,7 @@ namespace RadioControl
             ShareButton3.Click += OnPowerButtonClick;
             ShowAxisCheckBox.CheckedChanged += NoiseReductionChanged;
             ShowGridCheckBox.CheckedChanged += OnNotchCheckedChanged;
+            ShutdownMenuItem.Click += ShutdownPorts;
             SideToneTextButton.Click += OnToggleTextClick;
             SignalKeyButton.Click += OnSignalClick;
             SliderItem3.Click += OnFirstWindowClick;
@@ -1042,6 +1104,7 @@ namespace RadioControl
             StepUp1000Button.Click += StepUp1000Clicked;
             StepUp3000Button.Click += StepUp3000Clicked;
             StepUp5000Button.Click += StepUp5000Clicked;
+            ToggleCommandButton.Click += SendToggleCommand;
             ToolsSubItem6.Click += ToggleMemoryList;
             TrayExitItem.Click += ConfirmAndExit;
             UnitComboBox.KeyPress += OnChannelKeyPress;
@@ -1054,7 +1117,9 @@ namespace RadioControl
             ViewButton3.Click += OnNarrowClick;
             ViewButton9.Click += RefreshMonitorButton;
             ViewCheckBox.CheckedChanged += OnSideToneCheckChanged;
+            ViewMenuItem.Click += SelectPanelThree;
             VolumeKeyButton.Click += OnVolumeClick;
+            WebsiteLinkMenuItem.Click += OpenWebsiteLink;
             WideViewButton.Click += SelectWide;
             WidthPanelButton.Click += ShowWidthPanel;
             bandwidthSlider.Scroll += OnBandwidthScroll;

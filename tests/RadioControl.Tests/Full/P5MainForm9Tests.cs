@@ -388,18 +388,48 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void ThePanelButtonsBringTheirMeterPanelsToTheFront()
+        public void ThePanelButtonsAndTheMeterItemsBringTheirPanelsToTheFront()
         {
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
             using (var window = new MainForm9(link))
             {
+                Control Find(string name) => window.Controls.Find(name, true).Single();
                 foreach (var (button, panel) in new[] { ("LowPanelButton", "GaugePanel5"), ("MidPanelButton", "GaugePanel4"), ("HighPanelButton", "GaugePanel1"),
                     ("WidthPanelButton", "TrendPanel"), ("BandPanelButton", "GaugePanel2"), ("ModePanelButton", "GaugePanel3") })
                 {
                     Raise(window, button, "OnClick", EventArgs.Empty);
-                    Assert.Equal(0, window.Controls.GetChildIndex(window.Controls.Find(panel, true).Single()));
+                    Assert.Equal(0, window.Controls.GetChildIndex(Find(panel)));
                 }
+
+                // Each meter item checks itself alone.
+                var items = new[] { ("LogExportItem", "GaugePanel5"), ("LogSearchItem", "GaugePanel1"), ("ViewMenuItem", "TrendPanel"),
+                    ("LogClearItem", "GaugePanel3"), ("LogFilterItem", "GaugePanel4"), ("FileMenuItem", "GaugePanel2") };
+                foreach (var (item, panel) in items)
+                {
+                    Reflected.Field<ToolStripMenuItem>(window, item).PerformClick();
+                    Assert.Equal(0, window.Controls.GetChildIndex(Find(panel)));
+                    Assert.Equal(new[] { item }, items.Select(i => i.Item1).Where(i => Reflected.Field<ToolStripMenuItem>(window, i).Checked));
+                }
+
+                Raise(window, "ScopeBackButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(window.Controls.Count - 1, window.Controls.GetChildIndex(Find("FilterPanel")));
+            }
+        }
+
+        [Fact]
+        public void TheClipboardFrequencyTunesTheRadioInKilohertzOrMegahertz()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Clipboard.SetText("7074");
+                Reflected.Field<ToolStripMenuItem>(window, "PasteKilohertzMenuItem").PerformClick();
+                Clipboard.SetText("14m074");
+                Reflected.Field<ToolStripMenuItem>(window, "PasteMegahertzMenuItem").PerformClick();
+
+                Assert.Equal(new[] { "SF3007074000;", "SF3014074000;" }, radio.ReceivedThrough(link).Where(c => c.StartsWith("SF")));
             }
         }
 
