@@ -13,8 +13,7 @@ namespace RadioControl
         private ToolStripMenuItem ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2;
         private ToolStripMenuItem PasteKilohertzMenuItem, PasteMegahertzMenuItem, ShutdownMenuItem, ManualLinkMenuItem, WebsiteLinkMenuItem, ScopeRefreshMenuItem, ScopeRefreshMenuItem2;
         private Button StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton;
-        private Button PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button;
-        private Button PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2;
+        private Button PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2;
         private Button PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton;
         private Button CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton;
         private Button SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7;
@@ -296,17 +295,6 @@ namespace RadioControl
             StepDown10000Button = new Button();
             ChannelKeyButton = new Button();
             ForumMenuItem = new ToolStripMenuItem();
-            PanelKey00Button = new Button();
-            PanelKey01Button = new Button();
-            PanelKey02Button = new Button();
-            PanelKey03Button = new Button();
-            PanelKey04Button = new Button();
-            PanelKey05Button = new Button();
-            PanelKey06Button = new Button();
-            PanelKey07Button = new Button();
-            PanelKey08Button = new Button();
-            PanelKey09Button = new Button();
-            PanelKey10Button = new Button();
             PanelKey11Button = new Button();
             PanelKey12Button = new Button();
             StatusKeyButton = new Button();
@@ -489,7 +477,7 @@ namespace RadioControl
             SuspendLayout();
             MainMenu.Items.AddRange(new ToolStripItem[] { FileMenuItem, ViewMenuItem, ChannelRenameItem, TrendClearItem, AlarmEnableItem, LogClearItem, LogExportItem, LogFilterItem, LogSearchItem, SettingsResetItem, GaugeResetItem, GaugeRangeItem, GaugeUnitItem, GaugeSeparator1, GaugeColorItem, GaugeScaleItem, GaugeNeedleItem, GaugeLabelItem, GaugeFaceItem, GaugeMarkItem, GaugeTextItem, ExportMenuItem, ImportMenuItem, ChannelMenuItem1, ChannelMenuItem2, ChannelMenuItem3, ChannelMenuItem4, ThemeMenuItem, LanguageMenuItem, HelpMenuItem, ForumMenuItem, BandMapMenuItem, UpdateCheckMenuItem, HelpLinkMenuItem1, HelpLinkMenuItem2, PasteKilohertzMenuItem, PasteMegahertzMenuItem, ShutdownMenuItem, ManualLinkMenuItem, WebsiteLinkMenuItem, ScopeRefreshMenuItem, ScopeRefreshMenuItem2, TrayShowItem, TrayExitItem, SamplingRateMenuItemB, SamplingRateMenuItemA, FilterMenuItem1, AuxiliaryItem, FilterMenuItem3, FrequencyMenuItem, MacroMenuItem, SamplingRateMenuItemC, ToolsSubItem1, radioMenuItem, ToolsSubItem3, ToolsSubItem4, ToolsSeparator, ToolsSubItem5, ToolsSubItem6, MainMenuItem, PageItem1, PageItem2, PageItem3, PageItem4, PageItem5, PageItem6, PageItem7, PageItem8, ViewResetItem, UnitComboBox, ScaleTextBox, ScaleSeparator, ScaleComboBox, ColorItem1, ColorItem2, ColorSeparator, GaugeSettingsItem1, GaugeSettingsItem2, GaugeSettingsItem3, GaugeSettingsItem4, GaugeSettingsItem5, GaugeSettingsItem6, GaugeSettingsItem7, GaugeSettingsSeparator, GaugeSettingsItem8, SliderItem1, SliderItem2, SliderItem3, SliderItem4, SliderSeparator, FileItem1, FileItem2, FileItem3, FileItem4, FileItem5, FileItem6, IconItem1, IconItem2, IconSeparator });
             var place = new Point(4, 28);
-            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton, PanelKey00Button, PanelKey01Button, PanelKey02Button, PanelKey03Button, PanelKey04Button, PanelKey05Button, PanelKey06Button, PanelKey07Button, PanelKey08Button, PanelKey09Button, PanelKey10Button, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2, PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton, CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton, SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7, HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4, ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton, PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton, ScopeBackButton, ModeSelectButton1, ModeSelectButton2, ModeSelectButton3, ModeSelectButton4, ModeSelectButton5, ModeSelectButton6, ModeSelectButton7, ModeSelectButton8, ModeSelectButton9, ModeSelectButton10, CarrierButton, ToggleCommandButton })
+            foreach (Control c in new Control[] { ConnectButton, TitleLabel, ValueLabel1, ValueLabel2, ValueLabel3, ValueLabel4, ValueLabel5, ValueLabel6, ValueLabel7, ValueLabel8, ValueLabel9, ValueLabel10, ValueLabel11, ValueLabel12, GaugePanel1, Gauge1, GaugePanel2, GaugeLabel1, GaugeLabel2, GaugeLabel3, GaugeLabel4, Gauge2, StatusLabel1, GaugePanel3, GaugeLabel5, GaugeLabel6, GaugeLabel7, GaugeLabel8, GaugeLabel9, Gauge3, StatusLabel2, GaugePanel4, GaugeLabel10, GaugeLabel11, GaugeLabel12, GaugeLabel13, GaugeLabel14, GaugeLabel15, Gauge4, StatusLabel3, GaugePanel5, Gauge5, StatusLabel4, OpenButton, StartButton, StopButton, ResetButton, ControlPanel, SaveButton, ChannelLabel1, ChannelLabel2, ClearButton, ChannelLabel3, ExportButton, ImportButton, CalibrateButton, HelpButton, NameTextBox, frequencyBox, LogPanel, TrendPanel, TrendLabel1, TrendLabel2, TrendLabel3, TrendLabel4, TrendLabel5, TrendLabel6, TrendLabel7, TrendGauge, PauseButton, ContinueButton, ApplyButton, CancelButton, SettingsLabel1, SettingsLabel2, SettingsLabel3, SettingsLabel4, SettingsLabel5, FooterLabel, TrayLabel, TrayStatusLabel, ServiceButton, offsetTextBox, FilterPanel, FilterLabel, FilterApplyButton, FilterClearButton, DetailButton1, DetailButton2, DetailLabel1, DetailButton3, DetailLabel2, DetailButton4, DetailPanel, EnableCheckBox1, EnableCheckBox2, ModeButton2, LogoPictureBox, UpdateButton, UpdateLabel1, UpdateLabel2, UpdateLabel3, UpdateButton2, UpdateLabel4, RestartButton, RestartLabel, RestartPanel, RestartLabel2, RestartLabel3, ExitButton, ExitLabel1, ExitLabel2, ExitButton2, ExitButton3, ExitLabel3, ExitLabel4, ExitPanel, Key10Button, Key9Button, Key8Button, Key7Button, Key6Button, Key5Button, FitButton, Key3Button, ExpandButton, ViewLabel, CollapseButton, PrintButton, ShareButton, MailButton, ShareMenuPanel, ShareButton2, ShareButton3, ShareButton4, ShareButton5, ShareButton6, ShareButton7, Mode10Button, Mode100Button, Mode1Button, PageLabel, PageButton, ViewStatusLabel, ViewPanel1, ViewPanel2, ViewButton1, MonitorButton, ViewPanel3, ValueLabel, ViewLabel3, bandwidthLabel, ViewLabel5, ViewButton3, ShowGridCheckBox, DcsCheckBox, ShowAxisCheckBox, AutoScaleCheckBox, SquelchButton, ViewLabel6, Key16Button, Key15Button, ToneButton11, ViewLabel7, ViewLabel8, ModeButton, ViewButton9, ViewLabel9, ViewCheckBox, ColorPanel, ColorButton1, CancelButton2, ColorPanel2, ColorSlider1, ColorSlider2, ColorSlider3, ColorSlider4, ColorSlider5, ColorSlider6, ColorSlider7, ColorSlider8, ColorSlider9, ColorSlider10, ColorSlider11, ColorSlider12, ColorSlider13, ColorSlider14, ColorSlider15, ColorSlider16, bandwidthSlider, ColorSlider18, ColorSlider19, ColorSlider20, ColorSlider21, ReadingPanel1, ReadingLabel1, ReadingGauge1, ReadingPanel2, ReadingLabel2, ReadingLabel3, ReadingLabel4, ReadingLabel5, ReadingLabel6, ReadingLabel7, ReadingGauge2, ReadingPanel3, ReadingLabel8, ReadingLabel9, ReadingLabel10, ReadingLabel11, ReadingGauge3, ReadingPanel4, ReadingLabel12, ReadingLabel13, ReadingLabel14, ReadingLabel15, ReadingLabel16, ReadingLabel17, ReadingGauge4, ReadingPanel5, ReadingLabel18, ReadingLabel19, ReadingLabel20, ReadingLabel21, ReadingLabel22, ReadingLabel23, ReadingLabel24, ReadingGauge5, ReadingPanel6, ReadingLabel25, ReadingGauge6, ReadingPanel7, ReadingLabel26, ReadingLabel27, ReadingLabel28, ReadingLabel29, ReadingLabel30, ReadingLabel31, ReadingLabel32, ReadingGauge7, GaugeSettingsLabel1, GaugeSettingsLabel2, DcsCodeSlider, GaugeSlider2, FileButton, IconPictureBox1, IconPictureBox2, IconPictureBox3, IconLabel, IconButton, StepUp1000Button, StepUp3000Button, StepUp5000Button, StepUp10000Button, StepDown1000Button, StepDown3000Button, StepDown5000Button, StepDown10000Button, ChannelKeyButton, PanelKey11Button, PanelKey12Button, StatusKeyButton, PrefixKeyButton1, PrefixKeyButton2, PrefixKeyButton3, PrefixKeyButton4, PrefixKeyButton5, ScanKeyButton, VolumeKeyButton, SignalKeyButton, MonitorKeyButton, AgcKeyButton, CommandKeyButton1, CommandKeyButton2, CommandKeyButton3, CommandKeyButton4, MemoryKeyButton1, MemoryKeyButton2, StatusQueryButton, NoiseReductionButton, SideToneTextButton, HintButton1, HintButton2, HintButton3, HintButton4, HintButton5, HintButton6, HintButton7, HintButton8, NarrowViewButton, WideViewButton, ModeHintButton, ModeAnnounceButton1, ModeAnnounceButton2, ModeAnnounceButton3, ModeAnnounceButton4, ModeKeyButton, AltModeKeyButton, LowPanelButton, MidPanelButton, HighPanelButton, WidthPanelButton, BandPanelButton, ModePanelButton, PresetSaveButton, PresetLoadButton, StatusSpeakButton, AlertButton, ScopeBackButton, ModeSelectButton1, ModeSelectButton2, ModeSelectButton3, ModeSelectButton4, ModeSelectButton5, ModeSelectButton6, ModeSelectButton7, ModeSelectButton8, ModeSelectButton9, ModeSelectButton10, CarrierButton, ToggleCommandButton })
             {
                 c.Size = new Size(120, 28);
                 c.Location = place;
@@ -755,17 +743,6 @@ namespace RadioControl
             StepDown5000Button.Name = "StepDown5000Button";
             StepDown10000Button.Name = "StepDown10000Button";
             ChannelKeyButton.Name = "ChannelKeyButton";
-            PanelKey00Button.Name = "PanelKey00Button";
-            PanelKey01Button.Name = "PanelKey01Button";
-            PanelKey02Button.Name = "PanelKey02Button";
-            PanelKey03Button.Name = "PanelKey03Button";
-            PanelKey04Button.Name = "PanelKey04Button";
-            PanelKey05Button.Name = "PanelKey05Button";
-            PanelKey06Button.Name = "PanelKey06Button";
-            PanelKey07Button.Name = "PanelKey07Button";
-            PanelKey08Button.Name = "PanelKey08Button";
-            PanelKey09Button.Name = "PanelKey09Button";
-            PanelKey10Button.Name = "PanelKey10Button";
             PanelKey11Button.Name = "PanelKey11Button";
             PanelKey12Button.Name = "PanelKey12Button";
             StatusKeyButton.Name = "StatusKeyButton";
@@ -1050,17 +1027,17 @@ namespace RadioControl
             NarrowViewButton.Click += SelectNarrow;
             NoiseReductionButton.Click += ToggleNoiseReductionBox;
             PageButton.Click += ToggleSplit;
-            PanelKey00Button.Click += HandleFormLoad;
-            PanelKey01Button.Click += OnPanelKey01Click;
-            PanelKey02Button.Click += OnPanelKey02Click;
-            PanelKey03Button.Click += OnPanelKey03Click;
-            PanelKey04Button.Click += OnPanelKey04Click;
-            PanelKey05Button.Click += OnPanelKey05Click;
-            PanelKey06Button.Click += OnPanelKey06Click;
-            PanelKey07Button.Click += OnPanelKey07Click;
-            PanelKey08Button.Click += OnPanelKey08Click;
-            PanelKey09Button.Click += OnPanelKey09Click;
-            PanelKey10Button.Click += OnPanelKey10Click;
+            ConnectButton.Click += HandleFormLoad;
+            ExpandButton.Click += OnPanelKey01Click;
+            ContinueButton.Click += OnPanelKey02Click;
+            Key3Button.Click += OnPanelKey03Click;
+            FitButton.Click += OnPanelKey04Click;
+            Key5Button.Click += OnPanelKey05Click;
+            Key6Button.Click += OnPanelKey06Click;
+            Key7Button.Click += OnPanelKey07Click;
+            Key8Button.Click += OnPanelKey08Click;
+            Key9Button.Click += OnPanelKey09Click;
+            Key10Button.Click += OnPanelKey10Click;
             PanelKey11Button.Click += OnPanelKey11Click;
             PanelKey12Button.Click += OnPanelKey12Click;
             PasteKilohertzMenuItem.Click += PasteKilohertzFromClipboard;
