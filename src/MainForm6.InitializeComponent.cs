@@ -25,12 +25,69 @@ namespace RadioControl
         private Button panelButton6;
         private Button reloadMacrosButton;
         private Button keyButton;
+        private Button connectCommandButton;
+        private Button refreshCommandButton;
+        private Button channelResetButton;
+        private Button startCommandButton;
+        private Button stopCommandButton;
+        private Button pauseCommandButton;
+        private Button resumeCommandButton;
+        private Button saveCommandButton;
+        private Button loadCommandButton;
+        private Button exitCommandButton;
+        private Button bandSwitchButton;
+        private Button modeSwitchButton;
+        private Button powerToggleButton;
+        private Button readStatusButton;
+        private Button settingsReadButton;
+        private Button presetOneButton;
+        private Button keyerStateButton;
+        private Button sideToneStateButton;
+        private Button muteButton;
+        private Button agcValueButton;
+        private Button narrowValueButton;
+        private Button sideToneButton;
+        private Button keypadButtonA;
+        private Button keypadButtonB;
+        private Button stepUp1000Button;
+        private Button stepUp3000Button;
+        private Button stepUp5000Button;
+        private Button stepUp10000Button;
+        private Button stepDown1000Button;
+        private Button stepDown3000Button;
+        private Button stepDown5000Button;
+        private Button stepDown10000Button;
+        private Button panelCommandButton1;
+        private Button panelCommandButton2;
+        private Button panelCommandButton3;
+        private Button panelCommandButton4;
+        private Button panelCommandButton5;
+        private Button panelCommandButton6;
+        private Button panelCommandButton7;
+        private Button panelCommandButton8;
+        private Button panelCommandButton9;
+        private Button panelCommandButton10;
+        private Button queryButton1;
+        private Button queryButton2;
+        private Button queryButton3;
+        private Button loadPresetButton;
+        private Button modeChangeButton;
+        private Button filterChangeButton;
+        private ToolStripMenuItem aboutOfferMenuItem;
+        private ToolStripMenuItem websiteMenuItem;
+        private ToolStripMenuItem websiteMenuItem2;
+        private ToolStripMenuItem helpLinkMenuItem;
+        private ToolStripMenuItem supportPageMenuItem;
+        private ToolStripMenuItem pasteKhzMenuItem;
+        private ToolStripMenuItem pasteMhzMenuItem;
+        private ToolStripMenuItem exitMenuItem2;
+        private ToolStripMenuItem closeProgramMenuItem;
 
         /// <summary>
         /// Creates the controls the pieces declare: the menu items in the menu bar, the pages in
         /// the tab control, the other controls one after another in a scrolling panel; each
-        /// handler that names one control is joined to it; the buttons declared here, blank like the
-        /// others, carry the handlers that name no declared control.
+        /// handler that names one control is joined to it; the buttons and menu items declared here,
+        /// blank like the others, carry the handlers that name no declared control.
         /// </summary>
         private void InitializeComponent()
         {
@@ -397,6 +454,63 @@ namespace RadioControl
             panelButton6 = new System.Windows.Forms.Button();
             reloadMacrosButton = new System.Windows.Forms.Button();
             keyButton = new System.Windows.Forms.Button();
+            connectCommandButton = new System.Windows.Forms.Button();
+            refreshCommandButton = new System.Windows.Forms.Button();
+            channelResetButton = new System.Windows.Forms.Button();
+            startCommandButton = new System.Windows.Forms.Button();
+            stopCommandButton = new System.Windows.Forms.Button();
+            pauseCommandButton = new System.Windows.Forms.Button();
+            resumeCommandButton = new System.Windows.Forms.Button();
+            saveCommandButton = new System.Windows.Forms.Button();
+            loadCommandButton = new System.Windows.Forms.Button();
+            exitCommandButton = new System.Windows.Forms.Button();
+            bandSwitchButton = new System.Windows.Forms.Button();
+            modeSwitchButton = new System.Windows.Forms.Button();
+            powerToggleButton = new System.Windows.Forms.Button();
+            readStatusButton = new System.Windows.Forms.Button();
+            settingsReadButton = new System.Windows.Forms.Button();
+            presetOneButton = new System.Windows.Forms.Button();
+            keyerStateButton = new System.Windows.Forms.Button();
+            sideToneStateButton = new System.Windows.Forms.Button();
+            muteButton = new System.Windows.Forms.Button();
+            agcValueButton = new System.Windows.Forms.Button();
+            narrowValueButton = new System.Windows.Forms.Button();
+            sideToneButton = new System.Windows.Forms.Button();
+            keypadButtonA = new System.Windows.Forms.Button();
+            keypadButtonB = new System.Windows.Forms.Button();
+            stepUp1000Button = new System.Windows.Forms.Button();
+            stepUp3000Button = new System.Windows.Forms.Button();
+            stepUp5000Button = new System.Windows.Forms.Button();
+            stepUp10000Button = new System.Windows.Forms.Button();
+            stepDown1000Button = new System.Windows.Forms.Button();
+            stepDown3000Button = new System.Windows.Forms.Button();
+            stepDown5000Button = new System.Windows.Forms.Button();
+            stepDown10000Button = new System.Windows.Forms.Button();
+            panelCommandButton1 = new System.Windows.Forms.Button();
+            panelCommandButton2 = new System.Windows.Forms.Button();
+            panelCommandButton3 = new System.Windows.Forms.Button();
+            panelCommandButton4 = new System.Windows.Forms.Button();
+            panelCommandButton5 = new System.Windows.Forms.Button();
+            panelCommandButton6 = new System.Windows.Forms.Button();
+            panelCommandButton7 = new System.Windows.Forms.Button();
+            panelCommandButton8 = new System.Windows.Forms.Button();
+            panelCommandButton9 = new System.Windows.Forms.Button();
+            panelCommandButton10 = new System.Windows.Forms.Button();
+            queryButton1 = new System.Windows.Forms.Button();
+            queryButton2 = new System.Windows.Forms.Button();
+            queryButton3 = new System.Windows.Forms.Button();
+            loadPresetButton = new System.Windows.Forms.Button();
+            modeChangeButton = new System.Windows.Forms.Button();
+            filterChangeButton = new System.Windows.Forms.Button();
+            aboutOfferMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            websiteMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            supportPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            pasteKhzMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            pasteMhzMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            exitMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            closeProgramMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 cutMenuItem, copyMenuItem, menuItemD, deleteMenuItem, menuItemE, menuItemF, gridSortMenuItem, gridFilterMenuItem,
                 fileMenuItem, editMenuItem, fileSeparator, ReconnectMenuItem, saveMenuItem, exitMenuItem, radioMenuItem, zoomMenuItem,
@@ -407,7 +521,8 @@ namespace RadioControl
                 chartExportMenuItem, valueResetMenuItem, QuickOpenMenuItem, QuickSaveMenuItem, QuickPrintMenuItem, QuickExportMenuItem, QuickHelpMenuItem, sessionMenuItem,
                 sessionStartMenuItem, sessionStopMenuItem, sessionResetMenuItem, sessionExportMenuItem, sessionSearchBox, sessionSeparator, DcsToneBox, fileOpenMenuItem,
                 ExtraWindowMenuItem, fileMenuSeparator, colorCopyMenuItem, colorPasteMenuItem, audioScopeMenuItem, audioFftMenuItem, colorSeparator, MonitorMenuItem,
-                imageFlipMenuItem, imageSeparator
+                imageFlipMenuItem, imageSeparator, aboutOfferMenuItem, websiteMenuItem, websiteMenuItem2, helpLinkMenuItem, supportPageMenuItem, pasteKhzMenuItem,
+                pasteMhzMenuItem, exitMenuItem2, closeProgramMenuItem
             });
             mainTabs.TabPages.AddRange(new System.Windows.Forms.TabPage[] { overviewTab, channelsTab, diagnosticsTab, calibrationTab });
             controlsPanel.Controls.AddRange(new System.Windows.Forms.Control[] {
@@ -444,7 +559,13 @@ namespace RadioControl
                 DisconnectedIcon, StatusLabel, BandButton12,
                 altNoticeButton, hintButton1, hintButton2, hintButton3, hintButton4, hintButton5, hintButton6, hintButton7,
                 modeStepButtonA, modeStepButtonB, modeStepButtonC, modeStepButtonD, panelButton1, panelButton2, panelButton3, panelButton4,
-                panelButton5, panelButton6, reloadMacrosButton, keyButton
+                panelButton5, panelButton6, reloadMacrosButton, keyButton,
+                connectCommandButton, refreshCommandButton, channelResetButton, startCommandButton, stopCommandButton, pauseCommandButton, resumeCommandButton, saveCommandButton,
+                loadCommandButton, exitCommandButton, bandSwitchButton, modeSwitchButton, powerToggleButton, readStatusButton, settingsReadButton, presetOneButton,
+                keyerStateButton, sideToneStateButton, muteButton, agcValueButton, narrowValueButton, sideToneButton, keypadButtonA, keypadButtonB,
+                stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button,
+                panelCommandButton1, panelCommandButton2, panelCommandButton3, panelCommandButton4, panelCommandButton5, panelCommandButton6, panelCommandButton7, panelCommandButton8,
+                panelCommandButton9, panelCommandButton10, queryButton1, queryButton2, queryButton3, loadPresetButton, modeChangeButton, filterChangeButton
             });
             secondaryStatusButton.Click += OnStateCycleClick;
             mainStatusButton.Click += OnAttenuatorModeClick;
@@ -584,6 +705,71 @@ namespace RadioControl
             panelButton6.Click += BringPanelSixToFront;
             reloadMacrosButton.Click += OnReloadMacros;
             keyButton.Click += OnPollRadioStatus;
+            connectCommandButton.Click += OnConnectClick;
+            refreshCommandButton.Click += OnRefreshClick;
+            channelResetButton.Click += OnResetClick2;
+            startCommandButton.Click += OnStartClick;
+            stopCommandButton.Click += OnStopClick;
+            pauseCommandButton.Click += OnPauseClick;
+            resumeCommandButton.Click += OnResumeClick;
+            saveCommandButton.Click += OnSaveClick;
+            loadCommandButton.Click += OnLoadClick;
+            exitCommandButton.Click += OnExitClick;
+            bandSwitchButton.Click += OnBandSwitchClick;
+            modeSwitchButton.Click += OnModeSwitchClick;
+            powerToggleButton.Click += OnPowerToggleClick;
+            readStatusButton.Click += ReadStatus;
+            settingsReadButton.Click += ShowSettings;
+            presetOneButton.Click += SendPresetOne;
+            keyerStateButton.Click += ReadKeyerState;
+            sideToneStateButton.Click += ReadSideToneState;
+            muteButton.Click += SendMuteCommand;
+            agcValueButton.Click += ReadAgcValue;
+            narrowValueButton.Click += ReadNarrowValue;
+            sideToneButton.Click += OnSideToneClick;
+            keypadButtonA.MouseClick += OnKeypadClick;
+            keypadButtonB.MouseClick += OpenKeypad;
+            stepUp1000Button.Click += OnAddThousandClick;
+            stepUp3000Button.Click += OnAddThreeThousandClick;
+            stepUp5000Button.Click += OnAddFiveThousandClick;
+            stepUp10000Button.Click += OnAddTenThousandClick;
+            stepDown1000Button.Click += OnSubtractThousandClick;
+            stepDown3000Button.Click += OnSubtractThreeThousandClick;
+            stepDown5000Button.Click += OnSubtractFiveThousandClick;
+            stepDown10000Button.Click += OnSubtractTenThousandClick;
+            panelCommandButton1.Click += SendPanelCommand1;
+            panelCommandButton2.Click += SendPanelCommand2;
+            panelCommandButton3.Click += SendPanelCommand3;
+            panelCommandButton4.Click += SendPanelCommand4;
+            panelCommandButton5.Click += SendPanelCommand5;
+            panelCommandButton6.Click += SendPanelCommand6;
+            panelCommandButton7.Click += SendPanelCommand7;
+            panelCommandButton8.Click += SendPanelCommand8;
+            panelCommandButton9.Click += SendPanelCommand9;
+            panelCommandButton10.Click += SendPanelCommand10;
+            queryButton1.Click += SendQueryOne;
+            queryButton2.Click += SendQueryTwo;
+            queryButton3.Click += SendQueryThree;
+            loadPresetButton.Click += LoadPresetFilter;
+            modeChangeButton.Click += OnModeChanged;
+            filterChangeButton.Click += OnFilterChanged;
+            aboutOfferMenuItem.Click += OnAboutClick;
+            websiteMenuItem.Click += OpenWebsite;
+            websiteMenuItem2.Click += OpenWebsite2;
+            helpLinkMenuItem.Click += OpenHelpLink;
+            supportPageMenuItem.Click += OpenSupportPage;
+            pasteKhzMenuItem.Click += PasteFrequencyKhz;
+            pasteMhzMenuItem.Click += PasteFrequencyMhz;
+            exitMenuItem2.Click += ExitButtonClick;
+            closeProgramMenuItem.Click += ShutdownPorts;
+            editChannelButton.Click += OnStatusRequested;
+            helpButton.Click += ShowHelp;
+            aboutButton.Click += ShowAbout;
+            versionLabel.Click += ShowVersion;
+            QuickHelpMenuItem.Click += OpenHelp;
+            historyMenuItem.Click += CheckForUpdates;
+            mainMenuStrip.MenuActivate += UpdateScopeControls2;
+            displayTimer.Tick += OnRefreshTick;
             controlsPanel.Dock = DockStyle.Fill;
             controlsPanel.AutoScroll = true;
             SuspendLayout();
@@ -595,6 +781,7 @@ namespace RadioControl
             base.Load += HandleFormLoad;
             FormClosing += OnMainFormClosing;
             KeyDown += HandleFunctionKeys;
+            KeyUp += OnKeyDownSpaceBar;
             ResumeLayout(false);
             PerformLayout();
         }

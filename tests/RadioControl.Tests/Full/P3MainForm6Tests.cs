@@ -310,6 +310,125 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void TheAboutItemsShowTheAddOnOfferAndTheAboutWindow()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    AddOnPacPromo.ResetPromoSettings();
+                    Assert.Equal(1, ModalWatcher.ClosedWhile<ChoiceDialog>(() => Field<ToolStripMenuItem>(window, "aboutOfferMenuItem").PerformClick()));
+                    Assert.Equal(1, ModalWatcher.ClosedWhile<AboutForm2>(() => window.QuickHelpMenuItem.PerformClick()));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheUpdateCheckAndTheExitItemAskFirst()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var boxes = new ModalWatcher())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    // Without its address (a hidden string) the check ends in its error message.
+                    Field<ToolStripMenuItem>(window, "historyMenuItem").PerformClick();
+                    Assert.Single(boxes.Messages);
+
+                    // The exit asks; a box closed without Yes leaves the window as it was.
+                    Field<ToolStripMenuItem>(window, "exitMenuItem2").PerformClick();
+                    Assert.Equal(2, boxes.Messages.Count);
+                    Assert.False(window.IsDisposed);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFilterPresetButtonSendsTheStoredPreset()
+        {
+            string preset = Settings.Default.FilterPreset1;
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Settings.Default.FilterPreset1 = "NA01;IS0400;SH03005;";
+                    Click(window, "loadPresetButton");
+                    Assert.Equal(new[] { "NA01;", "IS0400;", "SH03005;" }, radio.ReceivedThrough(link).Where(c => c != "ID;"));
+                }
+                finally
+                {
+                    Settings.Default.FilterPreset1 = preset;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReleasingTheSpaceBarEndsTheSpaceBarTransmit()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Reflected.Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.DoesNotContain("TX;", radio.ReceivedThrough(link));
+
+                    Settings.Default.SpaceBarTransmit = true;
+                    Reflected.Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.Contains("TX;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    Settings.Default.SpaceBarTransmit = false;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void EachKeypadButtonOpensItsKeypadOnce()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                try
+                {
+                    Reflected.Raise(Field<Button>(window, "keypadButtonA"), "OnMouseClick", click);
+                    Reflected.Raise(Field<Button>(window, "keypadButtonA"), "OnMouseClick", click);
+                    Assert.Single(Application.OpenForms.OfType<KeypadForm>());
+
+                    Reflected.Raise(Field<Button>(window, "keypadButtonB"), "OnMouseClick", click);
+                    Assert.Equal(2, Application.OpenForms.OfType<KeypadForm>().Count());
+                }
+                finally
+                {
+                    foreach (var keypad in Application.OpenForms.OfType<KeypadForm>().ToList())
+                        keypad.Close();
+                    MainForm6.IsRecording = MainForm6.IsDemoMode = false;
+                    Close(window);
+                }
+            }
+        }
+
         /// <summary>
         /// A program on the other end of the aux port 6 line, through a socat pair of
         /// pseudo-terminals.
