@@ -73,21 +73,21 @@ namespace RadioControl
         private Button loadPresetButton;
         private Button modeChangeButton;
         private Button filterChangeButton;
-        private ToolStripMenuItem aboutOfferMenuItem;
-        private ToolStripMenuItem websiteMenuItem;
-        private ToolStripMenuItem websiteMenuItem2;
-        private ToolStripMenuItem helpLinkMenuItem;
-        private ToolStripMenuItem supportPageMenuItem;
-        private ToolStripMenuItem pasteKhzMenuItem;
-        private ToolStripMenuItem pasteMhzMenuItem;
-        private ToolStripMenuItem exitMenuItem2;
-        private ToolStripMenuItem closeProgramMenuItem;
+        private Button aboutOfferButton;
+        private Button websiteButton;
+        private Button websiteButton2;
+        private Button helpLinkButton;
+        private Button supportPageButton;
+        private Button pasteKhzButton;
+        private Button pasteMhzButton;
+        private Button exitAskButton;
+        private Button closeProgramButton;
 
         /// <summary>
         /// Creates the controls the pieces declare: the menu items in the menu bar, the pages in
         /// the tab control, the other controls one after another in a scrolling panel; each
-        /// handler that names one control is joined to it; the buttons and menu items declared here,
-        /// blank like the others, carry the handlers that name no declared control.
+        /// handler that names one control is joined to it; the buttons declared here, blank like the
+        /// others, carry the handlers that name no declared control.
         /// </summary>
         private void InitializeComponent()
         {
@@ -502,15 +502,15 @@ namespace RadioControl
             loadPresetButton = new System.Windows.Forms.Button();
             modeChangeButton = new System.Windows.Forms.Button();
             filterChangeButton = new System.Windows.Forms.Button();
-            aboutOfferMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            websiteMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            helpLinkMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            supportPageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            pasteKhzMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            pasteMhzMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            exitMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            closeProgramMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            aboutOfferButton = new System.Windows.Forms.Button();
+            websiteButton = new System.Windows.Forms.Button();
+            websiteButton2 = new System.Windows.Forms.Button();
+            helpLinkButton = new System.Windows.Forms.Button();
+            supportPageButton = new System.Windows.Forms.Button();
+            pasteKhzButton = new System.Windows.Forms.Button();
+            pasteMhzButton = new System.Windows.Forms.Button();
+            exitAskButton = new System.Windows.Forms.Button();
+            closeProgramButton = new System.Windows.Forms.Button();
             mainMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 cutMenuItem, copyMenuItem, menuItemD, deleteMenuItem, menuItemE, menuItemF, gridSortMenuItem, gridFilterMenuItem,
                 fileMenuItem, editMenuItem, fileSeparator, ReconnectMenuItem, saveMenuItem, exitMenuItem, radioMenuItem, zoomMenuItem,
@@ -521,8 +521,7 @@ namespace RadioControl
                 chartExportMenuItem, valueResetMenuItem, QuickOpenMenuItem, QuickSaveMenuItem, QuickPrintMenuItem, QuickExportMenuItem, QuickHelpMenuItem, sessionMenuItem,
                 sessionStartMenuItem, sessionStopMenuItem, sessionResetMenuItem, sessionExportMenuItem, sessionSearchBox, sessionSeparator, DcsToneBox, fileOpenMenuItem,
                 ExtraWindowMenuItem, fileMenuSeparator, colorCopyMenuItem, colorPasteMenuItem, audioScopeMenuItem, audioFftMenuItem, colorSeparator, MonitorMenuItem,
-                imageFlipMenuItem, imageSeparator, aboutOfferMenuItem, websiteMenuItem, websiteMenuItem2, helpLinkMenuItem, supportPageMenuItem, pasteKhzMenuItem,
-                pasteMhzMenuItem, exitMenuItem2, closeProgramMenuItem
+                imageFlipMenuItem, imageSeparator
             });
             mainTabs.TabPages.AddRange(new System.Windows.Forms.TabPage[] { overviewTab, channelsTab, diagnosticsTab, calibrationTab });
             controlsPanel.Controls.AddRange(new System.Windows.Forms.Control[] {
@@ -565,7 +564,8 @@ namespace RadioControl
                 keyerStateButton, sideToneStateButton, muteButton, agcValueButton, narrowValueButton, sideToneButton, keypadButtonA, keypadButtonB,
                 stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button,
                 panelCommandButton1, panelCommandButton2, panelCommandButton3, panelCommandButton4, panelCommandButton5, panelCommandButton6, panelCommandButton7, panelCommandButton8,
-                panelCommandButton9, panelCommandButton10, queryButton1, queryButton2, queryButton3, loadPresetButton, modeChangeButton, filterChangeButton
+                panelCommandButton9, panelCommandButton10, queryButton1, queryButton2, queryButton3, loadPresetButton, modeChangeButton, filterChangeButton,
+                websiteButton, websiteButton2, helpLinkButton, supportPageButton, pasteKhzButton, pasteMhzButton, exitAskButton, closeProgramButton, aboutOfferButton
             });
             secondaryStatusButton.Click += OnStateCycleClick;
             mainStatusButton.Click += OnAttenuatorModeClick;
@@ -753,15 +753,15 @@ namespace RadioControl
             loadPresetButton.Click += LoadPresetFilter;
             modeChangeButton.Click += OnModeChanged;
             filterChangeButton.Click += OnFilterChanged;
-            aboutOfferMenuItem.Click += OnAboutClick;
-            websiteMenuItem.Click += OpenWebsite;
-            websiteMenuItem2.Click += OpenWebsite2;
-            helpLinkMenuItem.Click += OpenHelpLink;
-            supportPageMenuItem.Click += OpenSupportPage;
-            pasteKhzMenuItem.Click += PasteFrequencyKhz;
-            pasteMhzMenuItem.Click += PasteFrequencyMhz;
-            exitMenuItem2.Click += ExitButtonClick;
-            closeProgramMenuItem.Click += ShutdownPorts;
+            aboutOfferButton.Click += OnAboutClick;
+            websiteButton.Click += OpenWebsite;
+            websiteButton2.Click += OpenWebsite2;
+            helpLinkButton.Click += OpenHelpLink;
+            supportPageButton.Click += OpenSupportPage;
+            pasteKhzButton.Click += PasteFrequencyKhz;
+            pasteMhzButton.Click += PasteFrequencyMhz;
+            exitAskButton.Click += ExitButtonClick;
+            closeProgramButton.Click += ShutdownPorts;
             editChannelButton.Click += OnStatusRequested;
             helpButton.Click += ShowHelp;
             aboutButton.Click += ShowAbout;

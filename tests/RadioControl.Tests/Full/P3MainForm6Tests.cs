@@ -320,7 +320,7 @@ namespace RadioControl.Tests
                 try
                 {
                     AddOnPacPromo.ResetPromoSettings();
-                    Assert.Equal(1, ModalWatcher.ClosedWhile<ChoiceDialog>(() => Field<ToolStripMenuItem>(window, "aboutOfferMenuItem").PerformClick()));
+                    Assert.Equal(1, ModalWatcher.ClosedWhile<ChoiceDialog>(() => Click(window, "aboutOfferButton")));
                     Assert.Equal(1, ModalWatcher.ClosedWhile<AboutForm2>(() => window.QuickHelpMenuItem.PerformClick()));
                 }
                 finally
@@ -345,7 +345,7 @@ namespace RadioControl.Tests
                     Assert.Single(boxes.Messages);
 
                     // The exit asks; a box closed without Yes leaves the window as it was.
-                    Field<ToolStripMenuItem>(window, "exitMenuItem2").PerformClick();
+                    Click(window, "exitAskButton");
                     Assert.Equal(2, boxes.Messages.Count);
                     Assert.False(window.IsDisposed);
                 }
