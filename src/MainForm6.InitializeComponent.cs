@@ -74,6 +74,12 @@ namespace RadioControl
         private Button modeChangeButton;
         private Button filterChangeButton;
         private Button aboutOfferButton;
+        private Button idleNoticeButton;
+        private Button modeSelectionButton;
+        private Button narrowModeButton;
+        private Button clarifierResetButton;
+        private Button savePresetButton;
+        private Button loadMacroFileButton;
         private Button websiteButton;
         private Button websiteButton2;
         private Button helpLinkButton;
@@ -503,6 +509,12 @@ namespace RadioControl
             modeChangeButton = new System.Windows.Forms.Button();
             filterChangeButton = new System.Windows.Forms.Button();
             aboutOfferButton = new System.Windows.Forms.Button();
+            idleNoticeButton = new System.Windows.Forms.Button();
+            modeSelectionButton = new System.Windows.Forms.Button();
+            narrowModeButton = new System.Windows.Forms.Button();
+            clarifierResetButton = new System.Windows.Forms.Button();
+            savePresetButton = new System.Windows.Forms.Button();
+            loadMacroFileButton = new System.Windows.Forms.Button();
             websiteButton = new System.Windows.Forms.Button();
             websiteButton2 = new System.Windows.Forms.Button();
             helpLinkButton = new System.Windows.Forms.Button();
@@ -565,7 +577,8 @@ namespace RadioControl
                 stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button,
                 panelCommandButton1, panelCommandButton2, panelCommandButton3, panelCommandButton4, panelCommandButton5, panelCommandButton6, panelCommandButton7, panelCommandButton8,
                 panelCommandButton9, panelCommandButton10, queryButton1, queryButton2, queryButton3, loadPresetButton, modeChangeButton, filterChangeButton,
-                websiteButton, websiteButton2, helpLinkButton, supportPageButton, pasteKhzButton, pasteMhzButton, exitAskButton, closeProgramButton, aboutOfferButton
+                websiteButton, websiteButton2, helpLinkButton, supportPageButton, pasteKhzButton, pasteMhzButton, exitAskButton, closeProgramButton, aboutOfferButton,
+                idleNoticeButton, modeSelectionButton, narrowModeButton, clarifierResetButton, savePresetButton, loadMacroFileButton
             });
             secondaryStatusButton.Click += OnStateCycleClick;
             mainStatusButton.Click += OnAttenuatorModeClick;
@@ -770,6 +783,13 @@ namespace RadioControl
             historyMenuItem.Click += CheckForUpdates;
             mainMenuStrip.MenuActivate += UpdateScopeControls2;
             displayTimer.Tick += OnRefreshTick;
+            logButton.Click += FlashIndicator;
+            idleNoticeButton.Click += ShowIdleNotice;
+            modeSelectionButton.Click += ApplyModeSelection;
+            narrowModeButton.Click += ApplyNarrowMode;
+            clarifierResetButton.Click += ResetDisplay;
+            savePresetButton.Click += SavePresetFilter;
+            loadMacroFileButton.Click += LoadMacroFile;
             controlsPanel.Dock = DockStyle.Fill;
             controlsPanel.AutoScroll = true;
             SuspendLayout();

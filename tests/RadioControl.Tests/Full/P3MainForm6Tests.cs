@@ -213,7 +213,7 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void AModeStepButtonSendsTheStepOfTheRadiosMode()
+        public void TheModeStepButtonsFollowTheRadiosMode()
         {
             var mode = typeof(MainForm6).GetProperty("mdMode");
             object before = mode.GetValue(null);
@@ -226,6 +226,11 @@ namespace RadioControl.Tests
                     mode.SetValue(null, "0C");
                     Click(window, "modeStepButtonB");
                     Assert.Contains("IS0400;", radio.ReceivedThrough(link));
+
+                    Click(window, "modeSelectionButton");
+                    Assert.Contains("SH03009;", radio.ReceivedThrough(link));
+                    Click(window, "narrowModeButton");
+                    Assert.Equal("LSB", Field<Label>(window, "sessionTimeLabel").Text);
                 }
                 finally
                 {
@@ -236,7 +241,7 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void TheAltNoticeGoesOutOnlyWhileTheMemoryButtonIsLit()
+        public void TheNoticesGoOutOnlyWhileTheMemoryButtonIsLit()
         {
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
@@ -246,11 +251,14 @@ namespace RadioControl.Tests
                 {
                     typeof(MainForm6).GetField("activeColor", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, System.Drawing.Color.Red);
                     Click(window, "altNoticeButton");
-                    Assert.DoesNotContain("OI01;", radio.ReceivedThrough(link));
+                    Click(window, "idleNoticeButton");
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("OI"));
 
                     Field<Button>(window, "ActionButton").ForeColor = System.Drawing.Color.Red;
                     Click(window, "altNoticeButton");
                     Assert.Contains("OI01;", radio.ReceivedThrough(link));
+                    Click(window, "idleNoticeButton");
+                    Assert.Contains("OI00;", radio.ReceivedThrough(link));
                 }
                 finally
                 {
@@ -305,6 +313,27 @@ namespace RadioControl.Tests
                 finally
                 {
                     Settings.Default.Macro1Label = label;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClarifierResetPutsTheOffsetSliderBackToZero()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    var slider = Field<ColorSlider.ColorSlider>(window, "clarifierSlider");
+                    slider.Value = 5;
+                    Click(window, "clarifierResetButton");
+                    Assert.Equal(0, slider.Value);
+                }
+                finally
+                {
                     Close(window);
                 }
             }
