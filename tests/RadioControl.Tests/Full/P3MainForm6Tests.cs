@@ -213,7 +213,7 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void AModeStepButtonSendsTheStepOfTheRadiosMode()
+        public void TheModeStepButtonsFollowTheRadiosMode()
         {
             var mode = typeof(MainForm6).GetProperty("mdMode");
             object before = mode.GetValue(null);
@@ -226,6 +226,11 @@ namespace RadioControl.Tests
                     mode.SetValue(null, "0C");
                     Click(window, "modeStepButtonB");
                     Assert.Contains("IS0400;", radio.ReceivedThrough(link));
+
+                    Click(window, "modeSelectionButton");
+                    Assert.Contains("SH03009;", radio.ReceivedThrough(link));
+                    Click(window, "narrowModeButton");
+                    Assert.Equal("LSB", Field<Label>(window, "sessionTimeLabel").Text);
                 }
                 finally
                 {
@@ -236,7 +241,7 @@ namespace RadioControl.Tests
         }
 
         [Fact]
-        public void TheAltNoticeGoesOutOnlyWhileTheMemoryButtonIsLit()
+        public void TheNoticesGoOutOnlyWhileTheMemoryButtonIsLit()
         {
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
@@ -246,11 +251,14 @@ namespace RadioControl.Tests
                 {
                     typeof(MainForm6).GetField("activeColor", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, System.Drawing.Color.Red);
                     Click(window, "altNoticeButton");
-                    Assert.DoesNotContain("OI01;", radio.ReceivedThrough(link));
+                    Click(window, "idleNoticeButton");
+                    Assert.DoesNotContain(radio.ReceivedThrough(link), c => c.StartsWith("OI"));
 
                     Field<Button>(window, "ActionButton").ForeColor = System.Drawing.Color.Red;
                     Click(window, "altNoticeButton");
                     Assert.Contains("OI01;", radio.ReceivedThrough(link));
+                    Click(window, "idleNoticeButton");
+                    Assert.Contains("OI00;", radio.ReceivedThrough(link));
                 }
                 finally
                 {
@@ -305,6 +313,146 @@ namespace RadioControl.Tests
                 finally
                 {
                     Settings.Default.Macro1Label = label;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheClarifierResetPutsTheOffsetSliderBackToZero()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    var slider = Field<ColorSlider.ColorSlider>(window, "clarifierSlider");
+                    slider.Value = 5;
+                    Click(window, "clarifierResetButton");
+                    Assert.Equal(0, slider.Value);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheAboutItemsShowTheAddOnOfferAndTheAboutWindow()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    AddOnPacPromo.ResetPromoSettings();
+                    Assert.Equal(1, ModalWatcher.ClosedWhile<ChoiceDialog>(() => Click(window, "aboutOfferButton")));
+                    Assert.Equal(1, ModalWatcher.ClosedWhile<AboutForm2>(() => window.QuickHelpMenuItem.PerformClick()));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheUpdateCheckAndTheExitItemAskFirst()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var boxes = new ModalWatcher())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    // Without its address (a hidden string) the check ends in its error message.
+                    Field<ToolStripMenuItem>(window, "historyMenuItem").PerformClick();
+                    Assert.Single(boxes.Messages);
+
+                    // The exit asks; a box closed without Yes leaves the window as it was.
+                    Click(window, "exitAskButton");
+                    Assert.Equal(2, boxes.Messages.Count);
+                    Assert.False(window.IsDisposed);
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFilterPresetButtonSendsTheStoredPreset()
+        {
+            string preset = Settings.Default.FilterPreset1;
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Settings.Default.FilterPreset1 = "NA01;IS0400;SH03005;";
+                    Click(window, "loadPresetButton");
+                    Assert.Equal(new[] { "NA01;", "IS0400;", "SH03005;" }, radio.ReceivedThrough(link).Where(c => c != "ID;"));
+                }
+                finally
+                {
+                    Settings.Default.FilterPreset1 = preset;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReleasingTheSpaceBarEndsTheSpaceBarTransmit()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    Reflected.Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.DoesNotContain("TX;", radio.ReceivedThrough(link));
+
+                    Settings.Default.SpaceBarTransmit = true;
+                    Reflected.Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.Contains("TX;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    Settings.Default.SpaceBarTransmit = false;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
+        public void EachKeypadButtonOpensItsKeypadOnce()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                try
+                {
+                    Reflected.Raise(Field<Button>(window, "keypadButtonA"), "OnMouseClick", click);
+                    Reflected.Raise(Field<Button>(window, "keypadButtonA"), "OnMouseClick", click);
+                    Assert.Single(Application.OpenForms.OfType<KeypadForm>());
+
+                    Reflected.Raise(Field<Button>(window, "keypadButtonB"), "OnMouseClick", click);
+                    Assert.Equal(2, Application.OpenForms.OfType<KeypadForm>().Count());
+                }
+                finally
+                {
+                    foreach (var keypad in Application.OpenForms.OfType<KeypadForm>().ToList())
+                        keypad.Close();
+                    MainForm6.IsRecording = MainForm6.IsDemoMode = false;
                     Close(window);
                 }
             }
