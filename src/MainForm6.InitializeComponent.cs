@@ -25,17 +25,6 @@ namespace RadioControl
         private Button panelButton6;
         private Button reloadMacrosButton;
         private Button keyButton;
-        private Button connectCommandButton;
-        private Button refreshCommandButton;
-        private Button channelResetButton;
-        private Button startCommandButton;
-        private Button stopCommandButton;
-        private Button pauseCommandButton;
-        private Button resumeCommandButton;
-        private Button saveCommandButton;
-        private Button loadCommandButton;
-        private Button exitCommandButton;
-        private Button bandSwitchButton;
         private Button modeSwitchButton;
         private Button powerToggleButton;
         private Button readStatusButton;
@@ -460,17 +449,6 @@ namespace RadioControl
             panelButton6 = new System.Windows.Forms.Button();
             reloadMacrosButton = new System.Windows.Forms.Button();
             keyButton = new System.Windows.Forms.Button();
-            connectCommandButton = new System.Windows.Forms.Button();
-            refreshCommandButton = new System.Windows.Forms.Button();
-            channelResetButton = new System.Windows.Forms.Button();
-            startCommandButton = new System.Windows.Forms.Button();
-            stopCommandButton = new System.Windows.Forms.Button();
-            pauseCommandButton = new System.Windows.Forms.Button();
-            resumeCommandButton = new System.Windows.Forms.Button();
-            saveCommandButton = new System.Windows.Forms.Button();
-            loadCommandButton = new System.Windows.Forms.Button();
-            exitCommandButton = new System.Windows.Forms.Button();
-            bandSwitchButton = new System.Windows.Forms.Button();
             modeSwitchButton = new System.Windows.Forms.Button();
             powerToggleButton = new System.Windows.Forms.Button();
             readStatusButton = new System.Windows.Forms.Button();
@@ -571,8 +549,7 @@ namespace RadioControl
                 altNoticeButton, hintButton1, hintButton2, hintButton3, hintButton4, hintButton5, hintButton6, hintButton7,
                 modeStepButtonA, modeStepButtonB, modeStepButtonC, modeStepButtonD, panelButton1, panelButton2, panelButton3, panelButton4,
                 panelButton5, panelButton6, reloadMacrosButton, keyButton,
-                connectCommandButton, refreshCommandButton, channelResetButton, startCommandButton, stopCommandButton, pauseCommandButton, resumeCommandButton, saveCommandButton,
-                loadCommandButton, exitCommandButton, bandSwitchButton, modeSwitchButton, powerToggleButton, readStatusButton, settingsReadButton, presetOneButton,
+                modeSwitchButton, powerToggleButton, readStatusButton, settingsReadButton, presetOneButton,
                 keyerStateButton, sideToneStateButton, muteButton, agcValueButton, narrowValueButton, sideToneButton, keypadButtonA, keypadButtonB,
                 stepUp1000Button, stepUp3000Button, stepUp5000Button, stepUp10000Button, stepDown1000Button, stepDown3000Button, stepDown5000Button, stepDown10000Button,
                 panelCommandButton1, panelCommandButton2, panelCommandButton3, panelCommandButton4, panelCommandButton5, panelCommandButton6, panelCommandButton7, panelCommandButton8,
@@ -718,17 +695,17 @@ namespace RadioControl
             panelButton6.Click += BringPanelSixToFront;
             reloadMacrosButton.Click += OnReloadMacros;
             keyButton.Click += OnPollRadioStatus;
-            connectCommandButton.Click += OnConnectClick;
-            refreshCommandButton.Click += OnRefreshClick;
-            channelResetButton.Click += OnResetClick2;
-            startCommandButton.Click += OnStartClick;
-            stopCommandButton.Click += OnStopClick;
-            pauseCommandButton.Click += OnPauseClick;
-            resumeCommandButton.Click += OnResumeClick;
-            saveCommandButton.Click += OnSaveClick;
-            loadCommandButton.Click += OnLoadClick;
-            exitCommandButton.Click += OnExitClick;
-            bandSwitchButton.Click += OnBandSwitchClick;
+            BandButton1.Click += OnConnectClick;
+            BandButton2.Click += OnRefreshClick;
+            BandButton3.Click += OnResetClick2;
+            BandButton4.Click += OnStartClick;
+            BandButton5.Click += OnStopClick;
+            BandButton6.Click += OnPauseClick;
+            BandButton7.Click += OnResumeClick;
+            BandButton8.Click += OnSaveClick;
+            BandButton9.Click += OnLoadClick;
+            BandButton10.Click += OnExitClick;
+            BandButton11.Click += OnBandSwitchClick;
             modeSwitchButton.Click += OnModeSwitchClick;
             powerToggleButton.Click += OnPowerToggleClick;
             readStatusButton.Click += ReadStatus;
