@@ -2,12 +2,17 @@ namespace RadioControl
 {
     public partial class RadioMenuForm
     {
+        private System.Windows.Forms.ComboBox rowIndex105Box, primaryIndex106Box, altTertiary122Box, altSecondary126Box;
+
         /// <summary>
         /// The designer layout is not in the project; this builds what the code uses. colorSourcePanel,
         /// whose skin colours LoadColors reads, holds the front page footerPanel and one panel a
         /// group: button4 to button6 open them, each group's page buttons bring a page forward and
         /// load it, and its last button returns to the front page. Each menu control sits on the page
         /// whose loader fills it and sends through the handler that stores the same menu slot.
+        /// A handler whose slot's control is taken by another handler of that slot gets a blank
+        /// list of its own after the controls of the slot's page; one whose slot no page loads,
+        /// after those of the page that holds its command group.
         /// </summary>
         private void InitializeComponent()
         {
@@ -145,7 +150,9 @@ namespace RadioControl
                 setting113Box = MenuLayout.Combo(OnCellIndexChanged8, 10),
                 setting114Box = MenuLayout.Combo(OnCellIndexChanged9, 10),
                 setting115Box = MenuLayout.Combo(OnCellIndexChanged10, 10),
-                setting116Box = MenuLayout.Combo(OnCellIndexChanged11, 10));
+                setting116Box = MenuLayout.Combo(OnCellIndexChanged11, 10),
+                rowIndex105Box = MenuLayout.Combo(OnRowIndexChanged3, 10),
+                primaryIndex106Box = MenuLayout.Combo(OnPrimaryIndexChanged, 10));
             MenuLayout.Page(secondSubMenuPanel,
                 setting117Box = MenuLayout.Combo(OnRowIndexChanged1, 10),
                 setting118Box = MenuLayout.Combo(OnRowIndexChanged2, 10),
@@ -158,7 +165,9 @@ namespace RadioControl
                 setting127Box = MenuLayout.Combo(null, 10),
                 setting123Box = MenuLayout.Combo(OnAltQuaternaryIndexChanged, 10),
                 setting124Box = MenuLayout.Combo(null, 10),
-                setting137Box = MenuLayout.Combo(OnAltPrimaryItemChanged));
+                setting137Box = MenuLayout.Combo(OnAltPrimaryItemChanged),
+                altTertiary122Box = MenuLayout.Combo(OnAltTertiaryIndexChanged, 10),
+                altSecondary126Box = MenuLayout.Combo(OnAltSecondaryIndexChanged, 10));
             MenuLayout.Page(secondLowerMenuPanel,
                 offsetSpin = MenuLayout.Spin(OnNumericValueChangedA),
                 frequencySpin = MenuLayout.Spin(OnNumericValueChangedB),

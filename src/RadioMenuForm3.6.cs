@@ -154,7 +154,7 @@ namespace RadioControl
             value = connection.GetSlice(111, 1);
             numeric5.Value = System.Convert.ToInt32(value);
             value = connection.GetSlice(112, 1);
-            combo102.SelectedIndex = System.Convert.ToInt32(value);
+            combo77.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(113, 1);
             combo76.SelectedIndex = System.Convert.ToInt32(value);
             suppressEvents = false;

@@ -2,12 +2,16 @@ namespace RadioControl
 {
     public partial class RadioMenuForm3
     {
+        private System.Windows.Forms.ComboBox primaryItem50Combo, secondaryIndex51Combo, fifthPrefix73Combo, fifthPrefix74Combo, fifthPrefix75Combo, fifthPrefix76Combo, channelNameCombo, secondPrefix78Combo, channelIndexCombo, channelIndexRawCombo, channelIndexPaddedCombo, channelOrdinalCombo, secondPrefix83Combo, channelIndexSevenCombo, channelIndexNineCombo, channelIndexElevenCombo, zoneIndexCombo, zoneIndexRawCombo, zoneIndexPaddedCombo, thirdPrefix92Combo, fourthPrefix93Combo, stageIndexCombo, stageOrdinalCombo, stagePaddedCombo, groupIndexCombo, groupIndexLocalCombo, bankIndexCombo;
+
         /// <summary>
         /// The designer layout is not in the project; this builds what the code uses. panel14, whose
         /// skin colours LoadColorScheme reads, holds the front page panel15 and one panel a group:
         /// button14 to button16 open them, each group's page buttons bring a page forward and load
         /// it, and its last button returns to the front page. Each menu control sits on the page
         /// whose loader fills it and sends through the handler that stores the same menu slot.
+        /// A handler whose slot's control is taken by another handler of that slot gets a blank
+        /// list of its own, after the controls of the page that holds the slot.
         /// </summary>
         private void InitializeComponent()
         {
@@ -73,7 +77,8 @@ namespace RadioControl
                 combo24 = MenuLayout.Combo(OnPrimaryItemChanged40),
                 combo103 = MenuLayout.Combo(OnPrimaryIndexChanged41, 10),
                 combo23 = MenuLayout.Combo(OnPrimaryIndexPad3Changed42, 100),
-                combo25 = MenuLayout.Combo(OnPrimaryIndexChanged43, 10));
+                combo25 = MenuLayout.Combo(OnPrimaryIndexChanged43, 10),
+                primaryItem50Combo = MenuLayout.Combo(OnPrimaryItemChanged50, 10));
             MenuLayout.Page(panel5,
                 combo86 = MenuLayout.Combo(OnSecondaryItemChanged44),
                 combo85 = MenuLayout.Combo(OnSecondaryItemChanged45),
@@ -89,7 +94,8 @@ namespace RadioControl
                 combo96 = MenuLayout.Combo(OnSecondaryItemChanged55),
                 combo39 = MenuLayout.Combo(OnSecondaryIndexChanged56, 10),
                 combo34 = MenuLayout.Combo(OnSecondaryItemChanged57, 10),
-                combo35 = MenuLayout.Combo(HandleFirstPrefixChanged58, 10));
+                combo35 = MenuLayout.Combo(HandleFirstPrefixChanged58, 10),
+                secondaryIndex51Combo = MenuLayout.Combo(OnSecondaryIndexChanged51, 10));
             MenuLayout.Page(panel6,
                 combo92 = MenuLayout.Combo(null),
                 combo91 = MenuLayout.Combo(null),
@@ -121,24 +127,48 @@ namespace RadioControl
                 combo58 = MenuLayout.Combo(SendChannelIndexEight, 10),
                 combo59 = MenuLayout.Combo(HandleSecondPrefixChanged86, 10),
                 combo65 = MenuLayout.Combo(SendChannelIndexTen, 10),
-                combo64 = MenuLayout.Combo(HandleThirdPrefixChanged88, 10));
+                combo64 = MenuLayout.Combo(HandleThirdPrefixChanged88, 10),
+                fifthPrefix73Combo = MenuLayout.Combo(HandleFifthPrefixChanged73, 10),
+                fifthPrefix74Combo = MenuLayout.Combo(HandleFifthPrefixChanged74, 10),
+                fifthPrefix75Combo = MenuLayout.Combo(HandleFifthPrefixChanged75, 10),
+                fifthPrefix76Combo = MenuLayout.Combo(HandleFifthPrefixChanged76, 10),
+                channelNameCombo = MenuLayout.Combo(SendChannelName, 10),
+                secondPrefix78Combo = MenuLayout.Combo(HandleSecondPrefixChanged78, 100),
+                channelIndexCombo = MenuLayout.Combo(SendChannelIndex, 100),
+                channelIndexRawCombo = MenuLayout.Combo(SendChannelIndexRaw, 10),
+                channelIndexPaddedCombo = MenuLayout.Combo(SendChannelIndexPadded, 100),
+                channelOrdinalCombo = MenuLayout.Combo(SendChannelOrdinal, 10),
+                secondPrefix83Combo = MenuLayout.Combo(HandleSecondPrefixChanged83, 10),
+                channelIndexSevenCombo = MenuLayout.Combo(SendChannelIndexSeven, 10),
+                channelIndexNineCombo = MenuLayout.Combo(SendChannelIndexNine, 10),
+                channelIndexElevenCombo = MenuLayout.Combo(SendChannelIndexEleven, 10));
             MenuLayout.Page(panel8,
                 combo68 = MenuLayout.Combo(HandleThirdPrefixChanged89, 10),
                 combo69 = MenuLayout.Combo(HandleThirdPrefixChanged90, 10),
                 combo67 = MenuLayout.Combo(HandleThirdPrefixChanged91, 10),
                 combo66 = MenuLayout.Combo(SendZoneOrdinal, 10),
-                numeric1 = MenuLayout.Spin(SendZoneValue));
+                numeric1 = MenuLayout.Spin(SendZoneValue),
+                zoneIndexCombo = MenuLayout.Combo(SendZoneIndex, 10),
+                zoneIndexRawCombo = MenuLayout.Combo(SendZoneIndexRaw, 10),
+                zoneIndexPaddedCombo = MenuLayout.Combo(SendZoneIndexPadded, 100),
+                thirdPrefix92Combo = MenuLayout.Combo(HandleThirdPrefixChanged92, 10),
+                fourthPrefix93Combo = MenuLayout.Combo(HandleFourthPrefixChanged93, 10));
             MenuLayout.Page(panel10,
                 combo101 = MenuLayout.Combo(HandleFourthPrefixChanged94, 10),
                 combo71 = MenuLayout.Combo(HandleFourthPrefixChanged95, 10),
-                combo70 = MenuLayout.Combo(HandleFourthPrefixChanged96, 10));
+                combo70 = MenuLayout.Combo(HandleFourthPrefixChanged96, 10),
+                stageIndexCombo = MenuLayout.Combo(SendStageIndex, 10),
+                stageOrdinalCombo = MenuLayout.Combo(SendStageOrdinal, 10),
+                stagePaddedCombo = MenuLayout.Combo(SendStagePadded, 100));
             MenuLayout.Page(panel12,
                 combo72 = MenuLayout.Combo(HandleFourthPrefixChanged97, 10),
                 combo100 = MenuLayout.Combo(HandleFourthPrefixChanged98, 10),
                 combo99 = MenuLayout.Combo(SendGroupOrdinal, 10),
                 combo75 = MenuLayout.Combo(SendGroupOrdinalAlt, 10),
                 combo74 = MenuLayout.Combo(SendGroupSignedItem),
-                combo73 = MenuLayout.Combo(SendGroupItemPadded));
+                combo73 = MenuLayout.Combo(SendGroupItemPadded),
+                groupIndexCombo = MenuLayout.Combo(SendGroupIndex, 10),
+                groupIndexLocalCombo = MenuLayout.Combo(SendGroupIndexLocal, 10));
             MenuLayout.Page(panel13,
                 numeric4 = MenuLayout.Spin(SendUnitValue),
                 combo104 = MenuLayout.Combo(SendUnitIndex, 10),
@@ -149,7 +179,9 @@ namespace RadioControl
                 numeric6 = MenuLayout.Spin(OnFourthValueChanged),
                 numeric3 = MenuLayout.Spin(OnFifthValueChanged),
                 numeric5 = MenuLayout.Spin(OnSixthValueChanged),
-                combo76 = MenuLayout.Combo(OnSecondSelectionChanged, 10));
+                combo77 = MenuLayout.Combo(OnFirstSelectionChanged, 10),
+                combo76 = MenuLayout.Combo(OnSecondSelectionChanged, 10),
+                bankIndexCombo = MenuLayout.Combo(SendBankIndex, 10));
             Load += LoadColorScheme;
             Load += OnFormLoad;
             FormClosing += SaveWindowPlacement;

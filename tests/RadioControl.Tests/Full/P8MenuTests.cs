@@ -128,6 +128,62 @@ namespace RadioControl.Tests
             }
         }
 
+        /// <summary>
+        /// The second menu editor as MainForm4 makes it: its level page's selection list shows
+        /// and stores slot 112, and the blank lists of the handlers whose slot another list holds
+        /// store theirs.
+        /// </summary>
+        [Fact]
+        public void TheSecondMenuEditorsLevelPageAndItsBlankListsStoreTheirSlots()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            using (new MenuSlots("3"))
+            using (var menu = new RadioMenuForm3(window))
+            {
+                menu.Show();
+                Click(menu, "button16");
+                Click(menu, "button11");
+                ComboBox selection = Field<ComboBox>(menu, "combo77");
+                Assert.Equal(3, selection.SelectedIndex);
+                // The list of slot 26, on another page, is left as it was.
+                Assert.Equal(-1, Field<ComboBox>(menu, "combo102").SelectedIndex);
+
+                selection.SelectedIndex = 5;
+                Assert.Equal("5", window.GetSlice(112, 1));
+                Assert.Equal("5;", LastReceived(link, radio, ";"));
+
+                Field<ComboBox>(menu, "bankIndexCombo").SelectedIndex = 4;
+                Assert.Equal("4", window.GetSlice(110, 1));
+                Field<ComboBox>(menu, "channelNameCombo").SelectedIndex = 7;
+                Assert.Equal("0007", window.GetSlice(77, 1));
+                Field<ComboBox>(menu, "channelIndexCombo").SelectedIndex = 4;
+                Assert.Equal("04", window.GetSlice(79, 1));
+            }
+        }
+
+        /// <summary>
+        /// The third menu editor as MainForm4 makes it: the blank lists of a slot another list
+        /// holds and of a slot no page loads store their slots.
+        /// </summary>
+        [Fact]
+        public void TheThirdMenuEditorsBlankListsStoreTheirSlots()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            using (new MenuSlots("3"))
+            using (var menu = new RadioMenuForm(window))
+            {
+                menu.Show();
+                Field<ComboBox>(menu, "rowIndex105Box").SelectedIndex = 2;
+                Assert.Equal("2", window.GetSlice(105, 1));
+                Field<ComboBox>(menu, "altTertiary122Box").SelectedIndex = 6;
+                Assert.Equal("6", window.GetSlice(122, 1));
+            }
+        }
+
         [Fact]
         public void ACwMemoryIsSentAndAnEmptyOneOrAnEmptyCommandIsNot()
         {
