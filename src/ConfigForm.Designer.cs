@@ -4,10 +4,15 @@ namespace RadioControl
 {
     public partial class ConfigForm
     {
+        private ComboBox comboBox119, comboBox120, comboBox121, comboBox122, comboBox123, comboBox124, comboBox125, comboBox126, comboBox127, comboBox128, comboBox129, comboBox130, comboBox131;
+
         /// <summary>
         /// Three rows of page buttons over one page area. Each list or number field stands on the
         /// page whose loader fills it and is wired to the handler that writes the same table cell.
-        /// Fields that hold a list position offer the positions 0 to 9.
+        /// Fields that hold a list position offer the positions 0 to 9. A handler whose cell's
+        /// field is wired to another handler of that cell, or whose cell no loader reads, has a
+        /// blank list of its own (comboBox119 to 131) on the page that holds its cell or, for a
+        /// cell between two pages, its command group.
         /// </summary>
         private void InitializeComponents()
         {
@@ -165,6 +170,12 @@ namespace RadioControl
             this.memoryUpDown = new NumericUpDown();
             this.comboBox083 = new ComboBox();
             this.comboBox082 = new ComboBox();
+            foreach (ComboBox blank in new[] { comboBox119 = new ComboBox(), comboBox120 = new ComboBox(), comboBox121 = new ComboBox(), comboBox122 = new ComboBox(), comboBox123 = new ComboBox(), comboBox124 = new ComboBox(), comboBox125 = new ComboBox(), comboBox126 = new ComboBox(), comboBox127 = new ComboBox(), comboBox128 = new ComboBox(), comboBox129 = new ComboBox(), comboBox130 = new ComboBox(), comboBox131 = new ComboBox() })
+            {
+                blank.Size = new System.Drawing.Size(110, 21);
+                blank.DropDownStyle = ComboBoxStyle.DropDownList;
+                blank.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
+            }
             this.label001 = new Label();
             this.label002 = new Label();
             this.label003 = new Label();
@@ -1074,6 +1085,18 @@ namespace RadioControl
             this.comboBox035.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.comboBox035.SelectedIndexChanged += new System.EventHandler(this.OnBayItemPadded75);
             this.MenuPanelTwo.Controls.Add(this.comboBox035);
+            this.comboBox119.Location = new System.Drawing.Point(378, 218);
+            this.comboBox119.SelectedIndexChanged += new System.EventHandler(this.OnSlotIndex68);
+            this.MenuPanelTwo.Controls.Add(this.comboBox119);
+            this.comboBox120.Location = new System.Drawing.Point(378, 253);
+            this.comboBox120.SelectedIndexChanged += new System.EventHandler(this.OnBayItemPadded72);
+            this.MenuPanelTwo.Controls.Add(this.comboBox120);
+            this.comboBox121.Location = new System.Drawing.Point(378, 288);
+            this.comboBox121.SelectedIndexChanged += new System.EventHandler(this.OnSlotIndex74);
+            this.MenuPanelTwo.Controls.Add(this.comboBox121);
+            this.comboBox122.Location = new System.Drawing.Point(378, 323);
+            this.comboBox122.SelectedIndexChanged += new System.EventHandler(this.OnBayItemPadded74);
+            this.MenuPanelTwo.Controls.Add(this.comboBox122);
             this.label069.AutoSize = true;
             this.label069.ForeColor = System.Drawing.Color.White;
             this.label069.Location = new System.Drawing.Point(8, 12);
@@ -1211,6 +1234,12 @@ namespace RadioControl
             this.comboBox048.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.comboBox048.SelectedIndexChanged += new System.EventHandler(this.OnRackItemPadded92);
             this.MenuPanelThree.Controls.Add(this.comboBox048);
+            this.comboBox123.Location = new System.Drawing.Point(378, 113);
+            this.comboBox123.SelectedIndexChanged += new System.EventHandler(this.OnBayItemPadded76);
+            this.MenuPanelThree.Controls.Add(this.comboBox123);
+            this.comboBox124.Location = new System.Drawing.Point(378, 148);
+            this.comboBox124.SelectedIndexChanged += new System.EventHandler(this.OnRackIndex90);
+            this.MenuPanelThree.Controls.Add(this.comboBox124);
             this.label084.AutoSize = true;
             this.label084.ForeColor = System.Drawing.Color.White;
             this.label084.Location = new System.Drawing.Point(8, 12);
@@ -1385,6 +1414,27 @@ namespace RadioControl
             this.comboBox069.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
             this.comboBox069.SelectedIndexChanged += new System.EventHandler(this.SendItemIndex113);
             this.MenuPanelFour.Controls.Add(this.comboBox069);
+            this.comboBox125.Location = new System.Drawing.Point(378, 253);
+            this.comboBox125.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex93);
+            this.MenuPanelFour.Controls.Add(this.comboBox125);
+            this.comboBox126.Location = new System.Drawing.Point(378, 288);
+            this.comboBox126.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex94);
+            this.MenuPanelFour.Controls.Add(this.comboBox126);
+            this.comboBox127.Location = new System.Drawing.Point(378, 323);
+            this.comboBox127.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex95);
+            this.MenuPanelFour.Controls.Add(this.comboBox127);
+            this.comboBox128.Location = new System.Drawing.Point(378, 358);
+            this.comboBox128.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex96);
+            this.MenuPanelFour.Controls.Add(this.comboBox128);
+            this.comboBox129.Location = new System.Drawing.Point(378, 393);
+            this.comboBox129.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex97);
+            this.MenuPanelFour.Controls.Add(this.comboBox129);
+            this.comboBox130.Location = new System.Drawing.Point(628, 8);
+            this.comboBox130.SelectedIndexChanged += new System.EventHandler(this.SendDeviceIndex98);
+            this.MenuPanelFour.Controls.Add(this.comboBox130);
+            this.comboBox131.Location = new System.Drawing.Point(628, 43);
+            this.comboBox131.SelectedIndexChanged += new System.EventHandler(this.HandleSlotChanged01);
+            this.MenuPanelFour.Controls.Add(this.comboBox131);
             this.label103.AutoSize = true;
             this.label103.ForeColor = System.Drawing.Color.White;
             this.label103.Location = new System.Drawing.Point(8, 12);

@@ -119,6 +119,45 @@ namespace RadioControl.Tests
                     System.IO.File.Delete(System.IO.Path.Combine(folder, table[0] + ".csv"));
             }
         }
+        /// <summary>
+        /// The radio menu settings window as MainForm9 makes it for the IC-7300, whose menu table
+        /// is FilterTable: the blank lists of a cell another list holds and of a cell no page
+        /// loads store their cells.
+        /// </summary>
+        [Fact]
+        public void TheSettingsWindowsBlankListsStoreTheirCells()
+        {
+            System.Data.DataTable saved = MainForm9.FilterTable;
+            string savedMode = MainForm9.ActiveMode;
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Menu");
+            table.Columns.Add("Value");
+            for (int i = 0; i < 141; i++)
+                table.Rows.Add(Convert.ToString(i + 1), "3");
+            MainForm9.FilterTable = table;
+            MainForm9.ActiveMode = "~IC7300";
+            try
+            {
+                using (var radio = new StandInRadio("0570"))
+                using (MainForm3 link = radio.OpenLink())
+                using (var radioWindow = new MainForm9(link))
+                using (var settings = new ConfigForm(radioWindow))
+                {
+                    settings.Show();
+                    Application.DoEvents();
+                    Field<ComboBox>(settings, "comboBox119").SelectedIndex = 2;
+                    Assert.Equal("2", table.Rows[68][1]);
+                    Field<ComboBox>(settings, "comboBox124").SelectedIndex = 4;
+                    Assert.Equal("4", table.Rows[90][1]);
+                }
+            }
+            finally
+            {
+                MainForm9.FilterTable = saved;
+                MainForm9.ActiveMode = savedMode;
+            }
+        }
+
         [Fact]
         public void TheTerminalsHelpOpensAgainAfterItIsClosed()
         {
