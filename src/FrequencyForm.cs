@@ -1080,6 +1080,7 @@ namespace RadioControl
             this.memoryGrid.Size = new System.Drawing.Size( 601, 610 );
             this.memoryGrid.TabIndex = 0;
             this.memoryGrid.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler( this.Grid_CellContentClick );
+            this.memoryGrid.DataSourceChanged += new System.EventHandler( this.Grid_Refresh );
             // 
             // channelColumn
             // 
