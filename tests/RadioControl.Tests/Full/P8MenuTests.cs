@@ -164,11 +164,12 @@ namespace RadioControl.Tests
         }
 
         /// <summary>
-        /// The third menu editor as MainForm4 makes it: the blank lists of a slot another list
-        /// holds and of a slot no page loads store their slots.
+        /// The third menu editor as MainForm4 makes it: its scan page's two-digit list shows and
+        /// stores slot 62, and the blank lists of a slot another list holds and of a slot no page
+        /// loads store their slots.
         /// </summary>
         [Fact]
-        public void TheThirdMenuEditorsBlankListsStoreTheirSlots()
+        public void TheThirdMenuEditorsScanPageAndItsBlankListsStoreTheirSlots()
         {
             using (var radio = new StandInRadio("0570"))
             using (var link = radio.OpenLink())
@@ -177,6 +178,14 @@ namespace RadioControl.Tests
             using (var menu = new RadioMenuForm(window))
             {
                 menu.Show();
+                Click(menu, "button4");
+                Click(menu, "fourthTabButton");
+                ComboBox padded = Field<ComboBox>(menu, "setting62Box");
+                Assert.Equal(3, padded.SelectedIndex);
+                padded.SelectedIndex = 45;
+                Assert.Equal("45", window.GetSlice(62, 1));
+                Assert.Equal("45;", LastReceived(link, radio, ";"));
+
                 Field<ComboBox>(menu, "rowIndex105Box").SelectedIndex = 2;
                 Assert.Equal("2", window.GetSlice(105, 1));
                 Field<ComboBox>(menu, "altTertiary122Box").SelectedIndex = 6;
