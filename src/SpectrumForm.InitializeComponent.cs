@@ -9,8 +9,9 @@ namespace RadioControl
     public partial class SpectrumForm : Form
     {
         private FlowLayoutPanel controlsFlow;
-        // The span step down and the two centre roundings, which no declared control names.
-        private Button stepDownButton, roundUpButton, roundDownButton;
+        // The span step down, the two centre roundings, the default view and the third scope
+        // reference, which no declared control names.
+        private Button stepDownButton, roundUpButton, roundDownButton, defaultViewButton, radioReferenceButton;
 
         /// <summary>
         /// Creates the controls and components the pieces declare: the scope above the waterfall
@@ -26,6 +27,8 @@ namespace RadioControl
             stepDownButton = new Button();
             roundUpButton = new Button();
             roundDownButton = new Button();
+            defaultViewButton = new Button();
+            radioReferenceButton = new Button();
             frequencyLabel = new Label();
             menuButton = new Button();
             gainLabel = new Label();
@@ -155,10 +158,10 @@ namespace RadioControl
             controlsFlow.AutoScroll = true;
             controlsFlow.Controls.AddRange(new Control[] {
                 actionButton, stopButton, resetButton, calibrateButton, refreshButton, zoomInButton,
-                stepDownButton, roundUpButton, roundDownButton, firstToolButton, menuButton, OpenButton,
-                CloseButton, LowBandButton, StopAllButton, HighBandButton, Scope1Button, Scope2Button,
-                Scope3Button, Scope4Button, Scope5Button, Scope6Button, Scope7Button, Scope8Button,
-                Scope9Button, Scope10Button,
+                stepDownButton, roundUpButton, roundDownButton, defaultViewButton, radioReferenceButton,
+                firstToolButton, menuButton, OpenButton, CloseButton, LowBandButton, StopAllButton,
+                HighBandButton, Scope1Button, Scope2Button, Scope3Button, Scope4Button, Scope5Button,
+                Scope6Button, Scope7Button, Scope8Button, Scope9Button, Scope10Button,
                 AveragingComboBox, autoScaleCheck, fillCheckBox, peakHoldCheck, frequencyLabel,
                 gainLabel, statusLabel, rangeLabel, infoLabel, timeLabel, maxSlider, minSlider,
                 blueSlider, colorPanel, spectrumPanel, legendPanel, displayControl });
@@ -215,13 +218,44 @@ namespace RadioControl
             crosshairMenuItem.Click += OnMouseCursorToggled;
             helpMenuItem.Click += OpenHelpPage;
             menuButton.Click += OnOpenOptionsClick;
+            // The tune step items, each the one its handler checks (as step500MenuItem); opening the
+            // menu checks the item of the saved step.
+            saveMenuItem.Click += SelectStep1;
+            loadMenuItem.Click += SelectStep10;
+            exportMenuItem.Click += SelectStep50;
+            printMenuItem.Click += SelectStep100;
+            exitMenuItem.Click += SelectStepCustom;
+            optionsMenuItem.Click += SelectStep10000;
+            contextMenu.Opening += UpdateTuneStepMenu;
+            // Resting the pointer on the plot tunes there as a click does; a move over it writes the
+            // hover label. A size change of the plot asks for a rescale, then recalculates the trace
+            // width and bins for the new width (SizeChanged follows Resize), as in ScopeForm.
+            PlotScope.MouseHover += OnChartHoverTune;
+            PlotScope.MouseMove += ShowHoverLabel;
+            PlotScope.Resize += MarkRescaleRequested;
+            PlotScope.SizeChanged += RefreshDisplay;
+            // Close is VFO A's cursor button, as Open is VFO B's; LowBandButton is the one the
+            // window lights for the reference OnRadioResetClick sets (UpdateBandButtons).
+            CloseButton.Click += UpdateCursorVisibility;
+            LowBandButton.Click += OnRadioResetClick;
+            radioReferenceButton.Click += OnRadioClick;
+            defaultViewButton.Click += OnDefaultViewClick;
+            // Each tick of statusTimer reasserts the radio's scope reference (HandleTimerTick).
+            statusTimer.Elapsed += HandleTimerTick;
+            // F1 to F8 and the space bar's press on the form's KeyDown, the space bar's release on
+            // its KeyUp; losing activation ends a split transmit.
+            KeyPreview = true;
+            KeyDown += HandleFunctionKeys;
+            KeyUp += OnSpaceBarKeyDown;
+            Deactivate += StopTransmitOnDeactivate;
 
             ClientSize = new System.Drawing.Size(1000, 600);
             Controls.Add(mainSplitter);
             Controls.Add(controlPanel);
             // The load reads the saved source and rate, connects their chain and opens the device
-            // or sound card, and starts the thread that keeps the view in step with the radio;
-            // then restores the controls.
+            // or sound card, and starts the thread that keeps the view in step with the radio and
+            // the timer that the closing stops with it (statusTimer, at the thread's poll
+            // interval); then restores the controls.
             Load += (sender, e) =>
             {
                 ApplySettings();
@@ -229,6 +263,8 @@ namespace RadioControl
                 running2 = true;
                 workerThread = new System.Threading.Thread(RunMonitor) { IsBackground = true };
                 workerThread.Start();
+                statusTimer.Interval = PollIntervalMs;
+                statusTimer.Start();
             };
             Load += OnFormLoad;
             FormClosing += OnScopeFormClosing;
