@@ -9,6 +9,8 @@ namespace RadioControl
     {
         private FlowLayoutPanel controlsFlow;
         private Button scaleUpButton, scaleDownButton, undoZoomButton, roundUpButton, roundDownButton, udpSettingsButton;
+        // The third scope reference and the help link, which no declared control names.
+        private Button commandButton, helpLinkButton;
 
         /// <summary>
         /// Creates the controls and components the pieces declare, as SpectrumForm's layout does:
@@ -108,6 +110,8 @@ namespace RadioControl
             roundUpButton = new Button();
             roundDownButton = new Button();
             udpSettingsButton = new Button();
+            commandButton = new Button();
+            helpLinkButton = new Button();
             captureWorker = new System.ComponentModel.BackgroundWorker { WorkerSupportsCancellation = true };
             refreshTimer = new System.Timers.Timer();
             statusTimer = new System.Timers.Timer();
@@ -158,10 +162,10 @@ namespace RadioControl
                 accentButton, closeButton, OpenButton, PlayButton, RecordButton, Scope1Button,
                 Scope2Button, Scope3Button, Scope4Button, Scope5Button, Scope6Button, Scope7Button,
                 Scope8Button, Scope9Button, Scope10Button, scaleUpButton, scaleDownButton, undoZoomButton,
-                roundUpButton, roundDownButton, udpSettingsButton, averagingComboBox, AutoScaleCheck,
-                fillVfobCheckBox, fillVfoaCheckBox, enableAudioCheck, titleLabel, frequencyValueLabel,
-                gainValueLabel, sampleRateLabel, statusLabel, infoLabel, minLevelSlider, greenSlider,
-                blueSlider, leftPanel, rightPanel, settingsPanel, displayArea });
+                roundUpButton, roundDownButton, udpSettingsButton, commandButton, helpLinkButton,
+                averagingComboBox, AutoScaleCheck, fillVfobCheckBox, fillVfoaCheckBox, enableAudioCheck,
+                titleLabel, frequencyValueLabel, gainValueLabel, sampleRateLabel, statusLabel, infoLabel,
+                minLevelSlider, greenSlider, blueSlider, leftPanel, rightPanel, settingsPanel, displayArea });
             bottomPanel.Dock = DockStyle.Bottom;
             bottomPanel.Height = 120;
             bottomPanel.Controls.Add(controlsFlow);
@@ -223,6 +227,20 @@ namespace RadioControl
             minLevelSlider.MouseUp += OnDisplayMouseUp;
             greenSlider.MouseDown += OnDisplayMouseDown;
             greenSlider.MouseUp += OnDisplayMouseUp;
+            // Opening the menu checks the item of the saved tune step. Resting the pointer on the
+            // plot tunes there as a click does; a move over it writes the hover label.
+            trayContextMenu.Opening += UpdateTuneIncrementChecks;
+            SpectrumScope.MouseHover += TuneToPointerPosition;
+            SpectrumScope.MouseMove += OnPlotMouseHover;
+            resetButton.Click += ResetView;
+            startButton.Click += OnStartClick;
+            commandButton.Click += OnCommandButtonClick;
+            helpLinkButton.Click += OnHelpLinkClicked;
+            // F1 to F8 and the space bar's press on the form's KeyDown, the space bar's release on
+            // its KeyUp (OnSpaceBarKeyDown is OnMacroKeyDown's counterpart, as its comment says).
+            KeyPreview = true;
+            KeyDown += OnMacroKeyDown;
+            KeyUp += OnSpaceBarKeyDown;
 
             ClientSize = new System.Drawing.Size(1000, 600);
             Controls.Add(mainSplitter);
