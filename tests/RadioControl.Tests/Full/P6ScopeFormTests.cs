@@ -49,6 +49,39 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void RestingThePointerOnThePlotTunesTheRadioThere()
+        {
+            WithScope((radio, link, form) =>
+            {
+                // The hover reads the plot area from 55 pixels in, one pixel left of the click's.
+                Scope scope = form.SpectrumScope;
+                Cursor.Position = scope.PointToScreen(new Point(55 + (scope.Width - 80) * 3 / 4, scope.Height / 2));
+                Raise(scope, "OnMouseHover", EventArgs.Empty);
+
+                Assert.Contains("IF00768000;", radio.ReceivedThrough(link));
+            });
+        }
+
+        [Fact]
+        public void OpeningThePlotMenuChecksTheItemOfTheSavedTuneStep()
+        {
+            WithScope((radio, link, form) =>
+            {
+                // The steps of 1, 10, 50, 100, 500, 1000 and 10000 Hz, in the order their items
+                // are checked; voice and digital modes both keep 50 Hz.
+                var steps = new[] { "exitMenuItem", "aboutMenuItem", "gainMenuItem", "frequencyMenuItem", "helpMenuItem", "sampleRateMenuItem", "bandwidthMenuItem" }
+                    .Select(name => Field<ToolStripMenuItem>(form, name)).ToArray();
+                ElmeLix.Properties.Settings.Default.TuneIncrementVoice = 50;
+                ElmeLix.Properties.Settings.Default.TuneIncrementDigital = 50;
+                var menu = Field<ContextMenuStrip>(form, "trayContextMenu");
+                menu.Show(form.SpectrumScope, Point.Empty);
+                menu.Close();
+
+                Assert.Equal(new[] { steps[2] }, steps.Where(item => item.Checked));
+            });
+        }
+
+        [Fact]
         public void WithTheCrosshairOnItsMarkerFollowsThePointerOverThePlot()
         {
             WithScope((radio, link, form) =>

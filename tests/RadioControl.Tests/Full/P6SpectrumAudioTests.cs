@@ -268,6 +268,67 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void RestingThePointerOnThePlotTunesTheReceiverItsCursorButtonChose()
+        {
+            OnThePanadapter((form, radio, link) =>
+            {
+                // The hover reads the plot area from 55 pixels in (the click from 56): three
+                // quarters across it is three quarters up the span. Open chooses VFO B (SM51),
+                // Close VFO A again (SF3).
+                var scope = form.PlotScope;
+                Cursor.Position = scope.PointToScreen(new System.Drawing.Point(55 + (scope.Width - 80) * 3 / 4, scope.Height / 2));
+                string hz = ((long)((scope.XAxis.Zooming.Min + (scope.XAxis.Zooming.Max - scope.XAxis.Zooming.Min) * 3 / 4) * 1000)).ToString("D9");
+                Field<Button>(form, "OpenButton").PerformClick();
+                Raise(scope, "OnMouseHover", EventArgs.Empty);
+                Assert.Contains("SM51" + hz + ";", radio.ReceivedThrough(link));
+
+                Field<Button>(form, "CloseButton").PerformClick();
+                Raise(scope, "OnMouseHover", EventArgs.Empty);
+                Assert.Contains("SF3" + hz + ";", radio.ReceivedThrough(link));
+            });
+        }
+
+        [Fact]
+        public void TheStepItemsStoreTheStepAndOpeningThePlotMenuChecksTheSavedOne()
+        {
+            OnThePanadapter((form, radio, link) =>
+            {
+                // The steps of 1, 10, 50, 100, 500, 1000 and 10000 Hz, in the order their items
+                // are checked; the window's mode text is still empty, which the fallback's voice
+                // modes match.
+                var steps = new[] { "saveMenuItem", "loadMenuItem", "exportMenuItem", "printMenuItem", "step500MenuItem", "exitMenuItem", "optionsMenuItem" }
+                    .Select(name => Field<ToolStripMenuItem>(form, name)).ToArray();
+                steps[1].PerformClick();
+                Assert.Equal(10, Settings.Default.TuneIncrementVoice);
+                Assert.Equal(new[] { steps[1] }, steps.Where(item => item.Checked));
+
+                Settings.Default.TuneIncrementVoice = 10000;
+                var menu = Field<ContextMenuStrip>(form, "contextMenu");
+                menu.Show(form.PlotScope, System.Drawing.Point.Empty);
+                menu.Close();
+                Assert.Equal(new[] { steps[6] }, steps.Where(item => item.Checked));
+            });
+        }
+
+        [Fact]
+        public void WithSpaceBarTransmitOnTheSpaceBarSwitchesTheMicrophoneToTransmit()
+        {
+            Settings.Default.SpaceBarTransmit = true;
+            try
+            {
+                OnThePanadapter((form, radio, link) =>
+                {
+                    Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                    Assert.Contains("SwitchMicPTT;", radio.ReceivedThrough(link));
+                });
+            }
+            finally
+            {
+                Settings.Default.SpaceBarTransmit = false;
+            }
+        }
+
+        [Fact]
         public void TheOptionsButtonOpensOneOptionsWindow()
         {
             OnThePanadapter((form, radio, link) =>
