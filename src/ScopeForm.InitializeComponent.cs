@@ -232,6 +232,7 @@ namespace RadioControl
             trayContextMenu.Opening += UpdateTuneIncrementChecks;
             SpectrumScope.MouseHover += TuneToPointerPosition;
             SpectrumScope.MouseMove += OnPlotMouseHover;
+            SpectrumScope.ZoomChanged += OnZoomChanged;
             resetButton.Click += ResetView;
             startButton.Click += OnStartClick;
             commandButton.Click += OnCommandButtonClick;

@@ -234,6 +234,7 @@ namespace RadioControl
             PlotScope.MouseMove += ShowHoverLabel;
             PlotScope.Resize += MarkRescaleRequested;
             PlotScope.SizeChanged += RefreshDisplay;
+            PlotScope.ZoomChanged += OnZoomChanged;
             // Close is VFO A's cursor button, as Open is VFO B's; LowBandButton is the one the
             // window lights for the reference OnRadioResetClick sets (UpdateBandButtons).
             CloseButton.Click += UpdateCursorVisibility;

@@ -13,6 +13,7 @@ namespace Mitov.PlotLab
         public global::Mitov.PlotLab.DisplayTrails Trails { get; set; } = new global::Mitov.PlotLab.DisplayTrails();
         public global::Mitov.PlotLab.DisplayZoom Zooming { get; set; } = new global::Mitov.PlotLab.DisplayZoom();
         public new event System.EventHandler MouseDoubleClick;
+        public event System.EventHandler<global::Mitov.PlotLab.ZoomChangedEventArgs> ZoomChanged;
 
         /// <summary>Zooms the view to the given X and Y ranges.</summary>
         public void ZoomTo(double xMin, double xMax, double yMin, double yMax)
@@ -25,6 +26,13 @@ namespace Mitov.PlotLab
                 Zooming.YMax = yMax;
             }
             Invalidate();
+            OnZoomChanged();
+        }
+
+        /// <summary>Raises ZoomChanged, as each change of the view's zoom does.</summary>
+        protected void OnZoomChanged()
+        {
+            ZoomChanged?.Invoke(this, new global::Mitov.PlotLab.ZoomChangedEventArgs());
         }
 
         protected override void OnMouseDoubleClick(System.Windows.Forms.MouseEventArgs e)

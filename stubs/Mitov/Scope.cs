@@ -72,9 +72,9 @@ namespace Mitov.PlotLab
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayCursor> Cursors { get; set; }
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayCursorLink> CursorLinks { get; set; }
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayMarkerGroup> MarkerGroups { get; set; }
-        public void ZoomBy(double arg0, int arg1) { }
+        public void ZoomBy(double arg0, int arg1) { OnZoomChanged(); }
         public void ZoomOff() { }
-        public void UndoZoom() { }
+        public void UndoZoom() { OnZoomChanged(); }
         public global::Mitov.PlotLab.DisplayNavigateMode NavigateMode { get; set; }
         public global::System.Collections.Generic.List<global::Mitov.PlotLab.DisplayLabel> Labels { get; set; }
     }

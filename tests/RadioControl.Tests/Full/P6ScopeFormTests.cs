@@ -109,6 +109,17 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void ZoomingThePlotSetsTheSpanTheWindowShows()
+        {
+            WithScope((radio, link, form) =>
+            {
+                form.SpectrumScope.ZoomTo(-10, 10, 0, 512);
+
+                Assert.Equal(20, Field<double>(form, "ViewSpan"));
+            });
+        }
+
+        [Fact]
         public void TheModeButtonsSwitchThePlotBetweenPanAndZoom()
         {
             WithScope((radio, link, form) =>
