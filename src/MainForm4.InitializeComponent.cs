@@ -1317,6 +1317,33 @@ namespace RadioControl
             stepUpButton.Click += HandleStepUpClick;
             overlayOneButton.Click += HideOverlayOne;
             overlayTwoButton.Click += HideOverlayTwo;
+            statusButton3.Click += HandleButtonClick;
+            bandTextBox.Click += UpdateAntennaSelection;
+            EnableSlidersButton.Click += UpdateModeControls;
+            NoiseToggleButton.Click += ToggleNoiseReduction;
+            FirstIndicator.Click += ToggleLockLabel;
+            NoiseStatusLabel.Click += ToggleNoiseStatusLabel;
+            NoiseReductionCheckBox.CheckedChanged += UpdateNoiseReduction;
+            enableCheckBox.CheckedChanged += HandleEnableCheckChanged;
+            lockCheckBox.CheckedChanged += HandleLockCheckChanged;
+            statusButton2.Click += UpdateMemoryChannelLabel;
+            PrimaryButton.Click += FlashPrimaryButton;
+            TertiaryButton.Click += FlashTertiaryButton;
+            firstStatusButton.Click += UpdateNotchButton;
+            SubModeButton.Click += UpdateSubNotchButton;
+            cacheButton.Click += OnSourceButtonClick;
+            toggleButton.Click += ToggleSideTone;
+            button6.Click += ResetProgressDisplay;
+            // Each step handler lights another button than the one its name gives
+            // (MainForm4.44.cs:212), and goes on the button it lights.
+            StepSmallButton.Click += SetStepOne;
+            StepLargeButton.Click += SetStepSmall;
+            StepOneButton.Click += SetStepLarge;
+            FrequencyBox.MouseClick += ShowKeypad;
+            frequencyBox.MouseClick += HandleKeypadClick;
+            SecondaryModeButton.MouseDown += OnCtcssButtonMouseDown;
+            gaugeButton.Click += ReleasePttOnClick;
+            gaugeButton.Click += UpdatePttButton;
             Controls.Add(controlsPanel);
             Controls.Add(mainMenu);
             MainMenuStrip = mainMenu;
@@ -1324,7 +1351,13 @@ namespace RadioControl
             Name = "MainForm4";
             base.Load += HandleFormLoad;
             base.Load += HandleFormLoad2;
+            base.Load += RestoreLayout;
+            base.Load += OnFormLoad;
+            Closing += OnFormClosing;
             FormClosing += OnMainFormClosing;
+            KeyPreview = true;
+            KeyDown += HandleKeyDown;
+            KeyUp += HandleSpaceBarKey;
             ResumeLayout(false);
             PerformLayout();
         }
