@@ -14,6 +14,12 @@ namespace RadioControl.Tests
     /// </summary>
     public class P2MainForm4Tests
     {
+        public P2MainForm4Tests()
+        {
+            // The promotion the window shows on load has been answered for this version.
+            Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
+            Settings.Default.AddOnPacPromoDontShow = true;
+        }
 
         // Controls.Find ignores case, and the window holds both auxSlider and AuxSlider.
         private static T Find<T>(Form window, string name) where T : Control =>
@@ -296,6 +302,233 @@ namespace RadioControl.Tests
                 Raise(Find<Button>(window, "overlayOneButton"), "OnClick", EventArgs.Empty);
                 Assert.Equal(slider.Parent.Controls.Count - 1, slider.Parent.Controls.GetChildIndex(slider));
                 Assert.Equal("Enable Logging", Find<Label>(window, "StatusLabel").Text);
+            }
+        }
+
+        [Fact]
+        public void TheFirstThreeCommandItemsSendTheirOwnCommands()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                try
+                {
+                    // The load's reads with hidden names leave digits the radio has taken no
+                    // terminator for yet; a read ends them first.
+                    int before = radio.ReceivedThrough(link).Length;
+                    Click(Item(window, "commandMenuItem1"));
+                    Click(Item(window, "commandMenuItem2"));
+                    Click(Item(window, "commandMenuItem3"));
+
+                    Assert.Equal(new[] { "#DDP1;", "#DBC8;", "#DBC1;", "ID;" }, radio.ReceivedThrough(link).Skip(before));
+                }
+                finally
+                {
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFunctionKeysStepTheMainFrequencyAndTheSpaceBarKeysTheTransmitter()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                bool spaceBar = Settings.Default.SpaceBarTransmit;
+                try
+                {
+                    // A read first ends the digits the load's hidden reads leave unterminated.
+                    radio.ReceivedThrough(link);
+                    Find<TextBox>(window, "FrequencyBox").Text = "7074000";
+                    Raise(window, "OnKeyDown", new KeyEventArgs(Keys.F10));
+                    Assert.Equal("FA07074001", link.SendCommand("FA;", true));
+                    Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Add));
+                    Raise(window, "OnKeyDown", new KeyEventArgs(Keys.F9));
+                    Assert.Equal("FA07073990", link.SendCommand("FA;", true));
+
+                    Settings.Default.SpaceBarTransmit = true;
+                    var indicator = Find<PictureBox>(window, "transmitIndicator");
+                    Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Space));
+                    Assert.True(indicator.Visible);
+                    Assert.Contains("TX;", radio.ReceivedThrough(link));
+                    Raise(window, "OnKeyUp", new KeyEventArgs(Keys.Space));
+                    Assert.False(indicator.Visible);
+                }
+                finally
+                {
+                    Settings.Default.SpaceBarTransmit = spaceBar;
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheFixedStepButtonsSendTheMainFrequencyMovedByTheirStep()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "";
+                Find<TextBox>(window, "FrequencyBox").Text = "7074000";
+                // The command's prefix and terminator are hidden texts: the digits go out alone,
+                // and the radio reads them with the next command's terminator.
+                Raise(Find<Button>(window, "stepUp3000Button"), "OnClick", EventArgs.Empty);
+                Assert.StartsWith("07077000", radio.ReceivedThrough(link).Last());
+                Raise(Find<Button>(window, "stepDown10000Button"), "OnClick", EventArgs.Empty);
+                Assert.StartsWith("07064000", radio.ReceivedThrough(link).Last());
+            }
+        }
+
+        [Fact]
+        public void TheModeChangeButtonsSendTheModesCommandsAndLabelTheVoxDelay()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "C1-SPECTRUM";
+                var box = Find<CheckBox>(window, "statusCheckBox");
+                Raise(Find<Button>(window, "modeChangedButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal("VOX OFF DELAY", box.Text);
+                Raise(Find<Button>(window, "modeChangedAltButton"), "OnClick", EventArgs.Empty);
+                Assert.Equal("VOX ON DELAY", box.Text);
+
+                string[] received = radio.ReceivedThrough(link);
+                Assert.Equal(2, received.Count(c => c == "IDR0030;"));
+                Assert.Equal(2, received.Count(c => c == "AG1;"));
+            }
+        }
+
+        [Fact]
+        public void EachStepSizeButtonShowsItselfSelected()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                try
+                {
+                    var active = Field<System.Drawing.Color>(window, "activeColor");
+                    string[] names = { "StepOneButton", "StepSmallButton", "StepLargeButton" };
+                    foreach (string name in new[] { "StepLargeButton", "StepOneButton", "StepSmallButton" })
+                    {
+                        Raise(Find<Button>(window, name), "OnClick", EventArgs.Empty);
+                        Assert.Equal(new[] { name }, names.Where(n => Find<Button>(window, n).ForeColor == active));
+                    }
+                }
+                finally
+                {
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void AClickInEitherFrequencyBoxOpensItsKeypadOnce()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                bool vfoA = Settings.Default.vfoaOpen, vfoB = Settings.Default.vfobOpen;
+                try
+                {
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                    Raise(Find<TextBox>(window, "FrequencyBox"), "OnMouseClick", click);
+                    Raise(Find<TextBox>(window, "FrequencyBox"), "OnMouseClick", click);
+                    Raise(Find<TextBox>(window, "frequencyBox"), "OnMouseClick", click);
+                    KeypadForm[] keypads = Application.OpenForms.OfType<KeypadForm>().ToArray();
+                    Assert.Equal(2, keypads.Length);
+                    Assert.All(keypads, keypad => Assert.Same(window, keypad.Owner));
+                    foreach (KeypadForm keypad in keypads)
+                        keypad.Close();
+                }
+                finally
+                {
+                    // Closed here and not by the user, a keypad is stored as open, and the next
+                    // window would open it again.
+                    Settings.Default.vfoaOpen = vfoA;
+                    Settings.Default.vfobOpen = vfoB;
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void ThePresetButtonsStoreTheFilterStateAndSendItBack()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                string narrow = MainForm4.naNarrowStatus, shift = MainForm4.isIFShift, width = MainForm4.shWidth;
+                try
+                {
+                    // The three replies as the radio's status read leaves them.
+                    MainForm4.naNarrowStatus = "NA01";
+                    MainForm4.isIFShift = "IS0+0100";
+                    MainForm4.shWidth = "SH0012";
+                    Raise(Find<Button>(window, "savePresetButton"), "OnClick", EventArgs.Empty);
+                    // Their separator is a hidden text.
+                    Assert.Equal("NA01IS0+0100SH0012", Settings.Default.FilterPreset1);
+                    Raise(Find<Button>(window, "loadPresetButton"), "OnClick", EventArgs.Empty);
+                    Assert.StartsWith("NA01IS0+0100SH0012", radio.ReceivedThrough(link).Last());
+                }
+                finally
+                {
+                    MainForm4.naNarrowStatus = narrow;
+                    MainForm4.isIFShift = shift;
+                    MainForm4.shWidth = width;
+                }
+            }
+        }
+
+        [Fact]
+        public void TheExitItemAsksFirstAndAClosedQuestionLeavesTheWindowOpen()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                try
+                {
+                    using (var watcher = new ModalWatcher())
+                    {
+                        Click(Item(window, "exitMenuItem"));
+                        Assert.Single(watcher.Messages);
+                    }
+                    Assert.True(window.Visible);
+                }
+                finally
+                {
+                    window.Close();
+                }
+            }
+        }
+
+        [Fact]
+        public void OutsideItsFiveModelsTheWindowRefusesToClose()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                MainForm4 window = link.ShowRadioWindow4();
+                try
+                {
+                    MainForm4.CurrentMode = "FT-891";
+                    window.Close();
+                    Assert.True(window.Visible);
+                }
+                finally
+                {
+                    MainForm4.CurrentMode = "";
+                    window.Close();
+                }
+                Assert.True(window.IsDisposed);
             }
         }
     }
