@@ -19,6 +19,11 @@ namespace RadioControl.Tests
             // The promotion the window shows on load has been answered for this version.
             Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
             Settings.Default.AddOnPacPromoDontShow = true;
+            // A keypad or CW memory window the program closed is stored as open, and the next
+            // window's load would open it again.
+            Settings.Default.vfoaOpen = false;
+            Settings.Default.vfobOpen = false;
+            Settings.Default.YaesuCWMemoryFormOpen = false;
         }
 
         // Controls.Find ignores case, and the window holds both auxSlider and AuxSlider.
@@ -275,6 +280,8 @@ namespace RadioControl.Tests
                 Assert.Single(Application.OpenForms.OfType<CwMemoryForm>());
                 Click(Item(window, "cwMemoryMenuItem"));
                 Assert.Empty(Application.OpenForms.OfType<CwMemoryForm>());
+                // Closed, the window also stops its polling thread.
+                window.Close();
             }
         }
 
@@ -434,7 +441,6 @@ namespace RadioControl.Tests
             using (var link = radio.OpenLink())
             {
                 MainForm4 window = link.ShowRadioWindow4();
-                bool vfoA = Settings.Default.vfoaOpen, vfoB = Settings.Default.vfobOpen;
                 try
                 {
                     var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
@@ -449,10 +455,6 @@ namespace RadioControl.Tests
                 }
                 finally
                 {
-                    // Closed here and not by the user, a keypad is stored as open, and the next
-                    // window would open it again.
-                    Settings.Default.vfoaOpen = vfoA;
-                    Settings.Default.vfobOpen = vfoB;
                     window.Close();
                 }
             }
