@@ -574,7 +574,6 @@ namespace RadioControl
             FormClosing += SaveStateOnClose;
             FormClosing += HandleFormClosing;
             Activated += HandleFormActivated;
-            Activated += UpdateScopeControls;
             KeyDown += HandleKeyDown3;
             KeyDown += OnMainKeyDown;
             KeyUp += HandleKeyUp;
