@@ -225,7 +225,7 @@ namespace RadioControl {
         private void amplitudeSlider_Scroll( object sender, ScrollEventArgs e ) {
             amplitude = amplitudeSlider.Value;
             ( ( Mitov.PlotLab.BasicAxisValue )ScopeYAxis.Max ).Value = amplitude;
-            ( ( Mitov.PlotLab.BasicAxisValue )ScopeYAxis.Min ).Value = 35;
+            ( ( Mitov.PlotLab.BasicAxisValue )ScopeYAxis.Min ).Value = referenceLevelSlider.Value;
         }
 
         private void referenceLevelSlider_Scroll( object sender, ScrollEventArgs e ) {

@@ -78,6 +78,32 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void MovingTheAmplitudeSliderKeepsTheFftScopesFloorAtTheReferenceLevel()
+        {
+            string wav = MakeTone(8000, 1000, 0.5);
+            Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", wav);
+            Settings.Default.AudioFFTDevice = "";
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var form = new AudioFftForm(null))
+                {
+                    form.Show();
+                    var reference = Field<ColorSlider.ColorSlider>(form, "referenceLevelSlider");
+                    Raise(reference, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
+                    Raise(Field<ColorSlider.ColorSlider>(form, "amplitudeSlider"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+
+                    Assert.Equal(reference.Value, Field<Scope>(form, "scope").YAxis.Min.Value);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", null);
+                File.Delete(wav);
+            }
+        }
+
+        [Fact]
         public void TheAudioScopeShowsTheCapturedSamples()
         {
             // The window captures at 16000 Hz; a quarter of full scale peaks at 8192.
