@@ -494,7 +494,6 @@ namespace RadioControl
             // pnSetGain
             // 
             this.pnSetGain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pnSetGain.Controls.Add(this.pnSetPhase);
             this.pnSetGain.Controls.Add(this.pictureBox1);
             this.pnSetGain.Controls.Add(this.lblGainNote);
             this.pnSetGain.Controls.Add(this.lblGainText);
@@ -599,7 +598,7 @@ namespace RadioControl
             this.pnSetPhase.Controls.Add(this.pictureBox2);
             this.pnSetPhase.Controls.Add(this.lblPhaseText);
             this.pnSetPhase.Controls.Add(this.lblPhaseTitle);
-            this.pnSetPhase.Location = new System.Drawing.Point(-1, -1);
+            this.pnSetPhase.Location = new System.Drawing.Point(12, 12);
             this.pnSetPhase.Name = EmbeddedStrings.ReadString(43318);
             this.pnSetPhase.Size = new System.Drawing.Size(606, 406);
             this.pnSetPhase.TabIndex = 8;
@@ -1085,6 +1084,7 @@ namespace RadioControl
             this.Controls.Add(this.pnFilters);
             this.Controls.Add(this.pnButtons);
             this.Controls.Add(this.pnSetGain);
+            this.Controls.Add(this.pnSetPhase);
             this.Controls.Add(this.pnBands);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;

@@ -85,16 +85,7 @@ namespace RadioControl.Tests
         [Fact]
         public void ClickingAScheduleRowTunesTheRadio()
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            var tables = new[]
-            {
-                new[] { "tblscheduleArea", "Frequency;Time;CountryID;Location;LanguageID\n7100;0000-2400;1;1;1\n" },
-                new[] { "tblscheduleCountry", "ID,Name\n1,A\n" },
-                new[] { "tblscheduleLanguage", "ID,Name\n1,B\n" },
-                new[] { "tblscheduleLocation", "ID,Name\n1,C\n" },
-            };
-            foreach (string[] table in tables)
-                System.IO.File.WriteAllText(System.IO.Path.Combine(folder, table[0] + ".csv"), table[1]);
+            string[][] tables = WriteSchedule("7100;0000-2400;1;1;1\n");
             try
             {
                 using (var radio = new StandInRadio("0570"))
@@ -115,10 +106,121 @@ namespace RadioControl.Tests
             }
             finally
             {
-                foreach (string[] table in tables)
-                    System.IO.File.Delete(System.IO.Path.Combine(folder, table[0] + ".csv"));
+                DeleteSchedule(tables);
             }
         }
+        private static string[][] WriteSchedule(string areaRows, string languages = "ID,Name\n1,B\n", string locations = "ID,Name\n1,C\n")
+        {
+            var tables = new[]
+            {
+                new[] { "tblscheduleArea", "Frequency;Time;CountryID;Location;LanguageID\n" + areaRows },
+                new[] { "tblscheduleCountry", "ID,Name\n1,A\n" },
+                new[] { "tblscheduleLanguage", languages },
+                new[] { "tblscheduleLocation", locations },
+            };
+            foreach (string[] table in tables)
+                System.IO.File.WriteAllText(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, table[0] + ".csv"), table[1]);
+            return tables;
+        }
+
+        private static void DeleteSchedule(string[][] tables)
+        {
+            foreach (string[] table in tables)
+                System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, table[0] + ".csv"));
+        }
+
+        [Fact]
+        public void TheTimeFilterShowsTheBroadcastsOnTheAirNow()
+        {
+            int hour = DateTime.UtcNow.Hour;
+            string offAir = string.Format("{0:00}00-{1:00}00", (hour + 2) % 24, (hour + 3) % 24);
+            string[][] tables = WriteSchedule("7100;0000-2400;1;1;1\n9400;" + offAir + ";1;1;1\n");
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var link = new MainForm3())
+                using (var radioWindow = new MainForm9(link))
+                using (var schedule = new FilterForm(radioWindow))
+                {
+                    schedule.Show();
+                    Application.DoEvents();
+                    Field<Button>(schedule, "filterToggleButton").PerformClick();
+                    DataGridView grid = Field<DataGridView>(schedule, "resultsGrid");
+
+                    Assert.Empty(watcher.Messages);
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal(7100.0, grid.Rows[0].Cells[0].Value);
+                }
+            }
+            finally
+            {
+                DeleteSchedule(tables);
+            }
+        }
+
+        [Fact]
+        public void AScheduleRowWithoutACountryLeavesTheOtherRowsLoaded()
+        {
+            string[][] tables = WriteSchedule("7100;0000-2400;;1;1\n9400;0000-2400;1;1;1\n");
+            try
+            {
+                using (new ModalWatcher())
+                using (var link = new MainForm3())
+                using (var radioWindow = new MainForm9(link))
+                using (var schedule = new FilterForm(radioWindow))
+                {
+                    schedule.Show();
+                    Application.DoEvents();
+
+                    Assert.Equal(2, Field<DataGridView>(schedule, "resultsGrid").Rows.Count);
+                }
+            }
+            finally
+            {
+                DeleteSchedule(tables);
+            }
+        }
+
+        [Fact]
+        public void AScheduleRowShowsItsOwnPlaceAndLanguage()
+        {
+            string[][] tables = WriteSchedule("7100;0000-2400;1;2;1\n", "ID,Name\n1,English\n2,French\n", "ID,Name\n1,Moscow\n2,Kaliningrad\n");
+            try
+            {
+                using (new ModalWatcher())
+                using (var link = new MainForm3())
+                using (var radioWindow = new MainForm9(link))
+                using (var schedule = new FilterForm(radioWindow))
+                {
+                    schedule.Show();
+                    Application.DoEvents();
+                    DataGridViewRow row = Field<DataGridView>(schedule, "resultsGrid").Rows[0];
+
+                    Assert.Equal("Kaliningrad", row.Cells[5].Value);
+                    Assert.Equal("English", row.Cells[6].Value);
+                }
+            }
+            finally
+            {
+                DeleteSchedule(tables);
+            }
+        }
+
+        [Fact]
+        public void BackFromTheSlidersShowsThePhaseStep()
+        {
+            using (var wizard = new CalibrationForm(null))
+            {
+                wizard.Show();
+                typeof(CalibrationForm).GetField("v", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(wizard, 3);
+                Field<Panel>(wizard, "pnFilters").BringToFront();
+
+                Raise(Field<Button>(wizard, "btBack"), "OnClick", EventArgs.Empty);
+
+                Assert.Same(Field<Panel>(wizard, "pnSetPhase"), wizard.GetChildAtPoint(new System.Drawing.Point(300, 200)));
+            }
+        }
+
         /// <summary>
         /// The radio menu settings window as MainForm9 makes it for the IC-7300, whose menu table
         /// is FilterTable: the blank lists of a cell another list holds and of a cell no page
