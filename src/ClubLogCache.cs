@@ -94,12 +94,15 @@ EmbeddedStrings.ReadString(14238));
 
                             try
                             {
-                                // An error while unpacking is caught here. The outer catch never
-                                // sees it, so the method still reports success.
+                                // An error while unpacking removes the partial file and is passed
+                                // on to the outer catch, so the method reports failure.
                                 decompressionStream.CopyTo(decompressedFileStream);
                             }
                             catch (Exception)
                             {
+                                decompressedFileStream.Dispose();
+                                File.Delete(fileName);
+                                throw;
                             }
                         };
                     }
@@ -147,7 +150,10 @@ EmbeddedStrings.ReadString(14253);
         {
             if (!this.databaseLoaded)
             {
-                this.LoadDatabase();
+                if (this.LoadDatabase() != EmbeddedStrings.ReadString(14253))
+                {
+                    return EmbeddedStrings.ReadString(14341);
+                }
                 this.databaseLoaded = true;
             }
             this.originalCallsign = callsign;
