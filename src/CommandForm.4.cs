@@ -170,9 +170,10 @@ namespace RadioControl
         private void LoadGroupOneSettings()
         {
             // Setting the lists raises their change events; this flag makes the Send handlers
-            // return early. If anything below throws, the flag stays set and later user changes
-            // are not sent.
+            // return early. It is cleared again even if anything below throws.
             suppressEvents = true;
+            try
+            {
 
             // Clearing the text first keeps SelectedText from being added to what is already
             // shown.
@@ -218,7 +219,11 @@ namespace RadioControl
             settingn = deviceLink.GetSlice(13, 1);
             ComboBox09.SelectedIndex = Convert.ToInt32(settingn);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
         /// <summary>
         /// Second group, slots 14 to 28, filled in the same way as the first group.
@@ -226,6 +231,8 @@ namespace RadioControl
         private void LoadGroupTwoSettings()
         {
             suppressEvents = true;
+            try
+            {
 
             ComboBox24.ResetText();
             string settingn = deviceLink.GetSlice(14, 1);
@@ -270,7 +277,11 @@ namespace RadioControl
             settingn = deviceLink.GetSlice(28, 1);
             ComboBox17.SelectedIndex = Convert.ToInt32(settingn);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
         /// <summary>
         /// Third group, slots 29 to 42.
@@ -278,6 +289,8 @@ namespace RadioControl
         private void LoadGroupThreeSettings()
         {
             suppressEvents = true;
+            try
+            {
 
             ComboBox40.ResetText();
             string settingn = deviceLink.GetSlice(29, 1);
@@ -323,7 +336,11 @@ namespace RadioControl
             settingn = deviceLink.GetSlice(42, 1);
             ComboBox34.SelectedIndex = Convert.ToInt32(settingn);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
         /// <summary>
         /// Fourth group starts at slot 45; slots 43, 44 and 49 are not read into any list here.
@@ -331,6 +348,8 @@ namespace RadioControl
         private void LoadGroupFourSettings()
         {
             suppressEvents = true;
+            try
+            {
 
             ComboBox55.ResetText();
             string settingn = deviceLink.GetSlice(45, 1);
@@ -373,7 +392,11 @@ namespace RadioControl
             settingn = deviceLink.GetSlice(60, 1);
             ComboBox49.SelectedIndex = Convert.ToInt32(settingn);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
     }
 }

@@ -7,13 +7,15 @@ namespace RadioControl
     {
         /// <summary>
         /// Fills the general page from menu items 61 to 74, read one at a time in order; any read
-        /// that throws stops the rest and leaves suppressEvents set to true.
+        /// that throws stops the rest, and suppressEvents is still set back to false.
         /// </summary>
         private void LoadGeneralOptions()
         {
             // Raised first so the SelectedIndex and SelectedText changes below are not taken as
-            // user edits; every loader clears it only as its last line.
+            // user edits; every loader clears it again when it ends, even if a read throws.
             suppressEvents = true;
+            try
+            {
             // SelectedText inserts at the caret instead of replacing the text, so the box is
             // emptied first; without ResetText the new value would be joined to whatever was shown
             // before.
@@ -52,7 +54,11 @@ namespace RadioControl
             ComboBox67.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(74, 1);
             ComboBox61.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -62,6 +68,8 @@ namespace RadioControl
         private void LoadDisplayOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(75, 1);
             ComboBox77.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(76, 1);
@@ -73,7 +81,11 @@ namespace RadioControl
             ComboBox73.ResetText();
             e = deviceLink.GetSlice(79, 1);
             ComboBox73.SelectedText = e;
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -83,6 +95,8 @@ namespace RadioControl
         private void LoadAudioOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(80, 1);
             ComboBox83.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(81, 1);
@@ -95,7 +109,11 @@ namespace RadioControl
             ComboBox79.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(85, 1);
             ComboBox78.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -105,6 +123,8 @@ namespace RadioControl
         private void LoadNetworkOptions()
         {
             suppressEvents = true;
+            try
+            {
             ComboBox93.ResetText();
             string e = deviceLink.GetSlice(86, 1);
             ComboBox93.SelectedText = e;
@@ -143,7 +163,11 @@ namespace RadioControl
             ComboBox98.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(102, 1);
             ComboBox97.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -152,6 +176,8 @@ namespace RadioControl
         private void LoadInputOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(103, 1);
             ComboBox104.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(104, 1);
@@ -169,7 +195,11 @@ namespace RadioControl
             // Setting Value throws if the number is below Minimum or above Maximum of the control,
             // so the control's range has to cover every value the radio can report for item 109.
             NumericUpDown01.Value = System.Convert.ToDecimal(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -178,9 +208,15 @@ namespace RadioControl
         private void LoadPrinterOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(110, 1);
             ComboBox99.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -190,6 +226,8 @@ namespace RadioControl
         private void LoadStorageOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(111, 1);
             ComboBox113.SelectedIndex = System.Convert.ToInt32(e);
             e = deviceLink.GetSlice(112, 1);
@@ -203,7 +241,11 @@ namespace RadioControl
             ComboBox108.ResetText();
             e = deviceLink.GetSlice(128, 1);
             ComboBox108.SelectedText = e;
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -212,6 +254,8 @@ namespace RadioControl
         private void LoadSecurityOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(129, 1);
             ComboBox118.SelectedIndex = System.Convert.ToInt32(e);
             ComboBox117.ResetText();
@@ -225,7 +269,11 @@ namespace RadioControl
             ComboBox115.SelectedText = e;
             e = deviceLink.GetSlice(133, 1);
             ComboBox114.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -235,6 +283,8 @@ namespace RadioControl
         private void LoadTimingOptions()
         {
             suppressEvents = true;
+            try
+            {
             string e = deviceLink.GetSlice(134, 1);
             // The fields are filled in the order 05, 04, 02, 03, following the menu item numbers,
             // not the control names.
@@ -252,7 +302,11 @@ namespace RadioControl
             ComboBox120.SelectedText = e;
             e = deviceLink.GetSlice(140, 1);
             ComboBox119.SelectedIndex = System.Convert.ToInt32(e);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>

@@ -301,6 +301,7 @@ namespace RadioControl {
       // This must be set before any control is touched, because both SelectedText and
       // SelectedIndex assignments can raise the change handlers above.
       suppressEvents = true;
+      try {
       comboBox084.ResetText();
       string text = device.GetSlice(0, 1);
       // ResetText clears the box first, because SelectedText replaces only the selected part of
@@ -348,10 +349,11 @@ namespace RadioControl {
       comboBox104.SelectedIndex = Convert.ToInt32(text);
       text = device.GetSlice(16, 1);
       comboBox006.SelectedIndex = Convert.ToInt32(text);
-      // No try/finally protects this reset. If any Convert.ToInt32 or SelectedIndex assignment
-      // above throws, suppressEvents stays true and every handler on the page stops sending
-      // commands until something clears it.
-      suppressEvents = false;
+      // The finally below clears suppressEvents even when a Convert.ToInt32 or SelectedIndex
+      // assignment above throws, so the handlers on the page keep working.
+      } finally {
+        suppressEvents = false;
+      }
     }
 
     /// <summary>
@@ -360,6 +362,7 @@ namespace RadioControl {
     /// </summary>
     private void ApplySecondDefaults() {
       suppressEvents = true;
+      try {
       comboBox089.ResetText();
       string text = device.GetSlice(19, 1);
       comboBox089.SelectedText = text;
@@ -402,8 +405,10 @@ namespace RadioControl {
       comboBox013.SelectedIndex = Convert.ToInt32(text);
       text = device.GetSlice(35, 1);
       comboBox014.SelectedIndex = Convert.ToInt32(text);
-      // As in the first loader, an exception above leaves suppressEvents set to true.
-      suppressEvents = false;
+      // As in the first loader, suppressEvents is cleared even when a read above throws.
+      } finally {
+        suppressEvents = false;
+      }
     }
   }
 }

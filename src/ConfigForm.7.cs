@@ -9,9 +9,10 @@ namespace RadioControl
         private void ApplyPanelOneTexts()
         {
             // Raised for the whole fill so that handlers checking suppressEvents can tell these
-            // assignments from user edits; a throw below leaves it true, because nothing resets it
-            // on that path.
+            // assignments from user edits; the finally below clears it even when a read throws.
             suppressEvents = true;
+            try
+            {
             // ResetText comes first because assigning SelectedText replaces only the selected part
             // of the edit text; without the reset, the new value could be added to the old one
             // rather than replace it.
@@ -60,7 +61,11 @@ namespace RadioControl
             comboBox026.SelectedText = value;
             value = device.ReadMenuValue(51, 1);
             comboBox027.SelectedIndex = System.Convert.ToInt32(value);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -69,6 +74,8 @@ namespace RadioControl
         private void ApplyPanelTwoTexts()
         {
             suppressEvents = true;
+            try
+            {
             comboBox092.ResetText();
             // Same reset-then-write pattern as the first page; the order of reads follows the menu
             // numbers, not the order of the controls.
@@ -116,7 +123,11 @@ namespace RadioControl
             value = device.ReadMenuValue(75, 1);
             comboBox035.SelectedIndex = System.Convert.ToInt32(value);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -125,6 +136,8 @@ namespace RadioControl
         private void ApplyPanelThreeTexts()
         {
             suppressEvents = true;
+            try
+            {
             comboBox098.ResetText();
             string value = device.ReadMenuValue(77, 1);
             comboBox098.SelectedText = value;
@@ -163,7 +176,11 @@ namespace RadioControl
             value = device.ReadMenuValue(92, 1);
             comboBox048.SelectedIndex = System.Convert.ToInt32(value);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -172,6 +189,8 @@ namespace RadioControl
         private void ApplyPanelFourTexts()
         {
             suppressEvents = true;
+            try
+            {
             comboBox101.ResetText();
             string value = device.ReadMenuValue(94, 1);
             comboBox101.SelectedText = value;
@@ -220,7 +239,11 @@ namespace RadioControl
             value = device.ReadMenuValue(113, 1);
             comboBox069.SelectedIndex = System.Convert.ToInt32(value);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -230,6 +253,8 @@ namespace RadioControl
         private void ApplyPanelFiveValues()
         {
             suppressEvents = true;
+            try
+            {
             string value = device.ReadMenuValue(114, 1);
             comboBox074.SelectedIndex = System.Convert.ToInt32(value);
             value = device.ReadMenuValue(115, 1);
@@ -245,7 +270,11 @@ namespace RadioControl
             // Minimum..Maximum; it does not clamp.
             numericUpDown001.Value = System.Convert.ToDecimal(value);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -254,6 +283,8 @@ namespace RadioControl
         private void ApplyPanelSixTexts()
         {
             suppressEvents = true;
+            try
+            {
             string value = device.ReadMenuValue(119, 1);
             comboBox116.SelectedIndex = System.Convert.ToInt32(value);
             value = device.ReadMenuValue(120, 1);
@@ -264,7 +295,11 @@ namespace RadioControl
             value = device.ReadMenuValue(122, 1);
             comboBox076.SelectedText = value;
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -273,6 +308,8 @@ namespace RadioControl
         private void ApplyPanelSevenTexts()
         {
             suppressEvents = true;
+            try
+            {
             string value = device.ReadMenuValue(124, 1);
             comboBox078.SelectedIndex = System.Convert.ToInt32(value);
             value = device.ReadMenuValue(125, 1);
@@ -288,7 +325,11 @@ namespace RadioControl
             value = device.ReadMenuValue(129, 1);
             comboBox079.SelectedText = value;
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -298,6 +339,8 @@ namespace RadioControl
         private void ApplyPanelEightValues()
         {
             suppressEvents = true;
+            try
+            {
             string value = device.ReadMenuValue(130, 1);
             // Each number field has its own Minimum..Maximum, so a reply outside that range throws
             // here and the fields after it keep their old values.
@@ -313,7 +356,11 @@ namespace RadioControl
             value = device.ReadMenuValue(135, 1);
             comboBox082.SelectedIndex = System.Convert.ToInt32(value);
 
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>

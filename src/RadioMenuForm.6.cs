@@ -2,10 +2,12 @@ namespace RadioControl {
 public partial class  RadioMenuForm
  : System.Windows.Forms.Form {
 private void  PopulateSection1 (){
-            // suppressEvents stays true until the last line, so handlers that check it ignore the
-            // changes made while loading. If any ReadValue or conversion below throws, the reset
-            // at the end is skipped and the flag stays true.
+            // suppressEvents stays true until the end, so handlers that check it ignore the
+            // changes made while loading. If any ReadValue or conversion below throws, the flag
+            // is still reset.
             this. suppressEvents=true;
+            try
+            {
             // ResetText empties the box first, so assigning SelectedText replaces an empty
             // selection and the stored string becomes the whole text. Without the reset,
             // SelectedText would only replace the highlighted part of the old text.
@@ -55,11 +57,18 @@ private void  PopulateSection1 (){
             this. setting47Box.SelectedText = pageName;
             pageName = client. GetSlice (48,1);
             this. setting48Box.SelectedIndex = System.Convert.ToInt32(pageName);
-            this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+            }
 private void  PopulateSection2() {
             // Same pattern as PopulateSection1: text boxes are reset and then filled, index boxes
             // are set from the stored number, and events are held back throughout.
             this. suppressEvents=true;
+            try
+            {
             this. setting54Box.ResetText();
             string pageName = client. GetSlice (54,1);
             this. setting54Box.SelectedText = pageName;
@@ -102,11 +111,18 @@ pageName = client. GetSlice (70,1);
             this. setting70Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (71,1);
             this. setting71Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection3() {
             // Rows 72 to 87 fill this page in order; the first six are text, the rest are mostly
             // indexes.
             this. suppressEvents=true;
+            try
+            {
             this. setting72Box.ResetText();
             string pageName = client. GetSlice (72,1);
             this. setting72Box.SelectedText = pageName;
@@ -146,10 +162,17 @@ pageName = client. GetSlice (86,1);
             this. setting86Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (87,1);
             this. setting87Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection4() {
             // Rows 88 to 92: four indexes, then one text box last.
             this. suppressEvents=true;
+            try
+            {
             string pageName = client. GetSlice (88,1);
             this. setting88Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (89,1);
@@ -161,10 +184,17 @@ pageName = client. GetSlice (91,1);
             this. setting92Box.ResetText();
             pageName = client. GetSlice (92,1);
             this. setting92Box.SelectedText = pageName;
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection5() {
             // Rows 93 to 98 are all list indexes.
             this. suppressEvents=true;
+            try
+            {
             string pageName = client. GetSlice (93,1);
             this. setting93Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (94,1);
@@ -177,11 +207,18 @@ pageName = client. GetSlice (97,1);
             this. setting97Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (98,1);
             this. setting98Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection6() {
             // Rows 99 to 116. Called from OnTab2Click after the sub-tab click, so these values are
             // the last thing written to the page.
             this. suppressEvents=true;
+            try
+            {
             this. setting99Box.ResetText();
             string pageName = client. GetSlice (99,1);
             this. setting99Box.SelectedText = pageName;
@@ -225,10 +262,17 @@ pageName = client. GetSlice (115,1);
             this. setting115Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (116,1);
             this. setting116Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection7() {
             // Rows 117 to 121. Row 121 feeds a number field rather than a list.
             this. suppressEvents=true;
+            try
+            {
             string pageName = client. GetSlice (117,1);
             this. setting117Box.SelectedIndex = System.Convert.ToInt32(pageName);
 pageName = client. GetSlice (118,1);
@@ -243,18 +287,32 @@ pageName = client. GetSlice (121,1);
             // differently depending on locale. NumericUpDown.Value throws
             // ArgumentOutOfRangeException outside Minimum..Maximum.
             this. setting121Spin.Value = System.Convert.ToDecimal(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection8() {
             this. suppressEvents=true;
+            try
+            {
 // This reads row 110, the same row PopulateSection6 loads into setting110Box, so both controls
 // show one stored value.
 string pageName = client. GetSlice (110,1);
             this. section8Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection9() {
             // Rows are read out of number order: 127 first, then 123, 124 and 137. The order only
             // matters if ReadValue has side effects.
             this. suppressEvents=true;
+            try
+            {
             // Called from OnTab3Click after the lower sub-tab click.
             string pageName = client. GetSlice (127,1);
             this. setting127Box.SelectedIndex = System.Convert.ToInt32(pageName);
@@ -265,10 +323,17 @@ pageName = client. GetSlice (124,1);
             this. setting137Box.ResetText();
             pageName = client. GetSlice (137,1);
             this. setting137Box.SelectedText = pageName;
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection10() {
             // Rows 141 to 144, with two text boxes between two index boxes.
             this. suppressEvents=true;
+            try
+            {
             string pageName = client. GetSlice (141,1);
             this. setting141Box.SelectedIndex = System.Convert.ToInt32(pageName);
             this. setting142Box.ResetText();
@@ -279,11 +344,18 @@ private void  PopulateSection10() {
             this. setting143Box.SelectedText = pageName;
 pageName = client. GetSlice (144,1);
             this. setting144Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  PopulateSection11() {
             // Rows 145 to 148 go into number fields. Each value must lie within that field's
             // Minimum and Maximum, or the assignment throws.
             this. suppressEvents=true;
+            try
+            {
 string pageName = client. GetSlice (145,1);
             // A null row converts to 0, which also has to be inside the field's range.
             this. offsetSpin.Value = System.Convert.ToDecimal(pageName);
@@ -300,7 +372,12 @@ pageName = client. GetSlice (149,1);
             this. setting150Box.SelectedText = pageName;
 pageName = client. GetSlice (151,1);
             this. setting151Box.SelectedIndex = System.Convert.ToInt32(pageName);
-this. suppressEvents=false;}
+            }
+            finally
+            {
+                this. suppressEvents=false;
+            }
+}
 private void  OnTab1Click (object sender, System.EventArgs e) {
             // BringToFront raises this panel above its sibling panels; nothing is hidden, so the
             // other pages stay loaded underneath.

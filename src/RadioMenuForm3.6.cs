@@ -4,14 +4,15 @@ namespace RadioControl
     {
         /// <summary>
         /// Fills the VFO page from menu items 73 to 88 on the radio, with suppressEvents held true
-        /// throughout. An exception from a read or a conversion skips the reset at the end, which
-        /// leaves suppressEvents true.
+        /// throughout. An exception from a read or a conversion still resets it at the end.
         /// </summary>
         private void LoadVfoSettings()
         {
             // Programmatic changes to SelectedText and SelectedIndex raise change events, so the
             // flag is set first to let handlers tell a load apart from a user edit.
             suppressEvents = true;
+            try
+            {
 
             // ResetText runs before SelectedText is assigned, because SelectedText replaces only
             // the selected part of the box. Without the reset, the new value could be joined onto
@@ -62,7 +63,11 @@ namespace RadioControl
             combo64.SelectedIndex = System.Convert.ToInt32(value);
 
             // This reset is reached only when every read above succeeds.
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -72,6 +77,8 @@ namespace RadioControl
         private void LoadSquelchSettings()
         {
             suppressEvents = true;
+            try
+            {
             string value = connection.GetSlice(89, 1);
             combo68.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(90, 1);
@@ -82,7 +89,11 @@ namespace RadioControl
             combo66.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(93, 1);
             numeric1.Value = System.Convert.ToDecimal(value);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -91,13 +102,19 @@ namespace RadioControl
         private void LoadToneSettings()
         {
             suppressEvents = true;
+            try
+            {
             string value = connection.GetSlice(94, 1);
             combo101.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(95, 1);
             combo71.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(96, 1);
             combo70.SelectedIndex = System.Convert.ToInt32(value);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -106,6 +123,8 @@ namespace RadioControl
         private void LoadMemorySettings()
         {
             suppressEvents = true;
+            try
+            {
             string value = connection.GetSlice(97, 1);
             combo72.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(98, 1);
@@ -123,7 +142,11 @@ namespace RadioControl
             combo73.ResetText();
             value = connection.GetSlice(102, 1);
             combo73.SelectedText = value;
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>
@@ -133,6 +156,8 @@ namespace RadioControl
         private void LoadLevelSettings()
         {
             suppressEvents = true;
+            try
+            {
             string value = connection.GetSlice(103, 1);
             numeric4.Value = System.Convert.ToDecimal(value);
             value = connection.GetSlice(104, 1);
@@ -157,7 +182,11 @@ namespace RadioControl
             combo77.SelectedIndex = System.Convert.ToInt32(value);
             value = connection.GetSlice(113, 1);
             combo76.SelectedIndex = System.Convert.ToInt32(value);
-            suppressEvents = false;
+            }
+            finally
+            {
+                suppressEvents = false;
+            }
         }
 
         /// <summary>

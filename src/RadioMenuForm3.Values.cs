@@ -146,11 +146,13 @@ public partial class RadioMenuForm3 : Form
     /// Fills the first block of fields from menu slots 0 through 14, one slot per field.
     /// suppressEvents is raised for the whole fill so that setting a field does not send a command
     /// back to the radio. If any Convert.ToInt32 or SelectedIndex assignment throws, the flag is
-    /// never cleared, and every later change is ignored until some other code resets it.
+    /// still cleared.
     /// </summary>
     private void LoadFirstGroup()
     {
         suppressEvents = true;
+        try
+        {
         // ResetText comes before setting SelectedText because SelectedText replaces only the
         // highlighted part of the edit text. Without the reset, the stored value would be spliced
         // into whatever text the box already held.
@@ -197,7 +199,11 @@ public partial class RadioMenuForm3 : Form
         combo6.SelectedIndex = Convert.ToInt32(text);
         // Lowered only after every field is set, so no field change made during the fill reaches
         // the handlers.
-        suppressEvents = false;
+        }
+        finally
+        {
+            suppressEvents = false;
+        }
     }
 
     /// <summary>
@@ -207,6 +213,8 @@ public partial class RadioMenuForm3 : Form
     private void LoadSecondGroup()
     {
         suppressEvents = true;
+        try
+        {
         combo83.ResetText();
         string text = connection.GetSlice(15, 1);
         combo83.SelectedText = text;
@@ -244,7 +252,11 @@ public partial class RadioMenuForm3 : Form
         combo22.SelectedIndex = Convert.ToInt32(text);
         text = connection.GetSlice(29, 1);
         combo13.SelectedIndex = Convert.ToInt32(text);
-        suppressEvents = false;
+        }
+        finally
+        {
+            suppressEvents = false;
+        }
     }
 
     /// <summary>
@@ -254,6 +266,8 @@ public partial class RadioMenuForm3 : Form
     private void LoadThirdGroup()
     {
         suppressEvents = true;
+        try
+        {
         combo89.ResetText();
         string text = connection.GetSlice(30, 1);
         combo89.SelectedText = text;
@@ -289,7 +303,11 @@ public partial class RadioMenuForm3 : Form
         combo23.SelectedIndex = Convert.ToInt32(text);
         text = connection.GetSlice(43, 1);
         combo25.SelectedIndex = Convert.ToInt32(text);
-        suppressEvents = false;
+        }
+        finally
+        {
+            suppressEvents = false;
+        }
     }
 
     /// <summary>
@@ -298,6 +316,8 @@ public partial class RadioMenuForm3 : Form
     private void LoadFourthGroup()
     {
         suppressEvents = true;
+        try
+        {
         combo86.ResetText();
         string text = connection.GetSlice(44, 1);
         combo86.SelectedText = text;
@@ -335,7 +355,11 @@ public partial class RadioMenuForm3 : Form
         combo34.SelectedIndex = Convert.ToInt32(text);
         text = connection.GetSlice(58, 1);
         combo35.SelectedIndex = Convert.ToInt32(text);
-        suppressEvents = false;
+        }
+        finally
+        {
+            suppressEvents = false;
+        }
     }
 
     /// <summary>
@@ -345,6 +369,8 @@ public partial class RadioMenuForm3 : Form
     private void LoadFifthGroup()
     {
         suppressEvents = true;
+        try
+        {
         combo92.ResetText();
         string text = connection.GetSlice(59, 1);
         combo92.SelectedText = text;
@@ -379,6 +405,10 @@ public partial class RadioMenuForm3 : Form
         combo49.SelectedIndex = Convert.ToInt32(text);
         text = connection.GetSlice(72, 1);
         combo44.SelectedIndex = Convert.ToInt32(text);
-        suppressEvents = false;
+        }
+        finally
+        {
+            suppressEvents = false;
+        }
     }
 }

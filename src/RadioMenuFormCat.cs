@@ -263,6 +263,8 @@ namespace RadioControl
 			// fire the change handlers; every handler returns early while this is set, so
 			// reloading never sends a command back to the radio or rewrites a stored menu value.
 			suppressEvents = true;//開始讀取機器目前狀態 
+			try
+			{
 			menuCombo0.ResetText();
 			// The second argument is 1 for every field read here.
 			string value = client.GetSlice(0, 1);
@@ -317,17 +319,22 @@ namespace RadioControl
 			value = client.GetSlice(15, 1);
 			menuCombo15.SelectedIndex = System.Convert.ToInt32(value);
 
-			// Must be cleared on the way out or every later user change is dropped silently. An
-			// exception from Convert.ToInt32 or an out-of-range SelectedIndex above skips this
-			// line and leaves the flag set.
-			suppressEvents = false;//結束讀取機器目前狀態
+			// Must be cleared on the way out or every later user change is dropped silently, so it
+			// is cleared even when Convert.ToInt32 or an out-of-range SelectedIndex above throws.
+			}
+			finally
+			{
+				suppressEvents = false;//結束讀取機器目前狀態
+			}
 		}
 		void ResetDateControls()
 		{
 			// Same guard as the time reload: change events are ignored while fields are filled
-			// from stored values, and the flag stays set if a parse or index assignment below
-			// throws.
+			// from stored values, and the flag is cleared even if a parse or index assignment
+			// below throws.
 			suppressEvents = true;//開始讀取機器目前狀態 
+			try
+			{
 			menuCombo16.ResetText();
 			string value = client.GetSlice(16, 1);
 			menuCombo16.SelectedText = value;
@@ -387,7 +394,11 @@ namespace RadioControl
 			value = client.GetSlice(32, 1);
 			menuCombo32.SelectedIndex = System.Convert.ToInt32(value);
 
-			suppressEvents = false;//結束讀取機器目前狀態
+			}
+			finally
+			{
+				suppressEvents = false;//結束讀取機器目前狀態
+			}
 		}
 	}
 }

@@ -128,6 +128,25 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void AMenuPageThatFailsToLoadLeavesTheOtherListsWorking()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            using (new MenuSlots("3"))
+            using (var menu = new CommandForm(window))
+            {
+                menu.Show();
+                Click(menu, "Button01");
+                window.SetCellText(64, "x");
+                Assert.Throws<FormatException>(() => Click(menu, "Button06"));
+
+                Pick(menu, "ComboBox10", "7");
+                Assert.Equal("0007", window.GetSlice(0, 1));
+            }
+        }
+
         /// <summary>
         /// The second menu editor as MainForm4 makes it: its level page's selection list shows
         /// and stores slot 112, and the blank lists of the handlers whose slot another list holds
