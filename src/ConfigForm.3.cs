@@ -204,11 +204,13 @@ namespace RadioControl
 		}
 
 		/// <summary>
-		/// There is no suppressEvents check here, so this handler also runs when the program
-		/// changes the list.
+		/// Like the other handlers, this one returns early while the program changes the list.
 		/// </summary>
 		void OnSecondaryNameChanged(object sender, EventArgs e)
 		{
+			if (suppressEvents)
+				return;
+
 			ComboBox combo = (ComboBox)sender;
 			string value = combo.SelectedItem.ToString();
             // The filter and cell 46 both get the three-digit form.
