@@ -279,6 +279,8 @@ namespace RadioControl
 
         private void OnBayIndex84(object sender, EventArgs e)
         {
+            if (suppressEvents) return;
+
             var combobox = (System.Windows.Forms.ComboBox)sender;
             string s = combobox.SelectedIndex.ToString();
             device.ApplyFilter(bayPrefix + EmbeddedStrings.ReadString(23488) + s + EmbeddedStrings.ReadString(18086));
