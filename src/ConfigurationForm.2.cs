@@ -97,7 +97,7 @@ namespace RadioControl
                             DialogResult DGRes;
                             DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection happens by rewriting the editor text to the previous
-                            // value. e.Cancel is never set, so the cell then leaves edit mode
+                            // value. e.Cancel is not set here, so the cell then leaves edit mode
                             // holding the old value.
                             dataGrid1.EditingControl.Text = OldValue;
 
@@ -134,6 +134,11 @@ namespace RadioControl
                         dataGrid1.EditingControl.Text = dataGrid1[0, e.RowIndex].Value.ToString();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
             }
             catch (Exception)
             { }
@@ -196,6 +201,11 @@ namespace RadioControl
                     }
                 }
             }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+            }
             catch (Exception)
             { }
         }
@@ -257,6 +267,11 @@ namespace RadioControl
                     }
                 }
             }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+            }
             catch (Exception)
             { }
         }
@@ -312,6 +327,11 @@ namespace RadioControl
                     }
                 }
             }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+            }
             catch (Exception)
             { }
         }
@@ -366,6 +386,11 @@ namespace RadioControl
                         dataGrid12.EditingControl.Text = dataGrid12[0, e.RowIndex].Value.ToString();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
             }
             catch (Exception)
             { }
@@ -423,6 +448,11 @@ namespace RadioControl
                     }
                 }
             }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+            }
             catch (Exception)
             { }
         }
@@ -478,6 +508,11 @@ namespace RadioControl
                         dataGrid6.EditingControl.Text = dataGrid6[0, e.RowIndex].Value.ToString();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
             }
             catch (Exception)
             { }
@@ -537,6 +572,11 @@ namespace RadioControl
                     }
                 }
             }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+            }
             catch (Exception)
             { }
         }
@@ -594,6 +634,11 @@ namespace RadioControl
                         dataGrid3.EditingControl.Text = dataGrid3[0, e.RowIndex].Value.ToString();
                     }
                 }
+            }
+            catch (FormatException)
+            {
+                double typed;
+                e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
             }
             catch (Exception)
             { }

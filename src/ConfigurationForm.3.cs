@@ -62,6 +62,12 @@ namespace RadioControl
                 }
             }
           }
+          catch (FormatException)
+          {
+              // Only typed text that is no number is refused; an empty other bound lets it pass.
+              double typed;
+              e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+          }
           catch (Exception)
           {
           }
@@ -108,6 +114,12 @@ namespace RadioControl
                     dataGrid2.EditingControl.Text = dataGrid2[0, e.RowIndex].Value.ToString();
                 }
             }
+          }
+          catch (FormatException)
+          {
+              // Only typed text that is no number is refused; an empty other bound lets it pass.
+              double typed;
+              e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
           }
           catch (Exception)
           {
@@ -156,6 +168,12 @@ namespace RadioControl
                 }
             }
           }
+          catch (FormatException)
+          {
+              // Only typed text that is no number is refused; an empty other bound lets it pass.
+              double typed;
+              e.Cancel = !double.TryParse(e.FormattedValue.ToString(), out typed);
+          }
           catch (Exception)
           {
           }
@@ -173,7 +191,7 @@ namespace RadioControl
                 // toward the limit.
                 if (dataGrid1.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid1.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -191,7 +209,7 @@ namespace RadioControl
             {
                 if (costGrid.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     costGrid.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -209,7 +227,7 @@ namespace RadioControl
             {
                 if (dataGrid8.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
                         dataGrid8.Rows.RemoveAt(cell.RowIndex);
                     }
@@ -229,7 +247,7 @@ namespace RadioControl
             {
                 if (costGrid2.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
                         costGrid2.Rows.RemoveAt(cell.RowIndex);
                     }
@@ -249,7 +267,7 @@ namespace RadioControl
             {
                 if (dataGrid12.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid12.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -267,7 +285,7 @@ namespace RadioControl
             {
                 if (dataGrid11.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid11.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -285,7 +303,7 @@ namespace RadioControl
             {
                 if (dataGrid6.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
                         dataGrid6.Rows.RemoveAt(cell.RowIndex);
                     }
@@ -305,7 +323,7 @@ namespace RadioControl
             {
                 if (dataGrid5.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
                         dataGrid5.Rows.RemoveAt(cell.RowIndex);
                     }
@@ -325,7 +343,7 @@ namespace RadioControl
             {
                 if (dataGrid3.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
                         dataGrid3.Rows.RemoveAt(cell.RowIndex);
                     }
@@ -345,7 +363,7 @@ namespace RadioControl
             {
                 if (dataGrid4.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid4.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -363,7 +381,7 @@ namespace RadioControl
             {
                 if (dataGrid2.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid2.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
@@ -381,7 +399,7 @@ namespace RadioControl
             {
                 if (dataGrid7.RowCount > 2)
                 {
-                    if (cell.Selected)
+                    if (cell.Selected && !cell.OwningRow.IsNewRow)
                     dataGrid7.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
