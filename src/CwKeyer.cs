@@ -84,7 +84,7 @@ namespace RadioControl
 
         }
         /// <summary>
-        /// Connect replaces this port with a new instance and does not close the previous one.
+        /// Connect closes the previous port, if it is open, and replaces it with a new instance.
         /// </summary>
         public SerialPort keyerPort { get => port; set => port = value; }
 
@@ -97,6 +97,7 @@ namespace RadioControl
                 // The port object is assigned before Open. If Open fails, keyerPort still refers
                 // to an unopened port, and later writes through it throw inside their own catch
                 // blocks.
+                if (keyerPort != null && keyerPort.IsOpen) keyerPort.Close();
                 keyerPort = new SerialPort(portName, baudRate);
                 keyerPort.ReadTimeout = 100;
                 keyerPort.WriteTimeout = 2000;
@@ -128,6 +129,7 @@ namespace RadioControl
             else
             {
                 connectAttempts = 0;
+                keyerPort.Close();
                 return false;
             }
         }
@@ -474,7 +476,7 @@ namespace RadioControl
             // Bit 0x40 is always set, whatever the saved settings.
             modeValue = Convert.ToByte(modeValue | 0x40);
             string keyerMode = ElmeLix.Properties.Settings.Default.WKMode;
-            // Only bits 0x20 and 0x40 are used to encode the keyer mode. A mode string that
+            // Only bits 0x10 and 0x20 are used to encode the keyer mode. A mode string that
             // matches none of the entries adds nothing beyond the fixed bits.
             if (keyerMode == EmbeddedStrings.ReadString(114607))
             {
@@ -482,15 +484,15 @@ namespace RadioControl
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114592))
             {
-                modeValue = Convert.ToByte(modeValue | 0x20);
+                modeValue = Convert.ToByte(modeValue | 0x10);
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114622))
             {
-                modeValue = Convert.ToByte(modeValue | 0x40);
+                modeValue = Convert.ToByte(modeValue | 0x20);
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114670))
             {
-                modeValue = Convert.ToByte(modeValue | 0x60);
+                modeValue = Convert.ToByte(modeValue | 0x30);
             }
 
             if (ElmeLix.Properties.Settings.Default.WKSwap)
