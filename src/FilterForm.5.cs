@@ -147,7 +147,7 @@ namespace RadioControl
 				string text = radio.GetTitle();
 				// The radio title is read as a number and divided by 1000, so 7100000 gives 7100
 				// in the filter.
-				StatusText = "Freq >= " + Convert.ToDouble(text) / 1000.0 + EmbeddedStrings.ReadString(73039);
+				StatusText = "Freq >= " + (Convert.ToDouble(text) / 1000.0).ToString(System.Globalization.CultureInfo.InvariantCulture) + EmbeddedStrings.ReadString(73039);
 				if (UseCategoryFilter)
 				{
 					StatusText = StatusText + " And " + CategoryClause;
