@@ -222,26 +222,26 @@ namespace RadioControl
                     mainTable.Rows[i]["UTC"] = System.Convert.ToDouble(mainTable.Rows[i][1].ToString().Substring(0, 4));
                     mainTable.Rows[i]["BeforeMSK"] = System.Convert.ToDouble(mainTable.Rows[i][1].ToString().Substring(5, 4));
                     object countryId = mainTable.Rows[i]["CountryID"];
-                    // The ID is pasted into a Select expression unquoted, so an empty or
-                    // non-numeric ID makes Select throw rather than return no rows.
-                    e = stationTable.Select("ID=" + countryId + "");
+                    // The ID is pasted into a Select expression unquoted, so an empty ID is skipped;
+                    // a non-numeric ID makes Select throw rather than return no rows.
+                    e = countryId.ToString() != "" ? stationTable.Select("ID=" + countryId + "") : new DataRow[0];
                     // This compares object references, not text, so it does not reliably reject an
-                    // empty ID; the Select above has already run by this point.
+                    // empty ID; an empty ID has already given no rows above.
                     if ((e.Length >= 1 && countryId != (object)""))
                         mainTable.Rows[i]["Страна вещания"] = e[0][1];
                     string locationId = mainTable.Rows[i]["Location"].ToString();
-                    // Location IDs are looked up in modeTable, which was loaded from the location
+                    // Location IDs are looked up in noteTable, which was loaded from the location
                     // file.
-                    e = modeTable.Select("ID=" + locationId + "");
+                    e = locationId != "" ? noteTable.Select("ID=" + locationId + "") : new DataRow[0];
                     if (e.Length >= 1 && locationId != "")
                     {
                         mainTable.Rows[i]["Место вещания"] = e[0][1];
                     }
 
                     string languageId = mainTable.Rows[i]["LanguageID"].ToString();
-                    // Language IDs are looked up in noteTable, which was loaded from the language
+                    // Language IDs are looked up in modeTable, which was loaded from the language
                     // file.
-                    e = noteTable.Select("ID=" + languageId + "");
+                    e = languageId != "" ? modeTable.Select("ID=" + languageId + "") : new DataRow[0];
                     if (e.Length >= 1 && languageId != "")
                     {
                         mainTable.Rows[i]["Язык вещания"] = e[0][1];
@@ -281,9 +281,9 @@ namespace RadioControl
                 resultsGrid.DataSource = filterView;
                 resultsGrid.Refresh();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -296,8 +296,8 @@ namespace RadioControl
                 string timeText;
                 double currentTime;
                 DateTime now = System.DateTime.UtcNow;
-                timeText = now.ToString("HH.mm");
-                currentTime = Convert.ToDouble(timeText);
+                timeText = now.ToString("HHmm");
+                currentTime = Convert.ToDouble(timeText, System.Globalization.CultureInfo.InvariantCulture);
 
                 // The button's text color holds the toggle state; activeColor means the time
                 // filter is on and this press turns it off.
@@ -366,11 +366,10 @@ namespace RadioControl
                 filterToggleButton.ForeColor = activeColor;
                 filterToggleButton.FlatStyle = FlatStyle.Standard;
                 UseCategoryFilter = true;
-                // Uses the same value for both bounds, so it needs [BeforeMSK] to be at least t
-                // and below t at once, which matches no row. The current time is formatted with
-                // the current culture, so on a comma-decimal system the expression text may not
-                // parse.
-                CategoryClause = string.Format("(([BeforeMSK] >= {0} AND ([BeforeMSK] < {1})))", currentTime, currentTime);
+                // Matches rows whose span starts at or before the current time t and ends after
+                // it. The current time is formatted with the invariant culture, so the expression
+                // text parses on any system.
+                CategoryClause = string.Format(System.Globalization.CultureInfo.InvariantCulture, "(([UTC] <= {0} AND ([BeforeMSK] > {1})))", currentTime, currentTime);
                 currentFilter = CategoryClause;
 
                 // As when turning the filter off, a pending refresh wins, and only the time clause
@@ -416,9 +415,9 @@ namespace RadioControl
                     FilterTableReady = false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }
