@@ -586,8 +586,7 @@ namespace RadioControl
                         {
                             if (!SendModeCommand(command, V69ModeKeyIds, ModeCommandIds))
                                 SendPacketAndFlush(EmbeddedStrings.ReadString(11184), writer);
-
-                            if (frequencyQueried)
+                            else if (frequencyQueried)
                                 SendPacket(EmbeddedStrings.ReadString(11184), writer);
                             else
                                 SendPacketAndFlush(EmbeddedStrings.ReadString(11184), writer);
