@@ -90,6 +90,8 @@ namespace RadioControl {
             this.dxKeeperPortTextBox.Text = ElmeLix.Properties.Settings.Default.DXKeeperPort;
             this.n3fjpIpTextBox.Text = ElmeLix.Properties.Settings.Default.N3FJPIP;
             this.n3fjpPortTextBox.Text = ElmeLix.Properties.Settings.Default.N3FJPPort;
+            this.log4OmIpTextBox.Text = ElmeLix.Properties.Settings.Default.Log4OmIP;
+            this.log4OmPortTextBox.Text = ElmeLix.Properties.Settings.Default.Log4OmPort;
             this.qrzUserTextBox.Text = ElmeLix.Properties.Settings.Default.QRZUserID;
             this.qrzPasswordTextBox.Text = ElmeLix.Properties.Settings.Default.QRZPassword;
             this.stationCallsignTextBox.Text = ElmeLix.Properties.Settings.Default.StationCallsign;
@@ -391,6 +393,8 @@ namespace RadioControl {
                 ElmeLix.Properties.Settings.Default.TypeOfLogging = EmbeddedStrings.ReadString(44113);
                 this.terminalForm.CallSign2 = this.logbookPathTextBox.Text;
                 this.terminalForm.IsOperatorMode = true;
+                this.terminalForm.IsContestMode = false;
+                this.terminalForm.IsMuted = false;
                 this.terminalForm.IsSatelliteMode = false;
                 this.terminalForm.IsRepeaterMode = false;
                 this.terminalForm.IsQsoMode = false;
@@ -475,6 +479,8 @@ namespace RadioControl {
             terminalForm.GridSquare = this.operatorCallsignTextBox.Text;
             ElmeLix.Properties.Settings.Default.Log4OmIP = this.log4OmIpTextBox.Text;
             ElmeLix.Properties.Settings.Default.Log4OmPort = this.log4OmPortTextBox.Text;
+            ElmeLix.Properties.Settings.Default.N3FJPIP = this.n3fjpIpTextBox.Text;
+            ElmeLix.Properties.Settings.Default.N3FJPPort = this.n3fjpPortTextBox.Text;
             ElmeLix.Properties.Settings.Default.Save();
             this.Close();
             return;
@@ -483,6 +489,10 @@ namespace RadioControl {
         private void AdifCheckBox_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e) {
             if (this.adifCheckBox.Checked == true) {
                 this.adifCheckBox.Checked = true;
+                this.logbookCheckBox.Checked = false;
+                this.logbookPathTextBox.Enabled = false;
+                this.logbookBrowseButton.Enabled = false;
+                this.logbookTestButton.Enabled = false;
                 this.adifCreateButton.Enabled = true;
                 this.adifPathTextBox.Enabled = true;
                 this.hrdCheckBox.Checked = false;
@@ -754,6 +764,14 @@ namespace RadioControl {
                 this.hrdPathTextBox.Text = this.openFileDialog.FileName;
                 ElmeLix.Properties.Settings.Default.HRDPath = this.hrdPathTextBox.Text;
                 this.hrdCheckBox.Checked = true;
+                this.logbookCheckBox.Checked = false;
+                this.logbookPathTextBox.Enabled = false;
+                this.logbookBrowseButton.Enabled = false;
+                this.logbookTestButton.Enabled = false;
+                this.n3fjpCheckBox.Checked = false;
+                this.n3fjpIpTextBox.Enabled = false;
+                this.n3fjpPortTextBox.Enabled = false;
+                n3fjpTestButton.Enabled = false;
                 this.adifCheckBox.Checked = false;
                 this.adifCreateButton.Enabled = false;
                 this.adifPathTextBox.Enabled = false;
@@ -811,6 +829,10 @@ namespace RadioControl {
                 this.adifPathTextBox.Text = this.saveFileDialog.FileName;
                 this.terminalForm.CallSign2 = this.saveFileDialog.FileName;
                 this.adifCheckBox.Checked = true;
+                this.logbookCheckBox.Checked = false;
+                this.logbookPathTextBox.Enabled = false;
+                this.logbookBrowseButton.Enabled = false;
+                this.logbookTestButton.Enabled = false;
                 this.adifCreateButton.Enabled = true;
                 this.adifPathTextBox.Enabled = true;
                 this.hrdCheckBox.Checked = false;
@@ -856,12 +878,6 @@ namespace RadioControl {
 
         void DxKeeperTestButton_Click(object sender, System.EventArgs e) {
 
-            System.Net.IPEndPoint endPoint =
-                new System.Net.IPEndPoint(
-                                          System.Net.IPAddress
-                                              .Parse(this.dxKeeperIpTextBox.Text),
-                                          System.Convert.ToInt32(this.dxKeeperPortTextBox.Text));
-
             System.Net.Sockets.Socket socket =
                 new System.Net.Sockets.Socket(
                                               System.Net.Sockets.AddressFamily
@@ -870,6 +886,11 @@ namespace RadioControl {
                                               System.Net.Sockets.ProtocolType.Tcp);
             string request = EmbeddedStrings.ReadString(44420);
             try {
+                System.Net.IPEndPoint endPoint =
+                    new System.Net.IPEndPoint(
+                                              System.Net.IPAddress
+                                                  .Parse(this.dxKeeperIpTextBox.Text),
+                                              System.Convert.ToInt32(this.dxKeeperPortTextBox.Text));
                 socket.Connect(endPoint);
                 int sentBytes =
                     socket.Send(
@@ -884,6 +905,12 @@ namespace RadioControl {
                 socket.Close();
             }
             catch (System.Net.Sockets.SocketException)
+            {
+                System.Windows.Forms.DialogResult messageResult =
+                    System.Windows.Forms.MessageBox.Show(
+                                                         EmbeddedStrings.ReadString(44909));
+            }
+            catch (System.FormatException)
             {
                 System.Windows.Forms.DialogResult messageResult =
                     System.Windows.Forms.MessageBox.Show(
@@ -957,6 +984,13 @@ namespace RadioControl {
                                                          EmbeddedStrings.ReadString(45078));
                 return;
             }
+            catch (System.FormatException)
+            {
+                System.Windows.Forms.DialogResult messageResult =
+                    System.Windows.Forms.MessageBox.Show(
+                                                         EmbeddedStrings.ReadString(45078));
+                return;
+            }
             return;
         }
 
@@ -969,8 +1003,8 @@ namespace RadioControl {
                 udpClient.Client.ReceiveTimeout = 5000;
                 udpClient.Client.SendTimeout = 5000;
 
-                int port = System.Convert.ToInt32(ElmeLix.Properties.Settings.Default.Log4OmPort);
-                System.Net.IPAddress address = System.Net.IPAddress.Parse(ElmeLix.Properties.Settings.Default.Log4OmIP);
+                int port = System.Convert.ToInt32(this.log4OmPortTextBox.Text);
+                System.Net.IPAddress address = System.Net.IPAddress.Parse(this.log4OmIpTextBox.Text);
 
                 udpClient.Client.SetSocketOption(System.Net.Sockets.SocketOptionLevel.Socket, System.Net.Sockets.SocketOptionName.ReuseAddress, true);
 

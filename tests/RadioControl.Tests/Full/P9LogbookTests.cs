@@ -1,6 +1,7 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
+using System.Windows.Forms;
 using ElmeLix.Properties;
 using Xunit;
 
@@ -76,6 +77,47 @@ namespace RadioControl.Tests
             var noStations = LogbookDatabase.ValidateLogbookFile(logbook);
             Assert.False(noStations.Success);
             Assert.Equal("STATIONS table not found in database", noStations.Message);
+        }
+
+        [Fact]
+        public void TheLogbookCheckReadsTheFileItIsGivenNotTheSavedOne()
+        {
+            // As on a first run: the user types a path and tests it before any is saved.
+            Settings.Default.Win4LogbookPath = "";
+
+            Assert.Equal("SQLite database verified. Records: 0", LogbookDatabase.ValidateLogbookFile(logbook).Message);
+        }
+
+        [Fact]
+        public void ChoosingAdifOverTheLogbookLogsToAdif()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                var terminal = new TerminalForm(window);
+                try
+                {
+                    using (var settings = new LogSettingsForm(terminal))
+                    {
+                        settings.Show();
+                        Reflected.Field<CheckBox>(settings, "logbookCheckBox").Checked = true;
+                        CheckBox adif = Reflected.Field<CheckBox>(settings, "adifCheckBox");
+                        adif.Checked = true;
+                        Reflected.Raise(adif, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                        Reflected.Field<Button>(settings, "saveButton").PerformClick();
+                    }
+
+                    Assert.True(terminal.IsContestMode);
+                    Assert.False(terminal.IsOperatorMode);
+                }
+                finally
+                {
+                    terminal.Dispose();
+                    window.IsActive = false;
+                    window.Dispose();
+                }
+            }
         }
 
         private string Query(string sql)
