@@ -24,7 +24,7 @@ namespace RadioControl
                     return new OperationResult(false, "Database file does not exist: " + path);
                 }
 
-                connectionString = "Data Source=" + ElmeLix.Properties.Settings.Default.Win4LogbookPath + ";Version=3;";
+                connectionString = "Data Source=" + path + ";Version=3;";
 
                 using (SQLiteConnection connection = new SQLiteConnection(connectionString))
                 {
