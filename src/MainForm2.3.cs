@@ -339,6 +339,11 @@ namespace RadioControl
                         try
                         {
                             inLine = sr.ReadLine();
+                            if (inLine == null)
+                            {
+                                // End of stream: the server closed the connection.
+                                break;
+                            }
                         }
                         catch (IOException)
                         {
