@@ -104,15 +104,18 @@ namespace RadioControl {
                 this.Invoke(new System.Action<Newtonsoft.Json.Linq.JObject, string>(this.AppendLogEntry), arguments);
             }
             else {
-                // Every failure below, such as a missing JSON field or a marker absent from the
-                // text, is swallowed, and that message is dropped from the table without notice.
+                // Every failure below, such as a missing JSON field, is swallowed, and that
+                // message is dropped from the table without notice.
                 try {
                     string text = ((string)(message[EmbeddedStrings.ReadString(15215)]));
-                    // The cut point is the index of clusterMode, not of the marker that was
-                    // tested. If clusterMode is not present, IndexOf returns -1, Substring throws,
-                    // and the message is lost through the catch.
-                    if ((text.IndexOf(EmbeddedStrings.ReadString(17671)) != -1)) {
-                        text = text.Substring(0, text.IndexOf(this.clusterMode));
+                    // The cut point is the first index of clusterMode at or after the marker that
+                    // was tested. If clusterMode is not present there, the text is kept whole.
+                    int markerIndex = text.IndexOf(EmbeddedStrings.ReadString(17671));
+                    if ((markerIndex != -1)) {
+                        int cutIndex = text.IndexOf(this.clusterMode, markerIndex);
+                        if ((cutIndex != -1)) {
+                            text = text.Substring(0, cutIndex);
+                        }
                         System.Text.StringBuilder builder = new System.Text.StringBuilder(text);
                         builder = builder.Replace(EmbeddedStrings.ReadString(17671), EmbeddedStrings.ReadString(17674));
                         text = builder.ToString();
