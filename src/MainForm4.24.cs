@@ -188,6 +188,12 @@ namespace RadioControl
                             antennaButton09.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                             bnBand = EmbeddedStrings.ReadString(42411);
                         }
+                        else if(d >= 2.8e07 && d < 5e07)
+                        {
+                            antennaButton10.ForeColor = activeColor;
+                            antennaButton10.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+                            bnBand = EmbeddedStrings.ReadString(42420);
+                        }
                         else if(d >= 5e07 && d < 5.4e07)
                         {
                             antennaButton11.ForeColor = activeColor;

@@ -80,6 +80,74 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void AStepDownBelow100KHzShowsTheFrequencySent()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                var box = Find<TextBox>(window, "FrequencyBox");
+                box.Text = "1'050'000";
+                box.SelectionStart = 0;
+                Raise(box, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Assert.Equal("FA00050000", link.SendCommand("FA;", true));
+                Assert.Equal("0050'000", box.Text);
+            }
+        }
+
+        [Fact]
+        public void TheVfoATuningSliderShowsItsFrequencyInTheVfoABox()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                string frequency = MainForm4.faFrequency;
+                try
+                {
+                    MainForm4.faFrequency = "7074000";
+                    Raise(Find<ColorSlider.ColorSlider>(window, "faTuneSlider"), "OnKeyDown", new KeyEventArgs(Keys.Right));
+                    // The separator is a hidden text.
+                    Assert.Equal("7074001", Find<TextBox>(window, "FrequencyBox").Text);
+                }
+                finally
+                {
+                    MainForm4.faFrequency = frequency;
+                }
+            }
+        }
+
+        [Fact]
+        public void ABandReplyIn28MHzLightsThe10MetreButton()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.IsCompact = false;
+                window.UpdateFrequencyDisplay("28074000");
+                // Unloaded, the window has no skin colours: the lit button shows by its style.
+                Assert.Equal(FlatStyle.Standard, Find<Button>(window, "antennaButton10").FlatStyle);
+                Assert.Equal(FlatStyle.Popup, Find<Button>(window, "antennaButton12").FlatStyle);
+            }
+        }
+
+        [Fact]
+        public void AClickOnTheNoiseBlankerBoxSettlesOnItsNextState()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "FT-891";
+                MainForm4.IsCompact = false;
+                var box = Find<CheckBox>(window, "EnableCheckBox");
+                Raise(box, "OnClick", EventArgs.Empty);
+                Assert.True(box.Checked);
+            }
+        }
+
+        [Fact]
         public void TheReceiveButtonSetsTheModeForTheRadioTheWindowDetected()
         {
             using (var radio = new StandInRadio("0570"))
@@ -387,6 +455,20 @@ namespace RadioControl.Tests
                 Assert.StartsWith("07077000", radio.ReceivedThrough(link).Last());
                 Raise(Find<Button>(window, "stepDown10000Button"), "OnClick", EventArgs.Empty);
                 Assert.StartsWith("07064000", radio.ReceivedThrough(link).Last());
+            }
+        }
+
+        [Fact]
+        public void AFixedStepButtonStepsTheGroupedFrequencyOnDisplay()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                MainForm4.CurrentMode = "";
+                Find<TextBox>(window, "FrequencyBox").Text = "7'074'000";
+                Raise(Find<Button>(window, "stepUp3000Button"), "OnClick", EventArgs.Empty);
+                Assert.StartsWith("07077000", radio.ReceivedThrough(link).Last());
             }
         }
 
