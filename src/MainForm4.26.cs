@@ -459,10 +459,10 @@ namespace RadioControl
                             }
                             else if (subCode == EmbeddedStrings.ReadString(23822))
                             {
-                                // LastCommand is not assigned in this branch, so it keeps its
-                                // previous value.
+                                // LastCommand is set to the same entry as in the other layouts.
                                 lblVR5K.ForeColor = activeColor;
                                 lblVR5K.FlatStyle = FlatStyle.Standard;
+                                LastCommand = EmbeddedStrings.ReadString(131716);
                             }
                             else if (subCode == EmbeddedStrings.ReadString(54775))
                             {
@@ -587,10 +587,11 @@ namespace RadioControl
                                 }
                                 else if (substr == EmbeddedStrings.ReadString(23498))
                                 {
-                                    // This branch sends no follow-up command, unlike the others in
+                                    // This branch sends the same follow-up command as the others in
                                     // this layout.
                                     lblFT891.ForeColor = activeColor;
                                     lblFT891.FlatStyle = FlatStyle.Standard;
+                                    radioLink.SendCommand(EmbeddedStrings.ReadString(68796), true);
                                     LastCommand = EmbeddedStrings.ReadString(131661);
                                 }
                                 else if (substr == EmbeddedStrings.ReadString(17631))

@@ -569,8 +569,7 @@ namespace RadioControl
                                     channelButton1.ForeColor = activeColor;
                                     channelButton1.FlatStyle = FlatStyle.Standard;
                                     // The follow-up is one of two commands: channelButton2 and
-                                    // channelButton4 get the other one, and channelButton3 gets
-                                    // none.
+                                    // channelButton4 get the other one.
                                     radioLink.SendCommand(EmbeddedStrings.ReadString(68796), true);
                                     lastCommand = EmbeddedStrings.ReadString(7125);
                                 }
@@ -606,9 +605,9 @@ namespace RadioControl
                                 }
                                 else if (modeCode == EmbeddedStrings.ReadString(23498))
                                 {
-                                    // No follow-up command is sent for this mode on this path.
                                     channelButton3.ForeColor = activeColor;
                                     channelButton3.FlatStyle = FlatStyle.Standard;
+                                    radioLink.SendCommand(EmbeddedStrings.ReadString(68796), true);
                                     lastCommand = EmbeddedStrings.ReadString(131661);
                                 }
                                 else if (modeCode == EmbeddedStrings.ReadString(17631))
