@@ -188,12 +188,12 @@ namespace RadioControl
 
         /// <summary>
         /// Updates languageButton from a full status reply, compared as a whole string rather than
-        /// by one character. Invoke is used only when IsActive is true. Otherwise the body runs on
-        /// the calling thread even if that is not the UI thread.
+        /// by one character. Invoke is used whenever the call arrives off the UI thread, whether
+        /// or not IsActive is true.
         /// </summary>
         private void UpdateLanguageButton(string status)
         {
-            if (IsActive)
+            if (IsActive || InvokeRequired)
             {
                 if (InvokeRequired)
                 {
