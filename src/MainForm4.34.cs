@@ -38,7 +38,7 @@ namespace RadioControl
                         // the numeric bandwidth in Hz or, in compact layout, its short text, and
                         // finally the status label. In compact layout bandwidthValue is left as it
                         // was, and otherwise subBandWidth is left as it was.
-                        this.bandwidthSlider.Value = 11;
+                        this.bandwidthSlider.Value = 13;
                         // The full layout takes a number of hertz and the compact layout takes a
                         // display string. Keep both forms in step when you change a width.
                         if (!IsCompact)
@@ -240,7 +240,7 @@ namespace RadioControl
                     {
                         this.bandwidthSlider.Value = 22;
                         if (!IsCompact)
-                            bandwidthValue = 35500d;
+                            bandwidthValue = 3400d;
                         else
                             subBandWidth = EmbeddedStrings.ReadString(7195);
                         this.statusLabel.Text = EmbeddedStrings.ReadString(70336);
