@@ -35,7 +35,7 @@ namespace RadioControl
                 bandwidthSlider.MouseWheelBarPartitions = 20;
 
                 // Wide FM uses a positive range from 0 to 21 with one wheel step per slider step.
-                // The code is read from characters 4-5 here, but from 3-4 in the narrow FM branch
+                // The code is read from characters 3-4 here, as in the narrow FM branch
                 // and the non-FM branch.
                 if (CurrentMode == "AMD")
                 {
@@ -43,7 +43,7 @@ namespace RadioControl
                     // must stay inside the range at each step, and a control that checks this
                     // could reject the change if the order were swapped.
                     bandwidthSlider.Maximum = 21; bandwidthSlider.Minimum = 0; bandwidthSlider.MouseWheelBarPartitions = 21;
-                    switch (bandwidthCode.Substring(4, 2))
+                    switch (bandwidthCode.Substring(3, 2))
                     {
 
                         case "00":
