@@ -256,11 +256,11 @@ namespace RadioControl
                         }
                         else
                         {
-                            // Sub modes with a fixed width use the main receiver's narrow flag
-                            // here, not naSubNarrowStatus.
+                            // Sub modes with a fixed width use the sub receiver's narrow flag
+                            // here, naSubNarrowStatus.
                             if (mdSubCached == EmbeddedStrings.ReadString(228549) || mdSubCached == EmbeddedStrings.ReadString(228558))
                             {
-                                if (naNarrowStatus == EmbeddedStrings.ReadString(69716))
+                                if (naSubNarrowStatus == EmbeddedStrings.ReadString(69716))
                                 {
                                     statusLabel.Text = EmbeddedStrings.ReadString(70393);
                                 }
@@ -271,7 +271,7 @@ namespace RadioControl
                             }
                             else if (mdSubCached == EmbeddedStrings.ReadString(211313) || mdSubCached == EmbeddedStrings.ReadString(228567) || mdSubCached == EmbeddedStrings.ReadString(228576) || mdSubCached == EmbeddedStrings.ReadString(228585))
                             {
-                                if (naNarrowStatus == EmbeddedStrings.ReadString(69716))
+                                if (naSubNarrowStatus == EmbeddedStrings.ReadString(69716))
                                 {
                                     statusLabel.Text = EmbeddedStrings.ReadString(70417);
                                 }
