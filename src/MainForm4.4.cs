@@ -109,8 +109,8 @@ namespace RadioControl
 			if (Settings.Default.ConnectionType ==
 			    EmbeddedStrings.ReadString(51021))
 			{
-				// BeginInvoke queues RunDelayedCheck on the UI thread, so it runs only after this
-				// Load handler has returned.
+				// BeginInvoke queues RunDelayedCheck on the UI thread, so it runs when the UI
+				// thread next processes its message queue.
 				BeginInvoke(new Action(RunDelayedCheck));
 				audioSlider.Value = 128;
 				VolumeSlider.Value = 128;
@@ -125,6 +125,10 @@ namespace RadioControl
 			// The polling threads below are created only after radioLink reports its port open.
 			while (!radioLink.IsPortOpen)
 			{
+				Application.DoEvents();
+				if (IsDisposed)
+					return;
+				Thread.Sleep(1);
 			}
 
 			// The thread is not marked IsBackground, so it is a foreground thread and keeps the

@@ -160,9 +160,9 @@ namespace RadioControl
 
             if (P.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
             {
-                // BeginInvoke queues StartPolling to run after this handler returns, so polling
-                // cannot begin while the form is still being built. Both connection branches reach
-                // the readiness wait below.
+                // BeginInvoke queues StartPolling on the UI thread, so it runs when the UI thread
+                // next processes its message queue. Both connection branches reach the readiness
+                // wait below.
                 BeginInvoke(new Action(StartPolling));
                 AudioSlider.Value = 128;
                 firstSlider.Value = 128;
@@ -174,11 +174,16 @@ namespace RadioControl
                 LoadRadioState();
             }
 
-            // Busy-waits on the UI thread with no timeout or sleep until radioLink reports ready.
+            // Waits on the UI thread, still handling its messages, until radioLink reports ready.
             // The worker threads below read from the link, so they must not start before this. If
-            // IsReady never turns true, the load handler never returns and the window stays
-            // unresponsive.
-            while (!radioLink.IsReady)  { }
+            // the window is closed meanwhile, the load handler returns.
+            while (!radioLink.IsReady)
+            {
+                Application.DoEvents();
+                if (IsDisposed)
+                    return;
+                Thread.Sleep(1);
+            }
 
             WorkerThread1 = new Thread(new ThreadStart(PollRadioResponses));
             WorkerThread1.Start();

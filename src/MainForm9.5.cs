@@ -271,12 +271,16 @@ namespace RadioControl
             // This is set before the wait and before the threads start, so the loops started below
             // see it already true.
             isClosing2 = true;
-            // This busy-waits on the UI thread until radioLink reports it is initialized. The
-            // window shows nothing and handles no messages meanwhile. If initialization never
-            // finishes, the load never returns, so do not move UI work that radioLink depends on
-            // to after this line.
+            // This waits on the UI thread until radioLink reports it is initialized, handling
+            // messages meanwhile, and leaves the load when the window is closed first. Do not
+            // move UI work that radioLink depends on to after this line.
             while (!radioLink.IsInitialized)
-            { }
+            {
+                System.Windows.Forms.Application.DoEvents();
+                if (IsDisposed)
+                    return;
+                System.Threading.Thread.Sleep(1);
+            }
 
             // The control loop starts only after the link is initialized, so it never talks to a
             // half-set-up radio.
