@@ -360,7 +360,7 @@ namespace RadioControl
 
         private void SetAFGain(string strVolume)
         {
-            if (IsActive)
+            if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired)
                 {
@@ -368,8 +368,8 @@ namespace RadioControl
                     return;
                 }
             }
-            // Unlike the other handlers, this code runs even when the form is inactive, because
-            // only the Invoke is guarded by IsActive.
+            // Unlike the other handlers, this code runs even when the form is inactive; it is
+            // always marshalled to the UI thread first when called from another thread.
             if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068))
             {
                 // In these modes positions 3-7 are taken unscaled, so the slider range must cover

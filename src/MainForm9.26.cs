@@ -282,9 +282,9 @@ namespace RadioControl
         }
         private void SetStatusIndicator(string response)
         {
-            // The call is only marshalled while IsActive is true; otherwise the controls below are
-            // set on whatever thread called this method.
-            if (IsActive)
+            // The call is marshalled whenever it arrives off the UI thread, whether or not
+            // IsActive is true.
+            if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired)
                 { this.Invoke(new Action<string>(SetStatusIndicator), new object[] { response }); return; }  //Thread safe
