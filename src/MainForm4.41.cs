@@ -330,7 +330,7 @@ namespace RadioControl
 							if (rxSubAntenna1)
 							{
 								radioLink.SendCommand(EmbeddedStrings.ReadString(229262), true);
-								radioLink.SendCommand(EmbeddedStrings.ReadString(229198), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(229240), true);
 							}
 							else
 								radioLink.SendCommand(EmbeddedStrings.ReadString(229262), true);
