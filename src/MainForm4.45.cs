@@ -11,6 +11,8 @@ namespace RadioControl
 {
     public partial class MainForm4 : Form
     {
+        private bool suppressModeCheck;
+
         /// <summary>
         ///  Event method to deal with updating the state of the noiseBlanker when the noiseBlanker buttom <EnableCheckBox> is clicked
         /// </summary>
@@ -18,6 +20,10 @@ namespace RadioControl
         /// <param name="e">Event.</param>
         private void HandleModeCheckChanged(object sender, EventArgs e)
         {
+            if (suppressModeCheck)
+            {
+                return;
+            }
             // The mode string selects which command set applies. Each later branch sends its own
             // command strings, so adding a mode means adding a branch here, not editing an
             // existing one.
@@ -113,9 +119,11 @@ namespace RadioControl
                         string data = radioLink.SendCommand(EmbeddedStrings.ReadString(230161), true);
                         nbStatus = EmbeddedStrings.ReadString(230172);
                         // Setting Checked from false to true raises CheckedChanged again, so any
-                        // handler wired to that event runs a second time. By then the caption has
-                        // already moved on, so the second run sees the updated state.
+                        // handler wired to that event runs a second time. This handler returns at
+                        // once on that run, so the caption keeps the state set above.
+                        suppressModeCheck = true;
                         EnableCheckBox.Checked = true;
+                        suppressModeCheck = false;
                         if (Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -158,7 +166,9 @@ namespace RadioControl
                         EnableCheckBox.Text = EmbeddedStrings.ReadString(130538);
                         string data = radioLink.SendCommand(EmbeddedStrings.ReadString(230161), true);
                         nbStatus = EmbeddedStrings.ReadString(230172);
+                        suppressModeCheck = true;
                         EnableCheckBox.Checked = true;
+                        suppressModeCheck = false;
                         if (Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -257,7 +267,9 @@ namespace RadioControl
                         EnableCheckBox.Text = EmbeddedStrings.ReadString(130538);
                         string data = radioLink.SendCommand(EmbeddedStrings.ReadString(230161), true);
                         nbStatus = EmbeddedStrings.ReadString(230172);
+                        suppressModeCheck = true;
                         EnableCheckBox.Checked = true;
+                        suppressModeCheck = false;
                         if (Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -301,7 +313,9 @@ namespace RadioControl
                         EnableCheckBox.Text = EmbeddedStrings.ReadString(130538);
                         string data = radioLink.SendCommand(EmbeddedStrings.ReadString(230276), true);
                         nbStatus = EmbeddedStrings.ReadString(211322);
+                        suppressModeCheck = true;
                         EnableCheckBox.Checked = true;
+                        suppressModeCheck = false;
                         if (Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
