@@ -227,7 +227,7 @@ namespace RadioControl
                 {
                     radioLink.SendCommand(EmbeddedStrings.ReadString(230719), true);
                     statusCheckBox.Checked = false;
-                    bpManualNotch = EmbeddedStrings.ReadString(71784);
+                    bpSubManualNotch = EmbeddedStrings.ReadString(230768);
                     notchSlider.Enabled = false;
                 }
                 else
