@@ -388,8 +388,8 @@ namespace RadioControl
                     }
                     else
                     {
-                        // Three-outcome cycle for the sub receiver. The first on state reuses
-                        // follow-up command 51789 from the main path, not 68807 as the two-state
+                        // Three-outcome cycle for the sub receiver. The first on state uses
+                        // follow-up command 68807, as the two-state
                         // branch above does.
                         if (contourCheckBox.Text == EmbeddedStrings.ReadString(130306))
                         {
@@ -399,7 +399,7 @@ namespace RadioControl
                             contourCheckBox.Checked = true;
                             ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
-                            radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
+                            radioLink.SendCommand(EmbeddedStrings.ReadString(68807), true);
                         }
                         else if (contourCheckBox.Text == EmbeddedStrings.ReadString(80057))
                         {
