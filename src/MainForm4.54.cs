@@ -76,9 +76,9 @@ namespace RadioControl
                 clarifierTxRx = "X31";
             }
 
-            // A negative offset pads its minus sign as part of the text: -5 becomes "00-5". The
-            // sign is carried separately, by X30 or X31 above.
-            string clarifierDirection = Convert.ToString(clarifierOffsetValue).PadLeft(4, '0');
+            // Only the magnitude is padded: -5 becomes "0005". The sign is carried separately,
+            // by X30 or X31 above.
+            string clarifierDirection = Convert.ToString(Math.Abs(clarifierOffsetValue)).PadLeft(4, '0');
             // Each cached status string has to be long enough for its fixed offset, or Substring
             // throws. The rt and xt strings need at least 3 characters, mdCached needs 4, and
             // ctcssTone needs 5.
