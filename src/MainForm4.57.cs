@@ -192,7 +192,12 @@ namespace RadioControl
 
                 // The display is regrouped by threes. A 6-digit value gets a leading zero, so
                 // 500000 shows as "0500'000". The text length changes with the digit count, and
-                // that length selects the step table on the next change.
+                // that length selects the step table on the next change. A shorter value is
+                // zero-padded to 6 digits first.
+                if (freq.Length < 6)
+                {
+                    freq = freq.PadLeft(6, '0');
+                }
                 switch (freq.Length)
                 {
                     case 6:
@@ -596,6 +601,10 @@ namespace RadioControl
                     string sendstring = radioLink.SendCommand("IF" + freq.PadLeft(8, '0') + ";", true);
                 }
 
+                if (freq.Length < 6)
+                {
+                    freq = freq.PadLeft(6, '0');
+                }
                 switch (freq.Length)
                 {
                     case 6:
