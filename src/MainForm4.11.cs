@@ -576,19 +576,26 @@ namespace RadioControl {
                                 radioLink.SendCommand(EmbeddedStrings.ReadString(68756), true);
                             }
                             // In compact layout, the secondary frequency is refreshed from the
-                            // last cached opposite-band reply. The 8-character frequency field
-                            // starts at index 5, or at index 7 in mode 148357. oiOppositeBandInfo
-                            // must already hold a reply that long, or Substring throws.
+                            // last cached opposite-band reply. The frequency field starts at
+                            // index 5, 9 digits when isConnected and 8 otherwise, or 8 digits at
+                            // index 7 in mode 148357, and is parsed as in the reply's own handling.
+                            // oiOppositeBandInfo must already hold a reply that long, or Substring
+                            // throws.
                             if (IsCompact)
                             {
+                                string subFrequency;
                                 if (CurrentMode != EmbeddedStrings.ReadString(148357))
                                 {
-                                    UpdateSecondaryFrequency(oiOppositeBandInfo.Substring(5, 8));
+                                    if (isConnected)
+                                        subFrequency = oiOppositeBandInfo.Substring(5, 9);
+                                    else
+                                        subFrequency = oiOppositeBandInfo.Substring(5, 8);
                                 }
                                 else
                                 {
-                                    UpdateSecondaryFrequency(oiOppositeBandInfo.Substring(7, 8));
+                                    subFrequency = oiOppositeBandInfo.Substring(7, 8);
                                 }
+                                UpdateSecondaryFrequency(Convert.ToDouble(subFrequency).ToString());
                             }
                         }
                         else if (reading_from_port == EmbeddedStrings.ReadString(51872))

@@ -19,7 +19,7 @@ namespace RadioControl
 		/// <summary>
 		/// Reads every setting the connected radio reports and shapes the form's controls to the
 		/// detected model. Any exception ends the sequence at the failing step, so the remaining
-		/// queries and the closing of the splash form are skipped. When IsActive is set, the
+		/// queries are skipped, though the splash form is still closed. When IsActive is set, the
 		/// failure is appended to a log file.
 		/// </summary>
 		private void SyncRadioState()
@@ -1297,7 +1297,7 @@ namespace RadioControl
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(67833), false);
-					if (text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
+					if (text.Length > 4 && text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
 					{
 						string key = text.Substring(4, 1);
 						if (key == EmbeddedStrings.ReadString(23807))
@@ -1342,7 +1342,7 @@ namespace RadioControl
 						}
 					}
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(67844), false);
-					if (text.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
+					if (text.Length > 4 && text.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
 					{
 						string key2;
 						// Substring never returns null, so this test always passes.
@@ -1768,12 +1768,20 @@ namespace RadioControl
 						string text5;
 						if (CurrentMode != EmbeddedStrings.ReadString(148357))
 						{
-							text5 = oiOppositeBandInfo.Substring(5, 8);
+							if (isConnected)
+							{
+								text5 = oiOppositeBandInfo.Substring(5, 9);
+							}
+							else
+							{
+								text5 = oiOppositeBandInfo.Substring(5, 8);
+							}
 						}
 						else
 						{
 							text5 = oiOppositeBandInfo.Substring(7, 8);
 						}
+						text5 = Convert.ToDouble(text5).ToString();
 						UpdateSecondaryFrequency(text5);
 					}
 				}
@@ -1788,8 +1796,8 @@ namespace RadioControl
 					string text6 = radioLink.SendCommand(EmbeddedStrings.ReadString(68528), true);
 				}
 				splashForm.Close();
-				// These closing steps run only when every query succeeded. After an exception the
-				// splash stays open and the opacity and volume are not restored.
+				// These closing steps run when every query succeeded. After an exception the catch
+				// block closes the splash and restores the opacity and volume.
 				IsClosing = true;
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
@@ -1799,6 +1807,15 @@ namespace RadioControl
 			}
 			catch (Exception ex)
 			{
+				if (splashForm != null)
+				{
+					splashForm.Close();
+				}
+				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
+				{
+					Opacity = 1.0;
+					radioLink.AudioOutput.Volume = 1f;
+				}
 				// The log goes to the common application data folder. A file larger than 10 MiB
 				// (10485760 bytes) is deleted before appending, so the log is capped near that
 				// size instead of rotated.

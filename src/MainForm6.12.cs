@@ -1564,9 +1564,9 @@ namespace RadioControl {
                     if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                     {
                         response = radioLink.SendCommand(EmbeddedStrings.ReadString(67833), false);
-                        // Substring(3, 1) assumes the reply has at least 4 characters. A short or
-                        // empty reply throws, and the general handler logs and counts it.
-                        if (response.Substring(3, 1) == EmbeddedStrings.ReadString(23813)) {
+                        // A reply of 4 characters or fewer is skipped, so a short or empty reply
+                        // neither throws nor counts as an error.
+                        if (response.Length > 4 && response.Substring(3, 1) == EmbeddedStrings.ReadString(23813)) {
                             string spanCode = response.Substring(4, 1);
                             // Each span code maps to a step in the 1-2-5 sequence from 1 to 1000.
                             // A code not in the list leaves sculanSpan at its previous value.
@@ -1594,7 +1594,7 @@ namespace RadioControl {
                         }
 
                         response = radioLink.SendCommand(EmbeddedStrings.ReadString(67844), false);
-                        if (response.Substring(3, 1) == EmbeddedStrings.ReadString(17651)) {
+                        if (response.Length > 4 && response.Substring(3, 1) == EmbeddedStrings.ReadString(17651)) {
                             string modeCode = response.Substring(4, 1);
                             if (modeCode == EmbeddedStrings.ReadString(23810)) {
                                 sculanMode = EmbeddedStrings.ReadString(54165);

@@ -1392,7 +1392,7 @@ namespace RadioControl
                     // The span is read only when the status character at offset 3 matches. The
                     // code at offset 4 maps to a span from a fixed 1-2-5 series: 1, 2, 5, 10, 20,
                     // 50, 100, 200, 500 or 1000. An unmatched code leaves sculanSpan unchanged.
-                    if (text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
+                    if (text.Length > 4 && text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
                     {
                         string a = text.Substring(4, 1);
                         if (a == EmbeddedStrings.ReadString(23807))
@@ -1443,7 +1443,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(263101), false);
                         // This uses the same mapping as 1257 and must be kept identical to it, so
                         // that both VFOs interpret the span codes the same way.
-                        if (text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
+                        if (text.Length > 4 && text.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
                         {
                             string a = text.Substring(4, 1);
                             if (a == EmbeddedStrings.ReadString(23807))
@@ -1492,7 +1492,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(67844), false);
                     // For the scope mode, three codes map to named modes. Any other character
                     // falls back to the value in the else branch.
-                    if (text.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
+                    if (text.Length > 4 && text.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
                     {
                         string a = text.Substring(4, 1);
                         if (a == EmbeddedStrings.ReadString(23807))

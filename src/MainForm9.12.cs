@@ -2120,10 +2120,9 @@ namespace RadioControl
                     if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                     {
                         reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(67833), false);
-                        // No prefix check precedes these Substring calls. The reply must be at
-                        // least five characters long; a shorter one throws and is logged like any
-                        // other error.
-                        if (reply.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
+                        // No prefix check precedes these Substring calls. A reply shorter than
+                        // five characters is skipped rather than thrown and logged as an error.
+                        if (reply.Length > 4 && reply.Substring(3, 1) == EmbeddedStrings.ReadString(23813))
                         {
                             // The fifth character selects the span on a 1, 2, 5 ladder from 1 to
                             // 1000. A code that matches none of the ten values leaves sculanSpan
@@ -2174,7 +2173,7 @@ namespace RadioControl
                         // Gated on the fourth character, as the span reply is, but against a
                         // different value. A mode code outside the three listed falls to the 52131
                         // default rather than keeping the old mode.
-                        if (reply.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
+                        if (reply.Length > 4 && reply.Substring(3, 1) == EmbeddedStrings.ReadString(17651))
                         {
                             string modeCode = reply.Substring(4, 1);
                             if (modeCode == EmbeddedStrings.ReadString(23810))
