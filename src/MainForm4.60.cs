@@ -385,18 +385,18 @@ namespace RadioControl
             {
                 if (MemoryType == EmbeddedStrings.ReadString(75151))
                 {
-                    // When disconnected, the row read is one further on than the slot number
-                    // written into the string: row PollIntervalMs+6 against number
-                    // PollIntervalMs+6 in the first group. Substring(5, 2) returns characters from
+                    // When disconnected, the row read matches the slot number written into the
+                    // string, one lower because rows are zero-based: row PollIntervalMs+5 against
+                    // number PollIntervalMs+6 in the first group. Substring(5, 2) returns characters from
                     // the start of the built string, so the slot number can end up in the result,
                     // while the row only affects the text after it.
-                    int Index = PollIntervalMs + 7 - 1;
+                    int Index = PollIntervalMs + 6 - 1;
                     string Frequency = Convert.ToString(DetailTable.Rows[Index][9]);
                     Name = EmbeddedStrings.ReadString(51583) + Convert.ToString(PollIntervalMs + 6).PadLeft(3, '0') + Frequency;
                 }
                 else
                 {
-                    int Index = PollIntervalMs + 16 - 1;
+                    int Index = PollIntervalMs + 15 - 1;
                     string Frequency = Convert.ToString(DetailTable.Rows[Index][9]);
                     Name = EmbeddedStrings.ReadString(51583) + Convert.ToString(PollIntervalMs + 15).PadLeft(3, '0') + Frequency;
                 }
