@@ -122,6 +122,7 @@ namespace RadioControl
                     ad = (ad.Substring(0, 3) + EmbeddedStrings.ReadString(17596) + ad.Substring(3, 3) + EmbeddedStrings.ReadString(17596) + ad.Substring(6, 3));
                     break;
             }
+            FrequencyBox.Text = ad;
         }
 
         private void OnFbFrequencyScroll(object sender, ScrollEventArgs args)
