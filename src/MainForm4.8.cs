@@ -114,11 +114,13 @@ namespace RadioControl
 							clarifierOffset = response.Substring(14, 5);
 						else
 							clarifierOffset = response.Substring(13, 5);
-						// The channel type is read from the same offset as the mode. Outside the
-						// mode tested above it is 21 for both connected and unconnected replies.
+						// The channel type is read from the field just after the mode, following
+						// the same layout shifts as the other fields.
 						string channelType;
 						if (CurrentMode == EmbeddedStrings.ReadString(148357))
-							channelType = response.Substring(23, 1);
+							channelType = response.Substring(24, 1);
+						else if (isConnected)
+							channelType = response.Substring(22, 1);
 						else
 							channelType = response.Substring(21, 1);
 						// Only one code maps to the first label; any other value, including
