@@ -380,7 +380,15 @@ namespace RadioControl
                 this.Invoke(new Action<string>(SetFrequencyStep), new object[] { message });
             }
             else
-                lowSlider.Value = Convert.ToInt32(message.Substring(5, 3));
+            {
+                try
+                {
+                    lowSlider.Value = Convert.ToInt32(message.Substring(5, 3));
+                }
+                catch (Exception)
+                {
+                }
+            }
         }
         private void UpdateToneState(string message)
         {
