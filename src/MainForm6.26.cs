@@ -171,9 +171,8 @@ namespace RadioControl
         }
         void UpdateOptionButton(string response)
         {
-            // Marshalling happens only while IsActive; when the form is not active, the body runs
-            // on whichever thread called it.
-            if (IsActive)
+            // Marshalling happens whatever IsActive is, so the body always runs on the UI thread.
+            if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired) { this.Invoke(new Action<string>(UpdateOptionButton), new object[] { response }); return; }
             }

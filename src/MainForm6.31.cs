@@ -392,12 +392,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Marshalling happens only while IsActive is true. When IsActive is false, the slider and
-        /// label below are updated on whatever thread called this method.
+        /// Marshalling happens whatever IsActive is, so the slider and label below are always
+        /// updated on the UI thread.
         /// </summary>
         private void UpdateCounterDisplay(string status)
         {
-            if (IsActive)
+            if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired)
                 {
