@@ -131,15 +131,15 @@ namespace RadioControl {
                 }
                 else if (mainStatusButton.Text == EmbeddedStrings.ReadString(69768)) {
                     string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70832), true);
-                    mainStatusButton.ForeColor = inactiveColor;
-                    mainStatusButton.FlatStyle = FlatStyle.Popup;
+                    mainStatusButton.ForeColor = activeColor;
+                    mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69743);
                     mainStatusButton.Text = EmbeddedStrings.ReadString(69777);
                 }
                 else if (mainStatusButton.Text == EmbeddedStrings.ReadString(69777)) {
                     string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70843), true);
-                    mainStatusButton.ForeColor = inactiveColor;
-                    mainStatusButton.FlatStyle = FlatStyle.Popup;
+                    mainStatusButton.ForeColor = activeColor;
+                    mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69752);
                     mainStatusButton.Text = EmbeddedStrings.ReadString(69788);
                 }
