@@ -149,7 +149,7 @@ namespace RadioControl
                     string newMessage15 = radioLink.SendReceive("EX020000001;", true);
                     diagnosticsClearButton.ForeColor = activeColor;
                     diagnosticsClearButton.FlatStyle = FlatStyle.Standard;
-                    prEqualizerStatus = "OFF";
+                    prEqualizerStatus = "ON";
                 }
                 else
                 {

@@ -292,6 +292,33 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TurningTheEqualizerOnStoresItAsOn()
+        {
+            string mode = MainForm6.mdCached;
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                try
+                {
+                    // The modes the equalizer takes are hidden texts, empty here.
+                    MainForm6.mdCached = "";
+                    typeof(MainForm6).GetField("inactiveColor", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, System.Drawing.Color.Gray);
+                    Field<Button>(window, "diagnosticsClearButton").ForeColor = System.Drawing.Color.Gray;
+                    Click(window, "diagnosticsClearButton");
+
+                    Assert.Contains("EX020000001;", radio.ReceivedThrough(link));
+                    Assert.Equal("ON", MainForm6.prEqualizerStatus);
+                }
+                finally
+                {
+                    MainForm6.mdCached = mode;
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
         public void TheMacroLabelsAreReloadedAndTheStatusLabelHides()
         {
             string label = Settings.Default.Macro1Label;
