@@ -30,9 +30,9 @@ namespace RadioControl
             {
                 offset = EmbeddedStrings.ReadString(23516);
             }
-            // Negative offsets keep their minus sign here, so a value of -50 becomes "-050" rather
-            // than "0050"; the sign is also carried separately in offset.
-            voclarifierOffsetValue = Convert.ToString(clarifierOffsetValue).PadLeft(4, '0');
+            // Only the magnitude is padded here, so a value of -50 becomes "0050"; the sign is
+            // carried separately in offset.
+            voclarifierOffsetValue = Convert.ToString(Math.Abs(clarifierOffsetValue)).PadLeft(4, '0');
             // These Substring calls assume each cached status string is long enough; a shorter
             // string throws before any command is built.
             ruevalchar = rtClarifierStatus.Substring(2, 1);
@@ -121,7 +121,7 @@ namespace RadioControl
                 // so a locale that uses a comma as the decimal mark cannot misread it. For example
                 // "14.074" becomes 14074 and is then padded to "000014074".
                 newfreq = Convert.ToDouble(fafreqcalc, CultureInfo.InvariantCulture) * 1000d;
-                faEdataSend = EmbeddedStrings.ReadString(53295) + strCommand + Convert.ToString(newfreq).PadLeft(9, '0');
+                faEdataSend = EmbeddedStrings.ReadString(53295) + strCommand + ((long)Math.Round(newfreq)).ToString(CultureInfo.InvariantCulture).PadLeft(9, '0');
                 faEdataSend += Convert.ToString(ChannelTable.Rows[rowIndex][EmbeddedStrings.ReadString(53232)]);
 
                 clarifierText = Convert.ToString(ChannelTable.Rows[rowIndex][EmbeddedStrings.ReadString(53199)]);
