@@ -121,6 +121,10 @@ namespace RadioControl
             // Check if we don't have the rig on.  Keep waiting until we do!
             while (!radioLink.IsCommandServerConnected)
             {
+                Application.DoEvents();
+                if (IsDisposed)
+                    return;
+                Thread.Sleep(50);
             }
 
             // The main polling thread starts only after the command server is connected, so its
