@@ -232,11 +232,11 @@ namespace RadioControl
                         break;
 
                     case 9:
-                        FrequencyBox.Text = hz.Substring(0, 3) +
-                                            EmbeddedStrings.ReadString(17596) +
-                                            hz.Substring(3, 3) +
-                                            EmbeddedStrings.ReadString(17596) +
-                                            hz.Substring(6, 3);
+                        EditBox.Text = hz.Substring(0, 3) +
+                                       EmbeddedStrings.ReadString(17596) +
+                                       hz.Substring(3, 3) +
+                                       EmbeddedStrings.ReadString(17596) +
+                                       hz.Substring(6, 3);
                         break;
                 }
                 EditBox.SelectionStart = SecondarySelectionStart;
