@@ -73,24 +73,12 @@ namespace RadioControl
                         }
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
-                        // This takes two characters, so it never equals the one-character cases
-                        // below. The two characters are stored as they are.
+                        // The two characters are one code, translated as UpdateRow translates it.
                         string toneMode = response.Substring(19, 2);
-                        switch (toneMode)
-                        {
-                            case "0":
-                                toneMode = "SQL";
-                                break;
-                            case "1":
-                                toneMode = "TNE";
-                                break;
-                            case "2":
-                                toneMode = "TSQ";
-                                break;
-                            case "3":
-                                toneMode = "DCS";
-                                break;
-                        }
+                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
+                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
                         // Reply characters 14 to 18 are copied unchanged into the table.
                         string clarifierOffset = response.Substring(14, 5);
                         // Any character other than "0" counts as wide FM.
@@ -188,21 +176,10 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        switch (toneMode)
-                        {
-                            case "0":
-                                toneMode = "SQL";
-                                break;
-                            case "1":
-                                toneMode = "TNE";
-                                break;
-                            case "2":
-                                toneMode = "TSQ";
-                                break;
-                            case "3":
-                                toneMode = "DCS";
-                                break;
-                        }
+                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
+                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
@@ -284,21 +261,10 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        switch (toneMode)
-                        {
-                            case "0":
-                                toneMode = "SQL";
-                                break;
-                            case "1":
-                                toneMode = "TNE";
-                                break;
-                            case "2":
-                                toneMode = "TSQ";
-                                break;
-                            case "3":
-                                toneMode = "DCS";
-                                break;
-                        }
+                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
+                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
@@ -397,21 +363,10 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        switch (toneMode)
-                        {
-                            case "0":
-                                toneMode = "SQL";
-                                break;
-                            case "1":
-                                toneMode = "TNE";
-                                break;
-                            case "2":
-                                toneMode = "TSQ";
-                                break;
-                            case "3":
-                                toneMode = "DCS";
-                                break;
-                        }
+                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
+                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
+                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
