@@ -290,9 +290,18 @@ namespace RadioControl
                 {
                     //If memory is empty 
                     freq = Convert.ToString(freq).PadLeft(3, '0');
-                    // The row for an empty memory is appended at the end of the table, not put at
-                    // its channel's position.
-                    DataRow newRow = ChannelTable.Rows.Add(new object[] { freq });
+                    // The existing row for an empty memory is cleared in place, leaving only the
+                    // channel cell. It is appended only if no row for the channel exists.
+                    DataRow[] emptyRows = ChannelTable.Select(EmbeddedStrings.ReadString(53715) + freq);
+                    if (emptyRows.Length > 0)
+                    {
+                        for (int col = 1; col < ChannelTable.Columns.Count; col++) { emptyRows[0][col] = DBNull.Value; }
+                        emptyRows[0].AcceptChanges();
+                    }
+                    else
+                    {
+                        DataRow newRow = ChannelTable.Rows.Add(new object[] { freq });
+                    }
                 }
             }
             catch (Exception)
