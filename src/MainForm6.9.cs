@@ -59,9 +59,9 @@ namespace RadioControl
                             // becomes 14074500.
                             var frequency = (System.Convert.ToDouble(myRow[EmbeddedStrings.ReadString(53180)], System.Globalization.CultureInfo.InvariantCulture)) * 1000;
                             // The field is padded with zeros to nine characters, e.g. 7074 times
-                            // 1000 gives 007074000; a value with a fraction left after scaling
-                            // keeps its decimal point and changes the field length.
-                            var hz = System.Convert.ToString(frequency).PadLeft(9, '0');
+                            // 1000 gives 007074000; the scaled value is rounded to a whole number
+                            // and written without culture-specific separators.
+                            var hz = System.Convert.ToInt64(System.Math.Round(frequency)).ToString(System.Globalization.CultureInfo.InvariantCulture).PadLeft(9, '0');
                             var c_czhz = myRow[EmbeddedStrings.ReadString(7116)].ToString();
                             // The code column is converted to the radio's form before it is placed
                             // in the command.
