@@ -62,9 +62,9 @@ namespace RadioControl
 
                     MainForm3 parent = Owner as MainForm3;
 
-                    // RunStartupAsync is not awaited, so the state check below runs as soon as the
-                    // call returns, not after startup completes.
-                    parent?.RunStartupAsync();
+                    // RunStartupAsync is awaited, so the state check below runs after startup
+                    // completes.
+                    if (parent != null) await parent.RunStartupAsync();
 
                     if (TransmitState.CurrentState == SignalLevel.Option2)
                     {
