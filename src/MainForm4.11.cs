@@ -577,7 +577,7 @@ namespace RadioControl {
                             }
                             // In compact layout, the secondary frequency is refreshed from the
                             // last cached opposite-band reply. The frequency field starts at
-                            // index 5, 9 digits when isConnected and 8 otherwise, or 8 digits at
+                            // index 5, 9 digits when isConnected and 8 otherwise, or 9 digits at
                             // index 7 in mode 148357, and is parsed as in the reply's own handling.
                             // oiOppositeBandInfo must already hold a reply that long, or Substring
                             // throws.
@@ -593,7 +593,7 @@ namespace RadioControl {
                                 }
                                 else
                                 {
-                                    subFrequency = oiOppositeBandInfo.Substring(7, 8);
+                                    subFrequency = oiOppositeBandInfo.Substring(7, 9);
                                 }
                                 UpdateSecondaryFrequency(Convert.ToDouble(subFrequency).ToString());
                             }

@@ -707,7 +707,7 @@ namespace RadioControl
 				}
 				// Parses the opposite-band reply with offsets that depend on the model and the
 				// connection state: 9 digits from offset 5 when connected, otherwise 8, and for
-				// the first model 8 digits from offset 7. The mode character moves from 21 to 20
+				// the first model 9 digits from offset 7. The mode character moves from 21 to 20
 				// in the same way.
 				text = radioLink.SendCommand(EmbeddedStrings.ReadString(51605), false);
 				if (text.Contains(EmbeddedStrings.ReadString(51612)))
@@ -761,7 +761,7 @@ namespace RadioControl
 					}
 					else
 					{
-						text2 = text.Substring(7, 8);
+						text2 = text.Substring(7, 9);
 						fbFrequency = text2;
 						num = Convert.ToDouble(text2);
 						text2 = num.ToString();
@@ -1779,7 +1779,7 @@ namespace RadioControl
 						}
 						else
 						{
-							text5 = oiOppositeBandInfo.Substring(7, 8);
+							text5 = oiOppositeBandInfo.Substring(7, 9);
 						}
 						text5 = Convert.ToDouble(text5).ToString();
 						UpdateSecondaryFrequency(text5);

@@ -372,7 +372,7 @@ namespace RadioControl {
                                         ApplySecondaryFrequency(oiOppositeBandInfo.Substring(5, 8));
                                     }
                                 } else {
-                                    ApplySecondaryFrequency(oiOppositeBandInfo.Substring(7, 8));
+                                    ApplySecondaryFrequency(oiOppositeBandInfo.Substring(7, 9));
                                 }
                             }
                         } else if(prefix == EmbeddedStrings.ReadString(51872)) {

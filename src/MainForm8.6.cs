@@ -853,7 +853,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        subValue = text.Substring(7, 8);
+                        subValue = text.Substring(7, 9);
                         fbFrequency = subValue;
                         frequency = Convert.ToDouble(subValue);
                         subValue = frequency.ToString();
@@ -1938,7 +1938,7 @@ namespace RadioControl
                         {
                             // The offsets depend on the reply layout. isAltMode models carry a
                             // 9-character frequency at offset 5, the others an 8-character one at
-                            // offset 5, and the model checked at 1754 uses 8 characters at offset
+                            // offset 5, and the model checked at 1754 uses 9 characters at offset
                             // 7. These must stay the same as the offsets used at 711–750.
                             if (isAltMode)
                             {
@@ -1957,7 +1957,7 @@ namespace RadioControl
                         }
                         else
                         {
-                            text = oiOppositeBandInfo.Substring(7, 8);
+                            text = oiOppositeBandInfo.Substring(7, 9);
                             ApplySecondaryFrequency(text);
                         }
                     }
