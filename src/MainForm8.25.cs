@@ -251,11 +251,9 @@ namespace RadioControl
 								}
 								else
 								{
-									// Here the top band uses 0.75, while the first switch in this
-									// branch uses 0.8 for the same band. The secondary gauge and
-									// the bar can therefore differ for raw values of 160 and
-									// above.
-									rawLevel = rawLevel * 24 / 224 * 0.75;
+									// The top band uses 0.8, as the first switch in this branch
+									// does, so the secondary gauge shows the same number as the bar.
+									rawLevel = rawLevel * 24 / 224 * 0.8;
 									GaugeFive.Value = rawLevel;
 								}
 							}
@@ -345,9 +343,8 @@ namespace RadioControl
 							break;
 					}
 
-					// The second switch uses the shared COMP and VOLT factors, not this mode's own
-					// values from the first switch. The secondary gauge therefore shows a
-					// different number than the bar.
+					// The second switch uses this mode's own COMP and VOLT factors from the first
+					// switch, so the secondary gauge shows the same number as the bar.
 					switch (channelCode)
 					{
 						case "SWR":
@@ -366,22 +363,22 @@ namespace RadioControl
 							{
 								if (rawLevel < 69)
 								{
-									rawLevel = rawLevel * 24 / 224 * 0.7;
+									rawLevel = rawLevel * 24 / 224 * 0.85;
 									GaugeFive.Value = rawLevel;
 								}
 								else if ((rawLevel >= 69) && (rawLevel < 112))
 								{
-									rawLevel = rawLevel * 24 / 224 * 0.75;
+									rawLevel = rawLevel * 24 / 224 * 0.8;
 									GaugeFive.Value = rawLevel;
 								}
 								else if ((rawLevel >= 112) && (rawLevel < 160))
 								{
-									rawLevel = rawLevel * 24 / 224 * 0.7;
+									rawLevel = rawLevel * 24 / 224 * 0.8;
 									GaugeFive.Value = rawLevel;
 								}
 								else
 								{
-									rawLevel = rawLevel * 24 / 224 * 0.75;
+									rawLevel = rawLevel * 24 / 224 * 0.9;
 									GaugeFive.Value = rawLevel;
 								}
 							}
@@ -396,7 +393,7 @@ namespace RadioControl
 						case "VOLT":
 							if (reading == "o")
 							{
-								rawLevel = rawLevel * 24 / 255 * 0.95;
+								rawLevel = rawLevel * 24 / 255 * 1.25;
 								GaugeTwo.Value = rawLevel;
 							}
 							break;
@@ -573,55 +570,54 @@ namespace RadioControl
 							SignalGauge10.Value = level;
 							break;
 					}
-					// The switch below reads level, which the first switch has already scaled,
-					// except for CURR, which uses rawLevel. Matched codes therefore receive the
-					// scale applied twice. For example, FN 255 → 22.8 → about 2.04.
+					// The switch below rescales from rawLevel, because the first switch has
+					// already scaled level.
 					switch (meterType)
 					{
 						case "SWR":
 							if (reading == "AP")
 							{
-								if (level < 69)
+								if (rawLevel < 69)
 								{
-									level = level * 24 / 224 * 0.7;
-									GaugeFive.Value = level;
+									rawLevel = rawLevel * 24 / 224 * 0.7;
+									GaugeFive.Value = rawLevel;
 								}
-								else if ((level >= 69) && (level < 112))
+								else if ((rawLevel >= 69) && (rawLevel < 112))
 								{
-									level = level * 24 / 224 * 0.75;
-									GaugeFive.Value = level;
+									rawLevel = rawLevel * 24 / 224 * 0.75;
+									GaugeFive.Value = rawLevel;
 								}
-								else if ((level >= 112) && (level < 160))
+								else if ((rawLevel >= 112) && (rawLevel < 160))
 								{
-									level = level * 24 / 224 * 0.7;
-									GaugeFive.Value = level;
+									rawLevel = rawLevel * 24 / 224 * 0.7;
+									GaugeFive.Value = rawLevel;
 								}
 								else
 								{
-									level = level * 24 / 224 * 0.75;
-									GaugeFive.Value = level;
+									rawLevel = rawLevel * 24 / 224 * 0.75;
+									GaugeFive.Value = rawLevel;
 								}
 							}
 							break;
 						case "COMP":
 							if (reading == "Sq")
 							{
-								level = level * 24 / 255 * 0.95;
-								GaugeTwo.Value = level;
+								rawLevel = rawLevel * 24 / 255 * 0.95;
+								GaugeTwo.Value = rawLevel;
 							}
 							break;
 						case "PWR":
 							if (reading == "FN")
 							{
-								level = level * 24 / 255 * 0.95;
-								AngularGauge1.Value = level;
+								rawLevel = rawLevel * 24 / 255 * 0.95;
+								AngularGauge1.Value = rawLevel;
 							}
 							break;
 						case "VOLT":
 							if (reading == "Pr")
 							{
-								level = level * 24 / 255 * 0.95;
-								GaugeOne.Value = level;
+								rawLevel = rawLevel * 24 / 255 * 0.95;
+								GaugeOne.Value = rawLevel;
 							}
 							break;
 						case "CURR":
@@ -631,12 +627,14 @@ namespace RadioControl
 								GaugeThree.Value = rawLevel;
 							}
 							break;
-						// The default case runs for any meterType not listed, whatever the reading
-						// code. It writes level × 24 / 255 to GaugeFour. For example, an already
-						// scaled 22.8 gives about 2.15.
+						// The default case runs for any meterType not listed, and acts only on a
+						// CS reading. It writes rawLevel × 24 / 255 to GaugeFour.
 						default:
-							level = level * 24 / 255;
-							GaugeFour.Value = level;
+							if (reading == "CS")
+							{
+								rawLevel = rawLevel * 24 / 255;
+								GaugeFour.Value = rawLevel;
+							}
 							break;
 					}
 
