@@ -316,9 +316,9 @@ namespace RadioControl
             {
                 if (!isSecondaryMode)
                 {
-                    // In primary mode a reply with '9' as its third character leaves the notch
-                    // button and hint label as they were.
-                    if (str.Substring(2, 1) != "9")
+                    // In primary mode a reply with '9' as its third character, other than "90",
+                    // leaves the notch button and hint label as they were.
+                    if (str.Substring(2, 1) != "9" || str.Substring(2, 2) == "90")
                     {
                         if (str.Substring(2, 2) == "90")
                         {
