@@ -181,12 +181,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// The Invoke check only runs while IsActive is true. When IsActive is false, the body runs
-        /// on whatever thread called it.
+        /// Calls from another thread are marshalled to the UI thread whether or not IsActive is
+        /// true, so the body always runs on the UI thread.
         /// </summary>
         private void UpdateSecondaryButton(string status)
         {
-            if (IsActive)
+            if (IsActive || InvokeRequired)
             {
                 if (InvokeRequired)
                 {
