@@ -27,7 +27,7 @@ namespace RadioControl
 					string code = widthResponse.Substring(4, 2);
 					if (code == EmbeddedStrings.ReadString(53300))
 					{
-						ApplyWidth(11, 2400.0, 25597, 69896);
+						ApplyWidth(13, 2400.0, 25597, 69896);
 					}
 					else if (code == EmbeddedStrings.ReadString(23438))
 					{
