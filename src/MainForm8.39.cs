@@ -164,11 +164,13 @@ namespace RadioControl
                                 }
                             }
                         }
-                        // Unlike the main-receiver path, this slice is not wrapped in a try block,
-                        // so a label with no 'H' (for example "OFF", "2.4k" or an unchanged "--")
-                        // makes IndexOf return -1 and Substring throw here.
+                        // As on the main-receiver path, a label with no 'H' (for example "OFF",
+                        // "2.4k" or an unchanged "--") leaves subBandWidth as it was.
                         int Index = bandwidthLabel.Text.IndexOf('H');
-                        subBandWidth = bandwidthLabel.Text.Substring(0, Index);
+                        if (Index >= 0)
+                        {
+                            subBandWidth = bandwidthLabel.Text.Substring(0, Index);
+                        }
                     }
                 }
 
@@ -215,9 +217,12 @@ namespace RadioControl
                             }
                         }
                         // This slice needs an 'H' in the label; kilohertz labels like "3.0k" or
-                        // "6.0k" set in the branches above contain none and make Substring throw.
+                        // "6.0k" set in the branches above contain none and leave bandwidth as it was.
                         int Index = bandwidthLabel.Text.IndexOf('H');
-                        bandwidth = bandwidthLabel.Text.Substring(0, Index);
+                        if (Index >= 0)
+                        {
+                            bandwidth = bandwidthLabel.Text.Substring(0, Index);
+                        }
 
                     }
                 }
@@ -274,10 +279,13 @@ namespace RadioControl
                         {
                             ApplyBandwidthCode(response, naSubNarrowStatus);
                         }
-                        // "3.0k" and "6.0k" set in the branches above contain no 'H', so this
-                        // slice throws for those sub modes.
+                        // "3.0k" and "6.0k" set in the branches above contain no 'H', so for
+                        // those sub modes subBandWidth keeps its previous value.
                         int Index = bandwidthLabel.Text.IndexOf('H');
-                        subBandWidth = bandwidthLabel.Text.Substring(0, Index);
+                        if (Index >= 0)
+                        {
+                            subBandWidth = bandwidthLabel.Text.Substring(0, Index);
+                        }
                     }    
                     
                 }
