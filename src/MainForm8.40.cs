@@ -361,7 +361,7 @@ namespace RadioControl
 
                         if (msg.Substring(24, 1) == "1")
                         {
-                            mcMemoryChannel = "P" + msg.Substring(3, 4);
+                            mcMemoryChannel = "MC" + msg.Substring(3, 4);
                             channelValue.Text = "Memory Channel: " + mcMemoryChannel.Substring(2, 4);
                             channelValue.Visible = true;
 
@@ -404,7 +404,7 @@ namespace RadioControl
                         {
                             // The memory channel number is read from the three characters starting
                             // at index 2 of the message.
-                            mcMemoryChannel = "P" + msg.Substring(2, 3);
+                            mcMemoryChannel = "MC" + msg.Substring(2, 3);
                             channelValue.Text = "Memory Channel: " + mcMemoryChannel.Substring(2, 3);
                             channelValue.Visible = true;
                             try
@@ -461,7 +461,7 @@ namespace RadioControl
                         // alt mode.
                         if (msg.Substring(21, 1) == "1")
                         {
-                            mcMemoryChannel = "P" + msg.Substring(2, 3);
+                            mcMemoryChannel = "MC" + msg.Substring(2, 3);
                             channelValue.Text = "Memory Channel: " + mcMemoryChannel.Substring(2, 3);
                             channelValue.Visible = true;
                             // This lookup has no try/catch, unlike the alt-mode branch, so an

@@ -451,5 +451,26 @@ namespace RadioControl.Tests
                 Assert.False(Settings.Default.SwitchMeterOnTransmit);
             }
         }
+
+        [Fact]
+        public void AMemoryChannelReplyShowsTheChannelAndTheMemoryButtonShowsItAgain()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                typeof(MainForm8).GetField("isAltMode", Private).SetValue(window, true);
+                var show = typeof(MainForm8).GetMethod("UpdateChannelDisplay", Private);
+                var channel = Field<Label>(window, "channelValue");
+
+                // The reply's flag at 22: 1 memory channel (here 012), 0 VFO.
+                show.Invoke(window, new object[] { "IF012" + new string('0', 17) + "1" + "0000" });
+                Assert.Equal("Memory Channel: 012", channel.Text);
+                show.Invoke(window, new object[] { "IF012" + new string('0', 17) + "0" + "0000" });
+                Press(Field<Button>(window, "DialButton"));
+
+                Assert.Equal("012", channel.Text);
+            }
+        }
     }
 }
