@@ -250,9 +250,12 @@ namespace RadioControl
 
 		private void UpdateStepSlider(string response)
 		{
-			if (this.IsActive && this.InvokeRequired)
+			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
+				if (this.IsActive)
+				{
+					object result = this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
+				}
 				return;
 			}
 			
