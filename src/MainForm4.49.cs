@@ -264,6 +264,7 @@ namespace RadioControl
             {
                 statusCheckBox.Checked = true;
                 radioLink.SendCommand(EmbeddedStrings.ReadString(230753), true);
+                bpSubManualNotch = EmbeddedStrings.ReadString(211229);
                 notchSlider.Enabled = true;
             }
         }

@@ -154,7 +154,7 @@ namespace RadioControl
 						reply = radioLink.SendCommand(EmbeddedStrings.ReadString(230719), true);
 
 						ModeCheckBox.Checked = false;
-						bpManualNotch = EmbeddedStrings.ReadString(71784);
+						bpSubManualNotch = EmbeddedStrings.ReadString(230768);
 						levelSlider.Enabled = false;
 
 						if (ElmeLix.Properties.Settings.Default.SpeechEnable)
@@ -246,6 +246,7 @@ namespace RadioControl
 					{
 						ModeCheckBox.Checked = true;
 						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230753), true);
+						bpSubManualNotch = EmbeddedStrings.ReadString(211229);
 						
 						levelSlider.Enabled = true;
 
