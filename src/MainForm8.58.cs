@@ -394,9 +394,9 @@ namespace RadioControl
                 }
                 else
                 {
-                    // The secondary receiver tests mdCached here, not mdSubCached, and stores its
+                    // The secondary receiver tests mdSubCached here, and stores its
                     // state in coSubContourAPF, not coContourAPF.
-                    if (mdCached == EmbeddedStrings.ReadString(69500) || mdCached == EmbeddedStrings.ReadString(69536))
+                    if (mdSubCached == EmbeddedStrings.ReadString(69500) || mdSubCached == EmbeddedStrings.ReadString(69536))
                     {
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
@@ -410,7 +410,7 @@ namespace RadioControl
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(68807), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
@@ -452,8 +452,8 @@ namespace RadioControl
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
 
-                            // In the two-state sideband the enable level command differs from the
-                            // one used in the three-state sideband just above.
+                            // In the two-state sideband the enable level command is the same as
+                            // the one used in the three-state sideband just above.
                             string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(68807), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
