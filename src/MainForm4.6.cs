@@ -1797,7 +1797,7 @@ namespace RadioControl
 				}
 				splashForm.Close();
 				// These closing steps run when every query succeeded. After an exception the catch
-				// block closes the splash and restores the opacity and volume.
+				// block closes the splash, sets IsClosing and restores the opacity and volume.
 				IsClosing = true;
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
@@ -1811,6 +1811,7 @@ namespace RadioControl
 				{
 					splashForm.Close();
 				}
+				IsClosing = true;
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
 					Opacity = 1.0;

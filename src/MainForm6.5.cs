@@ -607,10 +607,9 @@ namespace RadioControl
                     xtClarifierStatus = EmbeddedStrings.ReadString(52607) + text.Substring(6, 1);
                     RefreshGeneralInfo(text);
                 }
-                // Closed only when every query completes. After an exception the splash stays open
-                // unless the earlier close already ran.
+                // Closed here when every query completes, or in the catch block after an
+                // exception.
                 profileForm.Close();
-                // Set only after the full load succeeds. An exception leaves it unchanged.
                 isClosing2 = true;
                 if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
@@ -621,6 +620,16 @@ namespace RadioControl
             }
             catch (Exception ex)
             {
+                if (profileForm != null)
+                {
+                    profileForm.Close();
+                }
+                isClosing2 = true;
+                if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
+                {
+                    Opacity = 1.0;
+                    radioLink.AudioOutput.Volume = 1f;
+                }
                 // The error is logged only while the form is active. Otherwise it is dropped
                 // silently.
                 if (IsActive)

@@ -1975,8 +1975,9 @@ namespace RadioControl
                     radioLink.SendCommand(EmbeddedStrings.ReadString(68528), true);
                 }
 
-                // The splash form is closed only after every read has succeeded. isUpdating is
-                // then set, which enables the periodic processing elsewhere that checks it.
+                // The splash form is closed here once every read has succeeded, or in the catch
+                // block if one fails. isUpdating is then set, which enables the periodic
+                // processing elsewhere that checks it.
                 formRunning.Close();
                 isUpdating = true;
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
@@ -1993,6 +1994,16 @@ namespace RadioControl
             }
             catch (Exception ex)
             {
+                if (formRunning != null)
+                {
+                    formRunning.Close();
+                }
+                isUpdating = true;
+                if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
+                {
+                    Opacity = 1.0;
+                    radioLink.AudioOutput.Volume = 1f;
+                }
                 // The error is logged only when this form is the active window. Otherwise the
                 // exception is dropped.
                 if (IsActive)

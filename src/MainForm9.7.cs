@@ -637,7 +637,7 @@ namespace RadioControl
                 // Set only when every step has succeeded. After an exception the flag stays unset.
                 isClosing2 = true;
                 // For this connection type the window is made fully opaque and the audio volume is
-                // restored only at the end of a load that did not fail.
+                // restored, here or in the catch block after a failure.
                 if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
                     Opacity = 1.0;
@@ -646,6 +646,15 @@ namespace RadioControl
             }
             catch (Exception ex)
             {
+                if (HelpForm != null)
+                {
+                    HelpForm.Close();
+                }
+                if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
+                {
+                    Opacity = 1.0;
+                    radioLink.AudioOutput.Volume = 1f;
+                }
                 // Failures are logged only while IsActive is true; otherwise the exception is
                 // swallowed without any record.
                 if (IsActive)
