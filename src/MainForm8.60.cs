@@ -144,7 +144,8 @@ namespace RadioControl
                     }
                 }
             }
-            else if (CurrentMode == "YSK-70" || CurrentMode == "C4FM DN")
+            else if (CurrentMode == "YSK-70" || CurrentMode == "C4FM DN" ||
+                     CurrentMode == "FT-70DR")
             {
                 if (mdCached != "CW-U" && mdCached != "CW-L" && mdCached != "CWR" && mdCached != "CWL")
                 {
