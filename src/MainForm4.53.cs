@@ -469,8 +469,9 @@ namespace RadioControl
             ElmeLix.Properties.Settings.Default.MiniScreenTab = tabText;
             // Saved in a separate Save after disconnecting, so the position is stored even when
             // PageIndex is 2.
-            ElmeLix.Properties.Settings.Default.K3FormStartPositionX = Location.X;
-            ElmeLix.Properties.Settings.Default.K3FormStartPositionY = Location.Y;
+            Point savedLocation = WindowState == FormWindowState.Minimized ? RestoreBounds.Location : Location;
+            ElmeLix.Properties.Settings.Default.K3FormStartPositionX = savedLocation.X;
+            ElmeLix.Properties.Settings.Default.K3FormStartPositionY = savedLocation.Y;
             ElmeLix.Properties.Settings.Default.Save();
             // A minimized window is restored to Normal here.
             if (WindowState == FormWindowState.Minimized)

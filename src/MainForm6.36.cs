@@ -329,8 +329,9 @@ namespace RadioControl
 			int tabIndex = mainTabs.SelectedIndex;
 			string tabText = Convert.ToString(tabIndex);
 			ElmeLix.Properties.Settings.Default.MiniScreenTab = tabText;
-			ElmeLix.Properties.Settings.Default.K3FormStartPositionX = Location.X;
-			ElmeLix.Properties.Settings.Default.K3FormStartPositionY = Location.Y;
+			Point savedLocation = WindowState == FormWindowState.Minimized ? RestoreBounds.Location : Location;
+			ElmeLix.Properties.Settings.Default.K3FormStartPositionX = savedLocation.X;
+			ElmeLix.Properties.Settings.Default.K3FormStartPositionY = savedLocation.Y;
 			ElmeLix.Properties.Settings.Default.Save();
 			if (WindowState == FormWindowState.Minimized)
 			{

@@ -347,8 +347,9 @@ namespace RadioControl
                     radioLink.IsPortOpen = false;
                 }
             }
-            Settings.Default.K3FormStartPositionX = Location.X;
-            Settings.Default.K3FormStartPositionY = Location.Y;
+            Point savedLocation = WindowState == FormWindowState.Minimized ? RestoreBounds.Location : Location;
+            Settings.Default.K3FormStartPositionX = savedLocation.X;
+            Settings.Default.K3FormStartPositionY = savedLocation.Y;
             Settings.Default.Save();
             // A minimized window is restored to normal after its position has already been saved,
             // so the saved position is not changed by this.

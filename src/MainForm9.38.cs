@@ -318,8 +318,9 @@ namespace RadioControl
             }
 
             // Location is read here, before a minimized window is set back to Normal below.
-            Properties.Settings.Default.K3FormStartPositionX = Location.X;
-            Properties.Settings.Default.K3FormStartPositionY = Location.Y;
+            Point savedLocation = WindowState == FormWindowState.Minimized ? RestoreBounds.Location : Location;
+            Properties.Settings.Default.K3FormStartPositionX = savedLocation.X;
+            Properties.Settings.Default.K3FormStartPositionY = savedLocation.Y;
             Properties.Settings.Default.Save();
 
 
