@@ -36,7 +36,7 @@ namespace RadioControl
 
             // Pads the offset to four characters, so 25 becomes "0025". The sign is carried
             // separately in clarifierSign.
-            string clarifierOffset = System.Convert.ToString(clarifierOffsetValue).PadLeft(4, '0');
+            string clarifierOffset = System.Convert.ToString(Math.Abs(clarifierOffsetValue)).PadLeft(4, '0');
 
             // The cached status strings must be at least three characters long, or Substring
             // throws ArgumentOutOfRangeException. The same holds for the other fixed-position

@@ -472,5 +472,34 @@ namespace RadioControl.Tests
                 Assert.Equal("012", channel.Text);
             }
         }
+
+        [Fact]
+        public void AMemoryWriteCarriesANegativeClarifierOffsetAsFourDigits()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            try
+            {
+                MainForm8.CurrentMode = "FT-450";
+                MainForm8.faFrequency = "14074000";
+                MainForm8.rtClarifierStatus = MainForm8.xtClarifierStatus = "RT0";
+                MainForm8.mdCached = "MD02";
+                MainForm8.ctRepeaterTone = "CT00";
+                MainForm8.ctcssTone = "CN012";
+                MainForm8.osRepeaterOffset = "OS00";
+                MainForm8.clarifierOffsetValue = -25;
+
+                window.LogMessage("5");
+
+                // Channel, frequency, then the offset's digits (its sign and the terminators are hidden).
+                Assert.StartsWith("5140740000025", radio.ReceivedThrough(link).Last());
+            }
+            finally
+            {
+                MainForm8.CurrentMode = "";
+                MainForm8.clarifierOffsetValue = 0;
+            }
+        }
     }
 }
