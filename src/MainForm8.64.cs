@@ -542,6 +542,7 @@ namespace RadioControl
             if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
             {
                 FrequencyBox.SelectionStart = (cursorPosition - 1);
+                cursorPosition--;
                 FrequencyBox.SelectionLength = 1;
             }
 

@@ -35,6 +35,7 @@ namespace RadioControl{
             if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
                 {
                 FrequencyBox.SelectionStart = cursorPosition - 1;
+                cursorPosition = cursorPosition - 1;
                 FrequencyBox.SelectionLength = 1;
                 }
             
@@ -200,6 +201,7 @@ namespace RadioControl{
             if (KeyEntryBox.TextLength == KeyEntryBox.SelectionStart)
                 {
                 KeyEntryBox.SelectionStart = digitIndexB - 1;
+                digitIndexB = digitIndexB - 1;
                 KeyEntryBox.SelectionLength = 1;
                 }
 
@@ -426,6 +428,7 @@ namespace RadioControl{
             if (KeyEntryBox.TextLength == KeyEntryBox.SelectionStart)
                 {
                 KeyEntryBox.SelectionStart = digitIndexB - 1;
+                digitIndexB = digitIndexB - 1;
                 KeyEntryBox.SelectionLength = 1;
                 }
 

@@ -501,5 +501,44 @@ namespace RadioControl.Tests
                 MainForm8.clarifierOffsetValue = 0;
             }
         }
+
+        [Fact]
+        public void CtrlIWithSpeechOnDoesNotFailOnTheShownFrequencies()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            try
+            {
+                Settings.Default.SpeechEnable = true;
+                window.FrequencyBox.Text = "14.074.000";
+                Field<TextBox>(window, "KeyEntryBox").Text = "7.074.000";
+
+                Assert.Null(Record.Exception(() => Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.I))));
+            }
+            finally
+            {
+                Settings.Default.SpeechEnable = false;
+            }
+        }
+
+        [Fact]
+        public void TheWheelWithTheCaretAfterTheLastDigitStepsTheLastDigit()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm8(link))
+            {
+                window.FrequencyBox.Text = "7.074.000";
+                window.FrequencyBox.SelectionStart = window.FrequencyBox.TextLength;
+                typeof(MainForm8).GetField("isFirstBoxWheelEnabled", Private).SetValue(window, true);
+
+                typeof(MainForm8).GetMethod("OnFirstBoxMouseWheel", Private)
+                    .Invoke(window, new object[] { window.FrequencyBox, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 1) });
+
+                Assert.Equal("7.074.001", window.FrequencyBox.Text);
+                Assert.Equal("FA07074001", link.SendCommand("FA;", true));
+            }
+        }
     }
 }
