@@ -227,6 +227,7 @@ namespace RadioControl
 				// The handler is attached before Show so the terminal receives every StatusChanged
 				// raised after it appears.
 				StatusChanged += terminal.OnCopyRequested;
+				terminal.FormClosed += (s, args) => StatusChanged -= terminal.OnCopyRequested;
 				terminalForm.Show();
 				terminal.SubscribeToWkEvents(CurrentState);
 			}

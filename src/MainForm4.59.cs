@@ -279,6 +279,7 @@ namespace RadioControl
 				// The subscription is added before Show, so status changes raised while the window
 				// opens already reach it.
 				StatusChanged += terminal.OnCopyRequested;
+				terminal.FormClosed += (s, args) => StatusChanged -= terminal.OnCopyRequested;
 				terminalForm.Show();
 				// This call is made after Show and receives the current state at the moment the
 				// window opens.

@@ -224,6 +224,7 @@ namespace RadioControl
                 // The terminal form subscribes to StateChanged and to the command queue only when
                 // it is opened here. Opening it another way needs the same wiring.
                 StateChanged += new ConnectionState2(terminalForm.OnCopyRequested);
+                terminalForm.FormClosed += (s, args) => StateChanged -= new ConnectionState2(terminalForm.OnCopyRequested);
                 helpForm.Show();
                 terminalForm.SubscribeToWkEvents(commandQueue);
             }

@@ -332,6 +332,7 @@ namespace RadioControl
                 // The handler is attached before the window is shown, so it receives StateChanged
                 // events from the moment the window appears.
                 this.StateChanged += new ConnectionState2(terminal.OnCopyRequested);
+                terminal.FormClosed += (s, args) => this.StateChanged -= new ConnectionState2(terminal.OnCopyRequested);
                 helpForm.Show();
                 // The window is subscribed to the command queue only after Show, once it is
                 // already on screen.

@@ -280,8 +280,10 @@ namespace RadioControl
                 TerminalForm ca = new TerminalForm(this);
                 TerminalForm = ca;                
                 // StatusChanged is subscribed before Show, so the terminal form receives updates
-                // from the moment it appears.
-                StatusChanged += new DataReceivedHandler(ca.OnCopyRequested);
+                // from the moment it appears. Closing the terminal unsubscribes it.
+                DataReceivedHandler handler = new DataReceivedHandler(ca.OnCopyRequested);
+                StatusChanged += handler;
+                ca.FormClosed += (s, args) => StatusChanged -= handler;
                 TerminalForm.Show();
                 ca.SubscribeToWkEvents(bandSelector);
             }

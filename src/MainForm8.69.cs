@@ -77,9 +77,11 @@ namespace RadioControl
       {
         TerminalForm terminal = new TerminalForm(this);
         this.TerminalForm = terminal;
-        // Subscribes the new terminal to StatusChanged before showing it. Closing the terminal in
-        // the branch above does not unsubscribe it.
-        this.StatusChanged += new MainForm8.DataReceivedHandler(terminal.OnCopyRequested);
+        // Subscribes the new terminal to StatusChanged before showing it. Closing the terminal
+        // unsubscribes it.
+        MainForm8.DataReceivedHandler handler = new MainForm8.DataReceivedHandler(terminal.OnCopyRequested);
+        this.StatusChanged += handler;
+        terminal.FormClosed += (s, args) => this.StatusChanged -= handler;
         this.TerminalForm.Show();
         terminal.SubscribeToWkEvents(this.bandSelector);
         this.TerminalFormMenuItem.Checked = true;

@@ -205,9 +205,10 @@ namespace RadioControl
 
             TerminalForm terminalForm = new TerminalForm(this);
             ImportForm = terminalForm;
-            // Subscribes before the window is shown so it gets status changes from the start. The
-            // handler is never removed in this method.
+            // Subscribes before the window is shown so it gets status changes from the start.
+            // Closing the window unsubscribes it.
             StatusChanged += new LinkState(terminalForm.OnCopyRequested);
+            terminalForm.FormClosed += (s, args) => StatusChanged -= new LinkState(terminalForm.OnCopyRequested);
             ImportForm.Show();
             // Subscribes to radioState only after Show, so the window already exists when events
             // start coming in.

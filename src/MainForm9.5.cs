@@ -386,6 +386,7 @@ namespace RadioControl
                 // The terminal window is subscribed to StatusChanged before it is shown, so it
                 // receives link state changes from the start.
                 StatusChanged += new MainForm9.LinkState(terminalWindow.OnCopyRequested);
+                terminalWindow.FormClosed += (s, args) => StatusChanged -= new MainForm9.LinkState(terminalWindow.OnCopyRequested);
                 ImportForm.Show();
                 // This hooks the terminal to radioState events. It comes after LoadRadioState
                 // above, so radioState has already been loaded.
