@@ -172,7 +172,7 @@ namespace RadioControl
                             }
                             else if ( // Power marks
                                 StepSlider.Value >= 80 &&
-                                StepSlider.Value < 80)
+                                StepSlider.Value < 90)
                                 // Power marks
                             {
                                 toolTip.SetToolTip(StepSlider, EmbeddedStrings.ReadString(17621));
