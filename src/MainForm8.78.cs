@@ -85,11 +85,10 @@ namespace RadioControl
                         // EQ1 Contour Level
                         string text3 = Convert.ToString(eqSlider.Value).PadLeft(4, '0');
                         // The SC commands apply when isSecondaryMode is set and the mode is not
-                        // FM-D. They store into coContourLevel, while the non-alt SC path stores
-                        // into coSubContourLevel.
+                        // FM-D. They store into coSubContourLevel, as the non-alt SC path does.
                         string eq1ContourVal = radioLink.SendCommand("SCLEFT"
                                       + text3 + ";", true);
-                        coContourLevel = "SCLEFT" + text3;
+                        coSubContourLevel = "SCLEFT" + text3;
                         toolTip.SetToolTip(eqSlider,
                                                 Convert.ToString(eqSlider.Value));
 
@@ -110,7 +109,7 @@ namespace RadioControl
                         string text4 = Convert.ToString(eqSlider.Value).PadLeft(4, '0');
                         string eq2CutVal = radioLink.SendCommand("SCRIGHT"
                                       + text4 + ";", true);
-                        coAPFLevel = "SCRIGHT" + text4;
+                        coSubAPFLevel = "SCRIGHT" + text4;
                         toolTip.SetToolTip(eqSlider,
                                                 Convert.ToString((eqSlider.Value * ChannelCount) - 250));
 
@@ -217,8 +216,8 @@ namespace RadioControl
                             string text9 = Convert.ToString(eqSlider.Value).PadLeft(2, '0');
                             string eq1ContourVal = radioLink.SendCommand("SCLEFT"
                                       + text9 + ";", true);
-                            // Only this path writes the sub-receiver fields, coSubContourLevel and
-                            // coSubAPFLevel.
+                            // This path and the alt-mode SC path write the sub-receiver fields,
+                            // coSubContourLevel and coSubAPFLevel.
                             coSubContourLevel = "SCLEFT" + text9;
                             toolTip.SetToolTip(eqSlider,
                                                 Convert.ToString(eqSlider.Value));
