@@ -148,7 +148,9 @@ namespace RadioControl
 							ao = e.Substring(13, 5);
 
 						if (CurrentMode == EmbeddedStrings.ReadString(148357))
-							ap = e.Substring(23, 1);
+							ap = e.Substring(24, 1);
+						else if (this.isAltMode)
+							ap = e.Substring(22, 1);
 						else
 							ap = e.Substring(21, 1);
 						// Any character other than the matched one maps to the second value, so
