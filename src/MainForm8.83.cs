@@ -314,9 +314,13 @@ namespace RadioControl
                     string tstr = FrequencyBox.Text.Replace(" MHz", "");
                     // Divides by 1000 before speaking, e.g. a box holding "14250" is spoken as
                     // 14.25.
-                    double DTX = Convert.ToDouble(tstr) / 1000.00;
+                    double DTX;
+                    if (!double.TryParse(tstr, out DTX)) { return; }
+                    DTX /= 1000.00;
                     string Rstr = KeyEntryBox.Text.Replace(" MHz", "");
-                    double DRX = Convert.ToDouble(Rstr) / 1000.00;
+                    double DRX;
+                    if (!double.TryParse(Rstr, out DRX)) { return; }
+                    DRX /= 1000.00;
                     SpeechAnnouncer.Speak($"{Language.Generic_EstimatedBandwidth}{Convert.ToString(DTX)} {Language.Qualifier_MHz} {Language.Generic_ToFrequency} {Convert.ToString(DRX)} {Language.Qualifier_MHz} " +
                         $"{lastCommand} {Language.Generic_withAGain} {StepSlider.Value} {Language.Generic_forSpeechsEnclude}");
                 }
