@@ -13,9 +13,11 @@ namespace RadioControl
 				// Pending speech is cancelled first so rapid changes announce only the latest
 				// action instead of queueing.
 				SpeechAnnouncer.CancelSpeech();
-				// SelectedItem is read without a null check, so this throws when nothing is
-				// selected while speech is on.
-				SpeechAnnouncer.Speak( ToneComboBox.SelectedItem.ToString() );
+				// Nothing is spoken when no item is selected.
+				if( ToneComboBox.SelectedItem != null )
+				{
+					SpeechAnnouncer.Speak( ToneComboBox.SelectedItem.ToString() );
+				}
 			}
 			if( mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(39806) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(69116) )
 			{

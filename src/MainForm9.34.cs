@@ -242,9 +242,11 @@ namespace RadioControl
             if (ElmeLix.Properties.Settings.Default.SpeechEnable)
             {
                 SpeechAnnouncer.CancelSpeech();
-                // SelectedItem is null when nothing is selected, so this line throws in that case,
-                // and it runs before the mode check.
-                SpeechAnnouncer.Speak(UnitComboBox.SelectedItem.ToString());
+                // Nothing is spoken when no item is selected.
+                if (UnitComboBox.SelectedItem != null)
+                {
+                    SpeechAnnouncer.Speak(UnitComboBox.SelectedItem.ToString());
+                }
             }
             if ((mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(39806) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(69116)) == true)
             {
