@@ -479,10 +479,11 @@ namespace RadioControl
                             }
                             else if (cachedDigit == EmbeddedStrings.ReadString(23822))
                             {
-                                // This branch leaves lastCommand unchanged, unlike every other
-                                // branch on this path.
+                                // This branch sets the same lastCommand as the other paths use for
+                                // channelButton5.
                                 channelButton5.ForeColor = activeColor;
                                 channelButton5.FlatStyle = FlatStyle.Standard;
+                                lastCommand = EmbeddedStrings.ReadString(131716);
                             }
                             else if (cachedDigit == EmbeddedStrings.ReadString(54775))
                             {
