@@ -462,7 +462,7 @@ namespace RadioControl
 						frequencyBandForm.Close();
 						frequencyMenuItem.Checked = false;
 					}
-					else if (CurrentMode == EmbeddedStrings.ReadString(231513))
+					else if (CurrentMode == EmbeddedStrings.ReadString(54332))
 					{
 						thirdBandForm.Close();
 						frequencyMenuItem.Checked = false;

@@ -389,7 +389,7 @@ namespace RadioControl
                         RadioMenuForm.Close(); // Close if open
                         ClarifierMenuItem.Checked = false;
                     }
-                    else if (CurrentMode == EmbeddedStrings.ReadString(231513))
+                    else if (CurrentMode == EmbeddedStrings.ReadString(54332))
                     {
                         RadioMenuDefaultForm.Close();
                         ClarifierMenuItem.Checked = false;
