@@ -176,7 +176,7 @@ namespace RadioControl
 		{
 			string text;
 			int index = Convert.ToInt32(channel) - 1;
-			text = radioLink.SendCommand("MW" + channel + ";", false);
+			text = radioLink.SendCommand("MR" + channel + ";", false);
 			string text2 = text.Substring(5, 9).TrimStart(new char[]
 			{
 				'0'
