@@ -1797,19 +1797,28 @@ namespace RadioControl {
                         {
                             string logloc = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                             string filePath = logloc + EmbeddedStrings.ReadString(52612);
-                            if (File.Exists(filePath))
-                            { //check if log file is bigger than 10MB
-                                long length = new FileInfo(filePath).Length;
-                                if (length > 10485760L) File.Delete(filePath);
-                            }
-                            using (FileStream fs = File.Open(filePath, FileMode.Append))
+                            try
                             {
-                                StreamWriter m_streamWriter = new StreamWriter(fs);
-                                m_streamWriter.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + oResponse);
-                                m_streamWriter.Close();
+                                if (File.Exists(filePath))
+                                { //check if log file is bigger than 10MB
+                                    long length = new FileInfo(filePath).Length;
+                                    if (length > 10485760L) File.Delete(filePath);
+                                }
+                                using (FileStream fs = File.Open(filePath, FileMode.Append))
+                                {
+                                    StreamWriter m_streamWriter = new StreamWriter(fs);
+                                    m_streamWriter.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + oResponse);
+                                    m_streamWriter.Close();
+                                }
                             }
-                            // errorCount is increased only for exceptions that were logged while
-                            // active.
+                            catch (IOException)
+                            {
+                            }
+                            catch (UnauthorizedAccessException)
+                            {
+                            }
+                            // errorCount is increased for each exception seen while active, even
+                            // when its log entry could not be written.
                             errorCount++;
                         }
 

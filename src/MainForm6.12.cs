@@ -1630,25 +1630,30 @@ namespace RadioControl {
                             // so all users share one file.
                             string logPath = dataFolder + EmbeddedStrings.ReadString(52612);
 
-                            if (System.IO.File.Exists(logPath)) {
-                                // 10485760 is 10 × 1024 × 1024 bytes (10 MiB). Past that size the
-                                // log is deleted outright rather than rotated, and the write below
-                                // starts a fresh file.
-                                if (new FileInfo(logPath).Length > 10485760) {
-                                    System.IO.File.Delete(logPath);
+                            try {
+                                if (System.IO.File.Exists(logPath)) {
+                                    // 10485760 is 10 × 1024 × 1024 bytes (10 MiB). Past that size the
+                                    // log is deleted outright rather than rotated, and the write below
+                                    // starts a fresh file.
+                                    if (new FileInfo(logPath).Length > 10485760) {
+                                        System.IO.File.Delete(logPath);
+                                    }
                                 }
-                            }
 
-                            // FileMode.Append creates the file when it is missing, so deleting it
-                            // above is fine. Closing the writer also closes this stream.
-                            using (System.IO.FileStream stream = System.IO.File.Open(logPath, FileMode.Append)) {
-                                StreamWriter writer = new StreamWriter(stream);
+                                // FileMode.Append creates the file when it is missing, so deleting it
+                                // above is fine. Closing the writer also closes this stream. When the
+                                // log cannot be written, the entry is skipped and the loop carries on.
+                                using (System.IO.FileStream stream = System.IO.File.Open(logPath, FileMode.Append)) {
+                                    StreamWriter writer = new StreamWriter(stream);
 
-                                // The response written here is whatever was last assigned to it.
-                                // That may be a raw reply, a cut-out 9-character frequency, or a
-                                // reformatted frequency, depending on where the pass failed.
-                                writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(System.DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + response);
-                                writer.Close();
+                                    // The response written here is whatever was last assigned to it.
+                                    // That may be a raw reply, a cut-out 9-character frequency, or a
+                                    // reformatted frequency, depending on where the pass failed.
+                                    writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(System.DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + response);
+                                    writer.Close();
+                                }
+                            } catch (System.IO.IOException) {
+                            } catch (System.UnauthorizedAccessException) {
                             }
 
                             // count number of errors

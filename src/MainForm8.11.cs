@@ -1115,26 +1115,30 @@ namespace RadioControl {
                         if(IsActive) {
                             string dataFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                             string logPath = dataFolder + EmbeddedStrings.ReadString(52612);
-                            if(File.Exists(logPath)) {
-                                // 10485760 is 10 × 1024 × 1024 bytes (10 MiB). Past that size the
-                                // whole log is deleted, not trimmed, so the next entry starts a
-                                // new file.
-                                long logSize = new FileInfo(logPath).Length;
-                                if(logSize > 10485760L) {
-                                    File.Delete(logPath);
+                            try {
+                                if(File.Exists(logPath)) {
+                                    // 10485760 is 10 × 1024 × 1024 bytes (10 MiB). Past that size the
+                                    // whole log is deleted, not trimmed, so the next entry starts a
+                                    // new file.
+                                    long logSize = new FileInfo(logPath).Length;
+                                    if(logSize > 10485760L) {
+                                        File.Delete(logPath);
+                                    }
                                 }
-                            }
-                            // FileMode.Append creates the file when it is missing, which covers
-                            // the case just deleted above.
-                            using(FileStream logStream = File.Open(logPath, FileMode.Append)) {
-                                // Closing the writer also closes and flushes the underlying
-                                // stream. Without that call, the line could stay buffered when the
-                                // using block disposes only the stream.
-                                StreamWriter writer = new StreamWriter(logStream);
-                                // The last parsed response is appended so each entry shows the
-                                // reply being handled when the exception was raised.
-                                writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + response);
-                                writer.Close();
+                                // FileMode.Append creates the file when it is missing, which covers
+                                // the case just deleted above.
+                                using(FileStream logStream = File.Open(logPath, FileMode.Append)) {
+                                    // Closing the writer also closes and flushes the underlying
+                                    // stream. Without that call, the line could stay buffered when the
+                                    // using block disposes only the stream.
+                                    StreamWriter writer = new StreamWriter(logStream);
+                                    // The last parsed response is appended so each entry shows the
+                                    // reply being handled when the exception was raised.
+                                    writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + response);
+                                    writer.Close();
+                                }
+                            } catch(IOException) {
+                            } catch(UnauthorizedAccessException) {
                             }
                             // errorCount is a local of this method and is only ever incremented.
                             // Logged errors therefore accumulate for the whole session and are

@@ -2224,39 +2224,47 @@ namespace RadioControl
                             // supply its own leading separator.
                             string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
                             string logFile = path + EmbeddedStrings.ReadString(52612);
-                            // The size check runs before the write. The file can therefore grow
-                            // past the limit by one entry, and is removed on the next error after
-                            // that.
-                            if (File.Exists(logFile))
+                            try
                             {
-                                long length = new FileInfo(logFile).Length;
-                                // 10485760 bytes is 10 × 1024 × 1024, that is 10 MiB. The whole
-                                // file is deleted rather than trimmed, so all earlier entries are
-                                // lost at once.
-                                if (length > 10485760L)
+                                // The size check runs before the write. The file can therefore grow
+                                // past the limit by one entry, and is removed on the next error after
+                                // that.
+                                if (File.Exists(logFile))
                                 {
-                                    File.Delete(logFile);
+                                    long length = new FileInfo(logFile).Length;
+                                    // 10485760 bytes is 10 × 1024 × 1024, that is 10 MiB. The whole
+                                    // file is deleted rather than trimmed, so all earlier entries are
+                                    // lost at once.
+                                    if (length > 10485760L)
+                                    {
+                                        File.Delete(logFile);
+                                    }
+                                }
+                                // FileMode.Append creates the file when it is missing, which covers
+                                // the first error and the first error after a deletion. The open needs
+                                // write access to that shared folder. When the log cannot be written,
+                                // the entry is skipped and the loop carries on polling.
+                                using (FileStream stream = File.Open(logFile, FileMode.Append))
+                                {
+                                    StreamWriter writer = new StreamWriter(stream);
+                                    // The entry holds the time in the current culture's format, the
+                                    // message, the stack trace and the last value of reply. That value
+                                    // may be the reply to the failing query, the reply from an earlier
+                                    // query, or a reformatted frequency string, depending on where the
+                                    // pass stopped.
+                                    writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + exception.Message + EmbeddedStrings.ReadString(17024) + exception.StackTrace + EmbeddedStrings.ReadString(52691) + reply);
+                                    // Closing the writer also closes the stream. The using block
+                                    // disposing the stream again afterwards has no further effect.
+                                    writer.Close();
                                 }
                             }
-                            // FileMode.Append creates the file when it is missing, which covers
-                            // the first error and the first error after a deletion. The open needs
-                            // write access to that shared folder. Any exception raised here,
-                            // inside the catch block, leaves the method instead of being handled
-                            // by the loop.
-                            using (FileStream stream = File.Open(logFile, FileMode.Append))
+                            catch (IOException)
                             {
-                                StreamWriter writer = new StreamWriter(stream);
-                                // The entry holds the time in the current culture's format, the
-                                // message, the stack trace and the last value of reply. That value
-                                // may be the reply to the failing query, the reply from an earlier
-                                // query, or a reformatted frequency string, depending on where the
-                                // pass stopped.
-                                writer.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + exception.Message + EmbeddedStrings.ReadString(17024) + exception.StackTrace + EmbeddedStrings.ReadString(52691) + reply);
-                                // Closing the writer also closes the stream. The using block
-                                // disposing the stream again afterwards has no further effect.
-                                writer.Close();
                             }
-                            // An error is counted only after its entry has been written, and only
+                            catch (UnauthorizedAccessException)
+                            {
+                            }
+                            // An error is counted after the attempt to write its entry, and only
                             // while the loop is active.
                             errorCount++;
                         }

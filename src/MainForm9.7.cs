@@ -665,27 +665,37 @@ namespace RadioControl
                     // which cannot be appended to; the entry is then dropped.
                     if (Directory.Exists(text2))
                         return;
-                    if (File.Exists(text2))
+                    try
                     {
-                        long num = new FileInfo(text2).Length;
-                        // Once the log grows past 10 MiB (10 × 1024 × 1024 = 10485760 bytes) it is
-                        // deleted, and Append then starts a new file. This keeps the log
-                        // size-limited at the cost of losing older entries.
-                        if (num > 10485760L)
+                        if (File.Exists(text2))
                         {
-                            File.Delete(text2);
+                            long num = new FileInfo(text2).Length;
+                            // Once the log grows past 10 MiB (10 × 1024 × 1024 = 10485760 bytes) it is
+                            // deleted, and Append then starts a new file. This keeps the log
+                            // size-limited at the cost of losing older entries.
+                            if (num > 10485760L)
+                            {
+                                File.Delete(text2);
+                            }
+                        }
+                        // FileMode.Append creates the file if it does not exist, which covers both a
+                        // first run and the case where the file was just deleted above. When the
+                        // log cannot be written, the entry is dropped.
+                        using (FileStream fileStream = File.Open(text2, FileMode.Append))
+                        {
+                            StreamWriter streamWriter = new StreamWriter(fileStream);
+                            // Each entry holds the time, the exception message, the stack trace and
+                            // the last radio reply seen. DateTime.Now is formatted with the current
+                            // culture.
+                            streamWriter.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + text);
+                            streamWriter.Close();
                         }
                     }
-                    // FileMode.Append creates the file if it does not exist, which covers both a
-                    // first run and the case where the file was just deleted above.
-                    using (FileStream fileStream = File.Open(text2, FileMode.Append))
+                    catch (IOException)
                     {
-                        StreamWriter streamWriter = new StreamWriter(fileStream);
-                        // Each entry holds the time, the exception message, the stack trace and
-                        // the last radio reply seen. DateTime.Now is formatted with the current
-                        // culture.
-                        streamWriter.WriteLine(EmbeddedStrings.ReadString(52665) + Convert.ToString(DateTime.Now) + EmbeddedStrings.ReadString(52674) + ex.Message + EmbeddedStrings.ReadString(17024) + ex.StackTrace + EmbeddedStrings.ReadString(52691) + text);
-                        streamWriter.Close();
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
                     }
                 }
             }
