@@ -582,7 +582,7 @@ namespace RadioControl
                                                         // ignores the error while the link is connected.
                                                         if (s.Contains("FA"))
                                                         {
-                                                            faFrequency = s.Substring(2, 9);
+                                                            faFrequency = s.Substring(2, 9).TrimEnd(';');
                                                             // Converting to double strips the leading zeros
                                                             // before the value is shown, for example "014074000"
                                                             // becomes "14074000". This uses the current culture,
