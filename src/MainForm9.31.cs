@@ -618,13 +618,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// When IsActive is false the marshal step is skipped and the sliders are written from the
-        /// calling thread; when IsActive is true a call off the interface thread re-enters itself
-        /// through Invoke and returns, so the update runs once, on the interface thread.
+        /// A call off the interface thread re-enters itself through Invoke and returns, so the
+        /// update runs once, on the interface thread.
         /// </summary>
         private void SetFrequencyDisplay(string response)
         {
-            if (IsActive)
+            if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired)
                 {
