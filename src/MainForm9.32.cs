@@ -322,8 +322,8 @@ namespace RadioControl
                 else if (UpdateButton2.Text == EmbeddedStrings.ReadString(69768))
                 {
                     string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(70832), true);
-                    UpdateButton2.ForeColor = inactiveColor;
-                    UpdateButton2.FlatStyle = FlatStyle.Popup;
+                    UpdateButton2.ForeColor = activeColor;
+                    UpdateButton2.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69743);
                     UpdateButton2.Text = EmbeddedStrings.ReadString(69777);
                     if (Properties.Settings.Default.SpeechEnable)
@@ -335,8 +335,8 @@ namespace RadioControl
                 else if (UpdateButton2.Text == EmbeddedStrings.ReadString(69777))
                 {
                     radioLink.SendCommand(EmbeddedStrings.ReadString(70843), true);
-                    UpdateButton2.ForeColor = inactiveColor;
-                    UpdateButton2.FlatStyle = FlatStyle.Popup;
+                    UpdateButton2.ForeColor = activeColor;
+                    UpdateButton2.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69752);
                     UpdateButton2.Text = EmbeddedStrings.ReadString(69788);
                     if (Properties.Settings.Default.SpeechEnable)
