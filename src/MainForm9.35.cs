@@ -97,6 +97,8 @@ namespace RadioControl {
                 else
                 {
                     string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(18089), true);
+                    UpdateButton.ForeColor = activeColor;
+                    UpdateButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                     LogoPictureBox.Visible = true;
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                         SpeechAnnouncer.CancelSpeech();

@@ -347,6 +347,22 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TheTransmitButtonsSecondClickReleasesTheRadio()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                var button = window.Controls.Find("UpdateButton", true).Single();
+                button.ForeColor = Reflected.Field<Color>(window, "inactiveColor");
+                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(Reflected.Field<Color>(window, "activeColor"), button.ForeColor);
+                Raise(window, "UpdateButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(Reflected.Field<Color>(window, "inactiveColor"), button.ForeColor);
+            }
+        }
+
+        [Fact]
         public void AClickOnTheSecondBoxOpensItsOwnKeypad()
         {
             using (var radio = new StandInRadio("0570"))
