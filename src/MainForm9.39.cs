@@ -26,9 +26,9 @@ namespace RadioControl
             {
                 clarifierSign = EmbeddedStrings.ReadString(23516);
             }
-            // Pads with '0' to four characters; a negative value would keep its own '-' inside
-            // this field as well as the separate sign.
-            string clarifierValue = Convert.ToString(clarifierOffsetValue).PadLeft(4, (char)0x30);
+            // Pads the magnitude with '0' to four characters; the sign is carried only by the
+            // separate sign field.
+            string clarifierValue = Convert.ToString(Math.Abs(clarifierOffsetValue)).PadLeft(4, (char)0x30);
             // These status fields are single characters read at fixed positions of cached reply
             // strings, so each cached string must be long enough or Substring throws.
             string rtStatus = rtClarifierStatus.Substring(2, 1);
@@ -416,12 +416,10 @@ namespace RadioControl
                                     {
                                         try
                                         {
-                                            // The pause length is taken from the fifth character
-                                            // on, so a piece like "ASleep500" gives Substring(4) =
-                                            // "ep500" and fails conversion; the empty catch then
-                                            // skips the pause silently instead of stopping the
-                                            // script.
-                                            int sleepInt = Convert.ToInt32(s.Substring(4, s.Length - 4));
+                                            // The pause length is the text after "Sleep", so a
+                                            // piece like "ASleep500" pauses 500 ms; a value that
+                                            // fails conversion is skipped by the empty catch.
+                                            int sleepInt = Convert.ToInt32(s.Substring(s.IndexOf("Sleep") + 5));
                                             Thread.Sleep(sleepInt);
                                         }
                                         catch (Exception exi)
