@@ -668,7 +668,10 @@ namespace RadioControl
                                 // A marker substring is stripped before parsing, so text
                                 // containing that marker can still be read as a number.
                                 fe = fe.Replace(EmbeddedStrings.ReadString(17596), "");
-                                string fg = Convert.ToString(Convert.ToDouble(fe) / 1000);
+                                double fv;
+                                if (!double.TryParse(fe, out fv))
+                                    return;
+                                string fg = Convert.ToString(fv / 1000);
                                 SpeechAnnouncer.CancelSpeech();
                                 // The spoken phrase is name, fixed separator, scaled value and
                                 // fixed suffix, in that order.
