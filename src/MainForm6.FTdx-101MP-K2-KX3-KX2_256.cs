@@ -554,8 +554,8 @@ namespace RadioControl
 		}
 
 		/// <summary>
-		/// After an add brings the table to exactly 200 rows, the oldest row is marked deleted,
-		/// which keeps the list near that size; other counts trim nothing.
+		/// After an add brings the table to exactly 200 rows, the oldest row is taken out of
+		/// Rows at once, which keeps the list near that size; other counts trim nothing.
 		/// </summary>
 		public void FillFromRow(DataRow row)
 		{
@@ -564,7 +564,7 @@ namespace RadioControl
 			bool flag = num == 200;
 			if (flag)
 			{
-				memoryTable.Rows[0].Delete();
+				memoryTable.Rows.RemoveAt(0);
 			}
 		}
 

@@ -558,7 +558,7 @@ namespace RadioControl
 
             // The filter is a DataTable expression, not SQL. Doubling single quotes keeps a name
             // such as O'Brien inside the string literal, and null is treated as an empty name.
-            sqlMatch = "SELECT * FROM Bands WHERE Name = '" + (BandData ?? "").Replace("'", "''") + "'";
+            sqlMatch = "Name = '" + (BandData ?? "").Replace("'", "''") + "'";
 
             try
             {
@@ -620,11 +620,11 @@ namespace RadioControl
             DataRow addedRow = ChannelTable.Rows.Add(newBandRow.ItemArray);
             int Records = ChannelTable.Rows.Count;
             // The count is checked only after the add, and only for exactly 200. The oldest row is
-            // removed then, so the table settles at 199 live rows. The Delete is not accepted
-            // here, so the row stays in the table as Deleted until AcceptChanges runs.
+            // removed then, so the table settles at 199 live rows. The row is taken out of Rows
+            // at once, so it no longer counts toward the total.
             if (Records == 200)
             {
-                ChannelTable.Rows[0].Delete();
+                ChannelTable.Rows.RemoveAt(0);
             }
 
         }
