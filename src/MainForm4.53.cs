@@ -518,7 +518,8 @@ namespace RadioControl
             }
             if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
             {
-                FrequencyBox.SelectionStart = ErrorCount - 1;
+                ErrorCount--;
+                FrequencyBox.SelectionStart = ErrorCount;
                 FrequencyBox.SelectionLength = 1;
             }
             // Entering edit mode shows the up and down buttons.

@@ -53,7 +53,8 @@ namespace RadioControl
             // digit. That keeps ErrorCount inside the text.
             if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
             {
-                FrequencyBox.SelectionStart = ErrorCount - 1;
+                ErrorCount--;
+                FrequencyBox.SelectionStart = ErrorCount;
                 FrequencyBox.SelectionLength = 1;
             }
 
@@ -246,7 +247,8 @@ namespace RadioControl
             }
             if (frequencyBox.TextLength == frequencyBox.SelectionStart)
             {
-                frequencyBox.SelectionStart = SampleCount - 1;
+                SampleCount--;
+                frequencyBox.SelectionStart = SampleCount;
                 frequencyBox.SelectionLength = 1;
             }
             IsCalibrating = false;
@@ -474,7 +476,8 @@ namespace RadioControl
             }
             if (frequencyBox.TextLength == frequencyBox.SelectionStart)
             {
-                frequencyBox.SelectionStart = SampleCount - 1;
+                SampleCount--;
+                frequencyBox.SelectionStart = SampleCount;
                 frequencyBox.SelectionLength = 1;
             }
 

@@ -234,7 +234,8 @@ namespace RadioControl
 			}
 			if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
 			{
-				FrequencyBox.SelectionStart = PrimarySelectionStart - 1;
+				PrimarySelectionStart -= 1;
+				FrequencyBox.SelectionStart = PrimarySelectionStart;
 				FrequencyBox.SelectionLength = 1;
 			}
 			// Entering edit mode shows the two panel buttons, which stay visible after this
@@ -572,7 +573,8 @@ namespace RadioControl
 			}
 			if (FrequencyBox.TextLength == FrequencyBox.SelectionStart)
 			{
-				FrequencyBox.SelectionStart = PrimarySelectionStart - 1;
+				PrimarySelectionStart -= 1;
+				FrequencyBox.SelectionStart = PrimarySelectionStart;
 				FrequencyBox.SelectionLength = 1;
 			}
 			AdjustValue(step);

@@ -139,7 +139,8 @@ namespace RadioControl
 			// A click past the last character is pulled back onto the last digit.
 			if (EditBox.TextLength == EditBox.SelectionStart)
 			{
-				EditBox.SelectionStart = SecondarySelectionStart - 1;
+				SecondarySelectionStart = SecondarySelectionStart - 1;
+				EditBox.SelectionStart = SecondarySelectionStart;
 				EditBox.SelectionLength = 1;
 			}
 			editMode = false;
@@ -380,7 +381,8 @@ namespace RadioControl
 			}
 			if (EditBox.TextLength == EditBox.SelectionStart)
 			{
-				EditBox.SelectionStart = SecondarySelectionStart - 1;
+				SecondarySelectionStart = SecondarySelectionStart - 1;
+				EditBox.SelectionStart = SecondarySelectionStart;
 				EditBox.SelectionLength = 1;
 			}
 

@@ -243,7 +243,8 @@ namespace RadioControl {
 			}
 			// A click past the end moves the selection back onto the last digit.
 			if(  frequencyBox.TextLength == frequencyBox.SelectionStart ) {
-				frequencyBox.SelectionStart = cursorIndex - 1;
+				cursorIndex--;
+				frequencyBox.SelectionStart = cursorIndex;
 				frequencyBox.SelectionLength = 1;
 			}
 			buttonsShown = true;

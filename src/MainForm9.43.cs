@@ -215,7 +215,8 @@ namespace RadioControl
             }
             if (NameTextBox.TextLength == NameTextBox.SelectionStart)
             {
-                NameTextBox.SelectionStart = caretIndex - 1;
+                caretIndex--;
+                NameTextBox.SelectionStart = caretIndex;
                 NameTextBox.SelectionLength = 1;
             }
 
@@ -495,8 +496,8 @@ namespace RadioControl
                 frequencyBox.SelectionLength = 1;
 
                 // This uses the same snapping as the mouse-down handler. The fix-up for a caret
-                // past the end moves only the selection and not cursorIndex, so AdjustFrequency
-                // still receives the out-of-range index and matches no case.
+                // past the end moves both the selection and cursorIndex back onto the last
+                // character.
                 if (frequencyBox.SelectedText == EmbeddedStrings.ReadString(17596))
                 {
                     frequencyBox.SelectionStart = cursorIndex + 1;
@@ -505,7 +506,8 @@ namespace RadioControl
 
                 if (frequencyBox.TextLength == frequencyBox.SelectionStart)
                 {
-                    frequencyBox.SelectionStart = cursorIndex - 1;
+                    cursorIndex--;
+                    frequencyBox.SelectionStart = cursorIndex;
                     frequencyBox.SelectionLength = 1;
                 }
 
@@ -548,7 +550,8 @@ namespace RadioControl
 
                 if (NameTextBox.TextLength == NameTextBox.SelectionStart)
                 {
-                    NameTextBox.SelectionStart = caretIndex - 1;
+                    caretIndex--;
+                    NameTextBox.SelectionStart = caretIndex;
                     NameTextBox.SelectionLength = 1;
                 }
 
