@@ -235,6 +235,7 @@ namespace RadioControl
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(231692) + value + EmbeddedStrings.ReadString(18086), true);
+          StatusTable.Rows[15][1] = (object)value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(54332))
@@ -247,6 +248,7 @@ namespace RadioControl
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75245) + value + EmbeddedStrings.ReadString(18086), true);
+          StatusTable.Rows[15][1] = (object)value;
         }
       }
       else

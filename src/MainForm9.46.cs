@@ -84,6 +84,7 @@ namespace RadioControl {
                 }
                 else {
                     string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75245) + value + EmbeddedStrings.ReadString(18086), true);
+                    ChannelList.Rows[15][1] = value;
                 }
             }
         }
