@@ -150,9 +150,9 @@ namespace RadioControl
             if (e.KeyData == Keys.Up)
             {
                 channelIndex -= 1;
-                // Up wraps the other way: 1 - 1 = 0 becomes 15. Both wrap checks test one exact
-                // value, so they rely on the index staying within 1 to 15 between key presses.
-                if (channelIndex == 0)
+                // Up wraps the other way: 1 - 1 = 0 becomes 15. Any value below 1, such as after
+                // the index is reset to 0, also becomes 15.
+                if (channelIndex <= 0)
                 {
                     channelIndex = 15;
                 }

@@ -517,5 +517,33 @@ namespace RadioControl.Tests
                 }
             }
         }
+
+        [Fact]
+        public void TheChannelKeysFirstUpAnnouncesTheLastFunction()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "speech-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string said = Path.Combine(dir, "said"), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(dir, "espeak-ng"), "#!/bin/sh\ncat >> '" + said + "'\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "espeak-ng")).WaitForExit();
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+                Settings.Default.SpeechEnable = true;
+                try
+                {
+                    Raise(window, "ChannelKeyButton", "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up));
+                    Thread.Sleep(500);
+                    Assert.Equal("clarifier transmit frequency, ", File.ReadAllText(said));
+                }
+                finally
+                {
+                    Settings.Default.SpeechEnable = false;
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+            }
+        }
     }
 }
