@@ -259,7 +259,7 @@ namespace RadioControl
                         this.SessionOpenButton.ForeColor = this.activeColor;
                         this.SessionOpenButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                         // In this mode the cycle has only three labels. A label that matches none
-                        // of them leaves the button and the radio untouched.
+                        // of them resets to the first label.
                         if (this.SessionOpenButton.Text == EmbeddedStrings.ReadString(53505))
                         {
                             this.SessionOpenButton.ForeColor = this.activeColor;
@@ -278,6 +278,13 @@ namespace RadioControl
                         {
                             // Returning to the first state here keeps the Standard style even
                             // though the colour changes to inactive.
+                            this.SessionOpenButton.ForeColor = this.inactiveColor;
+                            this.SessionOpenButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+                            this.SessionOpenButton.Text = EmbeddedStrings.ReadString(53505);
+                            this.radioLink.SendCommand(EmbeddedStrings.ReadString(71207), true);
+                        }
+                        else
+                        {
                             this.SessionOpenButton.ForeColor = this.inactiveColor;
                             this.SessionOpenButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
                             this.SessionOpenButton.Text = EmbeddedStrings.ReadString(53505);

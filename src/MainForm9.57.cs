@@ -98,8 +98,7 @@ namespace RadioControl
                     ModeButton.FlatStyle = FlatStyle.Standard;
 
                     // Three-state cycle: start label, then the second label, then a third label,
-                    // then back to start. Any other label falls through with no change and no
-                    // command sent.
+                    // then back to start. Any other label resets to the start label.
                     if (ModeButton.Text == EmbeddedStrings.ReadString(53505))
                     {
                         ModeButton.ForeColor = activeColor;
@@ -147,6 +146,21 @@ namespace RadioControl
                         {
                             SpeechAnnouncer.CancelSpeech();
                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(139645));
+                        }
+                    }
+
+                    else
+                    {
+                        ModeButton.ForeColor = activeColor;
+                        ModeButton.FlatStyle = FlatStyle.Standard;
+                        ModeButton.Text = EmbeddedStrings.ReadString(53505);
+
+                        string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71207), true);
+
+                        if (ElmeLix.Properties.Settings.Default.SpeechEnable == true)
+                        {
+                            SpeechAnnouncer.CancelSpeech();
+                            SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(139624));
                         }
                     }
                 }
