@@ -16,7 +16,7 @@ activeRadioIndex=DigitCount;}else if(currentStep==EmbeddedStrings.ReadString(249
 activeRadioIndex=ChannelCount;}else if(currentStep==EmbeddedStrings.ReadString(60272)){
 activeRadioIndex=1000;}
 e.Handled=true;}else if(e.Alt&&e.KeyCode==Keys.M){UpdateButton.PerformClick();}else if(Settings.Default.SpaceBarTransmit){if(e.KeyCode==Keys.Space){radioLink.SendCommand(EmbeddedStrings.ReadString(18089),true);LogoPictureBox.Visible=true;e.Handled=true;}
-}else{ProcessShortcut(sender,e);}}}
+else{ProcessShortcut(sender,e);}}else{ProcessShortcut(sender,e);}}}
 void UpdateScopeControls(object sender,System.EventArgs e){string scope=Settings.Default.K3Scope;if(scope==EmbeddedStrings.ReadString(72960)){SamplingRateMenuItemC.Enabled=(true);SamplingRateMenuItemA.Enabled=(true);SamplingRateMenuItemB.Enabled=(true);ExportMenuItem.Enabled=(true);GaugeTextItem.Enabled=(false);}else if(scope==EmbeddedStrings.ReadString(51065)){SamplingRateMenuItemC.Enabled=(true);SamplingRateMenuItemA.Enabled=(true);SamplingRateMenuItemB.Enabled=(true);ExportMenuItem.Enabled=(true);GaugeTextItem.Enabled=(false);}else if(scope==EmbeddedStrings.ReadString(51070)){SamplingRateMenuItemC.Enabled=(false);SamplingRateMenuItemA.Enabled=(false);SamplingRateMenuItemB.Enabled=(false);ExportMenuItem.Enabled=(false);GaugeTextItem.Enabled=(true);}if(Settings.Default.SpeechEnable){SpeechAnnouncer.CancelSpeech();SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(136419));}}
 void OpenManualLink(object sender,System.EventArgs e){System.Diagnostics.Process browser=System.Diagnostics.Process.Start(EmbeddedStrings.ReadString(73996));}
 void OpenWebsiteLink(object sender,System.EventArgs e){System.Diagnostics.Process browser=System.Diagnostics.Process.Start(EmbeddedStrings.ReadString(74073));}

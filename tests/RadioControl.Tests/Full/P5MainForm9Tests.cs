@@ -363,6 +363,26 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TheShortcutsWorkWithTheSpaceBarTransmitOn()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Settings.Default.SpaceBarTransmit = true;
+                try
+                {
+                    Reflected.Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.B));
+                    Assert.Equal(0, window.Controls.GetChildIndex(window.Controls.Find("ExitPanel", true).Single()));
+                }
+                finally
+                {
+                    Settings.Default.SpaceBarTransmit = false;
+                }
+            }
+        }
+
+        [Fact]
         public void AClickOnTheSecondBoxOpensItsOwnKeypad()
         {
             using (var radio = new StandInRadio("0570"))
