@@ -609,7 +609,7 @@ namespace RadioControl
                                     // away instead of waiting for the next poll.
                                     if (pData.Contains(EmbeddedStrings.ReadString(40905)))
                                     {
-                                        faFrequency = pData.Substring(2, 9);
+                                        faFrequency = pData.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
                                         pData = Convert.ToDouble(faFrequency).ToString();
                                         ShowPrimaryValue(pData);
                                     }

@@ -585,12 +585,14 @@ public partial class MainForm6 : Form, IRecordStore {
                                             if (e.Contains(EmbeddedStrings.ReadString(40905)))
                                             {
                                                 // This takes the 9 characters after the 2-character
-                                                // prefix as the frequency and stores them as the
-                                                // cached faFrequency. The line must be at least 11
+                                                // prefix as the frequency, less a trailing
+                                                // terminator when only eight digits came, and
+                                                // stores them as the cached faFrequency. The line
+                                                // must be at least 11
                                                 // characters long, or Substring throws into the
                                                 // catch below. For example, "FA014074000;" gives
                                                 // "014074000".
-                                                faFrequency = e.Substring(2, 9);
+                                                faFrequency = e.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
                                                 // Parsing and formatting as a double removes leading
                                                 // zeros for display: "014074000" becomes "14074000".
                                                 // faFrequency itself keeps the zero-padded form.

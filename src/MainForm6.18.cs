@@ -707,7 +707,7 @@ namespace RadioControl
                                     // waiting for a poll to confirm it.
                                     if (e.Contains(EmbeddedStrings.ReadString(40905)))
                                     {
-                                        faFrequency = e.Substring(2, 9);
+                                        faFrequency = e.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
                                         e = Convert.ToDouble(faFrequency).ToString();
                                         ShowPrimaryValue(e);
                                     }

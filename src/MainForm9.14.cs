@@ -287,7 +287,7 @@ namespace RadioControl
                         radioLink.SendCommand(request, true);
                         if (request.Contains(Text(40905)))
                         {
-                            faFrequency = request.Substring(2, 9);
+                            faFrequency = request.Substring(2, 9).TrimEnd(Text(18086).ToCharArray());
                             // Parsing and reformatting drops leading zeros, for example
                             // "014074000" becomes "14074000".
                             string frequency = Convert.ToDouble(faFrequency).ToString();

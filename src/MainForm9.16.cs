@@ -631,12 +631,13 @@ namespace RadioControl
 									if (command.Contains(EmbeddedStrings.ReadString(40905)))
 									{
 										// This assumes the two-character command prefix is
-										// followed by nine frequency digits; a shorter command
+										// followed by nine frequency digits, or by eight and the
+										// terminator, which is trimmed off; a shorter command
 										// makes Substring throw into the catch, and faFrequency
 										// stays as it was. For example, a prefix followed by
 										// 014074000 caches "014074000", which converts to 14074000
 										// for the display.
-										faFrequency = command.Substring(2, 9);
+										faFrequency = command.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
 										command = Convert.ToDouble(faFrequency).ToString();
 										ShowMeasurementValue(command);
 									}

@@ -512,7 +512,7 @@ namespace RadioControl {
               else {
                 radioLink.SendCommand(request, true);
                 if (request.Contains(EmbeddedStrings.ReadString(40905))) {
-                  faFrequency = request.Substring(2, 9);
+                  faFrequency = request.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
                   // Converting to double and back drops leading zeros before the value is
                   // displayed, while faFrequency keeps all nine digits.
                   request = System.Convert.ToDouble(faFrequency).ToString();

@@ -627,7 +627,7 @@ namespace RadioControl
 										radioLink.SendCommand(text, true);
 										if (text.Contains(EmbeddedStrings.ReadString(40905)))
 										{
-											faFrequency = text.Substring(2, 9);
+											faFrequency = text.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray());
 											text = Convert.ToDouble(faFrequency).ToString();
 											ShowMeasurementValue(text);
 										}

@@ -684,7 +684,7 @@ namespace RadioControl
                                         // client.
                                         formattedFrequency = radioLink.FormatCatCommand(receiveCAT, true);
                                         if (receiveCAT.Contains(EmbeddedStrings.ReadString(40905)))
-                                        { faFrequency = receiveCAT.Substring(2, 9); receiveCAT = Convert.ToDouble(faFrequency).ToString(); ShowMeasurementValue(receiveCAT); }
+                                        { faFrequency = receiveCAT.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray()); receiveCAT = Convert.ToDouble(faFrequency).ToString(); ShowMeasurementValue(receiveCAT); }
                                     }
                                     break;
                             }
