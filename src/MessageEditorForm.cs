@@ -165,7 +165,7 @@ namespace RadioControl
                         _messageArray[i, 1] = line.Replace("\r\n", "\n");
                     }
                     prefixTextBox1.Text = _messageArray[0, 0];
-                    appendedTextBox1.Text = _messageArray[0, 1].Replace("\n", "\n\r");
+                    appendedTextBox1.Text = _messageArray[0, 1];
                     prefixTextBox2.Text = _messageArray[1, 0];
                     appendedTextBox2.Text = _messageArray[1, 1];
                     prefixTextBox3.Text = _messageArray[2, 0];

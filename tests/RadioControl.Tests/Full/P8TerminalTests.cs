@@ -161,6 +161,27 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void AMessageWithALineBreakReadsBackAsSaved()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "messages-" + Guid.NewGuid().ToString("N") + ".xml");
+            TerminalSettings(file);
+            using (new ModalWatcher())
+            {
+                using (var editor = new MessageEditorForm())
+                {
+                    editor.Show();
+                    Reflected.Field<TextBox>(editor, "appendedTextBox1").Text = "CQ CQ\r\nDE";
+                    Reflected.Field<Button>(editor, "saveButton").PerformClick();
+                }
+                using (var editor = new MessageEditorForm())
+                {
+                    editor.Show();
+                    Assert.Equal("CQ CQ\r\nDE", Reflected.Field<TextBox>(editor, "appendedTextBox1").Text);
+                }
+            }
+        }
+
         /// <summary>
         /// The radio window that opens the terminal hands it the call of each spot it tunes to
         /// (its StatusChanged, joined to OnCopyRequested): the call lands in the call box.
