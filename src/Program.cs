@@ -571,7 +571,12 @@ namespace RadioControl
                             // Removes the separator string from key 17596 before parsing, so a
                             // grouped display value can be parsed as one plain number.
                             speakFrequency = speakFrequency.Replace(EmbeddedStrings.ReadString(17596), "");
-                            var adjFreq = Convert.ToString(Convert.ToDouble(speakFrequency) / 1000);
+                            double parsedFreq;
+                            if (!double.TryParse(speakFrequency, out parsedFreq))
+                            {
+                                return;
+                            }
+                            var adjFreq = Convert.ToString(parsedFreq / 1000);
                             // A second cancel right before speaking, after the parse, keeps only
                             // this phrase queued.
                             SpeechAnnouncer.CancelSpeech();
