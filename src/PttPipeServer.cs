@@ -88,6 +88,7 @@ namespace RadioControl
                         // its lines.
                         if (cancelToken.IsCancellationRequested) break;
 
+                        using (cancelToken.Register(() => DisconnectPipe(pipeServer)))
                         using (var reader = new StreamReader(pipeServer))
                         {
                             string line;

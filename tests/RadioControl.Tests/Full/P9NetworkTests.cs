@@ -71,6 +71,52 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void ThePipeStopsUnderAConnectedClientAndStartsAgain()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var form = new MainForm3())
+            {
+                Settings.Default.ComPort = radio.PortName;
+                Settings.Default.BaudRate = "38400";
+                Assert.True(form.TryOpenMainPort());
+                Settings.Default.CustomPipeName = "ptt-" + Guid.NewGuid().ToString("N");
+                form.StartPttPipe();
+                try
+                {
+                    // The first client keys the radio and stays connected while the pipe stops.
+                    using (var first = new NamedPipeClientStream(".", Settings.Default.CustomPipeName, PipeDirection.Out))
+                    {
+                        first.Connect(5000);
+                        new StreamWriter(first) { AutoFlush = true }.WriteLine("PTT_ON");
+                        WaitFor(radio, "TX1;");
+                        form.StopPttPipe();
+                        form.StartPttPipe();
+                        using (var second = new NamedPipeClientStream(".", Settings.Default.CustomPipeName, PipeDirection.Out))
+                        {
+                            second.Connect(5000);
+                            new StreamWriter(second) { AutoFlush = true }.WriteLine("PTT_OFF");
+                            WaitFor(radio, "TX0;");
+                        }
+                    }
+                    Assert.Equal(new[] { "TX1;", "TX0;" }, radio.Received().Where(c => c.StartsWith("TX")).ToArray());
+                }
+                finally
+                {
+                    form.StopPttPipe();
+                }
+            }
+        }
+
+        private static void WaitFor(StandInRadio radio, string command)
+        {
+            for (int i = 0; i < 50 && !radio.Received().Contains(command); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
         public void ThePipeNeedsAName()
         {
             Assert.Throws<ArgumentException>(() => PttPipeServer.Start(" "));
