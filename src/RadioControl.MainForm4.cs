@@ -11,11 +11,12 @@ namespace RadioControl
         /// </summary>
         private void OnAdd3000(object sender, EventArgs e)
         {
-            // Only the literal "MHz" is removed; any other unit text or spacing left in the box is
-            // passed to the number parse.
-            string frequencyText = FrequencyBox.Text.Replace("MHz","");
+            // The literal "MHz" and the digit separator are removed; any other unit text or spacing
+            // left in the box is passed to the number parse.
+            string frequencyText = FrequencyBox.Text.Replace("MHz","").Replace("'","");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             // The offset is added to the displayed number as it stands, so the box is expected to
             // hold the frequency in the same unit the command field uses; for example 14074000
@@ -88,9 +89,10 @@ namespace RadioControl
         /// </summary>
         private void OnAdd5000(object sender, EventArgs e)
         {
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency + 5000.0;
 
@@ -149,9 +151,10 @@ namespace RadioControl
 
         private void OnAdd10000(object sender, EventArgs e)
         {
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency + 10000.0;
 
@@ -219,9 +222,10 @@ namespace RadioControl
         private void OnSubtract1000(object sender, EventArgs e)
         {
 
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency - 1000.0;
 
@@ -284,9 +288,10 @@ namespace RadioControl
         private void OnSubtract3000(object sender, EventArgs e)
         {
 
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency - 3000.0;
 
@@ -346,9 +351,10 @@ namespace RadioControl
 
         private void OnSubtract5000(object sender, EventArgs e)
         {
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency - 5000.0;
 
@@ -409,9 +415,10 @@ namespace RadioControl
 
         private void OnSubtract10000(object sender, EventArgs e)
         {
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "");
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
 
-            double frequency = Convert.ToDouble(frequencyText);
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
 
             frequency = frequency - 10000.0;
 
