@@ -233,12 +233,13 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// This handler has no suppressEvents check, so filling this list by code sends a command
-        /// to the radio and writes cell 43. If the list has no selection while it fills,
-        /// SelectedItem.ToString() throws.
+        /// Filling this list by code sends nothing to the radio and writes no cell.
         /// </summary>
         private void OnSecondItemChanged43(object sender, EventArgs e)
         {
+            if (suppressEvents)
+                return;
+
             ComboBox comboBox = (ComboBox)sender;
             string text = comboBox.SelectedItem.ToString();
             // Same field code and three-digit padding as cell 26, under commandTemplate2.
