@@ -284,6 +284,8 @@ namespace RadioControl
 
         private void OnSecondIndexChanged5(Object sender, EventArgs e)
         {
+            if (suppressEvents)
+                return;
             ComboBox comboBox = (ComboBox)sender;
             String value = comboBox.SelectedIndex.ToString();
             client.ApplyFilter(commandTemplate4 + EmbeddedStrings.ReadString(23488) + value + EmbeddedStrings.ReadString(18086));
