@@ -289,7 +289,7 @@ namespace RadioControl
             ComboBox comboBox = (ComboBox)sender;
             String value = comboBox.SelectedIndex.ToString();
             client.ApplyFilter(commandTemplate4 + EmbeddedStrings.ReadString(23488) + value + EmbeddedStrings.ReadString(18086));
-            client.SetCellText(83, value);
+            client.SetCellText(84, value);
         }
 
         /// <summary>

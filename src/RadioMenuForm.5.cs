@@ -455,9 +455,9 @@ namespace RadioControl
             client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23448) +
                 value + EmbeddedStrings.ReadString(18086));
 
-            // This setting number is 105, the same one OnCellIndexChanged1 writes. Whichever of
-            // the two handlers ran last decides the stored value.
-            client.SetCellText(105, value);
+            // This setting number is 119, the one after OnRowIndexChanged2's. Each row handler
+            // keeps its own stored value.
+            client.SetCellText(119, value);
         }
     }
 }

@@ -2,7 +2,7 @@ namespace RadioControl
 {
     public partial class RadioMenuForm
     {
-        private System.Windows.Forms.ComboBox rowIndex105Box, primaryIndex106Box, altTertiary122Box, altSecondary126Box, secondIndex83Box;
+        private System.Windows.Forms.ComboBox rowIndex119Box, primaryIndex120Box, altTertiary122Box, altSecondary126Box, secondIndex84Box;
 
         /// <summary>
         /// The designer layout is not in the project; this builds what the code uses. colorSourcePanel,
@@ -119,7 +119,7 @@ namespace RadioControl
                 setting85Box = MenuLayout.Combo(OnSecondIndexChanged6, 10),
                 setting86Box = MenuLayout.Combo(OnSecondIndexChanged7, 10),
                 setting87Box = MenuLayout.Combo(OnSecondIndexChanged8, 10),
-                secondIndex83Box = MenuLayout.Combo(OnSecondIndexChanged5, 10));
+                secondIndex84Box = MenuLayout.Combo(OnSecondIndexChanged5, 10));
             MenuLayout.Page(settingsMenuPanel,
                 setting88Box = MenuLayout.Combo(OnThirdIndexChanged, 10),
                 setting89Box = MenuLayout.Combo(OnThirdIndexChanged2, 10),
@@ -151,15 +151,15 @@ namespace RadioControl
                 setting113Box = MenuLayout.Combo(OnCellIndexChanged8, 10),
                 setting114Box = MenuLayout.Combo(OnCellIndexChanged9, 10),
                 setting115Box = MenuLayout.Combo(OnCellIndexChanged10, 10),
-                setting116Box = MenuLayout.Combo(OnCellIndexChanged11, 10),
-                rowIndex105Box = MenuLayout.Combo(OnRowIndexChanged3, 10),
-                primaryIndex106Box = MenuLayout.Combo(OnPrimaryIndexChanged, 10));
+                setting116Box = MenuLayout.Combo(OnCellIndexChanged11, 10));
             MenuLayout.Page(secondSubMenuPanel,
                 setting117Box = MenuLayout.Combo(OnRowIndexChanged1, 10),
                 setting118Box = MenuLayout.Combo(OnRowIndexChanged2, 10),
                 setting119Box = MenuLayout.Combo(OnPrimaryItemChanged),
                 setting120Box = MenuLayout.Combo(OnSecondaryIndexChanged, 10),
-                setting121Spin = MenuLayout.Spin(OnNumericValueChanged));
+                setting121Spin = MenuLayout.Spin(OnNumericValueChanged),
+                rowIndex119Box = MenuLayout.Combo(OnRowIndexChanged3, 10),
+                primaryIndex120Box = MenuLayout.Combo(OnPrimaryIndexChanged, 10));
             MenuLayout.Page(thirdSubMenuPanel,
                 section8Box = MenuLayout.Combo(OnAltPrimaryIndexChanged, 10));
             MenuLayout.Page(firstLowerMenuPanel,

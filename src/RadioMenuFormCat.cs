@@ -21,7 +21,7 @@ namespace RadioControl
 			string value = cbb.SelectedIndex.ToString();
 
 			client.ApplyFilter(commandTemplate8 + EmbeddedStrings.ReadString(23453) + value + EmbeddedStrings.ReadString(18086));
-			client.SetCellText(106, value);
+			client.SetCellText(120, value);
 		}
 		void OnPrimaryItemChanged(object sender, EventArgs e)
 		{

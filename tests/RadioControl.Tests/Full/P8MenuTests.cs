@@ -205,8 +205,9 @@ namespace RadioControl.Tests
                 Assert.Equal("45", window.GetSlice(62, 1));
                 Assert.Equal("45;", LastReceived(link, radio, ";"));
 
-                Field<ComboBox>(menu, "rowIndex105Box").SelectedIndex = 2;
-                Assert.Equal("2", window.GetSlice(105, 1));
+                Field<ComboBox>(menu, "rowIndex119Box").SelectedIndex = 2;
+                Assert.Equal("2", window.GetSlice(119, 1));
+                Assert.Equal("3", window.GetSlice(105, 1));
                 Field<ComboBox>(menu, "altTertiary122Box").SelectedIndex = 6;
                 Assert.Equal("6", window.GetSlice(122, 1));
             }
