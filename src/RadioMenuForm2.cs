@@ -273,8 +273,11 @@ namespace RadioControl
                                 String offValue = EmbeddedStrings.ReadString(23807);
                                 SendMenuSetting(Convert.ToString(radio.GetSlice(e.RowIndex, 0)), offValue.PadLeft(indexDigits, '0'));
                             }
-                            radio.SetSlice(e.RowIndex, 3, Convert.ToString(pageDialog.resultText));
-                            SendMenuSetting(Convert.ToString(radio.GetSlice(e.RowIndex, 0)), pageDialog.resultIndex.PadLeft(indexDigits, '0'));
+                            else
+                            {
+                                radio.SetSlice(e.RowIndex, 3, Convert.ToString(pageDialog.resultText));
+                                SendMenuSetting(Convert.ToString(radio.GetSlice(e.RowIndex, 0)), pageDialog.resultIndex.PadLeft(indexDigits, '0'));
+                            }
                         }
                     }
                     else if (itemType == EmbeddedStrings.ReadString(54901))
@@ -348,7 +351,7 @@ namespace RadioControl
                             // The grid shows the positive entry, but the radio is sent the negated
                             // value. For example 3 is shown as 3 and sent as -3.
                             newValue = newValue * -1;
-                            SendMenuSetting(Convert.ToString(radio.GetSlice(e.RowIndex, 0)), Convert.ToString(newValue).PadLeft(valueDigits, '0'));
+                            SendMenuSetting(Convert.ToString(radio.GetSlice(e.RowIndex, 0)), newValue < 0 ? "-" + Convert.ToString(-newValue).PadLeft(Math.Max(valueDigits - 1, 0), '0') : Convert.ToString(newValue).PadLeft(valueDigits, '0'));
                         }
                     }
                 }
