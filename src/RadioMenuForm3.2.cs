@@ -257,9 +257,9 @@ namespace RadioControl
 
             ComboBox e = (ComboBox)sender;
             string m = e.SelectedIndex.ToString();
-            // The position is padded to two digits here, so index 5 goes as "05". The table stores
+            // The position is sent as is, as option 8 does, so index 5 goes as "5". The table stores
             // "5".
-            connection.ApplyFilter(resourceText2 + EmbeddedStrings.ReadString(23478) + m.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
+            connection.ApplyFilter(resourceText2 + EmbeddedStrings.ReadString(23478) + m + EmbeddedStrings.ReadString(18086));
             connection.SetCellText(23, m);
         }
         private void OnSecondaryOption24Changed(object sender, EventArgs eventArgs)

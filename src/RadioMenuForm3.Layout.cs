@@ -56,7 +56,7 @@ namespace RadioControl
                 combo14 = MenuLayout.Combo(OnSecondaryOption20Changed),
                 combo16 = MenuLayout.Combo(OnSecondaryOption21Changed, 100),
                 combo19 = MenuLayout.Combo(OnSecondaryOption22Changed, 10),
-                combo20 = MenuLayout.Combo(OnSecondaryOption23Changed, 100),
+                combo20 = MenuLayout.Combo(OnSecondaryOption23Changed, 10),
                 combo21 = MenuLayout.Combo(OnSecondaryOption24Changed, 10),
                 combo12 = MenuLayout.Combo(OnSecondaryOption25Changed),
                 combo102 = MenuLayout.Combo(OnSecondaryOption26Changed, 10),
