@@ -122,11 +122,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// This handler has no suppressEvents check, so it also sends a command to the radio while
-        /// the form is filling itself.
+        /// This handler also skips while the form is filling itself, so no command reaches the
+        /// radio during load.
         /// </summary>
         private void OnPrimaryItemChanged40(object sender, EventArgs e)
         {
+            if (suppressEvents) return;
             ComboBox combo = (ComboBox)sender;
             string m = combo.SelectedItem.ToString();
             connection.ApplyFilter(primaryPrefix + EmbeddedStrings.ReadString(23483) + m.PadLeft(3, '0') + EmbeddedStrings.ReadString(18086));
@@ -271,14 +272,13 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Its primary counterpart pads this id to two digits, but here the index is sent without
-        /// padding.
+        /// Like its primary counterpart, this handler pads the index for this id to two digits.
         /// </summary>
         private void OnSecondaryIndexChanged52(object sender, EventArgs e)
         {
             if (suppressEvents) return;
             ComboBox combo = (ComboBox)sender;
-            string m = combo.SelectedIndex.ToString();
+            string m = combo.SelectedIndex.ToString().PadLeft(2, '0');
             connection.ApplyFilter(firstPrefix + EmbeddedStrings.ReadString(23478) + m + EmbeddedStrings.ReadString(18086));
             connection.SetCellText(52, m);
         }

@@ -187,12 +187,12 @@ namespace RadioControl
             connection.SetCellText(83, text);
         }
 
-        /// <summary>
-        /// This handler has no suppressEvents guard, so it also runs when the selection is set from
-        /// code, sending the command and rewriting row 84 each time.
-        /// </summary>
         private void HandleSecondPrefixChanged84(object sender, EventArgs e)
         {
+            if (suppressEvents)
+            {
+                return;
+            }
             ComboBox comboBox = (ComboBox)sender;
             string text = comboBox.SelectedIndex.ToString();
             connection.ApplyFilter(resourceText5 + EmbeddedStrings.ReadString(23493) + text + EmbeddedStrings.ReadString(18086));

@@ -88,7 +88,7 @@ namespace RadioControl
                 combo36 = MenuLayout.Combo(OnSecondaryItemPad4Changed49),
                 combo38 = MenuLayout.Combo(OnSecondaryIndexPad2Changed50, 100),
                 combo41 = MenuLayout.Combo(OnPrimaryIndexChanged51, 10),
-                combo42 = MenuLayout.Combo(OnSecondaryIndexChanged52, 10),
+                combo42 = MenuLayout.Combo(OnSecondaryIndexChanged52, 100),
                 combo43 = MenuLayout.Combo(OnSecondaryIndexChanged53, 10),
                 combo33 = MenuLayout.Combo(OnSecondaryIndexPad3Changed54, 100),
                 combo96 = MenuLayout.Combo(OnSecondaryItemChanged55),
