@@ -36,9 +36,9 @@ namespace RadioControl
             // Each change is sent twice: as a text command built from a prefix, a command string,
             // the value and a terminator, and as a numbered message with the same value.
             deviceLink.ApplyFilter(groupFivePrefix + EmbeddedStrings.ReadString(23443) + ml + val.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-            // Message 130 carries only the padded magnitude, never the sign, so the sign reaches
-            // the radio only through the text command above.
-            deviceLink.SetCellText(130, val.PadLeft(2, '0'));
+            // Message 130 keeps a negative value's minus sign before the padded magnitude, so "-5"
+            // leaves "-05" and 5 leaves "05".
+            deviceLink.SetCellText(130, (iVal < 0 ? "-" : "") + val.PadLeft(2, '0'));
         }
         private void SendHourSelection(object sender, EventArgs e)
         {

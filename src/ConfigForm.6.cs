@@ -163,11 +163,12 @@ namespace RadioControl {
       string sign;
       // SelectedItem is parsed as an int here, so every item in this list must be integer text; an
       // item like "+5" parses, but anything non-numeric throws FormatException.
-      if (Convert.ToInt32(value) < 0) {
+      bool negative = Convert.ToInt32(value) < 0;
+      if (negative) {
         sign = EmbeddedStrings.ReadString(23513);
         // The minus is dropped and replaced by the separate sign code, so -5 goes out as sign +
-        // "05". The saved cell gets only "05", without the sign, so negative and positive values
-        // share the same saved text.
+        // "05". The saved cell keeps the minus before the padded digits, so -5 saves "-05" and 5
+        // saves "05".
         value = value.Remove(0, 1);
       } else {
         sign = EmbeddedStrings.ReadString(23516);
@@ -178,7 +179,7 @@ namespace RadioControl {
           sign +
           value.PadLeft(2, '0') +
           EmbeddedStrings.ReadString(18086));
-      device.SetCellText(128, value.PadLeft(2, '0'));
+      device.SetCellText(128, (negative ? "-" : "") + value.PadLeft(2, '0'));
     }
 
     private void HandleSlotChanged11(object sender,

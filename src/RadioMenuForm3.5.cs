@@ -318,9 +318,9 @@ namespace RadioControl
             // An explicit sign always goes before the two digits. "-5" is sent as "-05" and "3" as
             // "+03".
             connection.ApplyFilter(groupPrefix + EmbeddedStrings.ReadString(23458) + sign + cmd.PadLeft(2, '0') + '\r');
-            // Only the magnitude without its sign is stored. As a result, "-5" and "5" both leave
-            // "05" in the table.
-            connection.SetCellText(101, cmd.PadLeft(2, '0'));
+            // A negative value keeps its minus sign in the table, so "-5" leaves "-05" and "5"
+            // leaves "05".
+            connection.SetCellText(101, (sign == "-" ? sign : "") + cmd.PadLeft(2, '0'));
 
         }
  // -------SendGroupItemPadded

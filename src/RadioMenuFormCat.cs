@@ -153,9 +153,9 @@ namespace RadioControl
 				add = EmbeddedStrings.ReadString(23516);
 			}
 			client.ApplyFilter(commandTemplate11 + EmbeddedStrings.ReadString(23443) + add + value.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086));
-			// Only the padded magnitude is stored, without the sign, so "-3" and "3" both store
-			// "03".
-			client.SetCellText(142, value.PadLeft(2, '0'));
+			// A negative value keeps its minus sign in the table, so "-3" stores "-03" and "3"
+			// stores "03".
+			client.SetCellText(142, (Convert.ToInt32(cbb.SelectedItem.ToString()) < 0 ? "-" : "") + value.PadLeft(2, '0'));
 		}
 		void OnTertiaryItemChanged(object sender, EventArgs e)
 		{

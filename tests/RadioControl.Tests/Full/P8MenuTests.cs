@@ -117,10 +117,10 @@ namespace RadioControl.Tests
                 Click(menu, "Button14");
                 Click(menu, "Button03");
                 Click(menu, "Button16");
-                // A negative value: its sign goes in the command's marker, the slot keeps the
-                // padded magnitude only.
+                // A negative value: its sign goes in the command's marker, and the slot keeps it
+                // before the padded magnitude.
                 Pick(menu, "ComboBox117", "-5");
-                Assert.Equal("05", window.GetSlice(130, 1));
+                Assert.Equal("-05", window.GetSlice(130, 1));
 
                 Click(menu, "Button17");
                 Field<NumericUpDown>(menu, "NumericUpDown05").Value = 45;
@@ -179,6 +179,9 @@ namespace RadioControl.Tests
                 Assert.Equal("0007", window.GetSlice(77, 1));
                 Field<ComboBox>(menu, "channelIndexCombo").SelectedIndex = 4;
                 Assert.Equal("04", window.GetSlice(79, 1));
+                // A negative value keeps its sign in the slot, so a reload shows it negative.
+                Pick(menu, "combo74", "-5");
+                Assert.Equal("-05", window.GetSlice(101, 1));
             }
         }
 
