@@ -361,10 +361,10 @@ namespace RadioControl
             }
             // When ResponseBuffer is "S", Band has a two-character prefix. It is stripped here so
             // the band cases match, and the prefix is put back as "00" at the end. Band must be at
-            // least 4 characters long, or Substring throws.
+            // least 2 characters long, or Substring throws.
             if (ResponseBuffer == "S")
             {
-                Band = Band.Substring(2, 2);
+                Band = Band.Substring(2);
             }
             switch (Band)
             {

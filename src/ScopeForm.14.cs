@@ -16,14 +16,12 @@ namespace RadioControl
       }
       else
       {
-        // When ResponseBuffer matches this value, Band is cut down to its two characters starting
-        // at index 2 so it compares against the band keys below; the prefix is put back at line 77
-        // before saving.
+        // When ResponseBuffer matches this value, Band loses its two-character prefix so it
+        // compares against the band keys below; the prefix is put back at line 81 before saving.
         if (ResponseBuffer == EmbeddedStrings.ReadString(158779))
         {
-          // Substring(2, 2) throws if Band has fewer than four characters while this condition
-          // holds.
-          Band = Band.Substring(2, 2);
+          // Substring(2) throws if Band has fewer than two characters while this condition holds.
+          Band = Band.Substring(2);
         }
         string currentBand = Band;
         // The min level and green slider values are joined by a separator into one string, so each
@@ -77,7 +75,7 @@ namespace RadioControl
         {
           ElmeLix.Properties.Settings.Default.KX3Waterfall2 = waterfallLevels;
         }
-        // Restores the prefix removed at line 23 so Band keeps the same form it had on entry.
+        // Restores the prefix removed at line 24 so Band keeps the same form it had on entry.
         if (ResponseBuffer == EmbeddedStrings.ReadString(158779))
         {
           Band = EmbeddedStrings.ReadString(158784) + Band;
