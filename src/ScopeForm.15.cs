@@ -280,8 +280,8 @@ namespace RadioControl
 				{
 					// Twice the triangle area by cross product, halved; only the comparison
 					// between points matters.
-					double area = Math.Abs((anchorFirst - avgSecond) * (data[pointStart].Item2 - anchorSecond)
-						- (anchorFirst - data[pointStart].Item1) * (avgFirst - anchorSecond)) * 0.5;
+					double area = Math.Abs((anchorSecond - avgSecond) * (data[pointStart].Item1 - anchorFirst)
+						- (anchorSecond - data[pointStart].Item2) * (avgFirst - anchorFirst)) * 0.5;
 					if (area > maxArea)
 					{
 						maxArea = area;
