@@ -176,10 +176,13 @@ namespace RadioControl
 
                 // 105 is the fixed number of label and marker-group slots. Every loop here assumes
                 // at least that many exist.
-                for (int i=0; i<105; i++)
+                this.Invoke(new Action(() =>
                 {
-                    this.displayArea.MarkerGroups[i].Visible = false;
-                }
+                    for (int i=0; i<105; i++)
+                    {
+                        this.displayArea.MarkerGroups[i].Visible = false;
+                    }
+                }));
 
             }
             else
@@ -352,10 +355,14 @@ namespace RadioControl
                             // filter literal.
                             string newCountryFilt = ct_GridLocation + " = '" + (newCallFilt1 ?? "").Replace("'", "''") + "'";
                             DataRow[] myrow = uniqueCols.Select(newCountryFilt);
-                            // With no matching rows this returns before the hiding loop, so
-                            // markers keep their previous visibility.
+                            // With no matching rows every marker is hidden and this returns
+                            // early.
                             if (myrow.Count() == 0)
                             {
+                                for (int i = 0; i < 105; i++)
+                                {
+                                    displayArea.MarkerGroups[i].Visible = false;
+                                }
                                 return;
                             }
                             var countNum = 0;
