@@ -192,8 +192,8 @@ namespace RadioControl {
         /// <summary>
         /// Mirror-image correction over the complex buffer. Each bin iii is combined with its
         /// mirror (BufferLength - iii) % BufferLength, so bin k pairs with bin N-k. For N = 16384,
-        /// bin 1 pairs with 16383 and bin 0 pairs with itself. The arrays are changed in place
-        /// while later iterations still read from them.
+        /// bin 1 pairs with 16383 and bin 0 pairs with itself. The arrays are changed in place,
+        /// and mirror values are read from a copy taken before the loop.
         /// </summary>
         private void ProcessComplexSpectrum(object sender, ProcessComplexNotifyArgs e)
         {
@@ -217,6 +217,13 @@ namespace RadioControl {
             uint i;
             RealComplex c1;
             RealComplex c2;
+            double[] x0 = new double[BufferLength];
+            double[] y0 = new double[BufferLength];
+            for (uint k = 0; k < BufferLength; k++)
+            {
+                x0[k] = x[k];
+                y0[k] = y[k];
+            }
             // The NCO path takes its coefficients per bin from TABLE_SIN/TABLE_COS, indexed by the
             // mirror bin. It starts at 1, so bin 0 is left as received.
             if (NCO == true)
@@ -226,8 +233,8 @@ namespace RadioControl {
                     i = (BufferLength - iii) % BufferLength;
                     c1.Real = x[iii];
                     c1.Imaginary = y[iii];
-                    c2.Real = x[i];
-                    c2.Imaginary = y[i];
+                    c2.Real = x0[i];
+                    c2.Imaginary = y0[i];
                     x[iii] = c1.Real + c2.Real - (c1.Imaginary + c2.Imaginary) * TABLE_SIN[(int)i] + (c1.Real - c2.Real) * TABLE_COS[(int)i];
                     y[iii] = c1.Imaginary - c2.Imaginary + (c1.Imaginary + c2.Imaginary) * TABLE_COS[(int)i] + (c1.Real - c2.Real) * TABLE_SIN[(int)i];
                 }
@@ -240,8 +247,8 @@ namespace RadioControl {
                     i = (BufferLength - iii) % BufferLength;
                     c1.Real = x[iii];
                     c1.Imaginary = y[iii];
-                    c2.Real = x[i];
-                    c2.Imaginary = y[i];
+                    c2.Real = x0[i];
+                    c2.Imaginary = y0[i];
                     x[iii] = c1.Real + c2.Real - (c1.Imaginary + c2.Imaginary) * Gain * Math.Sin(Phase) + (c1.Real - c2.Real) * Gain * Math.Cos(Phase);
                     y[iii] = c1.Imaginary - c2.Imaginary + (c1.Imaginary + c2.Imaginary) * Gain * Math.Cos(Phase) + (c1.Real - c2.Real) * Gain * Math.Sin(Phase);
                 }
