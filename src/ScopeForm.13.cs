@@ -148,7 +148,7 @@ namespace RadioControl
                     // trace is drawn wider. For example, zoomRatio 0.25 gives width
                     // Convert.ToInt32(1/0.25 + 1) = 5.
                     zoomRatio = zoomSpan / 187.5 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }
@@ -172,7 +172,7 @@ namespace RadioControl
                 else if (samplingRate == 250000.0)
                 {
                     zoomRatio = zoomSpan / 15.285789 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }
@@ -192,7 +192,7 @@ namespace RadioControl
                 else if (samplingRate == 192000.0)
                 {
                     zoomRatio = zoomSpan / 11.71875 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }
@@ -212,7 +212,7 @@ namespace RadioControl
                 else if (samplingRate == 96000.0)
                 {
                     zoomRatio = zoomSpan / 11.71875 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }
@@ -232,7 +232,7 @@ namespace RadioControl
                 else if (samplingRate == 48000.0)
                 {
                     zoomRatio = zoomSpan / 11.71875 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }
@@ -254,7 +254,7 @@ namespace RadioControl
                     // Any sampling rate not listed above, including 44100, ends up in this branch
                     // with a 10.7666 divisor and a 4096 cap.
                     zoomRatio = zoomSpan / 10.7666 / gridWidth;
-                    if (zoomRatio < 1)
+                    if (zoomRatio > 0 && zoomRatio < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / zoomRatio + 1);
                     }

@@ -49,7 +49,7 @@ namespace RadioControl
                     // width. For example, 100000 / 187.5 / 800 gives about 0.667.
                     binsPerPixel = spanHz / 187.5 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         // When there is less than one bin per pixel, the trace is widened to fill
                         // the gap. For 0.667 this is Convert.ToInt32(2.5), which rounds to even
@@ -76,7 +76,7 @@ namespace RadioControl
                 {
                     binsPerPixel = spanHz / 15.285789 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / binsPerPixel + 1);
                     }
@@ -98,7 +98,7 @@ namespace RadioControl
                 {
                     binsPerPixel = spanHz / 11.71875 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / binsPerPixel + 1);
                     }
@@ -120,7 +120,7 @@ namespace RadioControl
                 {
                     binsPerPixel = spanHz / 11.71875 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / binsPerPixel + 1);
                     }
@@ -142,7 +142,7 @@ namespace RadioControl
                 {
                     binsPerPixel = spanHz / 11.71875 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / binsPerPixel + 1);
                     }
@@ -164,7 +164,7 @@ namespace RadioControl
                 {
                     binsPerPixel = spanHz / 10.7666 / plotWidth;
 
-                    if (binsPerPixel < 1)
+                    if (binsPerPixel > 0 && binsPerPixel < 1)
                     {
                         SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32(1 / binsPerPixel + 1);
                     }
@@ -192,7 +192,7 @@ namespace RadioControl
                 buffersReady = false;
                 // Clears only the first displayLimit samples, rounded by Convert.ToInt32. This
                 // count must not exceed sampleBuffer.Length.
-                Array.Clear(sampleBuffer, 0, Convert.ToInt32(displayLimit));
+                Array.Clear(sampleBuffer, 0, displayLimit > 0 ? Convert.ToInt32(displayLimit) : 0);
                 SpectrumScope.Channels[2].Data.Clear();
                 buffersReady = true;
             }

@@ -304,14 +304,14 @@ namespace RadioControl
 
                 // When there is less than one bin per pixel the line is widened to cover the gap;
                 // for example, FFTStepD 0.25 gives width 5.
-                if (FFTStepD < 1) SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32((1 / FFTStepD) + 1);
+                if (FFTStepD > 0 && FFTStepD < 1) SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32((1 / FFTStepD) + 1);
                 else SpectrumScope.ChannelLinks[0].Width = 2;
             }
             else
             {
                 FFTStepD = FFTStepE / 11.71875 / FFTStepF;
 
-                if (FFTStepD < 1) SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32((1 / FFTStepD) + 1);
+                if (FFTStepD > 0 && FFTStepD < 1) SpectrumScope.ChannelLinks[0].Width = Convert.ToInt32((1 / FFTStepD) + 1);
                 else SpectrumScope.ChannelLinks[0].Width = 2;
             }
 

@@ -371,7 +371,7 @@ namespace RadioControl
                     // a panel width of 922 that is about 0.00289, below 1, so the line width is
                     // Convert.ToInt32(345.8 + 1) = 347. At 1 or more the width stays 2.
                     workingResultX = currentXRange / 187.5 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }
@@ -387,7 +387,7 @@ namespace RadioControl
                 else if (samplingRate == 250000)
                 {
                     workingResultX = currentXRange / 15.285789 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }
@@ -404,7 +404,7 @@ namespace RadioControl
                 else if (samplingRate == 192000)
                 {
                     workingResultX = currentXRange / 11.71875 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }
@@ -420,7 +420,7 @@ namespace RadioControl
                 else if (samplingRate == 96000)
                 {
                     workingResultX = currentXRange / 11.71875 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }
@@ -436,7 +436,7 @@ namespace RadioControl
                 else if (samplingRate == 48000)
                 {
                     workingResultX = currentXRange / 11.71875 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }
@@ -452,7 +452,7 @@ namespace RadioControl
                 else
                 {
                     workingResultX = currentXRange / 10.7666 / panelwidth;
-                    if (workingResultX < 1)
+                    if (workingResultX > 0 && workingResultX < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32((1 / workingResultX) + 1);
                     }

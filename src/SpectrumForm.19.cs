@@ -239,7 +239,7 @@ namespace RadioControl
                     // When a pixel holds less than one point, the trace is widened to 1/ae + 1.
                     // For ae = 0.5 that is 3. Convert.ToInt32 rounds halves to even, so ae = 0.4
                     // gives 3.5, which becomes 4.
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -262,7 +262,7 @@ namespace RadioControl
                 else if (samplingRate == 250000)
                 {
                     ae = (ad / 15.285789 / ac);
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -282,7 +282,7 @@ namespace RadioControl
                 else if (samplingRate == 192000)
                 {
                     ae = (ad / 11.71875 / ac);
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -302,7 +302,7 @@ namespace RadioControl
                 else if (samplingRate == 96000)
                 {
                     ae = (ad / 11.71875 / ac);
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -322,7 +322,7 @@ namespace RadioControl
                 else if (samplingRate == 48000)
                 {
                     ae = (ad / 11.71875 / ac);
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -342,7 +342,7 @@ namespace RadioControl
                 else
                 {
                     ae = (ad / 10.7666 / ac);
-                    if (ae < 1)
+                    if (ae > 0 && ae < 1)
                     {
                         PlotScope.ChannelLinks[0].Width = Convert.ToInt32(1 / ae + 1);
                     }
@@ -370,7 +370,7 @@ namespace RadioControl
                 clearBuffers = false;
                 // This second clear covers only the first binWidth2 entries, the part in use after
                 // the rescale above.
-                System.Array.Clear(PeakHoldHalf, 0, Convert.ToInt32(binWidth2));
+                System.Array.Clear(PeakHoldHalf, 0, binWidth2 > 0 ? Convert.ToInt32(binWidth2) : 0);
                 PlotScope.Channels[2].Data.Clear();
                 clearBuffers = true;
             }
