@@ -59,11 +59,11 @@ namespace RadioControl {
                             bool cci = complexFilter.InputPin.Connect(fifthFourierTransform.OutputPin);
 
                             samplingRate = 192000;
-                            // For the SDR-IP path the input is wired to fifthFourierTransform, yet
-                            // the order and window step are set on fourierOrder14.
-                            fourierOrder14.Order = 14;
+                            // For the SDR-IP path the input is wired to fifthFourierTransform, and
+                            // the order and window step are set on it as well.
+                            fifthFourierTransform.Order = 14;
                             BufferLength = 16384;
-                            fourierOrder14.SamplingWindowStep = 0;
+                            fifthFourierTransform.SamplingWindowStep = 0;
                         }
                         else {
                             this.Text = "Spectrum Scope (192 kHz)";
