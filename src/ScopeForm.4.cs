@@ -424,8 +424,8 @@ namespace RadioControl {
 		}
 
 		/// <summary>
-		/// The setter takes MHz and stores Hz (14.2 becomes 14,200,000), but the getter returns the
-		/// stored Hz value unchanged.
+		/// The setter takes MHz and stores Hz (14.2 becomes 14,200,000), and the getter converts the
+		/// stored Hz value back to MHz.
 		/// </summary>
 		public double ActiveTunerFrequencyMHz
 		{
@@ -435,11 +435,11 @@ namespace RadioControl {
 				double result;
 				if (flag)
 				{
-					result = this.tunerAParams.TunerParams.RfFrequency.FrequencyHz;
+					result = this.tunerAParams.TunerParams.RfFrequency.FrequencyHz / 1000000.0;
 				}
 				else
 				{
-					result = this.tunerBParams.TunerParams.RfFrequency.FrequencyHz;
+					result = this.tunerBParams.TunerParams.RfFrequency.FrequencyHz / 1000000.0;
 				}
 				return result;
 			}
