@@ -107,6 +107,8 @@ namespace RadioControl
 
             if ((f = SdrplayApiGetDeviceParams(chosenDevice.DeviceHandle, out deviceParamsPointer)) != 0)
             {
+                MessageBox.Show(f.ToString());
+                return false;
             }
 
             // The whole handle structure is replaced by the driver's copy at deviceParamsPointer.
@@ -161,7 +163,7 @@ namespace RadioControl
 
             if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.TunerA || RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.DualTuner)
                 Marshal.StructureToPtr(tunerBParams, controlPointers.TunerBSettings, fDeleteOld: true);
-            if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.SingleTuner)
+            if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.SingleTuner || RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.DualTuner)
                 Marshal.StructureToPtr(tunerAParams, controlPointers.TunerASettings, fDeleteOld: true);
 
 
@@ -202,7 +204,7 @@ namespace RadioControl
             Marshal.StructureToPtr(commonParams, controlPointers.controlBlockA, fDeleteOld: true);
             if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.TunerA || RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.DualTuner)
                 Marshal.StructureToPtr(tunerBParams, controlPointers.TunerBSettings, fDeleteOld: true);
-            if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.SingleTuner)
+            if (RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.SingleTuner || RSPduo_Tuner_Resource_Selected == ScopeForm.TunerSelection.DualTuner)
                 Marshal.StructureToPtr(tunerAParams, controlPointers.TunerASettings, fDeleteOld: true);
 
 

@@ -362,8 +362,8 @@ namespace RadioControl
             // them; passing true frees the old contents first.
             Marshal.StructureToPtr( bandSettings, controlParams2.DeviceHandle, true );
             if ((RSPduo_Tuner_Resource_Selected == TunerResource.TunerA) || (RSPduo_Tuner_Resource_Selected == TunerResource.TunerC)) Marshal.StructureToPtr( tunerA, controlParams2.StreamHandle, true );
-            // Only TunerB writes tunerB, so with TunerC only tuner A's copy is written back.
-            if (RSPduo_Tuner_Resource_Selected == TunerResource.TunerB) Marshal.StructureToPtr( tunerB, controlParams2.ContextHandle, true );
+            // TunerC reads both tuners, so both copies are written back.
+            if ((RSPduo_Tuner_Resource_Selected == TunerResource.TunerB) || (RSPduo_Tuner_Resource_Selected == TunerResource.TunerC)) Marshal.StructureToPtr( tunerB, controlParams2.ContextHandle, true );
 
             ApiError err;
             if ((err = sdrplay_api_Init(deviceParams.DeviceHandleValue, ref ApiCallbacks, null)) != ApiError.Success)

@@ -12,13 +12,14 @@ public partial class SpectrumForm : Form
 {
 	public bool ProgramTuner( )
 	{
-		// The band settings are always written; the tuner structure written next depends on the
-		// selected resource, and tuner C shares tuner A's parameters.
+		// The band settings are always written; the tuner structures written next depend on the
+		// selected resource, and tuner C writes both.
 		Marshal.StructureToPtr( bandSettings, controlParams2.DeviceHandle, true );
 		if( ( RSPduo_Tuner_Resource_Selected == SpectrumForm.TunerResource.TunerA )
 			||( RSPduo_Tuner_Resource_Selected == SpectrumForm.TunerResource.TunerC ) )
 		Marshal.StructureToPtr( tunerA, controlParams2.StreamHandle, true );
-		if( RSPduo_Tuner_Resource_Selected == SpectrumForm.TunerResource.TunerB )
+		if( ( RSPduo_Tuner_Resource_Selected == SpectrumForm.TunerResource.TunerB )
+			||( RSPduo_Tuner_Resource_Selected == SpectrumForm.TunerResource.TunerC ) )
 		Marshal.StructureToPtr( tunerB, controlParams2.ContextHandle, true );
 		SuspendStreamAProcessing = 0;
 		SuspendStreamBProcessing = 0;
