@@ -161,18 +161,38 @@ namespace RadioControl
             // Lets the owning form keep running after this dialog closes instead of shutting down
             // along with it.
             configurationForm.CloseOnExit = false;
-            // Only the shared gain key is written back here, even when the per-band branch filled
-            // the controls on open, so a per-band value is not saved from this form.
-            ElmeLix.Properties.Settings.Default.SDRPlayGain = gainTrackBar.Value * -1;
+            // The gain is written back to the same key the controls were filled from on open.
+            int gain = gainTrackBar.Value * -1;
+            if (ElmeLix.Properties.Settings.Default.K3Scope == EmbeddedStrings.ReadString(51085))
+            {
+                ElmeLix.Properties.Settings.Default.SDRPlayGain = gain;
+            }
+            else
+            {
+                string frequency = configurationForm.GetPaddedCode();
+
+                if (frequency == EmbeddedStrings.ReadString(42339)) ElmeLix.Properties.Settings.Default.SdrPlayGain160 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42348)) ElmeLix.Properties.Settings.Default.SdrPlayGain80 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42357)) ElmeLix.Properties.Settings.Default.SdrPlayGain60 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42366)) ElmeLix.Properties.Settings.Default.SdrPlayGain40 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42375)) ElmeLix.Properties.Settings.Default.SdrPlayGain30 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42384)) ElmeLix.Properties.Settings.Default.SdrPlayGain20 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42393)) ElmeLix.Properties.Settings.Default.SdrPlayGain17 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42402)) ElmeLix.Properties.Settings.Default.SdrPlayGain15 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42411)) ElmeLix.Properties.Settings.Default.SdrPlayGain12 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42420)) ElmeLix.Properties.Settings.Default.SdrPlayGain10 = gain;
+                else if (frequency == EmbeddedStrings.ReadString(42429)) ElmeLix.Properties.Settings.Default.SdrPlayGain6 = gain;
+            }
+            ElmeLix.Properties.Settings.Default.DC_Correction_Alpha = dcCorrectionAlpha;
             ElmeLix.Properties.Settings.Default.Save();
         }
 
         private void defaultGainButton_Click(object sender, EventArgs e)
         {
-            // Setting only the number box leaves the slider where it was, because
-            // gainUpDown_ValueChanged does nothing; closing then saves the slider value, not this
-            // 70.
+            // Both controls are set, because gainUpDown_ValueChanged does nothing and closing
+            // saves the slider value.
             gainUpDown.Value = 70;
+            gainTrackBar.Value = -70;
         }
 
         private void gainTrackBar_Scroll(object sender, EventArgs e)
@@ -195,8 +215,7 @@ namespace RadioControl
         private void dcAlphaTrackBar_Scroll(object sender, EventArgs e)
         {
             // Inverse of the constructor scaling: slider 9950 gives alpha 0.995. The new value
-            // lives only in this field and the text box; nothing shown writes it back to the
-            // settings.
+            // is kept in this field and the text box and written back to the settings on close.
             dcCorrectionAlpha =  Convert.ToDouble(dcAlphaTrackBar.Value) / 10000;
             dcAlphaTextBox.Text = Convert.ToString(dcCorrectionAlpha);
         }
