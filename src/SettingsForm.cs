@@ -169,8 +169,8 @@ namespace RadioControl
             Settings.Default.clUseCustomCluster = false;
             // The node list is saved even when a custom cluster is in use, so switching back later
             // restores the previous node.
-            Settings.Default.clClusterNode = clusterNodeComboBox.SelectedItem.ToString();
-            mainForm.ClusterHost = clusterNodeComboBox.SelectedItem.ToString();
+            Settings.Default.clClusterNode = clusterNodeComboBox.Text;
+            mainForm.ClusterHost = clusterNodeComboBox.Text;
             Settings.Default.clClusterCallSign = callsignTextBox.Text;
             mainForm.Callsign = callsignTextBox.Text;
 
