@@ -410,8 +410,8 @@ namespace RadioControl
                 return null;
             }
 
-            // Row 6 is applied first so that the style branch below can still replace it. The
-            // plain-style branch resets BackColor to Gainsboro, which overrides row 6.
+            // Row 6 is applied first, before the style branch below. The plain-style branch
+            // also uses the row 6 BackColor.
             String colorText = table.Rows[6][EmbeddedStrings.ReadString(67598)].ToString();
             Color color = ColorTranslator.FromHtml(colorText);
 
@@ -470,7 +470,7 @@ namespace RadioControl
                         if (control is Button)
                         {
                             control.BackgroundImage = null;
-                            control.BackColor = Color.Gainsboro;
+                            control.BackColor = color;
                         }
                     }
                 }
