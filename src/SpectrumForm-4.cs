@@ -48,7 +48,7 @@ namespace RadioControl
 					break;
 				case "192000":
 					// At 192 kHz the K3 modes reuse the same fourier/complexOutput wiring as the
-					// 3.072 MHz case, while Order and step are still set on fourier192k.
+					// 3.072 MHz case, and Order and step are set on fourier as well.
 					if (this.ActiveBand == "K3 af 100Hz" || this.ActiveBand == "K3 af 25Hz")
 					{
 						this.Text = "LorneVex Display - K3";
@@ -57,10 +57,10 @@ namespace RadioControl
 						complexSource.InputPin.Connect(fourier.OutputPin);
 
 						this.samplingRate = 192000;
-						fourier192k.Order = 14;
+						fourier.Order = 14;
 						this.BufferLength = 16384;
 						// dont know if the step-size need to be a power of two
-						fourier192k.SamplingWindowStep = (uint)0;
+						fourier.SamplingWindowStep = (uint)0;
 					}
 					else
 					{
