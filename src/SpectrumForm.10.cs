@@ -14,18 +14,18 @@ namespace RadioControl
             // centre; IF mode always takes the mode-based path.
             if ((this.splitActive || this.samplingRate == 3072000.0 || this.samplingRate == 250000.0 || this.samplingRate == 1920000.0 || this.samplingRate == 192000.0) && !this.IfMode)
             {
+                double rate = this.samplingRate;
                 if (this.splitActive)
                 {
-                    // This overwrites the samplingRate field, so the span stays
-                    // scaledBandwidth-based for later calls even after split ends; scaledBandwidth
-                    // is taken as kHz.
-                    this.samplingRate = this.scaledBandwidth * 1000.0;
+                    // In split mode the span is scaledBandwidth-based for this call only;
+                    // scaledBandwidth is taken as kHz.
+                    rate = this.scaledBandwidth * 1000.0;
                 }
                 double offset = this.CalibrationOffset + this.BaseOffset;
                 // samplingRate is in Hz; dividing by 2000 gives the half-span in kHz, e.g. 192000
                 // Hz gives ±96 kHz around num.
-                axis.Min.Tick.Value = num - this.samplingRate / 2000.0 + offset;
-                ((Mitov.PlotLab.AxisValue)axis.Max).Tick.Value = num + this.samplingRate / 2000.0 + offset;
+                axis.Min.Tick.Value = num - rate / 2000.0 + offset;
+                ((Mitov.PlotLab.AxisValue)axis.Max).Tick.Value = num + rate / 2000.0 + offset;
                 ((Mitov.PlotLab.DataDisplay)this.PlotScope).ZoomTo(num - this.previousBandwidth / 2.0 + this.frequencyOffsetKhz, num + this.previousBandwidth / 2.0 + this.frequencyOffsetKhz, this.noiseLevel, this.averageLevel);
             }
             else
