@@ -22,7 +22,7 @@ namespace RadioControl
             // falls through to default and moves nothing.
             switch (this.BandKey)
             {
-                case "1.9m":
+                case "1.9MHz":
                     index = Settings.Default.BandEdge160m.IndexOf("|");
                     (this.PlotScope.MarkerGroups[0].Markers[1] as DisplayMarker).Position.X = Convert.ToDouble(Settings.Default.BandEdge160m.Substring(0, index));
                     // Skips the "|" itself so the second number starts just after it. With
