@@ -320,12 +320,12 @@ namespace RadioControl
             }
             resampledY = inputBuffer.ToArray();
 
-            for (int i = 8192; i < (long) BufferLength; i++)
+            for (int i = (int)(BufferLength / 2); i < (long) BufferLength; i++)
             {
                 rawY[i - (long) LoFrequency] = resampledY[i];
             }
 
-            for (int i = 8192; i < (long) BufferLength; i++)
+            for (int i = (int)(BufferLength / 2); i < (long) BufferLength; i++)
             {
                 rawY[i] = resampledY[i - (long) LoFrequency];
             }

@@ -188,10 +188,7 @@ namespace RadioControl {
             refreshTimer.Stop();
             statusTimer.Stop();
 
-            if (splitActive)
-            {
-                TransmitState.SpectrumReceived -= new EventHandler<SpectrumUpdateEventArgs>(OnSpectrumDataReceived);
-            }
+            TransmitState.SpectrumReceived -= new EventHandler<SpectrumUpdateEventArgs>(OnSpectrumDataReceived);
 
             running2 = false;
             radio.SetLimit(192);
@@ -367,14 +364,14 @@ namespace RadioControl {
 
             DecimatedValues = (double[])wholebuff.ToArray();
 
-            // Both copy loops start at index 0x2000 (8192). Indices below that are left as they
-            // were. BufferLength must not exceed the lengths of InputValues and DecimatedValues.
-            for (int i = 0x2000; i < BufferLength; i++)
+            // Both copy loops start at half of BufferLength. BufferLength must not exceed the
+            // lengths of InputValues and DecimatedValues.
+            for (int i = (int)(BufferLength / 2); i < BufferLength; i++)
             {
                 InputValues[i - DecimationFactor] = DecimatedValues[i];
             }
 
-            for (int i = 0x2000; i < BufferLength; i++)
+            for (int i = (int)(BufferLength / 2); i < BufferLength; i++)
             {
                 InputValues[i] = DecimatedValues[i - DecimationFactor];
             }
@@ -593,7 +590,7 @@ namespace RadioControl {
         {
             base.OnLoad(e);
             // Subscribes after the base load so handlers never run before the form is set up. The
-            // close handler unsubscribes only when split is active.
+            // close handler unsubscribes.
             TransmitState.SpectrumReceived += new EventHandler<SpectrumUpdateEventArgs>(OnSpectrumDataReceived);
         }
 

@@ -229,6 +229,38 @@ namespace RadioControl.Tests
             }
         }
 
+        /// <summary>
+        /// The panadapter on a 48 kHz sound card (4096 bins, fewer than the SDR's 16384) that
+        /// captures a tone of half full scale.
+        /// </summary>
+        [Fact]
+        public void ThePanadapterShowsAToneFromA48kHzSoundCard()
+        {
+            string wav = MakeTone(48000, 6000, 0.5);
+            Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", wav);
+            Settings.Default.K3Scope = "Sound card";
+            Settings.Default.KX3ScopeSamplingRate = 48000;
+            Settings.Default.ASIODeviceName = "Stand-in audio capture";
+            Settings.Default.ConnectionType = "Serial";
+            try
+            {
+                using (var watcher = new ModalWatcher())
+                using (var form = new SpectrumForm((IRecordStore)new RadioAt("14074000").GetTransparentProxy()))
+                {
+                    double[] spectrum = ShownChannel(form, form.PlotScope, 0);
+
+                    Assert.NotEmpty(spectrum);
+                    Assert.True(spectrum.Max() > 60);
+                    form.Close();
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", null);
+                File.Delete(wav);
+            }
+        }
+
         [Fact]
         public void ThePanadaptersShowAnIqToneAsAPeakAtItsFrequency()
         {
