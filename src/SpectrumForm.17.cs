@@ -243,14 +243,14 @@ namespace RadioControl
                 var maxArea = -1d;
 
                 for (; rangeStart < rangeEnd; rangeStart++) {
-                    // The terms pair Item1 with Item2 across the two points rather than X with X,
-                    // so the value differs from the plain triangle area formula; changing it
-                    // changes which point each bucket keeps.
+                    // Item2 (the index) is the X coordinate and Item1 (the level) the Y
+                    // coordinate in the triangle area formula; changing it changes which point
+                    // each bucket keeps.
                     var area =
-                        Math.Abs((pointFirst - avgSecond) *
-                                 (data[rangeStart].Item2 - pointSecond) -
-                                 (pointFirst - data[rangeStart].Item1) * (avgFirst -
-                                                                          pointSecond)) * 0.5;
+                        Math.Abs((pointSecond - avgSecond) *
+                                 (data[rangeStart].Item1 - pointFirst) -
+                                 (pointSecond - data[rangeStart].Item2) * (avgFirst -
+                                                                           pointFirst)) * 0.5;
                     if (area > maxArea) {
                         maxArea = area;
                         maxAreaPoint = data[rangeStart];

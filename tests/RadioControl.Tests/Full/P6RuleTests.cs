@@ -50,6 +50,16 @@ namespace RadioControl.Tests
             Assert.True(spread[9] > 0 && spread[11] > 0);
         }
 
+        [Fact]
+        public void ReducingATraceKeepsItsPeak()
+        {
+            // 64 bins (level, bin number) at a floor of 20 with one peak of 60, drawn as 8 points.
+            var trace = Enumerable.Range(0, 64).Select(i => Tuple.Create(i == 24 ? 60.0 : 20.0, i + 1.0)).ToList();
+
+            Assert.Contains(trace[24], SpectrumForm.DownsampleLttb(trace, 8));
+            Assert.Contains(trace[24], ScopeForm.DownsampleLttb(trace, 8));
+        }
+
         [Theory]
         [InlineData(107.4, 100)]
         [InlineData(108.0, 200)]
