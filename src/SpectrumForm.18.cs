@@ -50,6 +50,8 @@ namespace RadioControl
 
             real = e.InBuffer.GetReal();
             imaginary = e.InBuffer.GetImaginary();
+            var rawReal = Enumerable.Range(0, (int)BufferLength).Select(k => real[(uint)k]).ToArray();
+            var rawImaginary = Enumerable.Range(0, (int)BufferLength).Select(k => imaginary[(uint)k]).ToArray();
 
             // The output buffer has a fixed length of 16384, independent of BufferLength.
             ComplexBuffer DCCancel = new ComplexBuffer(16384);
@@ -65,13 +67,13 @@ namespace RadioControl
                     // The modulo only matters at i = 0, where it maps N back to 0 instead of past
                     // the end.
                     NegativeIndex = (BufferLength - i) % BufferLength;
-                    X.Real = real[i];
-                    X.Imaginary = imaginary[i];
-                    Y.Real = real[NegativeIndex];
-                    Y.Imaginary = imaginary[NegativeIndex];
+                    X.Real = rawReal[i];
+                    X.Imaginary = rawImaginary[i];
+                    Y.Real = rawReal[NegativeIndex];
+                    Y.Imaginary = rawImaginary[NegativeIndex];
 
-                    // real and imaginary are rewritten in place. A later bin whose mirror was
-                    // already visited reads that mirror's corrected value, not its raw one.
+                    // real and imaginary are rewritten in place. Every bin reads its mirror's raw
+                    // value from the copies taken before the loop.
                     real[i] = X.Real + Y.Real - ((X.Imaginary + Y.Imaginary) * sinTable[(int)NegativeIndex]) + ((X.Real - Y.Real) * cosTable[(int)NegativeIndex]);
                     imaginary[i] = X.Imaginary - Y.Imaginary + ((X.Imaginary + Y.Imaginary) * cosTable[(int)NegativeIndex]) + ((X.Real - Y.Real) * sinTable[(int)NegativeIndex]);
                 }
@@ -84,10 +86,10 @@ namespace RadioControl
                 for (uint i = 0; i < BufferLength; i++)
                 {
                     NegativeIndex = (BufferLength - i) % BufferLength;
-                    X.Real = real[i];
-                    X.Imaginary = imaginary[i];
-                    Y.Real = real[NegativeIndex];
-                    Y.Imaginary = imaginary[NegativeIndex];
+                    X.Real = rawReal[i];
+                    X.Imaginary = rawImaginary[i];
+                    Y.Real = rawReal[NegativeIndex];
+                    Y.Imaginary = rawImaginary[NegativeIndex];
 
                     real[i] = X.Real + Y.Real - ((X.Imaginary + Y.Imaginary) * Gain * Math.Sin(Phase)) + ((X.Real - Y.Real) * Gain * Math.Cos(Phase));
                     imaginary[i] = X.Imaginary - Y.Imaginary + ((X.Imaginary + Y.Imaginary) * Gain * Math.Cos(Phase)) + ((X.Real - Y.Real) * Gain * Math.Sin(Phase));
