@@ -185,15 +185,14 @@ namespace RadioControl
             get
             {
                 if (RSPduoProgrammedTuner == TunerResource.TunerB)
-                    return tunerB.FullReceiver.ConfigThreshold.ThresholdLevel;
+                    return tunerB.FullReceiver.ConfigThreshold.ThresholdLevel / 1.0e6;
                 else
-                    return tunerA.FullReceiver.ConfigThreshold.ThresholdLevel;
+                    return tunerA.FullReceiver.ConfigThreshold.ThresholdLevel / 1.0e6;
             }
             set
             {
-                // Input is in MHz but the stored value is in Hz, while the getter returns it
-                // unscaled, so reading back gives Hz: setting 14.2 stores and later returns
-                // 14200000.
+                // Input is in MHz but the stored value is in Hz, and the getter scales it back:
+                // setting 14.2 stores 14200000 and later returns 14.2.
                 if (RSPduoProgrammedTuner == TunerResource.TunerB)
                     tunerB.FullReceiver.ConfigThreshold.ThresholdLevel = value * 1.0e6;
                 else
