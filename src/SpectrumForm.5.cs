@@ -309,6 +309,8 @@ namespace RadioControl
 
             if ((err = sdrplay_api_GetDeviceParams(deviceParams.DeviceHandleValue, out IntPtr streamaptr)) != ApiError.Success)
             {
+                MessageBox.Show("Error, failed to get device parameters, err: " + err);
+                return false;
             }
             // Replaces the handles zeroed above with the structure returned by the API, and those
             // handles are used by ReadDeviceStructs.
