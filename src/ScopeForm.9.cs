@@ -169,8 +169,8 @@ namespace RadioControl
                 string frequency =
                     controller.ResolveAlias("frequency");
 
-                // This check does not require an "FA" prefix, unlike the one in PanView.
-                if (!string.IsNullOrEmpty(frequency) && frequency.Length >= 14)
+                // As in PanView, the reply must carry the "FA" prefix before it is parsed.
+                if (!string.IsNullOrEmpty(frequency) && frequency.StartsWith("FA") && frequency.Length >= 14)
                 {
                     double displayHz =
                         Convert.ToDouble(frequency.Substring(5, 9)) / 1000.0;

@@ -114,9 +114,9 @@ namespace RadioControl
             {
                 radio.SetReference(EmbeddedStrings.ReadString(54203));
                 string response = radio.ResolveAlias(EmbeddedStrings.ReadString(131648));
-                // Unlike ScrollChart, the response prefix is not checked here before parsing, so
-                // any reply of 14 or more characters is parsed.
-                if (!string.IsNullOrEmpty(response) && response.Length >= 14)
+                // As in ScrollChart, the response prefix is checked here before parsing, so only
+                // the expected reply of 14 or more characters is parsed.
+                if (!string.IsNullOrEmpty(response) && response.StartsWith(EmbeddedStrings.ReadString(158710)) && response.Length >= 14)
                 {
                     double start = System.Convert.ToDouble(response.Substring(5, 9)) / 1000;
                     PlotScope.XAxis.Min.Tick.Value = start;
