@@ -6,9 +6,9 @@ namespace RadioControl
 	{
 		public void RaiseStatusChanged()
 		{
-			// This throws NullReferenceException when there are no subscribers, and handlers
+			// This does nothing when there are no subscribers, and handlers
 			// receive null unless PendingArgs was set.
-			this.StatusChanged(this, this.PendingArgs);
+			this.StatusChanged?.Invoke(this, this.PendingArgs);
 		}
 
 		public event StatusNotifier.StatusChangedHandler StatusChanged;
