@@ -57,6 +57,7 @@ namespace RadioControl
                         // write messages to a XML file;
                         DataSet ds = new DataSet(EmbeddedStrings.ReadString(49808));
                         // add the datatable to the dataset;
+                        if (historyTable.DataSet != null) historyTable.DataSet.Tables.Remove(historyTable);
                         ds.Tables.Add(historyTable);
                         // then complete the file with the data from the dataset;
                         ds.WriteXml(keyerMessageFile);
