@@ -179,10 +179,9 @@ namespace RadioControl
                 // get the newest qso from the last log (the last row)
                 DataRow newestLogFetched = this.LogTable.Rows[this.LogTable.Rows.Count - 1];
 
-                // The length is taken from one column (48285) while the value appended comes from
-                // another (15151). The two must stay matched field by field, or the stated length
-                // will not match the text that follows it.
-                cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48285)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
+                // The length and the value appended both come from the 15151 column, so the stated
+                // length matches the text that follows it.
+                cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119788) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString());
                 // Unlike its neighbours, the length written here is the value's length minus 5, so
                 // the stated length is shorter than the text appended after it. Such a value must
@@ -241,9 +240,9 @@ namespace RadioControl
                 // get the newest qso from the last log (the last row)
                 DataRow newestLogFetched = this.LogTable.Rows[this.LogTable.Rows.Count - 1];
 
-                // As in the file export, the length is taken from the 48285 column and the value
-                // from the 15151 column.
-                cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48285)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
+                // As in the file export, the length and the value are both taken from the 15151
+                // column.
+                cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119788) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString());
                 // The length written here is the value's length minus 5, the same as in the file
                 // export.
@@ -269,13 +268,12 @@ namespace RadioControl
                     stringToEdit = stringToEdit.Insert(stringToEdit.Length - 6, EmbeddedStrings.ReadString(17596));
                 }
 
-                // The stated length is the original length plus one, so it covers the one string
-                // inserted by the else branch. A value padded in the if branch grows by the prefix
-                // as well as the insert, so its stated length differs from what is sent.
-                cleanedString.Append(EmbeddedStrings.ReadString(119960) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48294)].ToString().Length + 1) + EmbeddedStrings.ReadString(17078) + stringToEdit);
+                // The stated length is the length of the edited value, so it covers the prefix and
+                // the insert in either branch.
+                cleanedString.Append(EmbeddedStrings.ReadString(119960) + Convert.ToString(stringToEdit.Length) + EmbeddedStrings.ReadString(17078) + stringToEdit);
                 // The same edited value and length as the line above, written under a second field
                 // name.
-                cleanedString.Append(EmbeddedStrings.ReadString(120261) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48294)].ToString().Length + 1) + EmbeddedStrings.ReadString(17078) + stringToEdit);
+                cleanedString.Append(EmbeddedStrings.ReadString(120261) + Convert.ToString(stringToEdit.Length) + EmbeddedStrings.ReadString(17078) + stringToEdit);
                 cleanedString.Append(EmbeddedStrings.ReadString(119973) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(40204)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(40204)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119986) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48303)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(48303)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119999) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(48312)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(48312)].ToString());
