@@ -38,8 +38,8 @@ namespace RadioControl
         public static void SendReport(string date, string time, string frequency, int referenceLevel, double[] data)
         {
             string dataText = ""; // spectrum values formatted as text
-            // A new client is created for every report and the previous one is only replaced, not
-            // closed.
+            // A new client is created for every report and the previous one is closed first.
+            if (udpClient != null) udpClient.Close();
             udpClient = new UdpClient();
             udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
 
@@ -52,8 +52,8 @@ namespace RadioControl
                                + "</FREQ>" + Environment.NewLine;
 
             dataText = FormatData( data, referenceLevel);
-            // Only a closing DATA tag is written, no opening one.
-            message = message + dataText + "</DATA>" + Environment.NewLine;
+            // The data values are wrapped in opening and closing DATA tags.
+            message = message + "<DATA>" + dataText + "</DATA>" + Environment.NewLine;
 
             // Send the UDP packet to the configured host
             try

@@ -29,7 +29,7 @@ namespace RadioControl.Tests
 
                 IPEndPoint from = null;
                 string report = Encoding.ASCII.GetString(receiver.Receive(ref from));
-                Assert.Equal(string.Join(Environment.NewLine, "<CALLSIGN>TEST</CALLSIGN>", "<TIME>2024-01-02 03:04:05</TIME>", "<PACKMODE>INST</PACKMODE>", "<FREQ>14074000</FREQ>", "0,12,20</DATA>", ""), report);
+                Assert.Equal(string.Join(Environment.NewLine, "<CALLSIGN>TEST</CALLSIGN>", "<TIME>2024-01-02 03:04:05</TIME>", "<PACKMODE>INST</PACKMODE>", "<FREQ>14074000</FREQ>", "<DATA>0,12,20</DATA>", ""), report);
             }
         }
 
