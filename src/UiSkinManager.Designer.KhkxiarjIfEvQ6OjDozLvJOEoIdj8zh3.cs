@@ -29,10 +29,14 @@ namespace RadioControl
                 System.Data.XmlReadMode ord = ddsCurrent.ReadXml(path);
                 skinTable = ddsCurrent.Tables[EmbeddedStrings.ReadString(107801)];
 
-                // The read of row 6 only checks that the table has at least seven rows and the
-                // expected column. A missing table, too few rows or an unreadable file all land in
-                // the catch, and nothing is applied.
+                // The read of row 6 checks the expected column, and each colour row from 1 to 9 is
+                // parsed once. A missing table, too few rows, an unparsable colour or an unreadable
+                // file all land in the catch, and nothing is applied.
                 String checkValue = skinTable.Rows[6][EmbeddedStrings.ReadString(67598)].ToString();
+                for (int i = 1; i <= 9; i++)
+                {
+                    ColorTranslator.FromHtml(skinTable.Rows[i][EmbeddedStrings.ReadString(67598)].ToString());
+                }
 
             }
             catch (Exception)
@@ -47,8 +51,8 @@ namespace RadioControl
 
 
             String buttonBackText = skinTable.Rows[6][EmbeddedStrings.ReadString(67598)].ToString();
-            // FromHtml accepts "#RRGGBB" and known colour names. A value it cannot parse throws
-            // here, outside the try, after some controls have already been recoloured.
+            // FromHtml accepts "#RRGGBB" and known colour names. Every colour row has already
+            // been parsed once inside the try above.
             Color buttonBackColor = ColorTranslator.FromHtml(buttonBackText);
             buttonBackText = GetKnownColorName(buttonBackColor);
             ButtonBackColorBox.SelectedText = buttonBackText;
