@@ -183,10 +183,7 @@ namespace RadioControl
                 // length matches the text that follows it.
                 cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119788) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString());
-                // Unlike its neighbours, the length written here is the value's length minus 5, so
-                // the stated length is shorter than the text appended after it. Such a value must
-                // have at least 5 characters, or the count comes out negative.
-                cleanedString.Append(EmbeddedStrings.ReadString(119810) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString().Length - 5) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString());
+                cleanedString.Append(EmbeddedStrings.ReadString(119810) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119844) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119863)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119863)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119878) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119903)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119903)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119924) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119935)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119935)].ToString());
@@ -244,9 +241,7 @@ namespace RadioControl
                 // column.
                 cleanedString.Append(EmbeddedStrings.ReadString(119775) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(15151)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119788) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119801)].ToString());
-                // The length written here is the value's length minus 5, the same as in the file
-                // export.
-                cleanedString.Append(EmbeddedStrings.ReadString(119810) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString().Length - 5) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString());
+                cleanedString.Append(EmbeddedStrings.ReadString(119810) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119829)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119844) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119863)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119863)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119878) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119903)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119903)].ToString());
                 cleanedString.Append(EmbeddedStrings.ReadString(119924) + Convert.ToString(newestLogFetched[EmbeddedStrings.ReadString(119935)].ToString().Length) + EmbeddedStrings.ReadString(17078) + newestLogFetched[EmbeddedStrings.ReadString(119935)].ToString());

@@ -198,7 +198,7 @@ namespace RadioControl {
                 // receiver reads the wrong number of characters.
                 builder.Append(
                     EmbeddedStrings.ReadString(119775)
-                    + System.Convert.ToString(row[EmbeddedStrings.ReadString(48285)].ToString().Length)
+                    + System.Convert.ToString(row[EmbeddedStrings.ReadString(15151)].ToString().Length)
                     + EmbeddedStrings.ReadString(17078)
                     + row[
                         EmbeddedStrings.ReadString(15151)
@@ -212,12 +212,11 @@ namespace RadioControl {
                         EmbeddedStrings.ReadString(119801)
                     ].ToString()
                 );
-                // Unlike every other field, the length sent here is the value's length minus 5,
-                // while the full value is still appended; a value shorter than 5 characters gives
-                // a negative number in the text.
+                // As with every other field, the length sent here is the full length of the
+                // value that is appended.
                 builder.Append(
                     EmbeddedStrings.ReadString(119810)
-                    + System.Convert.ToString(row[EmbeddedStrings.ReadString(119829)].ToString().Length - 5)
+                    + System.Convert.ToString(row[EmbeddedStrings.ReadString(119829)].ToString().Length)
                     + EmbeddedStrings.ReadString(17078)
                     + row[
                         EmbeddedStrings.ReadString(119829)
