@@ -1583,7 +1583,7 @@ namespace RadioControl
             toggleButton.Click += ToggleSideTone;
             button6.Click += ResetProgressDisplay;
             // Each step handler lights another button than the one its name gives
-            // (MainForm4.44.cs:212), and goes on the button it lights.
+            // (MainForm4.StepLockAndNoiseReduction.cs:212), and goes on the button it lights.
             StepSmallButton.Click += SetStepOne;
             StepLargeButton.Click += SetStepSmall;
             StepOneButton.Click += SetStepLarge;
