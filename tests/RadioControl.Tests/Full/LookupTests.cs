@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RadioControl.Tests
 {
-    public class P9LookupTests
+    public class LookupTests
     {
         private const string Found = "<Response><Licenses><fccId>0004411223</fccId></Licenses></Response>";
         private const string Detail = "<Response><Licenses><fccId>0004411223</fccId></Licenses><Licensee><licenseeFirstName>Ann</licenseeFirstName><licenseeMI>Q</licenseeMI><licenseeLastName>Smith</licenseeLastName><city>Boston</city><state>MA</state><operatorClassCode>E</operatorClassCode></Licensee></Response>";
@@ -95,7 +95,7 @@ namespace RadioControl.Tests
                     files.Add(file);
                     return $"--answer \"{a.value}\" \"{file}\"";
                 }));
-                string script = Path.Combine(P9LogbookTests.RepoRoot(), "stubs", "web", "lookup_standin.py");
+                string script = Path.Combine(LogbookTests.RepoRoot(), "stubs", "web", "lookup_standin.py");
                 process = Process.Start(new ProcessStartInfo("python3", $"\"{script}\" {args}") { UseShellExecute = false, RedirectStandardOutput = true });
                 Settings.Default.CallsignLookupHost = "http://127.0.0.1:" + process.StandardOutput.ReadLine();
             }

@@ -14,7 +14,7 @@ namespace RadioControl.Tests
     /// <summary>
     /// The compact radio window MainForm6 on the link MainForm3 opens to the stand-in radio.
     /// </summary>
-    public class P3MainForm6Tests
+    public class MainForm6Tests
     {
 
 

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RadioControl.Tests
 {
-    public class P1SetupTests
+    public class SetupTests
     {
         private static MainForm7 OpenSetup(MainForm3 main, string port)
         {

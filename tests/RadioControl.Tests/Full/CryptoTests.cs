@@ -5,7 +5,7 @@ using Xunit;
 
 namespace RadioControl.Tests
 {
-    public class P10CryptoTests
+    public class CryptoTests
     {
         /// <summary>
         /// The bytes of a private key as CipherFacade reads them: a non-zero byte, half the modulus

@@ -13,7 +13,7 @@ namespace RadioControl.Tests
     /// The rules the settings and tool windows rest on: the stored-settings field format, the
     /// skin chosen from the settings and the promotion's reminder rules.
     /// </summary>
-    public class P7RuleTests
+    public class ToolWindowRuleTests
     {
         [Fact]
         public void SettingsFieldsReadBackAsWritten()

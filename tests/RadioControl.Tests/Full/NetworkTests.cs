@@ -12,7 +12,7 @@ using Xunit;
 
 namespace RadioControl.Tests
 {
-    public class P9NetworkTests
+    public class NetworkTests
     {
         [Fact]
         public void TheSpectrumReportArrivesOnLoopback()

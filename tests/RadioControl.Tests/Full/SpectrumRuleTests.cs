@@ -11,7 +11,7 @@ namespace RadioControl.Tests
     /// The rules the spectrum windows rest on: the averaging and smoothing of a spectrum, the
     /// view spans a zoom snaps to, and the delimited text the filter tables are read from.
     /// </summary>
-    public class P6RuleTests
+    public class SpectrumRuleTests
     {
         [Fact]
         public void TheAveragingFilterBlendsEachSpectrumIntoTheLast()

@@ -12,7 +12,7 @@ namespace RadioControl.Tests
     /// The CW terminal and the keyer behind it, on the radio window MainForm4 over the link to the
     /// stand-in radio, with stubs/keyer/keyer_standin.py as the keyer.
     /// </summary>
-    public class P8TerminalTests
+    public class TerminalTests
     {
         private sealed class StandInKeyer : IDisposable
         {

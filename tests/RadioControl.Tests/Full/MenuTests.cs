@@ -15,7 +15,7 @@ namespace RadioControl.Tests
     /// fallback a command's prefix, code and terminator read as empty, so what reaches the radio
     /// is the value as the handler formats it.
     /// </summary>
-    public class P8MenuTests
+    public class MenuTests
     {
 
         private static void Click(Form form, string button) => Field<Button>(form, button).PerformClick();

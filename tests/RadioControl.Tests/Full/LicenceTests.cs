@@ -7,12 +7,12 @@ namespace RadioControl.Tests
     /// <summary>
     /// The licence check and its trial count, each test with its own store folder.
     /// </summary>
-    public class P10LicenceTests : IDisposable
+    public class LicenceTests : IDisposable
     {
         private readonly string savedInfoStorePath = EnvironmentValidator.InfoStorePath;
-        private readonly string folder = Path.Combine(Path.GetTempPath(), "P10LicenceTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "LicenceTests-" + Guid.NewGuid().ToString("N"));
 
-        public P10LicenceTests()
+        public LicenceTests()
         {
             EnvironmentValidator.InfoStorePath = Path.Combine(folder, "client.info");
         }
@@ -107,7 +107,7 @@ namespace RadioControl.Tests
         [Fact]
         public void TheOneInstanceSemaphoreAdmitsOnlyItsCount()
         {
-            string name = "P10LicenceTests-" + Guid.NewGuid().ToString("N");
+            string name = "LicenceTests-" + Guid.NewGuid().ToString("N");
             using (var first = new NamedSemaphore(1, 1, name))
             using (var second = new NamedSemaphore(1, 1, name))
             {

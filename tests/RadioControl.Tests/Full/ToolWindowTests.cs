@@ -11,10 +11,10 @@ using static RadioControl.Tests.Reflected;
 namespace RadioControl.Tests
 {
     /// <summary>
-    /// The tool windows of part P7 as the radio windows open them: the keypad and the schedule
+    /// The settings and tool windows as the radio windows open them: the keypad and the schedule
     /// window hand a frequency to the radio window, which sends it through MainForm3.
     /// </summary>
-    public class P7WindowTests
+    public class ToolWindowTests
     {
         /// <summary>
         /// The link to the stand-in radio; a read sent through it after a command returns only

@@ -16,7 +16,7 @@ namespace RadioControl.Tests
     /// The radio window MainForm9 on the stand-in radio, through the link MainForm3 opens: its
     /// sliders send their CAT commands as the user moves them.
     /// </summary>
-    public class P5MainForm9Tests
+    public class MainForm9Tests
     {
 
 

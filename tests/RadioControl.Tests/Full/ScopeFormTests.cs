@@ -14,7 +14,7 @@ namespace RadioControl.Tests
     /// them. The radio window is not shown, so the form's monitor loop waits and the centre stays
     /// at 0 kHz on the axis the layout gives (-1536 to 1536 kHz).
     /// </summary>
-    public class P6ScopeFormTests
+    public class ScopeFormTests
     {
         /// <summary>Runs the test on the scope window MainForm4's menu opens, then closes it.</summary>
         private static void WithScope(Action<StandInRadio, MainForm3, ScopeForm> test)

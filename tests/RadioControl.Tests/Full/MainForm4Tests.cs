@@ -12,9 +12,9 @@ namespace RadioControl.Tests
     /// <summary>
     /// The radio window MainForm4 on the link MainForm3 opens to the stand-in radio.
     /// </summary>
-    public class P2MainForm4Tests
+    public class MainForm4Tests
     {
-        public P2MainForm4Tests()
+        public MainForm4Tests()
         {
             // The promotion the window shows on load has been answered for this version.
             Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;

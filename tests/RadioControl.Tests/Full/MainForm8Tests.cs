@@ -16,7 +16,7 @@ namespace RadioControl.Tests
     /// send their commands through MainForm3, the radio keeps what they set (read back through
     /// the link, whose answers come without the terminator).
     /// </summary>
-    public class P4MainForm8Tests
+    public class MainForm8Tests
     {
         private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
 

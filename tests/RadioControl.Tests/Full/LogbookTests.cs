@@ -7,11 +7,11 @@ using Xunit;
 
 namespace RadioControl.Tests
 {
-    public class P9LogbookTests : IDisposable
+    public class LogbookTests : IDisposable
     {
         private readonly string logbook = Path.Combine(Path.GetTempPath(), "logbook-" + Guid.NewGuid().ToString("N") + ".db");
 
-        public P9LogbookTests()
+        public LogbookTests()
         {
             string schema = File.ReadAllText(Path.Combine(RepoRoot(), "stubs", "logbook", "schema.sql"));
             using (var connection = new SQLiteConnection("Data Source=" + logbook + ";Version=3;"))

@@ -15,11 +15,11 @@ using static RadioControl.Tests.Reflected;
 namespace RadioControl.Tests
 {
     /// <summary>
-    /// Part P6's windows as the radio windows open them, on audio, samples and a networked radio
+    /// The spectrum and audio windows as the radio windows open them, on audio, samples and a networked radio
     /// that the tests make: the audio FFT and scope windows, the SDR device the panadapters find,
     /// and TransmitState's session with the stand-in network server.
     /// </summary>
-    public class P6SpectrumAudioTests
+    public class SpectrumAudioTests
     {
         /// <summary>A WAV file of a sine of the given frequency and amplitude (full scale 1).</summary>
         private static string MakeTone(int sampleRate, double frequency, double amplitude)
