@@ -34,12 +34,6 @@ namespace RadioControl
         public bool AuxLoopEnabled => IsAuxPort3Connected;
         public bool AuxPortEnabled => IsAuxPort4Connected;
 
-        // The names MainForm4 uses for SendCommand.
-        public string Read(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string incomingCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string ExecuteCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string SendCommandGetResponse(string command, bool waitForReply) => SendCommand(command, waitForReply);
-
         // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
         public void SetTransmitting() => QueryPower();
         public void SetReceiving() => PowerOn();

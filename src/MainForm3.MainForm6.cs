@@ -35,15 +35,6 @@ namespace RadioControl
         public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
         public Color IndicatorColor => ButtonOnColor;
 
-        // Other names the window uses for SendCommand.
-        public string SendReceive(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string EnqueueCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string slc(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string TranslateCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string QueryDeviceState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string ReadValue(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string ReadBoolSetting(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-
         // After the radio answered with its error reply, and before the model read: what no one
         // has read yet is dropped.
         public void RecoverFromError() => ClearBuffers();

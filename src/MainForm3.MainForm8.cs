@@ -38,13 +38,6 @@ namespace RadioControl
         public bool AuxPollPortOpen => IsAuxPort4Connected;
         public bool AuxPollPort2Open => IsAuxPort6Connected;
 
-        // Other names MainForm8 uses for SendCommand.
-        public string SendCatCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string SendAndReceive(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string ReplaceCommandsInString(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string SendQuery(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string SendRequest(string command, bool waitForReply) => SendCommand(command, waitForReply);
-
         // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
         public void StartTransmit() => QueryPower();
         public void StopTransmit() => PowerOn();

@@ -42,10 +42,6 @@ namespace RadioControl
         public bool TrendEnabled => IsAuxPort5Connected;
         public bool ExportEnabled => IsAuxPort6Connected;
 
-        // Other names the radio windows use for SendCommand.
-        public string SetState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string FormatCatCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-
         /// <summary>
         /// Drops what the radio sent and what waits to be sent, after the radio has answered a
         /// command with an error.

@@ -227,11 +227,6 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Another name the radio windows use for SendCommand.
-        /// </summary>
-        public string c1ff948c4a2ace266527f091332ec8b84(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-
-        /// <summary>
         /// Reads the radio's next answer without its terminator; empty when nothing comes in time.
         /// </summary>
         public string ReadResponse()

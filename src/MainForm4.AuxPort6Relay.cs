@@ -17,7 +17,7 @@ namespace RadioControl
         /// </summary>
         public void PollAuxPort2()
         {
-            // strField takes the return value of incomingCommand in the EX branches, but nothing
+            // strField takes the return value of SendCommand in the EX branches, but nothing
             // later in the loop reads it.
             string incomingData = "", strField;
             while (IsActive)
@@ -338,55 +338,55 @@ namespace RadioControl
                                 // Radio-information queries go to the radio first and get a fixed
                                 // 50 ms wait before the cached field is sent. If the radio takes
                                 // longer to answer, the reply carries the previous value.
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(52295), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_0 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68675))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68675), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_1 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68684))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68684), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_2 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68693))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68693), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_3 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68702))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68702), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_4 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68711))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68711), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_5 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68720))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68720), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_6 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(68729))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(68729), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_7 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (validteStringInput == EmbeddedStrings.ReadString(211150))
                             {
-                                radioLink.incomingCommand(EmbeddedStrings.ReadString(211150), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(riRadioInformation_8 + EmbeddedStrings.ReadString(18086));
                             }
@@ -614,7 +614,7 @@ namespace RadioControl
                                 }
                                 else if (incomingData.Contains(EmbeddedStrings.ReadString(51583)) && incomingData.Length == 9)
                                 {
-                                    strField = radioLink.incomingCommand(incomingData, true);
+                                    strField = radioLink.SendCommand(incomingData, true);
                                     System.Threading.Thread.Sleep(LargeStep);
                                     // returnedEXData is read after a fixed wait, so a slow radio
                                     // can leave the previous EX answer in it.
@@ -623,7 +623,7 @@ namespace RadioControl
                                 }
                                 else if (incomingData.Contains(EmbeddedStrings.ReadString(51583)) && incomingData.Length == 6)
                                 {
-                                    strField = radioLink.incomingCommand(incomingData, true);
+                                    strField = radioLink.SendCommand(incomingData, true);
                                     System.Threading.Thread.Sleep(LargeStep);
                                     radioLink.auxPort6.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
                                     incomingData = "";
@@ -647,7 +647,7 @@ namespace RadioControl
                                     // Everything not matched above, including an altered line
                                     // after the remap, goes to the radio without a reply from this
                                     // loop.
-                                    radioLink.incomingCommand(incomingData, true);
+                                    radioLink.SendCommand(incomingData, true);
                                 }
                             }
                         }

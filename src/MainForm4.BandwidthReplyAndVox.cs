@@ -496,14 +496,14 @@ namespace RadioControl
         {
             if (IsCompact)
             {
-                string l7 = radioLink.SendCommandGetResponse(EmbeddedStrings.ReadString(211593), true);
+                string l7 = radioLink.SendCommand(EmbeddedStrings.ReadString(211593), true);
 
             }
             else
             {
                 // The command is built as prefix + status + terminator, so status must already be
                 // in the radio's expected format.
-                string l7 = radioLink.SendCommandGetResponse(EmbeddedStrings.ReadString(228594) + status + EmbeddedStrings.ReadString(18086), true);
+                string l7 = radioLink.SendCommand(EmbeddedStrings.ReadString(228594) + status + EmbeddedStrings.ReadString(18086), true);
 
             }
            

@@ -47,7 +47,7 @@ namespace RadioControl
                     // same order on every scroll.
                     if (naNarrowStatus == EmbeddedStrings.ReadString(71943))
                     {
-                        radioLink.ExecuteCommand(EmbeddedStrings.ReadString(71952), true);
+                        radioLink.SendCommand(EmbeddedStrings.ReadString(71952), true);
                     }
 
                     // Abs runs after both clamps, so a negative slider value passes the upper
@@ -57,7 +57,7 @@ namespace RadioControl
 
                     // The width value is padded to two digits, so 7 goes out as "07" between the
                     // fixed prefix and suffix.
-                    radioLink.ExecuteCommand(EmbeddedStrings.ReadString(231951) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231951) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
@@ -88,10 +88,10 @@ namespace RadioControl
                     // the value is formatted.
                     if (naSubNarrowStatus == EmbeddedStrings.ReadString(211141))
                     {
-                        radioLink.ExecuteCommand(EmbeddedStrings.ReadString(231000), true);
+                        radioLink.SendCommand(EmbeddedStrings.ReadString(231000), true);
                     }
 
-                    radioLink.ExecuteCommand(EmbeddedStrings.ReadString(231960) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231960) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
 
                 // The spoken text is looked up from the raw slider value, not the clamped
@@ -137,7 +137,7 @@ namespace RadioControl
                         centerValue = 1; // skip 0 value;
                     }
 
-                    radioLink.ExecuteCommand(EmbeddedStrings.ReadString(231951) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231951) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
@@ -163,7 +163,7 @@ namespace RadioControl
                         centerValue = 1; // skip 0 value;
                     }
 
-                    radioLink.ExecuteCommand(EmbeddedStrings.ReadString(231960) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231960) + Convert.ToString(centerValue).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
 
                 speechCenterValue = LookupBandwidthText(Convert.ToString(bandwidthSlider.Value).PadLeft(2, '0'), mdMode);
@@ -361,11 +361,11 @@ namespace RadioControl
                     string stepText = Convert.ToString(step);
                     if (!IsCompact)
                     {
-                        radioLink.ExecuteCommand(EmbeddedStrings.ReadString(232346) + stepText.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                        radioLink.SendCommand(EmbeddedStrings.ReadString(232346) + stepText.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                     }
                     else
                     {
-                        radioLink.ExecuteCommand(EmbeddedStrings.ReadString(232353) + stepText.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                        radioLink.SendCommand(EmbeddedStrings.ReadString(232353) + stepText.PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                     }
                 }
             }
@@ -378,7 +378,7 @@ namespace RadioControl
         /// </summary>
         private void SetFilterStep(string command, double value, string labelText)
         {
-            radioLink.ExecuteCommand(command, true);
+            radioLink.SendCommand(command, true);
             bandwidthValue = value;
             statusLabel.Text = labelText;
         }
@@ -389,7 +389,7 @@ namespace RadioControl
         /// </summary>
         private void SetSubFilterStep(string command, string subWidth, string labelText)
         {
-            radioLink.ExecuteCommand(command, true);
+            radioLink.SendCommand(command, true);
             subBandWidth = subWidth;
             statusLabel.Text = labelText;
         }

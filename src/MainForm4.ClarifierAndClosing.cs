@@ -29,11 +29,11 @@ namespace RadioControl
                         {
                             // The reply is not used; the call is made only for its effect on the
                             // radio.
-                            string ritstate = radioLink.Read(EmbeddedStrings.ReadString(72162), true);
+                            string ritstate = radioLink.SendCommand(EmbeddedStrings.ReadString(72162), true);
                         }
                         else
                         {
-                            string xitstate = radioLink.Read(EmbeddedStrings.ReadString(72116), true);
+                            string xitstate = radioLink.SendCommand(EmbeddedStrings.ReadString(72116), true);
                         }
                         // These three lines mark the clarifier as on. The off branches below
                         // reverse exactly the same three lines.
@@ -54,11 +54,11 @@ namespace RadioControl
                         // The disable path picks its command the same way, through rtButton.
                         if (rtButton.ForeColor == inactiveColor)
                         {
-                            string ritstate = radioLink.Read(EmbeddedStrings.ReadString(72139), true);
+                            string ritstate = radioLink.SendCommand(EmbeddedStrings.ReadString(72139), true);
                         }
                         else
                         {
-                            radioLink.Read(EmbeddedStrings.ReadString(72093), true);
+                            radioLink.SendCommand(EmbeddedStrings.ReadString(72093), true);
                         }
                         vfoAButton.ForeColor = inactiveColor;
                         vfoAButton.FlatStyle = FlatStyle.Popup;
@@ -79,11 +79,11 @@ namespace RadioControl
                     {
                         if (rtButton.ForeColor == inactiveColor)
                         {
-                            string ritstate = radioLink.Read(EmbeddedStrings.ReadString(231328), true);
+                            string ritstate = radioLink.SendCommand(EmbeddedStrings.ReadString(231328), true);
                         }
                         else
                         {
-                            string xitstate = radioLink.Read(EmbeddedStrings.ReadString(231282), true);
+                            string xitstate = radioLink.SendCommand(EmbeddedStrings.ReadString(231282), true);
                         }
                         vfoAButton.ForeColor = activeColor;
                         vfoAButton.FlatStyle = FlatStyle.Standard;
@@ -99,11 +99,11 @@ namespace RadioControl
                     {
                         if (rtButton.ForeColor == inactiveColor)
                         {
-                            string ritstate = radioLink.Read(EmbeddedStrings.ReadString(231305), true);
+                            string ritstate = radioLink.SendCommand(EmbeddedStrings.ReadString(231305), true);
                         }
                         else
                         {
-                            string xitstate = radioLink.Read(EmbeddedStrings.ReadString(231259), true);
+                            string xitstate = radioLink.SendCommand(EmbeddedStrings.ReadString(231259), true);
                         }
                         vfoAButton.ForeColor = inactiveColor;
                         vfoAButton.FlatStyle = FlatStyle.Popup;
@@ -119,7 +119,7 @@ namespace RadioControl
             }
             else if (vfoAButton.ForeColor == inactiveColor)
             {
-                string clstate = radioLink.Read(EmbeddedStrings.ReadString(72185), true);
+                string clstate = radioLink.SendCommand(EmbeddedStrings.ReadString(72185), true);
                 vfoAButton.ForeColor = activeColor;
                 vfoAButton.FlatStyle = FlatStyle.Standard;
                 xtClarifierStatus = EmbeddedStrings.ReadString(69882);
@@ -132,7 +132,7 @@ namespace RadioControl
             }
             else
             {
-                string clstate = radioLink.Read(EmbeddedStrings.ReadString(72194), true);
+                string clstate = radioLink.SendCommand(EmbeddedStrings.ReadString(72194), true);
                 vfoAButton.ForeColor = inactiveColor;
                 vfoAButton.FlatStyle = FlatStyle.Popup;
                 xtClarifierStatus = EmbeddedStrings.ReadString(72203);
@@ -161,16 +161,16 @@ namespace RadioControl
             // handles them in this order, so keep the order as it is.
             if (CurrentMode == EmbeddedStrings.ReadString(148357))
             {
-                radioLink.Read(EmbeddedStrings.ReadString(72139), true);
-                string ritstate = radioLink.Read(EmbeddedStrings.ReadString(231305), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(72139), true);
+                string ritstate = radioLink.SendCommand(EmbeddedStrings.ReadString(231305), true);
                 offsetTextBox.Text = EmbeddedStrings.ReadString(23807);
                 clarifierSlider.Value = 0;
-                string reply1 = radioLink.Read(EmbeddedStrings.ReadString(72217), true);
-                string reply2 = radioLink.Read(EmbeddedStrings.ReadString(231441), true);
+                string reply1 = radioLink.SendCommand(EmbeddedStrings.ReadString(72217), true);
+                string reply2 = radioLink.SendCommand(EmbeddedStrings.ReadString(231441), true);
             }
             else
             {
-                string reply = radioLink.Read(EmbeddedStrings.ReadString(72210), true);
+                string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72210), true);
                 offsetTextBox.Text = EmbeddedStrings.ReadString(23807);
                 clarifierSlider.Value = 0;
             }
@@ -437,7 +437,7 @@ namespace RadioControl
                     {
                         // The shutdown command is sent before the 2 second pause, so it reaches
                         // the radio before the link closes.
-                        string shutdown = radioLink.Read(EmbeddedStrings.ReadString(72240), true);
+                        string shutdown = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                         IsActive = false;
                         Thread.Sleep(2000);
                         radioLink.port.Close();
@@ -449,7 +449,7 @@ namespace RadioControl
             {
                 if (ElmeLix.Properties.Settings.Default.AutoShutDown)
                 {
-                    string shutdown = radioLink.Read(EmbeddedStrings.ReadString(72240), true);
+                    string shutdown = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                     IsActive = false;
                     Thread.Sleep(2000);
                     TransmitState.DisconnectAsync();

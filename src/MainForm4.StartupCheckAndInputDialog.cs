@@ -13,7 +13,7 @@ namespace RadioControl
 		{
 			if (await TransmitState.WaitForCommandAsync(3000))
 			{
-				this.radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(51034), true);
+				this.radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
 				// The state is refreshed only after the command has been sent.
 				this.SyncRadioState();
 			}

@@ -334,7 +334,7 @@ namespace RadioControl
                                     // With true as the second argument, the command goes to the
                                     // radio and its return value is not used, so the aux device
                                     // gets no answer here.
-                                    radioLink.slc(pData, true);
+                                    radioLink.SendCommand(pData, true);
                                 }
                             }
                             else if (pData == EmbeddedStrings.ReadString(68593))
@@ -416,7 +416,7 @@ namespace RadioControl
                                      pData == EmbeddedStrings.ReadString(52403) ||
                                      pData == EmbeddedStrings.ReadString(52412))
                             {
-                                reply = radioLink.slc(pData, false);
+                                reply = radioLink.SendCommand(pData, false);
                                 radioLink.auxPort.Write(reply + EmbeddedStrings.ReadString(18086));
                             }
                             else if (pData == EmbeddedStrings.ReadString(52421))
@@ -568,10 +568,10 @@ namespace RadioControl
                                 // Both length checks apply to pData with the terminator added back
                                 // on, so each branch catches one specific length of command and
                                 // only in one specific CurrentMode. Such commands are answered
-                                // through slc rather than just forwarded.
+                                // through SendCommand rather than just forwarded.
                                 if (pData.Contains(EmbeddedStrings.ReadString(51583)) && pData.Length == 6 && CurrentMode == EmbeddedStrings.ReadString(20245))
                                 {
-                                    reply = radioLink.slc(pData, false);
+                                    reply = radioLink.SendCommand(pData, false);
                                     radioLink.auxPort.Write(reply + EmbeddedStrings.ReadString(18086));
                                     // Clearing pData has no effect later in this pass, since the
                                     // if/else chain ends here.
@@ -579,7 +579,7 @@ namespace RadioControl
                                 }
                                 else if (pData.Contains(EmbeddedStrings.ReadString(51583)) && pData.Length == 9 && CurrentMode == EmbeddedStrings.ReadString(19780))
                                 {
-                                    reply = radioLink.slc(pData, false);
+                                    reply = radioLink.SendCommand(pData, false);
                                     radioLink.auxPort.Write(reply + EmbeddedStrings.ReadString(18086));
                                     pData = "";
                                 }
@@ -602,7 +602,7 @@ namespace RadioControl
                                 {
                                     // Fallback: the command is sent to the radio with no reply to
                                     // the aux device.
-                                    radioLink.slc(pData, true);
+                                    radioLink.SendCommand(pData, true);
 
                                     // When the forwarded command contains the VFO-A prefix, the
                                     // cached faFrequency and the main display are updated right

@@ -315,7 +315,7 @@ public partial class MainForm6 : Form, IRecordStore {
                                             // pass-through, but false where the result is sent
                                             // back on the aux port. The returned value is ignored
                                             // in both true cases.
-                                            radioLink.TranslateCommand(e, true);
+                                            radioLink.SendCommand(e, true);
                                         }
                                     }
                                     else if (e == EmbeddedStrings.ReadString(68593))
@@ -391,9 +391,9 @@ public partial class MainForm6 : Form, IRecordStore {
                                         || e == EmbeddedStrings.ReadString(52412))
                                     {
                                         // These queries are answered with whatever
-                                        // TranslateCommand returns, plus the terminator. They are
+                                        // SendCommand returns, plus the terminator. They are
                                         // not served from a cached field.
-                                        m = radioLink.TranslateCommand(e, false);
+                                        m = radioLink.SendCommand(e, false);
                                         radioLink.auxPort2.Write(m + EmbeddedStrings.ReadString(18086));
                                     }
                                     else if (e == EmbeddedStrings.ReadString(52421))
@@ -550,7 +550,7 @@ public partial class MainForm6 : Form, IRecordStore {
                                         }
                                         else if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 6 && CurrentMode == EmbeddedStrings.ReadString(20245))
                                         {
-                                            string ae3 = radioLink.TranslateCommand(e, false);
+                                            string ae3 = radioLink.SendCommand(e, false);
                                             radioLink.auxPort2.Write(ae3 + EmbeddedStrings.ReadString(18086));
                                             // Clearing e has no effect after this, because e is
                                             // read again at the top of the next pass.
@@ -558,7 +558,7 @@ public partial class MainForm6 : Form, IRecordStore {
                                         }
                                         else if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 9 && CurrentMode == EmbeddedStrings.ReadString(19780))
                                         {
-                                            string ae4 = radioLink.TranslateCommand(e, false);
+                                            string ae4 = radioLink.SendCommand(e, false);
                                             radioLink.auxPort2.Write(ae4 + EmbeddedStrings.ReadString(18086));
                                             e = "";
                                         }
@@ -577,11 +577,11 @@ public partial class MainForm6 : Form, IRecordStore {
                                         else
                                         {
                                             // Everything else is passed on to the radio through
-                                            // TranslateCommand. When the passed-on text is a VFO A
+                                            // SendCommand. When the passed-on text is a VFO A
                                             // command, the local cache and display are updated
                                             // too, so the next query is answered with the new
                                             // value.
-                                            string aca = radioLink.TranslateCommand(e, true);
+                                            string aca = radioLink.SendCommand(e, true);
                                             if (e.Contains(EmbeddedStrings.ReadString(40905)))
                                             {
                                                 // This takes the 9 characters after the 2-character

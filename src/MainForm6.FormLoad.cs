@@ -111,7 +111,7 @@ namespace RadioControl
             }
             else
             {
-                string valToZero = radioLink.QueryDeviceState(EmbeddedStrings.ReadString(51034), true);
+                string valToZero = radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
                 isClosing2 = true;
             }

@@ -93,8 +93,8 @@ namespace RadioControl
                                     // The CTCSS and DCS flags are reloaded from stored settings,
                                     // with false as the default, whenever one of these modes
                                     // becomes active. Other modes leave the flags as they were.
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     colorHeaderLabel.Text = EmbeddedStrings.ReadString(8296);
                                 }
                                 break;
@@ -136,8 +136,8 @@ namespace RadioControl
                                 {
                                     removeChannelButton.ForeColor = activeColor;
                                     removeChannelButton.FlatStyle = FlatStyle.Standard;
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     colorHeaderLabel.Text = EmbeddedStrings.ReadString(39855);
                                 }
                                 break;
@@ -150,8 +150,8 @@ namespace RadioControl
                                     editChannelButton.ForeColor = activeColor;
                                     editChannelButton.FlatStyle = FlatStyle.Standard;
                                     editChannelButton.Text = EmbeddedStrings.ReadString(69630);
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     colorHeaderLabel.Text = EmbeddedStrings.ReadString(69630);
                                 }
                                 break;
@@ -161,8 +161,8 @@ namespace RadioControl
                                     editChannelButton.ForeColor = activeColor;
                                     editChannelButton.FlatStyle = FlatStyle.Standard;
                                     editChannelButton.Text = EmbeddedStrings.ReadString(39881);
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     colorHeaderLabel.Text = EmbeddedStrings.ReadString(39881);
                                 }
                                 break;
@@ -188,8 +188,8 @@ namespace RadioControl
                                 {
                                     outputSaveButton.ForeColor = activeColor;
                                     outputSaveButton.FlatStyle = FlatStyle.Standard;
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     
                                     // In this mode the header text depends on CurrentMode as well
                                     // as on the reply itself.
@@ -210,8 +210,8 @@ namespace RadioControl
                                     editChannelButton.ForeColor = activeColor;
                                     editChannelButton.FlatStyle = FlatStyle.Standard;
                                     editChannelButton.Text = EmbeddedStrings.ReadString(69652);
-                                    ctcssTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67806), false);
-                                    dcsTone = radioLink.ReadBoolSetting(EmbeddedStrings.ReadString(67822), false);
+                                    ctcssTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
+                                    dcsTone = radioLink.SendCommand(EmbeddedStrings.ReadString(67822), false);
                                     colorHeaderLabel.Text = EmbeddedStrings.ReadString(69652);
                                     
                                 }

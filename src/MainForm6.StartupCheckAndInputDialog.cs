@@ -24,7 +24,7 @@ namespace RadioControl
             {
                 // Runs only when the wait reports ready. The location read is requested before the
                 // radio state is loaded.
-                this.radioLink.ReadValue("location", true);
+                this.radioLink.SendCommand("location", true);
                 this.LoadRadioState();
             }
         }

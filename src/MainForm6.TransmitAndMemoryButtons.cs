@@ -21,16 +21,16 @@ namespace RadioControl
         {
             // The button color doubles as the stored state. Active color means break-in is off, so
             // a click while active sends BI1 and dims the button.
-            if (diagnosticsExportButton.ForeColor == activeColor) { diagnosticsExportButton.ForeColor = inactiveColor; diagnosticsExportButton.FlatStyle = FlatStyle.Popup; string newMessage = radioLink.SendReceive("BI1;", true); biBreakIn = "ON"; }
-            else { diagnosticsExportButton.ForeColor = activeColor; diagnosticsExportButton.FlatStyle = FlatStyle.Standard; string newMessage4 = radioLink.SendReceive("BI0;", true); biBreakIn = "OFF"; }
+            if (diagnosticsExportButton.ForeColor == activeColor) { diagnosticsExportButton.ForeColor = inactiveColor; diagnosticsExportButton.FlatStyle = FlatStyle.Popup; string newMessage = radioLink.SendCommand("BI1;", true); biBreakIn = "ON"; }
+            else { diagnosticsExportButton.ForeColor = activeColor; diagnosticsExportButton.FlatStyle = FlatStyle.Standard; string newMessage4 = radioLink.SendCommand("BI0;", true); biBreakIn = "OFF"; }
         }
 
         private void ToggleMonitor(object sender, EventArgs e)
         {
             // The handler runs after Checked has already changed, so the checkbox value is the
             // requested new state. The monitor slider is enabled only while monitoring is on.
-            if (showGridCheckBox.Checked == false) { showGridCheckBox.Checked = false; string newMessage2 = radioLink.SendReceive("ML0000;", true); mlMonitorLevel = "OFF"; MonitorLevelSlider.Enabled = false; }
-            else { showGridCheckBox.Checked = true; string newMessage3 = radioLink.SendReceive("ML0001;", true); mlMonitorLevel = "ON"; MonitorLevelSlider.Enabled = true; }
+            if (showGridCheckBox.Checked == false) { showGridCheckBox.Checked = false; string newMessage2 = radioLink.SendCommand("ML0000;", true); mlMonitorLevel = "OFF"; MonitorLevelSlider.Enabled = false; }
+            else { showGridCheckBox.Checked = true; string newMessage3 = radioLink.SendCommand("ML0001;", true); mlMonitorLevel = "ON"; MonitorLevelSlider.Enabled = true; }
         }
 
         private void ToggleConnection(object sender, EventArgs e)
@@ -45,13 +45,13 @@ namespace RadioControl
                 // only AC111, hides the icon and may announce it by speech.
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
-                    string newMessage20 = radioLink.SendReceive("AC002;", true);
-                    string newMessage31 = radioLink.SendReceive("AC111;", true);
+                    string newMessage20 = radioLink.SendCommand("AC002;", true);
+                    string newMessage31 = radioLink.SendCommand("AC111;", true);
                     TransmitState.Active = false;
                 }
                 else
                 {
-                    string newMessage3 = radioLink.SendReceive("AC111;", true);
+                    string newMessage3 = radioLink.SendCommand("AC111;", true);
                     MainButtonIcon.Visible = false;
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
@@ -71,13 +71,13 @@ namespace RadioControl
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
                     TransmitState.Active = true;
-                    string newMessage20 = radioLink.SendReceive("AC100;", true);
+                    string newMessage20 = radioLink.SendCommand("AC100;", true);
                     MainButton.ForeColor = activeColor;
                     MainButton.FlatStyle = FlatStyle.Standard;
                 }
                 else
                 {
-                    string newMessage21 = radioLink.SendReceive(EmbeddedStrings.ReadString(18089), true);
+                    string newMessage21 = radioLink.SendCommand(EmbeddedStrings.ReadString(18089), true);
                     MainButtonIcon.Visible = true;
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
@@ -96,7 +96,7 @@ namespace RadioControl
                 // was sent.
                 if (compactButton.ForeColor == inactiveColor)
                 {
-                    string newMessage55 = radioLink.SendReceive("FT0;", true);
+                    string newMessage55 = radioLink.SendCommand("FT0;", true);
                     tsTXWStatus = "Radio TX + RX Frequency";
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak("Quick Memory B Quick Memory Bank Has Been Written"); }
 
@@ -104,7 +104,7 @@ namespace RadioControl
                 else
                 {
                     tsTXWStatus = "Radio W Frequency Only";
-                    string newMessage57 = radioLink.SendReceive("FT1;", true);
+                    string newMessage57 = radioLink.SendCommand("FT1;", true);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak("Quick Memory B Read"); }
                 }
             }
@@ -118,13 +118,13 @@ namespace RadioControl
             {
                 if (autoScrollCheckBox.Checked == true)
                 {
-                    string newMessage16 = radioLink.SendReceive("PL002;", true);
+                    string newMessage16 = radioLink.SendCommand("PL002;", true);
                     prProcessorStatus = "ON";
                     SpeedSlider.Enabled = true;
                 }
                 else
                 {
-                    string newMessage16 = radioLink.SendReceive("PL000;", true);
+                    string newMessage16 = radioLink.SendCommand("PL000;", true);
                     prProcessorStatus = "OFF";
                     SpeedSlider.Enabled = false;
                 }
@@ -146,14 +146,14 @@ namespace RadioControl
             {
                 if (diagnosticsClearButton.ForeColor == inactiveColor)
                 {
-                    string newMessage15 = radioLink.SendReceive("EX020000001;", true);
+                    string newMessage15 = radioLink.SendCommand("EX020000001;", true);
                     diagnosticsClearButton.ForeColor = activeColor;
                     diagnosticsClearButton.FlatStyle = FlatStyle.Standard;
                     prEqualizerStatus = "ON";
                 }
                 else
                 {
-                    string newMessage15 = radioLink.SendReceive("EX020000011;", true);
+                    string newMessage15 = radioLink.SendCommand("EX020000011;", true);
                     diagnosticsClearButton.ForeColor = inactiveColor;
                     diagnosticsClearButton.FlatStyle = FlatStyle.Popup;
                     prEqualizerStatus = "OFF";
@@ -172,7 +172,7 @@ namespace RadioControl
 
                     // Both branches send the same command, 70638. Only the local button state and
                     // label visibility differ between them.
-                    string newMessage25 = radioLink.SendReceive(EmbeddedStrings.ReadString(70638), true);
+                    string newMessage25 = radioLink.SendCommand(EmbeddedStrings.ReadString(70638), true);
                     // Substring(2, 3) needs mcMemoryChannel to hold at least five characters, for
                     // example "MC123..." shows "MEM:123". A shorter or null value throws here and
                     // the empty catch swallows it. In that case the button has already been
@@ -184,7 +184,7 @@ namespace RadioControl
                 {
                     ActionButton.ForeColor = inactiveColor;
                     ActionButton.FlatStyle = FlatStyle.Popup;
-                    string newMessage25 = radioLink.SendReceive(EmbeddedStrings.ReadString(70638), true);
+                    string newMessage25 = radioLink.SendCommand(EmbeddedStrings.ReadString(70638), true);
                     ChannelLabel.Visible = false;
                 }
 
@@ -201,7 +201,7 @@ namespace RadioControl
             // ignored.
             if (ActionButton.ForeColor == activeColor)
             {
-                string newMessage255 = radioLink.SendReceive("OI00;", true);
+                string newMessage255 = radioLink.SendCommand("OI00;", true);
             }
         }
 
@@ -211,7 +211,7 @@ namespace RadioControl
             // active.
             if (ActionButton.ForeColor == activeColor)
             {
-                string newMessage256 = radioLink.SendReceive("OI01;", true);
+                string newMessage256 = radioLink.SendCommand("OI01;", true);
             }
         }
 
@@ -219,7 +219,7 @@ namespace RadioControl
         {
             logButton.ForeColor = radioLink.IndicatorColor;
             logButton.Refresh();
-            string newMessage16 = radioLink.SendReceive(EmbeddedStrings.ReadString(71663), true);
+            string newMessage16 = radioLink.SendCommand(EmbeddedStrings.ReadString(71663), true);
             // Sleep blocks the UI thread for half a second. Refresh above forces the highlight to
             // paint before the block, otherwise the color change would never be seen.
             Thread.Sleep(500);
@@ -230,7 +230,7 @@ namespace RadioControl
         {
             checkUpdatesButton.ForeColor = radioLink.IndicatorColor;
             checkUpdatesButton.Refresh();
-            string newMessage17 = radioLink.SendReceive(EmbeddedStrings.ReadString(71670), true);
+            string newMessage17 = radioLink.SendCommand(EmbeddedStrings.ReadString(71670), true);
             // This uses the same flash pattern as FlashIndicator: paint, send, hold 500 ms, then
             // restore the inactive color.
             Thread.Sleep(500);
@@ -239,22 +239,22 @@ namespace RadioControl
 
         private void ShowHelp(object sender, EventArgs e)
         {
-            string newMessage18 = radioLink.SendReceive(EmbeddedStrings.ReadString(17808), true);
+            string newMessage18 = radioLink.SendCommand(EmbeddedStrings.ReadString(17808), true);
         }
 
         private void ShowAbout(object sender, EventArgs e)
         {
-            radioLink.SendReceive(EmbeddedStrings.ReadString(17797), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(17797), true);
         }
 
         private void ShowSettings(object sender, EventArgs e)
         {
-            radioLink.SendReceive(EmbeddedStrings.ReadString(17819), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(17819), true);
         }
 
         private void ShowVersion(object sender, EventArgs e)
         {
-            radioLink.SendReceive(EmbeddedStrings.ReadString(41005), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(41005), true);
         }
 
         private void CycleStatusLabel(object sender, EventArgs e)
@@ -263,7 +263,7 @@ namespace RadioControl
             // command, 17841, is always sent.
             if (CurrentMode != EmbeddedStrings.ReadString(19780))
             {
-                radioLink.SendReceive(EmbeddedStrings.ReadString(17841), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(17841), true);
             }
             else
             {
@@ -279,20 +279,20 @@ namespace RadioControl
                 if (isActive && duplicateChannelButton.Text == firstText)
                 {
                     duplicateChannelButton.Text = secondText;
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(71677), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(71677), true);
                 }
                 else if (isActive && duplicateChannelButton.Text == secondText)
                 {
                     duplicateChannelButton.Text = firstText;
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(17841), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(17841), true);
                 }
                 else if (isInactive && duplicateChannelButton.Text == firstText)
                 {
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(17841), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(17841), true);
                 }
                 else if (isInactive && duplicateChannelButton.Text == secondText)
                 {
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(71677), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(71677), true);
                 }
             }
         }
@@ -323,13 +323,13 @@ namespace RadioControl
             if (CurrentMode != EmbeddedStrings.ReadString(19780))
             {
                 if (isActive && label == EmbeddedStrings.ReadString(71688))
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(17830), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(17830), true);
                 else if (isInactive && label == EmbeddedStrings.ReadString(71688))
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(71701), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(71701), true);
                 else if (isActive && label == EmbeddedStrings.ReadString(8296))
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(71701), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(71701), true);
                 else
-                    radioLink.SendReceive(EmbeddedStrings.ReadString(17830), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(17830), true);
                 return;
             }
 
@@ -345,38 +345,38 @@ namespace RadioControl
             if (isActive && label == stepOne)
             {
                 editChannelButton.Text = stepTwo;
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71712), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71712), true);
             }
             else if (isActive && label == stepTwo)
             {
                 editChannelButton.Text = stepThree;
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71701), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71701), true);
             }
             else if (isActive && label == stepThree)
             {
                 editChannelButton.Text = stepFour;
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71723), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71723), true);
             }
             else if (isActive && label == stepFour)
             {
                 editChannelButton.Text = stepOne;
-                radioLink.SendReceive(EmbeddedStrings.ReadString(17830), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(17830), true);
             }
             else if (isInactive && label == stepOne)
             {
-                radioLink.SendReceive(EmbeddedStrings.ReadString(17830), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(17830), true);
             }
             else if (isInactive && label == stepTwo)
             {
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71712), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71712), true);
             }
             else if (isInactive && label == stepThree)
             {
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71701), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71701), true);
             }
             else if (isInactive && label == stepFour)
             {
-                radioLink.SendReceive(EmbeddedStrings.ReadString(71723), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(71723), true);
             }
         }
     }

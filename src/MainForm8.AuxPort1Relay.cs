@@ -371,60 +371,60 @@ namespace RadioControl
                                 // radio. After a fixed 50 ms pause, the current content of
                                 // RadioInformation0 is written out. Whatever that field holds
                                 // after the pause is what the attached equipment receives.
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(52295), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
                                 System.Threading.Thread.Sleep(50);
                                 // The value written is the field, not the return value of
-                                // SendAndReceive.
+                                // SendCommand.
                                 radioLink.auxPort.Write(RadioInformation0 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68675))
                             {
                                 // This follows the same query, pause and reply pattern, with the
                                 // index matching the field: RadioInformation1 for this command.
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68675), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation1 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68684))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68684), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation2 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68693))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68693), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation3 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68702))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68702), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation4 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68711))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68711), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation5 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68720))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68720), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation6 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(68729))
                             {
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(68729), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation7 + EmbeddedStrings.ReadString(18086));
                             }
                             else if (e == EmbeddedStrings.ReadString(211150))
                             {
                                 // The same pattern applies here for RadioInformation8.
-                                radioLink.SendAndReceive(EmbeddedStrings.ReadString(211150), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort.Write(RadioInformation8 + EmbeddedStrings.ReadString(18086));
                             }
@@ -638,7 +638,7 @@ namespace RadioControl
                                 // DelayMilliseconds, the current content of returnedEXData is sent
                                 // back. Whatever that field holds after the pause is the reply,
                                 // even if it still holds the result of an earlier command.
-                                radioLink.SendAndReceive(e, true);
+                                radioLink.SendCommand(e, true);
                                 System.Threading.Thread.Sleep(DelayMilliseconds);
                                 radioLink.auxPort.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
                             }
@@ -646,7 +646,7 @@ namespace RadioControl
                             {
                                 // This repeats the handling of the 9-character case for the
                                 // 6-character form.
-                                radioLink.SendAndReceive(e, true);
+                                radioLink.SendCommand(e, true);
                                 System.Threading.Thread.Sleep(DelayMilliseconds);
                                 radioLink.auxPort.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
                             }
@@ -668,7 +668,7 @@ namespace RadioControl
                             else
                             {
                                 // Send any other commands
-                                radioLink.SendAndReceive(e, true);
+                                radioLink.SendCommand(e, true);
                             }
                         }
                     }

@@ -335,55 +335,55 @@ namespace RadioControl {
 								// sent after a fixed 50 ms. The reply is whatever that field holds
 								// at that moment. If the radio's answer arrives later, the
 								// previous value goes out.
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(52295), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation0 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68675))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68675), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation1 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68684))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68684), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation2 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68693))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68693), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation3 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68702))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68702), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation4 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68711))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68711), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation5 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68720))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68720), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation6 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68729))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68729), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation7 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(211150))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(211150), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation8 + EmbeddedStrings.ReadString(18086));
 							}
@@ -620,7 +620,7 @@ namespace RadioControl {
 									// request.
 									if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 9)									
 									{									
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);                        
+										radioLink.SendCommand(e, true);                        
 										Thread.Sleep(DelayMilliseconds);									
 										radioLink.auxPort5.Write(returnedEXData + EmbeddedStrings.ReadString(18086));									
 										// Clearing e has no effect on the reply, because e is
@@ -629,7 +629,7 @@ namespace RadioControl {
 									}									
 									else if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 6)									
 									{									
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);                        
+										radioLink.SendCommand(e, true);                        
 										Thread.Sleep(DelayMilliseconds);									
 										radioLink.auxPort5.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
 										e = "";								
@@ -650,7 +650,7 @@ namespace RadioControl {
 										// A command that is not recognised is forwarded to the
 										// radio unchanged, terminator included. No reply is
 										// written back here.
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);									
+										radioLink.SendCommand(e, true);									
 									}								
 								}							
 							}						

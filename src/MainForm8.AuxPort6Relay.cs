@@ -374,49 +374,49 @@ namespace RadioControl
                                 // answer has not been stored within those 50 ms, the sender
                                 // receives the previous value. The same pattern repeats for each
                                 // RadioInformation slot below.
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(52295), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation0 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68675))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68675), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation1 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68684))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68684), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation2 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68693))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68693), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation3 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68702))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68702), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation4 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68711))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68711), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation5 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68720))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68720), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation6 + ";");
                             }
                             else if (datain == EmbeddedStrings.ReadString(68729))
                             {
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(68729), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation7 + ";");
                             }
@@ -424,7 +424,7 @@ namespace RadioControl
                             {
                                 // Same forward, wait and reply sequence as the other
                                 // RadioInformation slots, for slot 8.
-                                radioLink.ReplaceCommandsInString(EmbeddedStrings.ReadString(211150), true);
+                                radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
                                 System.Threading.Thread.Sleep(50);
                                 radioLink.auxPort6.Write(RadioInformation8 + ";");
                             }
@@ -654,7 +654,7 @@ namespace RadioControl
                                 // older value goes out.
                                 if (datain.Contains(EmbeddedStrings.ReadString(51583)) && datain.Length == 9)
                                 {
-                                    string way = radioLink.ReplaceCommandsInString(datain, true);
+                                    string way = radioLink.SendCommand(datain, true);
                                     System.Threading.Thread.Sleep(DelayMilliseconds);
                                     radioLink.auxPort6.Write(returnedEXData + ";");
                                     // The line is cleared once handled, so nothing later in this
@@ -663,7 +663,7 @@ namespace RadioControl
                                 }
                                 else if (datain.Contains(EmbeddedStrings.ReadString(51583)) && datain.Length == 6)
                                 {
-                                    string ds = radioLink.ReplaceCommandsInString(datain, true);
+                                    string ds = radioLink.SendCommand(datain, true);
                                     System.Threading.Thread.Sleep(DelayMilliseconds);
                                     radioLink.auxPort6.Write(returnedEXData + ";");
                                     datain = "";
@@ -687,7 +687,7 @@ namespace RadioControl
                                     // The line is forwarded to the radio and nothing is written
                                     // back to the sender. Any answer has to come from the radio
                                     // side.
-                                    string pf = radioLink.ReplaceCommandsInString(datain, true);
+                                    string pf = radioLink.SendCommand(datain, true);
                                 }
                                 #endregion
                             }

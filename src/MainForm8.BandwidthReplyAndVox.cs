@@ -455,11 +455,11 @@ namespace RadioControl
         {
             if (!isSecondaryMode)
             {
-                string reply = radioLink.SendRequest("{\"command\": \"" + command + "\"}", true);
+                string reply = radioLink.SendCommand("{\"command\": \"" + command + "\"}", true);
             }
             else
             {
-                radioLink.SendRequest("{\"command\": \"BSUB\"}", true);
+                radioLink.SendCommand("{\"command\": \"BSUB\"}", true);
             }
 
         }

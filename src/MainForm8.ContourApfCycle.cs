@@ -31,7 +31,7 @@ namespace RadioControl
                             // The enable command goes out before the controls and coContourAPF
                             // change. The second command, which sets the filter's level, is sent
                             // only after coContourAPF holds the new value.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             // On the first step this sideband writes the 130399 label, but the
                             // next test checks for 80057. The cycle can only continue if those two
                             // strings read the same.
@@ -43,7 +43,7 @@ namespace RadioControl
 
                             // This level command is sent after the enable command, so the radio
                             // receives the level once the filter is already on.
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             // When speech is enabled, any announcement still playing is cancelled
                             // first, so fast repeated steps speak only the latest state.
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
@@ -52,14 +52,14 @@ namespace RadioControl
                         {
                             // This command moves an already-enabled filter to the second setting
                             // and keeps the checkbox checked.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51800), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
@@ -67,7 +67,7 @@ namespace RadioControl
                             // This is reached from the second state and from any label that
                             // matches neither test. Either way the command to turn the filter off
                             // is sent.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -87,19 +87,19 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -122,31 +122,31 @@ namespace RadioControl
                         {
                             // This repeats the main-receiver block but is chosen by mdSubCached.
                             // The commands sent are the same as on the main receiver.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51800), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -162,19 +162,19 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -204,24 +204,24 @@ namespace RadioControl
                         {
                             // Two commands are sent, with no change to the checkbox or
                             // coContourAPF.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71816), true);
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51756), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71816), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51756), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
                             // This step sends three commands, and the last one is the same level
                             // command the first branch uses for its second state.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71835), true);
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71854), true);
-                            string response3 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51800), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71835), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(71854), true);
+                            string response3 = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
                         {
                             // This reaches the off command, but checkBoxEqualizerEnable is not
                             // reset in this block.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71873), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71873), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(130447)); }
                         }
                     }
@@ -230,7 +230,7 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71816), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71816), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
@@ -239,12 +239,12 @@ namespace RadioControl
                             // from the one stored by the first branch.
                             coContourAPF = EmbeddedStrings.ReadString(51772);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51756), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51756), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71835), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(71835), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -270,18 +270,18 @@ namespace RadioControl
                         {
                             // Like the sideband above, this sends commands but leaves the label,
                             // the checkbox and coContourAPF unchanged.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230828), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230828), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230847), true);
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230866), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230847), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(230866), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230885), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230885), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(130447)); }
                         }
                     }
@@ -290,7 +290,7 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230828), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230828), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
@@ -299,12 +299,12 @@ namespace RadioControl
                             // coSubContourAPF.
                             coContourAPF = EmbeddedStrings.ReadString(228020);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230904), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(230904), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230847), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230847), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -328,31 +328,31 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51800), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -368,19 +368,19 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(51789), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -403,19 +403,19 @@ namespace RadioControl
                         {
                             // The secondary receiver uses its own command set for enable, second
                             // state and off.
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230913), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230913), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
 
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(68807), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(68807), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230928), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230928), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
@@ -424,12 +424,12 @@ namespace RadioControl
 
                             // The second-state level command for the secondary receiver differs
                             // from the one the main receiver uses.
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(68818), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(68818), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265219)); }
                         }
                         else
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230943), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230943), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;
@@ -445,7 +445,7 @@ namespace RadioControl
                         // Toggle checkBoxEqualizerEnable
                         if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(130306))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230913), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230913), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
                             ((Control)contourLevelControl).Enabled = true;
@@ -454,12 +454,12 @@ namespace RadioControl
 
                             // In the two-state sideband the enable level command is the same as
                             // the one used in the three-state sideband just above.
-                            string response2 = radioLink.SendCatCommand(EmbeddedStrings.ReadString(68807), true);
+                            string response2 = radioLink.SendCommand(EmbeddedStrings.ReadString(68807), true);
                             if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(265186)); }
                         }
                         else if (checkBoxEqualizerEnable.Text == EmbeddedStrings.ReadString(80057))
                         {
-                            string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230943), true);
+                            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230943), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
                             ((Control)contourLevelControl).Enabled = false;

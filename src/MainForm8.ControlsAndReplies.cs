@@ -150,7 +150,7 @@ namespace RadioControl
         {
             if (await TransmitState.WaitForCommandAsync(3000))
             {
-                radioLink.SendQuery(EmbeddedStrings.ReadString(51034), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
             }
             else

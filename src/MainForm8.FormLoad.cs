@@ -170,7 +170,7 @@ namespace RadioControl
             else
             {
                 // The reply is not used here; the query is sent before LoadRadioState runs.
-                string receivedata = radioLink.SendQuery(EmbeddedStrings.ReadString(51034), true);
+                string receivedata = radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
             }
 

@@ -31,79 +31,79 @@ namespace RadioControl
                         {
                             // The returned string is kept in a local and not read again in this
                             // method.
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75642), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75642), true);
                             bandwidthValue = 1800;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69909);
                         }
                         else if (bandwidthSlider.Value == -11)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75655), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75655), true);
                             bandwidthValue = 1950;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69922);
                         }
                         else if (bandwidthSlider.Value == -10)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75668), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75668), true);
                             bandwidthValue = 2100;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69935);
                         }
                         else if (bandwidthSlider.Value == -9)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75681), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75681), true);
                             bandwidthValue = 2200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69948);
                         }
                         else if (bandwidthSlider.Value == -8)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75694), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75694), true);
                             bandwidthValue = 2300;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69961);
                         }
                         else if (bandwidthSlider.Value == -7)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75707), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75707), true);
                             bandwidthValue = 2400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69896);
                         }
                         else if (bandwidthSlider.Value == -6)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75720), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75720), true);
                             bandwidthValue = 2500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69974);
                         }
                         else if (bandwidthSlider.Value == -5)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75733), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75733), true);
                             bandwidthValue = 2600;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69987);
                         }
                         else if (bandwidthSlider.Value == -4)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75746), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75746), true);
                             bandwidthValue = 2700;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70000);
                         }
                         else if (bandwidthSlider.Value == -3)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75759), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75759), true);
                             bandwidthValue = 2800;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70013);
                         }
                         else if (bandwidthSlider.Value == -2)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75772), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75772), true);
                             bandwidthValue = 2900;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70026);
                         }
                         else if (bandwidthSlider.Value == -1)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75785), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75785), true);
                             bandwidthValue = 3000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70039);
                         }
                         else if (bandwidthSlider.Value == 0)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75798), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75798), true);
                             bandwidthValue = 3200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70052);
                         }
@@ -115,55 +115,55 @@ namespace RadioControl
                         // position -12 of the table above, so both tables meet at 1800.
                         if (bandwidthSlider.Value == -8)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75811), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75811), true);
                             bandwidthValue = 200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70078);
                         }
                         else if (bandwidthSlider.Value == -7)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75824), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75824), true);
                             bandwidthValue = 400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70089);
                         }
                         else if (bandwidthSlider.Value == -6)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75837), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75837), true);
                             bandwidthValue = 600;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70100);
                         }
                         else if (bandwidthSlider.Value == -5)
                         {
-                            string States = radioLink.SetState(EmbeddedStrings.ReadString(75850), true);
+                            string States = radioLink.SendCommand(EmbeddedStrings.ReadString(75850), true);
                             bandwidthValue = 850;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70111);
                         }
                         else if (bandwidthSlider.Value == -4)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75863), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75863), true);
                             bandwidthValue = 1100;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70122);
                         }
                         else if (bandwidthSlider.Value == -3)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75876), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75876), true);
                             bandwidthValue = 1350;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70135);
                         }
                         else if (bandwidthSlider.Value == -2)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75889), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75889), true);
                             bandwidthValue = 1500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70065);
                         }
                         else if (bandwidthSlider.Value == -1)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75902), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75902), true);
                             bandwidthValue = 1650;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70148);
                         }
                         else if (bandwidthSlider.Value == 0)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75642), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75642), true);
                             bandwidthValue = 1800;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69909);
                         }
@@ -183,49 +183,49 @@ namespace RadioControl
                     {
                         if (bandwidthSlider.Value == -7)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75655), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75655), true);
                             bandwidthValue = 500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70161);
                         }
                         else if (bandwidthSlider.Value == -6)
                         {
-                            string States = radioLink.SetState(EmbeddedStrings.ReadString(75668), true);
+                            string States = radioLink.SendCommand(EmbeddedStrings.ReadString(75668), true);
                             bandwidthValue = 800;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70172);
                         }
                         else if (bandwidthSlider.Value == -5)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75681), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75681), true);
                             bandwidthValue = 1200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70183);
                         }
                         else if (bandwidthSlider.Value == -4)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75694), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75694), true);
                             bandwidthValue = 1400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70196);
                         }
                         else if (bandwidthSlider.Value == -3)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75707), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75707), true);
                             bandwidthValue = 1700;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70209);
                         }
                         else if (bandwidthSlider.Value == -2)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75720), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75720), true);
                             bandwidthValue = 2000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70222);
                         }
                         else if (bandwidthSlider.Value == -1)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75733), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75733), true);
                             bandwidthValue = 2400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69896);
                         }
                         else if (bandwidthSlider.Value == 0)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75746), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75746), true);
                             bandwidthValue = 3000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70039);
                         }
@@ -238,61 +238,61 @@ namespace RadioControl
                         // bandwidths depending on mode and narrow status.
                         if (bandwidthSlider.Value == -9)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75811), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75811), true);
                             bandwidthValue = 50;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70235);
                         }
                         else if (bandwidthSlider.Value == -8)
                         {
-                            string States = radioLink.SetState(EmbeddedStrings.ReadString(75824), true);
+                            string States = radioLink.SendCommand(EmbeddedStrings.ReadString(75824), true);
                             bandwidthValue = 100;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70244);
                         }
                         else if (bandwidthSlider.Value == -7)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75837), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75837), true);
                             bandwidthValue = 150;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70255);
                         }
                         else if (bandwidthSlider.Value == -6)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75850), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75850), true);
                             bandwidthValue = 200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70078);
                         }
                         else if (bandwidthSlider.Value == -5)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75863), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75863), true);
                             bandwidthValue = 250;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70266);
                         }
                         else if (bandwidthSlider.Value == -4)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75876), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75876), true);
                             bandwidthValue = 300;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70277);
                         }
                         else if (bandwidthSlider.Value == -3)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75889), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75889), true);
                             bandwidthValue = 350;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70288);
                         }
                         else if (bandwidthSlider.Value == -2)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75902), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75902), true);
                             bandwidthValue = 400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70089);
                         }
                         else if (bandwidthSlider.Value == -1)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75642), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75642), true);
                             bandwidthValue = 450;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70299);
                         }
                         else if (bandwidthSlider.Value == 0)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75655), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75655), true);
                             bandwidthValue = 500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70161);
                         }
@@ -323,8 +323,8 @@ namespace RadioControl
                 // In this branch, these two states are recorded before the table below runs, so on
                 // every scroll they come ahead of the per-position state. The second call passes
                 // false where all the others pass true.
-                string mdState = radioLink.SetState(EmbeddedStrings.ReadString(71952), true);
-                string naState = radioLink.SetState(EmbeddedStrings.ReadString(52122), false);
+                string mdState = radioLink.SendCommand(EmbeddedStrings.ReadString(71952), true);
+                string naState = radioLink.SendCommand(EmbeddedStrings.ReadString(52122), false);
 
                 // This table spans positions -22 to 0, from 300 up to 4000. Positions 0 to -10 use
                 // separate ifs and the rest use an else-if chain. Because each test compares a
@@ -333,67 +333,67 @@ namespace RadioControl
                 {
                     if (bandwidthSlider.Value == 0)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75915), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75915), true);
                         bandwidthValue = 4000;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70349);
                     }
                     if (bandwidthSlider.Value == -1)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75930), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75930), true);
                         bandwidthValue = 3500;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70336);
                     }
                     if (bandwidthSlider.Value == -2)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75945), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75945), true);
                         bandwidthValue = 3200;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70052);
                     }
                     if (bandwidthSlider.Value == -3)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75960), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75960), true);
                         bandwidthValue = 3000;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70039);
                     }
                     if (bandwidthSlider.Value == -4)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75975), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75975), true);
                         bandwidthValue = 2900;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70026);
                     }
                     if (bandwidthSlider.Value == -5)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(75990), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75990), true);
                         bandwidthValue = 2800;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70013);
                     }
                     if (bandwidthSlider.Value == -6)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76005), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76005), true);
                         bandwidthValue = 2700;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70000);
                     }
                     if (bandwidthSlider.Value == -7)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76020), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76020), true);
                         bandwidthValue = 2600;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69987);
                     }
                     if (bandwidthSlider.Value == -8)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76035), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76035), true);
                         bandwidthValue = 2500;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69974);
                     }
                     if (bandwidthSlider.Value == -9)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76050), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76050), true);
                         bandwidthValue = 2450;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70323);
                     }
                     if (bandwidthSlider.Value == -10)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76065), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76065), true);
                         bandwidthValue = 2400;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69896);
                     }
@@ -403,79 +403,79 @@ namespace RadioControl
                     // and 300.
                     if (bandwidthSlider.Value == -11)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76080), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76080), true);
                         bandwidthValue = 2250;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70310);
                     }
                     else if (bandwidthSlider.Value == -12)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76095), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76095), true);
                         bandwidthValue = 2100;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69935);
                     }
                     else if (bandwidthSlider.Value == -13)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76110), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76110), true);
                         bandwidthValue = 1950;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69922);
                     }
                     else if (bandwidthSlider.Value == -14)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76125), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76125), true);
                         bandwidthValue = 1800;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(69909);
                     }
                     else if (bandwidthSlider.Value == -15)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76140), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76140), true);
                         bandwidthValue = 1650;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70148);
                     }
                     else if (bandwidthSlider.Value == -16)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76155), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76155), true);
                         bandwidthValue = 1500;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70065);
                     }
                     else if (bandwidthSlider.Value == -17)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76170), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76170), true);
                         bandwidthValue = 1200;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70183);
                     }
                     else if (bandwidthSlider.Value == -18)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76185), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76185), true);
                         bandwidthValue = 1100;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70122);
                     }
                     else if (bandwidthSlider.Value == -19)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76200), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76200), true);
                         bandwidthValue = 850;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70111);
                     }
                     else if (bandwidthSlider.Value == -20)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76215), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76215), true);
                         bandwidthValue = 600;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70100);
                     }
                     else if (bandwidthSlider.Value == -21)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76230), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76230), true);
                         bandwidthValue = 400;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70089);
                     }
                     else if (bandwidthSlider.Value == -22)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76245), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76245), true);
                         bandwidthValue = 300;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70277);
                     }
                     else if (bandwidthSlider.Value == 23)
                     {
-                        string states = radioLink.SetState(EmbeddedStrings.ReadString(76260), true);
+                        string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76260), true);
                         bandwidthValue = 3200;
                         bandwidthLabel.Text = EmbeddedStrings.ReadString(70052);
                     }
@@ -498,43 +498,43 @@ namespace RadioControl
                         // matches, but it has no case for these positions.
                         if (bandwidthSlider.Value == -20)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76245), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76245), true);
                             bandwidthValue = 50;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70235);
                         }
                         else if (bandwidthSlider.Value == -19)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76230), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76230), true);
                             bandwidthValue = 100;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70244);
                         }
                         else if (bandwidthSlider.Value == -18)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76215), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76215), true);
                             bandwidthValue = 150;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70255);
                         }
                         else if (bandwidthSlider.Value == -17)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76200), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76200), true);
                             bandwidthValue = 200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70078);
                         }
                         else if (bandwidthSlider.Value == -16)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76185), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76185), true);
                             bandwidthValue = 250;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70266);
                         }
                         else if (bandwidthSlider.Value == -15)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76170), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76170), true);
                             bandwidthValue = 300;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70277);
                         }
                         else if (bandwidthSlider.Value == -14)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76155), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76155), true);
                             bandwidthValue = 350;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70288);
                         }
@@ -544,85 +544,85 @@ namespace RadioControl
                         // same key goes with a different bandwidth in each mode group.
                         if (bandwidthSlider.Value == -13)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76140), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76140), true);
                             bandwidthValue = 400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70089);
                         }
                         else if (bandwidthSlider.Value == -12)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76125), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76125), true);
                             bandwidthValue = 450;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70299);
                         }
                         else if (bandwidthSlider.Value == -11)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76110), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76110), true);
                             bandwidthValue = 500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70161);
                         }
                         else if (bandwidthSlider.Value == -10)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76095), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76095), true);
                             bandwidthValue = 600;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70100);
                         }
                         else if (bandwidthSlider.Value == -9)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76080), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76080), true);
                             bandwidthValue = 800;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70172);
                         }
                         else if (bandwidthSlider.Value == -8)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76065), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76065), true);
                             bandwidthValue = 1200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70183);
                         }
                         else if (bandwidthSlider.Value == -7)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76050), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76050), true);
                             bandwidthValue = 1400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70196);
                         }
                         else if (bandwidthSlider.Value == -6)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76035), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76035), true);
                             bandwidthValue = 1700;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70209);
                         }
                         else if (bandwidthSlider.Value == -5)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76020), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76020), true);
                             bandwidthValue = 2000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70222);
                         }
                         else if (bandwidthSlider.Value == -4)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(76005), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(76005), true);
                             bandwidthValue = 2400;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(69896);
                         }
                         else if (bandwidthSlider.Value == -3)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75990), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75990), true);
                             bandwidthValue = 3000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70039);
                         }
                         else if (bandwidthSlider.Value == -2)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75975), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75975), true);
                             bandwidthValue = 3200;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70052);
                         }
                         else if (bandwidthSlider.Value == -1)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75960), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75960), true);
                             bandwidthValue = 3500;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70336);
                         }
                         else if (bandwidthSlider.Value == 0)
                         {
-                            string states = radioLink.SetState(EmbeddedStrings.ReadString(75945), true);
+                            string states = radioLink.SendCommand(EmbeddedStrings.ReadString(75945), true);
                             bandwidthValue = 4000;
                             bandwidthLabel.Text = EmbeddedStrings.ReadString(70349);
                         }

@@ -354,7 +354,7 @@ namespace RadioControl
                                 case string s when s == EmbeddedStrings.ReadString(68571):
                                     // The formatted result of this call is stored in a local and
                                     // never written back. The effect that matters is only what
-                                    // FormatCatCommand does with true as its second argument, and
+                                    // SendCommand does with true as its second argument, and
                                     // this happens only when mdMode matches one of the listed
                                     // modes.
                                     if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
@@ -362,13 +362,13 @@ namespace RadioControl
                                         // The value assigned to formattedFrequency here is
                                         // overwritten or ignored later, and nothing is sent to the
                                         // client.
-                                        formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(68571), true);
+                                        formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(68571), true);
                                     }
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(68582):
                                     if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
                                     {
-                                        formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(68582), true);
+                                        formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(68582), true);
                                     }
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(68593):
@@ -444,35 +444,35 @@ namespace RadioControl
                                     radioLink.auxPort4.Write(ReadMeter1 + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52355):
-                                    // These queries are passed to FormatCatCommand with false as
+                                    // These queries are passed to SendCommand with false as
                                     // the second argument, and its return value is sent back to
                                     // the client. The reply comes from the link and not from a
                                     // cached field on this form.
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52355), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52367):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52367), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52376):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52376), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52376), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52385):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52385), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52385), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52394):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52394), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52394), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52403):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52403), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52403), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52412):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52412), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52412), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52421):
@@ -645,7 +645,7 @@ namespace RadioControl
                                         // ActiveMode match, so a line of the same kind sent in a
                                         // different mode goes to the final else instead. The reply
                                         // is written back to the client.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, false);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, false);
                                         radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                         // receiveCAT is cleared after handling. It is not used
                                         // again in this pass of the loop.
@@ -655,7 +655,7 @@ namespace RadioControl
                                     {
                                         // This branch works like the one above, but for a
                                         // 9-character line in the other mode.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, false);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, false);
                                         radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                         receiveCAT = "";
                                     }
@@ -679,10 +679,10 @@ namespace RadioControl
                                     }
                                     else
                                     {
-                                        // Any other line is forwarded through FormatCatCommand
+                                        // Any other line is forwarded through SendCommand
                                         // with true. Its return value is not written back to the
                                         // client.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, true);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, true);
                                         if (receiveCAT.Contains(EmbeddedStrings.ReadString(40905)))
                                         { faFrequency = receiveCAT.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray()); receiveCAT = Convert.ToDouble(faFrequency).ToString(); ShowMeasurementValue(receiveCAT); }
                                     }
