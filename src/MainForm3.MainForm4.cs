@@ -35,17 +35,11 @@ namespace RadioControl
         public bool AuxPortEnabled => IsAuxPort4Connected;
 
         // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
-        public void SetTransmitting() => QueryPower();
         public void SetReceiving() => PowerOn();
-        public void HandleAuxRequestA() => QueryPower();
         public void HandleAuxRequestB() => PowerOn();
-        public void InvokeFirstRemoteAction() => QueryPower();
         public void InvokeSecondRemoteAction() => PowerOn();
-        public void HandleRemoteCommandA() => QueryPower();
         public void HandleRemoteCommandB() => PowerOn();
-        public void ScanUp() => QueryPower();
         public void ScanDown() => PowerOn();
-        public void HandleNetworkEventA() => QueryPower();
         public void HandleNetworkEventB() => PowerOn();
 
         /// <summary>

@@ -48,10 +48,6 @@ namespace RadioControl
         // port.
         public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();
-        public void RunAuxActionA() => QueryPower();
-        public void Flip8ClarifierButtons() => QueryPower();
-        public void EnableRemote() => QueryPower();
-        public void DisableSplit() => QueryPower();
         public void RunAuxActionB() => PowerOn();
         public void Flip9ClarifierButtons() => PowerOn();
         public void DisableRemote() => PowerOn();

@@ -39,17 +39,11 @@ namespace RadioControl
         public bool AuxPollPort2Open => IsAuxPort6Connected;
 
         // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
-        public void StartTransmit() => QueryPower();
         public void StopTransmit() => PowerOn();
-        public void HandleAuxQueryA() => QueryPower();
         public void HandleAuxQueryB() => PowerOn();
-        public void EnableAuxControl() => QueryPower();
         public void DisableAuxControl() => PowerOn();
-        public void StartLinkReceive() => QueryPower();
         public void StopLinkReceive() => PowerOn();
-        public void UsbModeOff() => QueryPower();
         public void UsbModeOn() => PowerOn();
-        public void cee7bd7507a9e7c39646b3161f6329908() => QueryPower();
         public void ceab5583572c9da6f1bf92d520c1d57b3() => PowerOn();
 
         /// <summary>

@@ -66,9 +66,6 @@ namespace RadioControl
         public void ResetConnection() => ClearBuffers();
 
         // The names under which MainForm9's aux-port loops hand on a client's power requests.
-        public void HandleAuxOn() => QueryPower();
-        public void ActivateRemote() => QueryPower();
-        public void PulseCwKey() => QueryPower();
         public void HandleAuxOff() => PowerOn();
         public void DeactivateRemote() => PowerOn();
         public void PulsePtt() => PowerOn();

@@ -867,7 +867,7 @@ namespace RadioControl
 
                                             if (input == EmbeddedStrings.ReadString(40800))
                                             {
-                                                radioLink.HandleAuxRequestA();
+                                                radioLink.QueryPower();
                                             }
 
                                             if (input == EmbeddedStrings.ReadString(40791))

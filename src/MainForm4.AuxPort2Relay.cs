@@ -612,7 +612,7 @@ namespace RadioControl {
                                     // of them is swallowed here with no forwarding and no reply.
                                     if (auxLine == EmbeddedStrings.ReadString(40800))
                                     {
-                                        radioLink.SetTransmitting();
+                                        radioLink.QueryPower();
                                     }
                                     if (auxLine == EmbeddedStrings.ReadString(40791))
                                     {

@@ -752,7 +752,7 @@ public partial class MainForm4 : Form, IRecordStore
             {
               if (request == EmbeddedStrings.ReadString(40800))
               {
-                radioLink.InvokeFirstRemoteAction();
+                radioLink.QueryPower();
               }
 
               if (request == EmbeddedStrings.ReadString(40791))

@@ -599,7 +599,7 @@ namespace RadioControl
                                     {
                                         if (received == EmbeddedStrings.ReadString(40800))
                                         {
-                                            radioLink.HandleRemoteCommandA();
+                                            radioLink.QueryPower();
                                         }
                                         if (received == EmbeddedStrings.ReadString(40791))
                                         {

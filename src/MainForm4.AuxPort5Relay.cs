@@ -594,7 +594,7 @@ namespace RadioControl
 										// being forwarded.
 										if (text == EmbeddedStrings.ReadString(40800))
 										{
-											radioLink.ScanUp();
+											radioLink.QueryPower();
 										}
 										if (text == EmbeddedStrings.ReadString(40791))
 										{

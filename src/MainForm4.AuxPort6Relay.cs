@@ -632,7 +632,7 @@ namespace RadioControl
                                 {
                                     if (incomingData == EmbeddedStrings.ReadString(40800))
                                     {
-                                        radioLink.HandleNetworkEventA();
+                                        radioLink.QueryPower();
                                     }
                                     // Each of the two checks needs the whole line to match, so a
                                     // line that contains the substring but equals neither string

@@ -587,7 +587,7 @@ namespace RadioControl
                                 {
                                     if (pData == EmbeddedStrings.ReadString(40800))
                                     {
-                                        radioLink.Flip8ClarifierButtons();
+                                        radioLink.QueryPower();
                                     }
 
                                     // This is a separate if, not an else if, but both comparisons

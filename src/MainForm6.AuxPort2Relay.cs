@@ -567,7 +567,7 @@ public partial class MainForm6 : Form, IRecordStore {
                                         {
                                             if(e == EmbeddedStrings.ReadString(40800))
                                             {
-                                                radioLink.DisableSplit();
+                                                radioLink.QueryPower();
                                             }
                                             if (e == EmbeddedStrings.ReadString(40791))
                                             {

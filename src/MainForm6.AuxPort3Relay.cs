@@ -688,7 +688,7 @@ namespace RadioControl
                                     // marker but matches neither command is dropped.
                                     if (e == EmbeddedStrings.ReadString(40800))
                                     {
-                                        radioLink.EnableRemote();
+                                        radioLink.QueryPower();
                                     }
 
                                     if (e == EmbeddedStrings.ReadString(40791))

@@ -305,7 +305,7 @@ namespace RadioControl {
 								// Two separate ifs rather than else-if; since the strings differ,
 								// at most one action runs.
 								if(request==EmbeddedStrings.ReadString(40800)) {
-									radioLink.RunAuxActionA();
+									radioLink.QueryPower();
 								}
 
 								if(request==EmbeddedStrings.ReadString(40791)) {

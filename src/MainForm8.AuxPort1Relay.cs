@@ -657,7 +657,7 @@ namespace RadioControl
                                 // type gets no reply and is not forwarded.
                                 if (e == EmbeddedStrings.ReadString(40800))
                                 {
-                                    radioLink.HandleAuxQueryA();
+                                    radioLink.QueryPower();
                                 }
                                 if (e == EmbeddedStrings.ReadString(40791))
                                 {

@@ -596,7 +596,7 @@ namespace RadioControl
 								{
 									if (text == EmbeddedStrings.ReadString(40800))
 									{
-										this.radioLink.EnableAuxControl();
+										this.radioLink.QueryPower();
 									}
 									if (text == EmbeddedStrings.ReadString(40791))
 									{

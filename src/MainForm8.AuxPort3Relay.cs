@@ -533,7 +533,7 @@ namespace RadioControl
                                         // no effect.
                                         if (line == EmbeddedStrings.ReadString(40800))
                                         {
-                                            radioLink.StartLinkReceive();
+                                            radioLink.QueryPower();
                                         }
                                         if (line == EmbeddedStrings.ReadString(40791))
                                         {

@@ -664,7 +664,7 @@ namespace RadioControl
 														{
 															if (e == EmbeddedStrings.ReadString(40800))
 															{
-																radioLink.StartTransmit();
+																radioLink.QueryPower();
 															}
 															if (e == EmbeddedStrings.ReadString(40791))
 															{

@@ -638,7 +638,7 @@ namespace RadioControl {
 									{									
 										if (e == EmbeddedStrings.ReadString(40800))									
 										{										
-											radioLink.cee7bd7507a9e7c39646b3161f6329908();									
+											radioLink.QueryPower();									
 										}									
 										if (e == EmbeddedStrings.ReadString(40791))									
 										{										

@@ -674,7 +674,7 @@ namespace RadioControl
                                     // line containing the match string does nothing here.
                                     if (datain == EmbeddedStrings.ReadString(40800))
                                     {
-                                        radioLink.UsbModeOff();
+                                        radioLink.QueryPower();
                                     }
 
                                     if (datain == EmbeddedStrings.ReadString(40791))

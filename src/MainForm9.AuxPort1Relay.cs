@@ -276,7 +276,7 @@ namespace RadioControl
                         // Only the two exact tokens trigger an action. Other requests containing
                         // the token do nothing.
                         if (request == Text(40800))
-                            radioLink.HandleAuxRequestA();
+                            radioLink.QueryPower();
                         if (request == Text(40791))
                             radioLink.HandleAuxRequestB();
                     }

@@ -502,7 +502,7 @@ namespace RadioControl {
                 // Only two exact requests trigger an action here. Any other request containing the
                 // marker is consumed and gets no reply.
                 if (request == EmbeddedStrings.ReadString(40800)) {
-                  radioLink.HandleAuxOn();
+                  radioLink.QueryPower();
                 }
                 
                 if (request == EmbeddedStrings.ReadString(40791)) {

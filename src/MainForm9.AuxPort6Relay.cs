@@ -613,7 +613,7 @@ namespace RadioControl
 									{
 										if (text == EmbeddedStrings.ReadString(40800))
 										{
-											radioLink.ActivateRemote();
+											radioLink.QueryPower();
 										}
 										if (text == EmbeddedStrings.ReadString(40791))
 										{

@@ -667,10 +667,10 @@ namespace RadioControl
                                         // then ignored, so they are never forwarded.
                                         if (receiveCAT == EmbeddedStrings.ReadString(40800))
                                         {
-                                            // PulseCwKey and PulsePtt are each triggered by their
+                                            // QueryPower and PulsePtt are each triggered by their
                                             // own exact line. If both comparisons are ever true,
                                             // both pulses fire.
-                                            radioLink.PulseCwKey();
+                                            radioLink.QueryPower();
                                         }
                                         if (receiveCAT == EmbeddedStrings.ReadString(40791))
                                         {
