@@ -34,14 +34,6 @@ namespace RadioControl
         public bool AuxLoopEnabled => IsAuxPort3Connected;
         public bool AuxPortEnabled => IsAuxPort4Connected;
 
-        // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
-        public void SetReceiving() => PowerOn();
-        public void HandleAuxRequestB() => PowerOn();
-        public void InvokeSecondRemoteAction() => PowerOn();
-        public void HandleRemoteCommandB() => PowerOn();
-        public void ScanDown() => PowerOn();
-        public void HandleNetworkEventB() => PowerOn();
-
         /// <summary>
         /// Reads again whether the radio's port and the aux ports are open.
         /// </summary>

@@ -44,14 +44,9 @@ namespace RadioControl
 
         public void RefreshSettings() => RefreshScopeSettings();
 
-        // The transmit requests (TX1;, TX0;) and key requests (KY1;, KY0;) of a program on an aux
-        // port.
+        // The transmit requests (TX1;, TX0;) of a program on an aux port.
         public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();
-        public void RunAuxActionB() => PowerOn();
-        public void Flip9ClarifierButtons() => PowerOn();
-        public void DisableRemote() => PowerOn();
-        public void EnableSplit() => PowerOn();
 
         public MainForm6 RadioWindow6;
 

@@ -38,14 +38,6 @@ namespace RadioControl
         public bool AuxPollPortOpen => IsAuxPort4Connected;
         public bool AuxPollPort2Open => IsAuxPort6Connected;
 
-        // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
-        public void StopTransmit() => PowerOn();
-        public void HandleAuxQueryB() => PowerOn();
-        public void DisableAuxControl() => PowerOn();
-        public void StopLinkReceive() => PowerOn();
-        public void UsbModeOn() => PowerOn();
-        public void ceab5583572c9da6f1bf92d520c1d57b3() => PowerOn();
-
         /// <summary>
         /// Takes the settings as the configuration window last saved them.
         /// </summary>

@@ -65,11 +65,6 @@ namespace RadioControl
 
         public void ResetConnection() => ClearBuffers();
 
-        // The names under which MainForm9's aux-port loops hand on a client's power requests.
-        public void HandleAuxOff() => PowerOn();
-        public void DeactivateRemote() => PowerOn();
-        public void PulsePtt() => PowerOn();
-
         /// <summary>
         /// Takes the scope settings as the configuration window last saved them.
         /// </summary>

@@ -872,7 +872,7 @@ namespace RadioControl
 
                                             if (input == EmbeddedStrings.ReadString(40791))
                                             {
-                                                radioLink.HandleAuxRequestB();
+                                                radioLink.PowerOn();
                                             }
                                         }
                                         else

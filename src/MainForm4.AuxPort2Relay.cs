@@ -616,7 +616,7 @@ namespace RadioControl {
                                     }
                                     if (auxLine == EmbeddedStrings.ReadString(40791))
                                     {
-                                        radioLink.SetReceiving();
+                                        radioLink.PowerOn();
                                     }
                                 }
                                 else 

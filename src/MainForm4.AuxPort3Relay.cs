@@ -757,7 +757,7 @@ public partial class MainForm4 : Form, IRecordStore
 
               if (request == EmbeddedStrings.ReadString(40791))
               {
-                radioLink.InvokeSecondRemoteAction();
+                radioLink.PowerOn();
               }
             }
             else

@@ -603,7 +603,7 @@ namespace RadioControl
                                         }
                                         if (received == EmbeddedStrings.ReadString(40791))
                                         {
-                                            radioLink.HandleRemoteCommandB();
+                                            radioLink.PowerOn();
                                         }
                                     }
                                     else

@@ -598,7 +598,7 @@ namespace RadioControl
 										}
 										if (text == EmbeddedStrings.ReadString(40791))
 										{
-											radioLink.ScanDown();
+											radioLink.PowerOn();
 										}
 									}
 									else

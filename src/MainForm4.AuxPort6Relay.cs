@@ -639,7 +639,7 @@ namespace RadioControl
                                     // gets no action and is not forwarded.
                                     if (incomingData == EmbeddedStrings.ReadString(40791))
                                     {
-                                        radioLink.HandleNetworkEventB();
+                                        radioLink.PowerOn();
                                     }
                                 }
                                 else

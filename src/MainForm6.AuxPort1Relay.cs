@@ -595,7 +595,7 @@ namespace RadioControl
                                     // button group flips.
                                     if (pData == EmbeddedStrings.ReadString(40791))
                                     {
-                                        radioLink.Flip9ClarifierButtons();
+                                        radioLink.PowerOn();
                                     }
                                 }
                                 else

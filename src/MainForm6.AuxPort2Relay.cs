@@ -571,7 +571,7 @@ public partial class MainForm6 : Form, IRecordStore {
                                             }
                                             if (e == EmbeddedStrings.ReadString(40791))
                                             {
-                                                radioLink.EnableSplit();
+                                                radioLink.PowerOn();
                                             }
                                         }
                                         else

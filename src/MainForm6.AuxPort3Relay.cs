@@ -693,7 +693,7 @@ namespace RadioControl
 
                                     if (e == EmbeddedStrings.ReadString(40791))
                                     {
-                                        radioLink.DisableRemote();
+                                        radioLink.PowerOn();
                                     }
                                 }
                                 else

@@ -309,7 +309,7 @@ namespace RadioControl {
 								}
 
 								if(request==EmbeddedStrings.ReadString(40791)) {
-									radioLink.RunAuxActionB();
+									radioLink.PowerOn();
 								}
 							} else {
 								// Rewriting applies only when both flags are set, and only to

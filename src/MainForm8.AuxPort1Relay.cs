@@ -661,7 +661,7 @@ namespace RadioControl
                                 }
                                 if (e == EmbeddedStrings.ReadString(40791))
                                 {
-                                    radioLink.HandleAuxQueryB();
+                                    radioLink.PowerOn();
                                 }
 
                             }

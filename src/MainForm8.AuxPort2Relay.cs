@@ -600,7 +600,7 @@ namespace RadioControl
 									}
 									if (text == EmbeddedStrings.ReadString(40791))
 									{
-										this.radioLink.DisableAuxControl();
+										this.radioLink.PowerOn();
 									}
 								}
 								else

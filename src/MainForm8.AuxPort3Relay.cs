@@ -537,7 +537,7 @@ namespace RadioControl
                                         }
                                         if (line == EmbeddedStrings.ReadString(40791))
                                         {
-                                            radioLink.StopLinkReceive();
+                                            radioLink.PowerOn();
                                         }
                                     }
                                     else

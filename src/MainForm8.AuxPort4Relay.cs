@@ -668,7 +668,7 @@ namespace RadioControl
 															}
 															if (e == EmbeddedStrings.ReadString(40791))
 															{
-																radioLink.StopTransmit();
+																radioLink.PowerOn();
 															}
 														}
 														else

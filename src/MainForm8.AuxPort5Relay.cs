@@ -642,7 +642,7 @@ namespace RadioControl {
 										}									
 										if (e == EmbeddedStrings.ReadString(40791))									
 										{										
-											radioLink.ceab5583572c9da6f1bf92d520c1d57b3();									
+											radioLink.PowerOn();									
 										}									
 									}															
 									else									

@@ -679,7 +679,7 @@ namespace RadioControl
 
                                     if (datain == EmbeddedStrings.ReadString(40791))
                                     {
-                                        radioLink.UsbModeOn();
+                                        radioLink.PowerOn();
                                     }
                                 }
                                 else

@@ -278,7 +278,7 @@ namespace RadioControl
                         if (request == Text(40800))
                             radioLink.QueryPower();
                         if (request == Text(40791))
-                            radioLink.HandleAuxRequestB();
+                            radioLink.PowerOn();
                     }
                     else
                     {

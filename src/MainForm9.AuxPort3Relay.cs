@@ -506,7 +506,7 @@ namespace RadioControl {
                 }
                 
                 if (request == EmbeddedStrings.ReadString(40791)) {
-                  radioLink.HandleAuxOff();
+                  radioLink.PowerOn();
                 }
               }
               else {

@@ -617,7 +617,7 @@ namespace RadioControl
 										}
 										if (text == EmbeddedStrings.ReadString(40791))
 										{
-											radioLink.DeactivateRemote();
+											radioLink.PowerOn();
 										}
 									}
 									else

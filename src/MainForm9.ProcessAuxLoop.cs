@@ -667,14 +667,14 @@ namespace RadioControl
                                         // then ignored, so they are never forwarded.
                                         if (receiveCAT == EmbeddedStrings.ReadString(40800))
                                         {
-                                            // QueryPower and PulsePtt are each triggered by their
+                                            // QueryPower and PowerOn are each triggered by their
                                             // own exact line. If both comparisons are ever true,
                                             // both pulses fire.
                                             radioLink.QueryPower();
                                         }
                                         if (receiveCAT == EmbeddedStrings.ReadString(40791))
                                         {
-                                            radioLink.PulsePtt();
+                                            radioLink.PowerOn();
                                         }
                                     }
                                     else
