@@ -17,8 +17,6 @@ namespace RadioControl
         public bool IsTranslatingCommands => SwapVfoEnabled;
         public bool UsesShortFrequencyFormat => SwapVfoActive;
 
-        public bool canOpenAux => IsPortOpen;
-        public bool IsCommandServerConnected => IsPortOpen;
         public bool IsAuxPortOpen => IsAuxPortConnected;
 
         // Each aux port that is open at the window's start gets its polling thread.

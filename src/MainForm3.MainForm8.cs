@@ -24,12 +24,6 @@ namespace RadioControl
         public bool c479ef7a2e8d8308c56b4b909b2bea694 => NeedsFrequencyRewrite;
         public bool c9670a9ae63b6b62b51c069473318f333 => FrequencyRewriteEnabled;
 
-        /// <summary>
-        /// True once the link has its radio: the radio window waits for it before it polls.
-        /// </summary>
-        public bool IsReady => IsPortOpen;
-        public bool c26e6b9a53f0cfcd4ad20777757a42617 => IsPortOpen;
-
         // Each aux port's state under the names MainForm8 reads it by.
         public bool AuxPort1Enabled => IsAuxPortConnected;
         public bool AuxPort5Enabled => IsAuxPort5Connected;

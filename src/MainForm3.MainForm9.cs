@@ -27,11 +27,6 @@ namespace RadioControl
         public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
         public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
 
-        /// <summary>
-        /// True once the link has its radio: the radio windows wait for it before they poll.
-        /// </summary>
-        public bool IsInitialized => IsPortOpen;
-
         // Each aux port's state under the names MainForm9 reads it by.
         public bool IsAuxPort1Open => IsAuxPortConnected;
         public bool IsAuxPort6Open => IsAuxPort6Connected;

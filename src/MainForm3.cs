@@ -50,11 +50,6 @@ namespace RadioControl
 
         // The radio windows name the same link state in several ways; each name reads the one
         // flag above.
-        public bool IsConnected { get => IsPortOpen; set => IsPortOpen = value; }
-        public bool isPortOpen { get => IsPortOpen; set => IsPortOpen = value; }
-        public bool PortOpen { get => IsPortOpen; set => IsPortOpen = value; }
-        public bool connected { get => IsPortOpen; set => IsPortOpen = value; }
-        public bool IsOpen => IsPortOpen;
         public bool isAuxPortOpen => IsAuxPortConnected;
         public bool isAuxPort2Open => IsAuxPort2Connected;
         public bool isAuxPort3Open => IsAuxPort3Connected;

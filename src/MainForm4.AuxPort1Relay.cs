@@ -38,7 +38,7 @@ namespace RadioControl
                     // While the link is closed the loop neither pushes nor reads. Nothing sleeps
                     // on this path, so it spins at full speed until the link opens or IsActive
                     // becomes false.
-                    if (radioLink.IsOpen == true)
+                    if (radioLink.IsPortOpen == true)
                     {
                         // Push mode and answer mode exclude each other. While any automatic update
                         // is enabled, incoming queries are never read, so the other device gets no
@@ -897,7 +897,7 @@ namespace RadioControl
                 {
                     // The catch leaves the loop only when the link has closed. Other errors, such
                     // as port timeouts, are ignored so that polling continues.
-                    if (radioLink.IsOpen == false)
+                    if (radioLink.IsPortOpen == false)
                     {
                         break;
                     }

@@ -28,7 +28,7 @@ namespace RadioControl {
                 {
                     // When the radio link is closed nothing is read or written, and the loop spins
                     // without sleeping until IsActive turns false or the link opens again.
-                    if (radioLink.IsOpen == true)
+                    if (radioLink.IsPortOpen == true)
                     {
                         // Any single auto option switches the port from answer mode to push mode;
                         // queries arriving on the port are then never read while push mode lasts.
@@ -634,7 +634,7 @@ namespace RadioControl {
                 {
                     // Returning here ends the relay for good, and nothing in this method restarts
                     // it once the link reopens.
-                    if (radioLink.IsOpen == false) 
+                    if (radioLink.IsPortOpen == false) 
                     {
                         return;
                     }

@@ -31,7 +31,7 @@ public partial class MainForm4 : Form, IRecordStore
       {
         // When the radio link is closed this continues straight away with no sleep, so the loop
         // spins on a CPU core until the link reopens or IsActive turns false.
-        if (!radioLink.IsOpen)
+        if (!radioLink.IsPortOpen)
         {
           continue;
         }
@@ -775,7 +775,7 @@ public partial class MainForm4 : Form, IRecordStore
         // Every exception is swallowed, including read timeouts and write failures. The loop stops
         // only if the radio link is closed at the moment of the failure. Otherwise the next pass
         // starts immediately.
-        if (!radioLink.IsOpen)
+        if (!radioLink.IsPortOpen)
         {
           break;
         }

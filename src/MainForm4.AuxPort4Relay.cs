@@ -32,7 +32,7 @@ namespace RadioControl
                     // While the radio is disconnected, nothing is read or written and nothing
                     // sleeps, so this loop spins without pause until the link comes back or
                     // IsActive goes false.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // Non-short-circuit OR. All four values are plain bools already read, so
                         // the result is the same as with ||.
@@ -620,7 +620,7 @@ namespace RadioControl
                 }
                 catch (System.Exception)
                 {
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

@@ -39,7 +39,7 @@ namespace RadioControl
 				int autoRate = Convert.ToInt32(Settings.Default.Aux5AutoRate);
 				try
 				{
-					if (radioLink.IsOpen)
+					if (radioLink.IsPortOpen)
 					{
 						// With any auto report enabled, the port is never read, so incoming
 						// requests go unanswered until every auto flag is cleared.
@@ -617,7 +617,7 @@ namespace RadioControl
 					// Exceptions are swallowed while the link stays open, so a failed read or
 					// write only skips the current pass. The loop ends only once the link has
 					// closed.
-					if (!radioLink.IsOpen)
+					if (!radioLink.IsPortOpen)
 					{
 						return;
 					}

@@ -431,7 +431,7 @@ namespace RadioControl
             // AutoShutDown is set.
             if (ElmeLix.Properties.Settings.Default.ConnectionType != EmbeddedStrings.ReadString(51021))
             {
-                if (radioLink.IsConnected)
+                if (radioLink.IsPortOpen)
                 {
                     if (ElmeLix.Properties.Settings.Default.AutoShutDown)
                     {
@@ -441,7 +441,7 @@ namespace RadioControl
                         IsActive = false;
                         Thread.Sleep(2000);
                         radioLink.port.Close();
-                        radioLink.IsConnected = false;
+                        radioLink.IsPortOpen = false;
                     }
                 }
             }
@@ -453,14 +453,14 @@ namespace RadioControl
                     IsActive = false;
                     Thread.Sleep(2000);
                     TransmitState.DisconnectAsync();
-                    radioLink.IsConnected = false;
+                    radioLink.IsPortOpen = false;
                 }
                 else
                 {
                     IsActive = false;
                     Thread.Sleep(2000);
                     TransmitState.DisconnectAsync();
-                    radioLink.IsConnected = false;
+                    radioLink.IsPortOpen = false;
                 }
             }
             // The tab index is saved as text. For example, tab 2 is saved as "2".

@@ -208,7 +208,7 @@ namespace RadioControl
 			{
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
-					if (radioLink.connected)
+					if (radioLink.IsPortOpen)
 					{
 						radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 						// Clearing IsActive and waiting 2 s gives other activity time to notice
@@ -295,7 +295,7 @@ namespace RadioControl
 			Thread.Sleep(2000);
 			if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947))
 			{
-				if (radioLink.connected)
+				if (radioLink.IsPortOpen)
 				{
 					if (ElmeLix.Properties.Settings.Default.AutoShutDown)
 					{
@@ -304,7 +304,7 @@ namespace RadioControl
 
 					radioLink.port.Close();
 
-					radioLink.connected = false;
+					radioLink.IsPortOpen = false;
 				}
 				if (radioLink.auxConnected)
 				{

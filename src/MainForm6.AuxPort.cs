@@ -28,8 +28,8 @@ namespace RadioControl
                 {
                     // While the radio link is down, nothing is read or written and the loop goes
                     // straight to its next pass. It does not wait first, so it keeps polling
-                    // IsConnected.
-                    if (radioLink.IsConnected)
+                    // IsPortOpen.
+                    if (radioLink.IsPortOpen)
                     {
                         // Every cached reply below is sent with this terminator appended. Incoming
                         // lines have it added back as well, because ReadLine strips the line
@@ -630,7 +630,7 @@ namespace RadioControl
                     // A failure while the link is still connected is swallowed and the loop
                     // continues with the next pass. The thread exits only when the link has
                     // dropped, which then ends polling for good until the method is started again.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

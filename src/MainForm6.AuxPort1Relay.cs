@@ -41,7 +41,7 @@ namespace RadioControl
                 {
                     // With the aux port unavailable and no exception thrown, the loop keeps
                     // cycling through Settings with no pause between passes.
-                    if (radioLink.canOpenAux)
+                    if (radioLink.IsPortOpen)
                     {
                         // Push mode. Any one of these flags turns off query answering entirely,
                         // since the ReadLine branch runs only when all of them are false.
@@ -622,7 +622,7 @@ namespace RadioControl
                 {
                     // The loop is left only once the aux port can no longer be opened; otherwise
                     // it starts the next pass at once, with no delay.
-                    if (!radioLink.canOpenAux)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

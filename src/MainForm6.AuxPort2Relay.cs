@@ -27,7 +27,7 @@ public partial class MainForm6 : Form, IRecordStore {
             try {
                 // While the radio link is closed nothing is read or written, and the loop spins at
                 // once with no sleep.
-                if (radioLink.IsOpen) {
+                if (radioLink.IsPortOpen) {
                                // Push mode sends only the items whose flags are set, always in the
                                // same order: VFO A, VFO B, band, then general info.
                                if((ac==true)||(ad==true)||(ae==true)||(af==true))
@@ -610,7 +610,7 @@ public partial class MainForm6 : Form, IRecordStore {
                 // Every exception is swallowed while the radio link is open, and the loop goes on.
                 // The loop only ends here once the link reports closed, or when IsActive is false
                 // at the top of the loop.
-                if (!radioLink.IsOpen) {
+                if (!radioLink.IsPortOpen) {
                     break;
                 }
             }

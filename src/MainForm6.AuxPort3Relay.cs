@@ -33,7 +33,7 @@ namespace RadioControl
                 {
                     // While the radio is not connected, nothing is read or written and the loop
                     // spins straight round with no sleep.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // Any auto flag set puts the port in push mode, and incoming lines are
                         // then never read. Query mode runs only when all four flags are clear.
@@ -721,7 +721,7 @@ namespace RadioControl
                     // An exception only ends the loop when the link is down. Any other failure
                     // continues on the next pass; note that a persistent exception with the link
                     // up repeats at full speed, since nothing in this path sleeps.
-                    if (radioLink.IsConnected == false) return;
+                    if (radioLink.IsPortOpen == false) return;
                 }
             }
         }

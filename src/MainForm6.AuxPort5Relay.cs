@@ -23,7 +23,7 @@ namespace RadioControl {
 				try {
 					// While the radio link is down nothing is read or written, so the loop spins
 					// without a sleep.
-					if(radioLink.IsConnected) {
+					if(radioLink.IsPortOpen) {
 						// If any auto flag is set, incoming requests on the aux port are never
 						// read; query answering runs only when all four flags are off.
 						if(autoVfoA|autoVfoB|autoBand|autoInfo) {
@@ -333,7 +333,7 @@ namespace RadioControl {
 					// Any error while the link is still up is swallowed and the loop carries on;
 					// if the link has dropped, the method returns and the loop is not restarted
 					// here.
-					if(!radioLink.IsConnected) {
+					if(!radioLink.IsPortOpen) {
 						return;
 					}
 				}

@@ -32,7 +32,7 @@ namespace RadioControl
                 {
                     // While the radio link is down nothing is read or written, and the loop spins
                     // with no pause until IsActive turns false or the link comes back.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // If any polling sets are active...
                         if (ac | ad | ae | af)
@@ -571,7 +571,7 @@ namespace RadioControl
                 }
                 catch (Exception)
                 {
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         // Error on close of port
                         return;

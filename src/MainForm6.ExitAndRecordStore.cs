@@ -21,7 +21,7 @@ namespace RadioControl
 				bool flag2 = Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021);
 				if (flag2)
 				{
-					bool portOpen = radioLink.PortOpen;
+					bool portOpen = radioLink.IsPortOpen;
 					if (portOpen)
 					{
 						// The command is sent only while the main port is open; the two second
@@ -112,7 +112,7 @@ namespace RadioControl
 			bool flag = Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947);
 			if (flag)
 			{
-				bool portOpen = radioLink.PortOpen;
+				bool portOpen = radioLink.IsPortOpen;
 				bool flag2 = portOpen;
 				if (flag2)
 				{
@@ -121,9 +121,9 @@ namespace RadioControl
 					{
 						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 					}
-					// PortOpen is cleared by hand after Close so later code sees the closed state.
+					// IsPortOpen is cleared by hand after Close so later code sees the closed state.
 					radioLink.port.Close();
-					radioLink.PortOpen = false;
+					radioLink.IsPortOpen = false;
 				}
 				bool auxOpen = radioLink.AuxPortOpen;
 				if (auxOpen)

@@ -119,7 +119,7 @@ namespace RadioControl
             currentTask = Settings.Default.ActiveRightMeter;
 
             // Check if we don't have the rig on.  Keep waiting until we do!
-            while (!radioLink.IsCommandServerConnected)
+            while (!radioLink.IsPortOpen)
             {
                 Application.DoEvents();
                 if (IsDisposed)

@@ -28,9 +28,9 @@ namespace RadioControl
 				try
 				{
 					// While the radio is disconnected, nothing is read or written. The loop keeps
-					// spinning with no sleep until IsConnected becomes true or IsActive becomes
+					// spinning with no sleep until IsPortOpen becomes true or IsActive becomes
 					// false.
-					if (this.radioLink.IsConnected)
+					if (this.radioLink.IsPortOpen)
 					{
 						// Auto mode and query mode are exclusive on each pass. If any auto flag is
 						// set, incoming lines on the port are not read at all in that pass.
@@ -615,7 +615,7 @@ namespace RadioControl
 				}
 				catch (Exception)
 				{
-					if (!this.radioLink.IsConnected)
+					if (!this.radioLink.IsPortOpen)
 					{
 						return;
 					}

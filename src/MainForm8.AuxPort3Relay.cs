@@ -32,7 +32,7 @@ namespace RadioControl
                 {
                     // If the link is down, the pass does nothing and the loop spins straight back,
                     // re-reading the settings each time.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // In push mode every enabled line is written each cycle with
                         // DelayMilliseconds after each one, followed by the autoRate pause. For
@@ -554,7 +554,7 @@ namespace RadioControl
                 }
                 catch (Exception)
                 {
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

@@ -37,7 +37,7 @@ namespace RadioControl
 						// When the radio is not connected the pass does nothing and repeats at
 						// once. Nothing in this branch sleeps, so the loop spins until the
 						// connection comes back or IsActive goes false.
-						if (radioLink.IsConnected)
+						if (radioLink.IsPortOpen)
 						{
 							// True if at least one auto-send option is enabled. In that case the
 							// port is only written and never read, so queries from outside
@@ -693,7 +693,7 @@ namespace RadioControl
 				{
 					// The loop exits only when the link is down at the moment an exception occurs.
 					// While connected, errors are ignored and the loop goes on to the next pass.
-					if (!radioLink.IsConnected)
+					if (!radioLink.IsPortOpen)
 					{
 						return;
 					}

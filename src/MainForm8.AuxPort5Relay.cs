@@ -30,7 +30,7 @@ namespace RadioControl {
 					// Nothing is read or written unless this flag is set. While it is clear the
 					// loop spins with no sleep, so it runs busy until the flag changes or IsActive
 					// goes false.
-					if (radioLink.c26e6b9a53f0cfcd4ad20777757a42617) 
+					if (radioLink.IsPortOpen) 
 					{						
 						// The push and query modes exclude each other. With any auto option on,
 						// incoming queries are never read or answered.
@@ -662,7 +662,7 @@ namespace RadioControl {
 					// Every exception in the loop, including read timeouts and Sleep errors, is
 					// swallowed. The thread ends only when the connection flag has cleared.
 					// Otherwise the loop retries at once, with no back-off.
-					if (!radioLink.c26e6b9a53f0cfcd4ad20777757a42617)				
+					if (!radioLink.IsPortOpen)				
 					{					
 						// Not connected			
 						return;				

@@ -36,7 +36,7 @@ namespace RadioControl
                 {
                     // While the link is disconnected, the pass does nothing and the loop goes
                     // straight to the next pass.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         #region AutoRollUp
                         #region Roll Up True
@@ -702,7 +702,7 @@ namespace RadioControl
                     // Any exception from the body ends up here. While the link is still connected
                     // it is discarded and the loop goes round again. Once the link reports
                     // disconnected, the method returns and the background loop ends for good.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

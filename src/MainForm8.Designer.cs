@@ -140,7 +140,7 @@ namespace RadioControl
             {
                 if (global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
-                    if (radioLink.isPortOpen)
+                    if (radioLink.IsPortOpen)
                     {
                         string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                         IsActive = false;
@@ -222,7 +222,7 @@ namespace RadioControl
 
             if (global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947))
             {
-                if (radioLink.isPortOpen)
+                if (radioLink.IsPortOpen)
                 {
                     if (global::ElmeLix.Properties.Settings.Default.AutoShutDown)
                     {
@@ -230,7 +230,7 @@ namespace RadioControl
                         string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                     }
                     radioLink.port.Close();
-                    radioLink.isPortOpen = false;
+                    radioLink.IsPortOpen = false;
                 }
 
                 if (radioLink.isAuxPortOpen)

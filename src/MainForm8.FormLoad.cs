@@ -16,7 +16,7 @@ namespace RadioControl
         /// Load handler: wires speech-on-focus for every panel control, restores colours and window
         /// position, builds the timers and band table, starts the radio polling threads, reopens
         /// saved tool windows, sets scope menu states and launches the chosen helper programs.
-        /// Steps after the readiness wait run only once radioLink reports IsReady.
+        /// Steps after the readiness wait run only once radioLink reports IsPortOpen.
         /// </summary>
         public void MainForm_Load(object sender, EventArgs e)
         {
@@ -177,7 +177,7 @@ namespace RadioControl
             // Waits on the UI thread, still handling its messages, until radioLink reports ready.
             // The worker threads below read from the link, so they must not start before this. If
             // the window is closed meanwhile, the load handler returns.
-            while (!radioLink.IsReady)
+            while (!radioLink.IsPortOpen)
             {
                 Application.DoEvents();
                 if (IsDisposed)

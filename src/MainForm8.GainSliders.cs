@@ -10,7 +10,7 @@ namespace RadioControl
 		private void OnFormLoad(object sender, EventArgs e2)
 		{
 			// The promo is told whether the radio link is already connected.
-			AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsConnected);
+			AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsPortOpen);
 			Color[] e = new Color[4];
 			// The skin palette is read by index: 0 active, 1 inactive, 2 frequency text, 3 key
 			// entry text. It must hold at least four colours.

@@ -124,7 +124,7 @@ namespace RadioControl
         private void RefreshEnabledState(object sender, EventArgs e)
         {
             // The flag can be changed only while the link reports a connection.
-            if (radioLink.IsConnected)
+            if (radioLink.IsPortOpen)
             {
                 FlagCheckBox.Enabled = true;
             }

@@ -57,7 +57,7 @@ namespace RadioControl
                 {
                     // The continue does not sleep, so this spins at full speed while the radio is
                     // disconnected.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                         continue;
 
                     // Any push option turns off query handling entirely, because the continue
@@ -299,7 +299,7 @@ namespace RadioControl
                 {
                     // Errors while connected are ignored and the loop continues. An error after
                     // the connection drops ends the polling.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                         return;
                 }
             }

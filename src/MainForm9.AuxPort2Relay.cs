@@ -29,7 +29,7 @@ namespace RadioControl
 				{
 					// Nothing is read or written while the radio is disconnected, so the loop
 					// spins without any delay in that state.
-					if (radioLink.IsConnected)
+					if (radioLink.IsPortOpen)
 					{
 						// Any auto flag switches the port into push mode, and no queries from the
 						// attached device are read while it is on.
@@ -651,7 +651,7 @@ namespace RadioControl
 					// Errors are ignored while the radio is still connected, so one bad line or a
 					// timeout only skips that pass. The loop ends only when an error happens with
 					// the radio disconnected.
-					if (!radioLink.IsConnected)
+					if (!radioLink.IsPortOpen)
 					{
 						return;
 					}

@@ -24,7 +24,7 @@ namespace RadioControl {
         try {
           // While the radio link is closed nothing is sent or read, and the loop spins without
           // sleeping until IsActive turns false.
-          if (radioLink.IsOpen) {
+          if (radioLink.IsPortOpen) {
             // Push mode. Each enabled item is written in a fixed order: VFO A, VFO B, band, then
             // general info.
             if (autoVfoA || autoVfoB || autoBand || autoInfo) {
@@ -525,7 +525,7 @@ namespace RadioControl {
         catch (System.Exception) {
           // Errors are ignored while the link is still open and the loop keeps going. Only a
           // closed link ends the loop here, separately from IsActive.
-          if (!radioLink.IsOpen) {
+          if (!radioLink.IsPortOpen) {
             return;
           }
         }

@@ -37,7 +37,7 @@ namespace RadioControl
                     // While the radio link is down nothing is read or written and the loop spins
                     // without any sleep, so a disconnected link keeps this thread busy until it
                     // reconnects or IsActive turns false.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // Any single auto option switches the port into push mode; in that mode
                         // the port is never read, so queries from the client are left unanswered
@@ -605,7 +605,7 @@ namespace RadioControl
                     // A failure while the link is still connected is ignored and the loop runs
                     // again straight away. A failure after the link has dropped ends the loop for
                     // good, even though IsActive is still true.
-                    if (!radioLink.IsConnected) return;
+                    if (!radioLink.IsPortOpen) return;
                 }
                 finally
                 {

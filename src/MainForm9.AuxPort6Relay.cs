@@ -32,7 +32,7 @@ namespace RadioControl
 				{
 					// When the radio is not connected nothing is read or written and the loop goes
 					// straight to the next pass without sleeping.
-					if (radioLink.IsConnected)
+					if (radioLink.IsPortOpen)
 					{
 						// Any single push option switches the port into push mode, and in that
 						// mode incoming lines are never read, so the two modes are mutually
@@ -643,7 +643,7 @@ namespace RadioControl
 					// the next pass; only a failure with the link down ends the method. A
 					// persistent error with the link up therefore keeps the loop spinning without
 					// a pause.
-					if (!radioLink.IsConnected)
+					if (!radioLink.IsPortOpen)
 					{
 						return;
 					}

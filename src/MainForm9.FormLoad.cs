@@ -274,7 +274,7 @@ namespace RadioControl
             // This waits on the UI thread until radioLink reports it is initialized, handling
             // messages meanwhile, and leaves the load when the window is closed first. Do not
             // move UI work that radioLink depends on to after this line.
-            while (!radioLink.IsInitialized)
+            while (!radioLink.IsPortOpen)
             {
                 System.Windows.Forms.Application.DoEvents();
                 if (IsDisposed)

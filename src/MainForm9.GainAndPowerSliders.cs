@@ -110,7 +110,7 @@ namespace RadioControl
         /// </summary>
         private void OnFormLoad3(object sender, EventArgs e)
         {
-            AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsConnected);
+            AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsPortOpen);
 
             // When switching on transmit is set, the main meter always starts on ReadingPanel1,
             // and only the saved choice's menu tick is restored.

@@ -43,7 +43,7 @@ namespace RadioControl
                 // connection type the method goes straight to closing the form.
                 if (Properties.Settings.Default.ConnectionType == "Serial Port" || Properties.Settings.Default.ConnectionType == "CAT TCP Port")
                 {
-                    if (radioLink.isPortOpen)
+                    if (radioLink.IsPortOpen)
                     {
                         string result1 = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 
@@ -137,7 +137,7 @@ namespace RadioControl
             if (Properties.Settings.Default.ConnectionType == "Serial Port")
             {
 
-                if (radioLink.isPortOpen)
+                if (radioLink.IsPortOpen)
                 {
 
                     // The shutdown command is sent only when AutoShutDown is set, and it must go
@@ -149,7 +149,7 @@ namespace RadioControl
 
                     radioLink.port.Close();
                     // Cleared by hand so that later checks see the port as closed.
-                    radioLink.isPortOpen = false;
+                    radioLink.IsPortOpen = false;
                 }
 
                 if (radioLink.isAuxPortOpen)
