@@ -17,10 +17,7 @@ namespace RadioControl
         public bool IsTranslatingCommands => SwapVfoEnabled;
         public bool UsesShortFrequencyFormat => SwapVfoActive;
 
-        public bool IsAuxPortOpen => IsAuxPortConnected;
-
         // Each aux port that is open at the window's start gets its polling thread.
-        public bool EnableLogging => IsAuxPortConnected;
         public bool EnablePttPolling => IsAuxPort2Connected;
         public bool EnableScan => IsAuxPort3Connected;
         public bool EnableMutePolling => IsAuxPort4Connected;

@@ -28,9 +28,7 @@ namespace RadioControl
         public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
 
         // Each aux port's state under the names MainForm9 reads it by.
-        public bool IsAuxPort1Open => IsAuxPortConnected;
         public bool IsAuxPort6Open => IsAuxPort6Connected;
-        public bool RefreshEnabled => IsAuxPortConnected;
         public bool AlarmEnabled => IsAuxPort2Connected;
         public bool LogEnabled => IsAuxPort3Connected;
         public bool PollEnabled => IsAuxPort4Connected;

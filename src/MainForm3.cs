@@ -50,7 +50,6 @@ namespace RadioControl
 
         // The radio windows name the same link state in several ways; each name reads the one
         // flag above.
-        public bool isAuxPortOpen => IsAuxPortConnected;
         public bool isAuxPort2Open => IsAuxPort2Connected;
         public bool isAuxPort3Open => IsAuxPort3Connected;
         public bool isAuxPort4Open => IsAuxPort4Connected;
@@ -61,7 +60,6 @@ namespace RadioControl
         public bool IsAuxPort4Open => IsAuxPort4Connected;
         public bool IsAuxPort5Open => IsAuxPort5Connected;
         public bool IsAux4Open => IsAuxPort4Connected;
-        public bool AuxPortOpen => IsAuxPortConnected;
         public bool AuxPort2Open => IsAuxPort2Connected;
         public bool AuxPort3Open => IsAuxPort3Connected;
         public bool AuxPort4Open => IsAuxPort4Connected;
@@ -70,7 +68,6 @@ namespace RadioControl
         public bool AuxPort2Enabled => IsAuxPort2Connected;
         public bool AuxPort3Enabled => IsAuxPort3Connected;
         public bool AuxPort4Enabled => IsAuxPort4Connected;
-        public bool auxConnected => IsAuxPortConnected;
         public bool auxConnected2 => IsAuxPort2Connected;
         public bool auxConnected3 => IsAuxPort3Connected;
         public bool auxConnected4 => IsAuxPort4Connected;

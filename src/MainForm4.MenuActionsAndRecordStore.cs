@@ -216,7 +216,7 @@ namespace RadioControl
 						this.IsActive = false;
 						Thread.Sleep(2000);
 					}
-					if (radioLink.auxConnected)
+					if (radioLink.IsAuxPortConnected)
 					{
 						radioLink.auxPort.Close();
 					}
@@ -306,7 +306,7 @@ namespace RadioControl
 
 					radioLink.IsPortOpen = false;
 				}
-				if (radioLink.auxConnected)
+				if (radioLink.IsAuxPortConnected)
 				{
 					radioLink.auxPort.Close();
 				}

@@ -31,7 +31,7 @@ namespace RadioControl
 						IsActive = false;
 						Thread.Sleep(2000);
 					}
-					bool auxOpen = radioLink.AuxPortOpen;
+					bool auxOpen = radioLink.IsAuxPortConnected;
 					if (auxOpen)
 					{
 						radioLink.auxPort.Close();
@@ -125,7 +125,7 @@ namespace RadioControl
 					radioLink.port.Close();
 					radioLink.IsPortOpen = false;
 				}
-				bool auxOpen = radioLink.AuxPortOpen;
+				bool auxOpen = radioLink.IsAuxPortConnected;
 				if (auxOpen)
 				{
 					radioLink.auxPort.Close();

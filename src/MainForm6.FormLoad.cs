@@ -136,7 +136,7 @@ namespace RadioControl
             // start its worker thread, then set its flag. The timers are created above with a one
             // second interval, but nothing here starts them, so their handlers fire only once
             // other code enables the timer.
-            if (radioLink.EnableLogging)
+            if (radioLink.IsAuxPortConnected)
             {
                 refreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed2);
                 logThread = new Thread(PollAuxPort4);

@@ -36,7 +36,7 @@ namespace RadioControl {
                 // For each aux port, the timer handler is attached and the polling thread is
                 // started once, the first time the port is seen open. The latch flag set
                 // afterwards blocks a second start.
-                if (radioLink.IsAuxPortOpen == true) {
+                if (radioLink.IsAuxPortConnected == true) {
                     if (isConnected == false) {
                         // The handler is attached only inside the latch, so Elapsed never gets a
                         // duplicate subscription from this loop.

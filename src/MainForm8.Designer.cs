@@ -147,7 +147,7 @@ namespace RadioControl
                         System.Threading.Thread.Sleep(2000);
                     }
 
-                    if (radioLink.isAuxPortOpen)
+                    if (radioLink.IsAuxPortConnected)
                     {
                         radioLink.auxPort.Close();
                     }
@@ -233,7 +233,7 @@ namespace RadioControl
                     radioLink.IsPortOpen = false;
                 }
 
-                if (radioLink.isAuxPortOpen)
+                if (radioLink.IsAuxPortConnected)
                 {
                     radioLink.auxPort.Close();
                 }

@@ -191,7 +191,7 @@ namespace RadioControl
             // Each enabled aux port pairs one timer handler with one dedicated polling thread and
             // sets its own status flag. A port that is disabled gets neither a thread nor a
             // handler.
-            if (radioLink.AuxPort1Enabled)
+            if (radioLink.IsAuxPortConnected)
             {
                 PollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                 WorkerThread2 = new Thread(new ThreadStart(PollAuxPort3));

@@ -94,7 +94,7 @@ namespace RadioControl {
                 // after Start stops later passes from adding a second handler or thread. The flags
                 // are never cleared here, so a port that closes and reopens is not restarted by
                 // this loop.
-                if(radioLink.AuxPortOpen && !portOpened) {
+                if(radioLink.IsAuxPortConnected && !portOpened) {
                     PollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                     WorkerThread2 = new Thread(new ThreadStart(PollAuxPort3));
                     WorkerThread2.Start();

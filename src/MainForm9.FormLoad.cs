@@ -292,7 +292,7 @@ namespace RadioControl
             // 1000 ms interval but are not started here, so nothing fires until some other code
             // sets Enabled or calls Start. Elapsed runs on a thread-pool thread, not the UI
             // thread.
-            if (radioLink.RefreshEnabled)
+            if (radioLink.IsAuxPortConnected)
             {
                 RefreshTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed4);
                 ReadThread = new System.Threading.Thread(PollAuxPort2);

@@ -55,7 +55,7 @@ namespace RadioControl
                     // For each aux port, an open port is closed, and a port that is not open has
                     // its AUXPresent setting cleared. These settings are only changed in memory
                     // here, because Save is never called.
-                    if (radioLink.isAuxPortOpen)
+                    if (radioLink.IsAuxPortConnected)
                     {
                         radioLink.auxPort.Close();
                     }
@@ -152,7 +152,7 @@ namespace RadioControl
                     radioLink.IsPortOpen = false;
                 }
 
-                if (radioLink.isAuxPortOpen)
+                if (radioLink.IsAuxPortConnected)
                 {
                     radioLink.auxPort.Close();
                 }

@@ -39,7 +39,7 @@ namespace RadioControl
                 // by this loop. The timer handler and thread for a port are therefore attached at
                 // most once per run. Without the flag, the handler would be added again on every
                 // pass and the timer would call it once per subscription.
-                if (this.radioLink.IsAuxPort1Open && !this.isPolling)
+                if (this.radioLink.IsAuxPortConnected && !this.isPolling)
                 {
                     // The handler is subscribed before the thread starts, so a tick arriving as
                     // soon as the thread runs already finds it attached.
