@@ -224,7 +224,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent = false;
 					}
-					if (radioLink.auxConnected2)
+					if (radioLink.IsAuxPort2Connected)
 					{
 						radioLink.auxPort2.Close();
 					}
@@ -314,7 +314,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent = false;
 				}
-				if (radioLink.auxConnected2)
+				if (radioLink.IsAuxPort2Connected)
 				{
 					radioLink.auxPort2.Close();
 				}

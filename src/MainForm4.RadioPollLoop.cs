@@ -144,7 +144,7 @@ namespace RadioControl {
                     meterThread.Start();
                     IsSyncing = true;
                 }
-                if (radioLink.AuxCommandsEnabled && !IsPaused)
+                if (radioLink.IsAuxPort2Connected && !IsPaused)
                 {
                     frequencyTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                     frequencyThread = new Thread(new ThreadStart(ProcessAuxCommands));
@@ -172,7 +172,7 @@ namespace RadioControl {
                     powerThread.Start();
                     IsSaving = true;
                 }
-                if (radioLink.AuxPort2Enabled && !IsWaiting)
+                if (radioLink.IsAuxPort2Connected && !IsWaiting)
                 {
                     scopeTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed2);
                     scopeThread = new Thread(new ThreadStart(PollAuxPort2));

@@ -40,7 +40,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent = false;
 					}
-					bool aux2Open = radioLink.AuxPort2Open;
+					bool aux2Open = radioLink.IsAuxPort2Connected;
 					if (aux2Open)
 					{
 						radioLink.auxPort2.Close();
@@ -134,7 +134,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent = false;
 				}
-				bool aux2Open = radioLink.AuxPort2Open;
+				bool aux2Open = radioLink.IsAuxPort2Connected;
 				if (aux2Open)
 				{
 					radioLink.auxPort2.Close();

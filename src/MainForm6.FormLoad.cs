@@ -144,7 +144,7 @@ namespace RadioControl
                 isConnected = true;
             }
 
-            if (radioLink.EnablePttPolling)
+            if (radioLink.IsAuxPort2Connected)
             {
                 pollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                 scanThread = new Thread(PollAuxPort3);

@@ -49,7 +49,7 @@ namespace RadioControl {
                         isConnected = true;
                     }
                 }
-                if (radioLink.IsAuxPort2Open == true) {
+                if (radioLink.IsAuxPort2Connected == true) {
                     if (isPttOn == false) {
                         pollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
 

@@ -156,7 +156,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent = false;
                     }
 
-                    if (radioLink.isAuxPort2Open)
+                    if (radioLink.IsAuxPort2Connected)
                     {
                         radioLink.auxPort2.Close();
                     }
@@ -242,7 +242,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent = false;
                 }
 
-                if (radioLink.isAuxPort2Open)
+                if (radioLink.IsAuxPort2Connected)
                 {
                     radioLink.auxPort2.Close();
                 }

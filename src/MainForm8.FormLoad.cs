@@ -199,7 +199,7 @@ namespace RadioControl
                 portOpened = true;
             }
 
-            if (radioLink.AuxPort2Enabled)
+            if (radioLink.IsAuxPort2Connected)
             {
                 RefreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                 WorkerThread3 = new Thread(new ThreadStart(PollAuxCommands));

@@ -101,7 +101,7 @@ namespace RadioControl {
                     portOpened = true;
                 }
                 // Same one-time start, for the auxiliary command port.
-                if(radioLink.AuxCommandPortOpen && !isConnected) {
+                if(radioLink.IsAuxPort2Connected && !isConnected) {
                     RefreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                     WorkerThread3 = new Thread(new ThreadStart(PollAuxCommands));
                     WorkerThread3.Start();

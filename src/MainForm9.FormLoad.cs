@@ -300,7 +300,7 @@ namespace RadioControl
                 isPolling = true;
             }
 
-            if (radioLink.AlarmEnabled)
+            if (radioLink.IsAuxPort2Connected)
             {
                 AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed2);
                 WriteThread = new System.Threading.Thread(PollAuxPort);

@@ -64,7 +64,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent = false;
                     }
 
-                    if (radioLink.isAuxPort2Open)
+                    if (radioLink.IsAuxPort2Connected)
                     {
                         radioLink.auxPort2.Close();
                     }
@@ -161,7 +161,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent = false;
                 }
 
-                if (radioLink.isAuxPort2Open)
+                if (radioLink.IsAuxPort2Connected)
                 {
                     radioLink.auxPort2.Close();
                 }

@@ -50,7 +50,7 @@ namespace RadioControl
                     this.ReadThread.Start();
                     this.isPolling = true;
                 }
-                if (this.radioLink.IsAuxPort2Open && !this.isRefreshing)
+                if (this.radioLink.IsAuxPort2Connected && !this.isRefreshing)
                 {
                     AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed2);
                     this.WriteThread = new Thread(new ThreadStart(this.PollAuxPort));
