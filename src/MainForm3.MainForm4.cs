@@ -30,7 +30,6 @@ namespace RadioControl
 
         // MainForm4 starts the loop of an aux port when that port is connected; each loop asks
         // under its own name.
-        public bool AuxLoopEnabled => IsAuxPort3Connected;
         public bool AuxPortEnabled => IsAuxPort4Connected;
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
 					}
-					if (radioLink.auxConnected3)
+					if (radioLink.IsAuxPort3Connected)
 					{
 						radioLink.auxPort3.Close();
 					}
@@ -322,7 +322,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
 				}
-				if (radioLink.auxConnected3)
+				if (radioLink.IsAuxPort3Connected)
 				{
 					radioLink.auxPort3.Close();
 				}

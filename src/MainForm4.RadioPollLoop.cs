@@ -151,7 +151,7 @@ namespace RadioControl {
                     frequencyThread.Start();
                     IsPaused = true;
                 }
-                if (radioLink.AuxLoopEnabled && !IsRefreshing)
+                if (radioLink.IsAuxPort3Connected && !IsRefreshing)
                 {
                     modeTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed4);
                     modeThread = new Thread(new ThreadStart(RunAuxPortLoop));
@@ -165,7 +165,7 @@ namespace RadioControl {
                     keyerThread.Start();
                     IsLoading = true;
                 }
-                if (radioLink.AuxPort3Enabled && !IsSaving)
+                if (radioLink.IsAuxPort3Connected && !IsSaving)
                 {
                     powerTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                     powerThread = new Thread(new ThreadStart(PollAuxPort3));

@@ -49,7 +49,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent2 = false;
 					}
-					bool aux3Open = radioLink.AuxPort3Open;
+					bool aux3Open = radioLink.IsAuxPort3Connected;
 					if (aux3Open)
 					{
 						radioLink.auxPort3.Close();
@@ -143,7 +143,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent2 = false;
 				}
-				bool aux3Open = radioLink.AuxPort3Open;
+				bool aux3Open = radioLink.IsAuxPort3Connected;
 				if (aux3Open)
 				{
 					radioLink.auxPort3.Close();

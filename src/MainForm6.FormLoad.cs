@@ -152,7 +152,7 @@ namespace RadioControl
                 isPttOn = true;
             }
 
-            if (radioLink.EnableScan)
+            if (radioLink.IsAuxPort3Connected)
             {
                 blinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                 exportThread = new Thread(PollAuxPort2);

@@ -60,7 +60,7 @@ namespace RadioControl {
                         isPttOn = true;
                     }
                 }
-                if (radioLink.IsAuxPort3Open == true) {
+                if (radioLink.IsAuxPort3Connected == true) {
                     if (isScanning == false) {
                         blinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
 

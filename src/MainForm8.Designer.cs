@@ -165,7 +165,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
                     }
 
-                    if (radioLink.isAuxPort3Open)
+                    if (radioLink.IsAuxPort3Connected)
                     {
                         radioLink.auxPort3.Close();
                     }
@@ -251,7 +251,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
                 }
 
-                if (radioLink.isAuxPort3Open)
+                if (radioLink.IsAuxPort3Connected)
                 {
                     radioLink.auxPort3.Close();
                 }

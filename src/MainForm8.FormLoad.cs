@@ -208,7 +208,7 @@ namespace RadioControl
             }
             
 
-            if (radioLink.AuxPort3Enabled)
+            if (radioLink.IsAuxPort3Connected)
             {
                 UpdateTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed5);
                 WorkerThread4 = new Thread(new ThreadStart(PollAuxPort2));

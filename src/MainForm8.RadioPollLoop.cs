@@ -108,7 +108,7 @@ namespace RadioControl {
                     isConnected = true;
                 }
                 // Same one-time start, guarded by its own flag.
-                if(radioLink.AuxPort3Open && !isTransmitting) {
+                if(radioLink.IsAuxPort3Connected && !isTransmitting) {
                     UpdateTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed5);
                     WorkerThread4 = new Thread(new ThreadStart(PollAuxPort2));
                     WorkerThread4.Start();

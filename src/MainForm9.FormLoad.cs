@@ -308,7 +308,7 @@ namespace RadioControl
                 isRefreshing = true;
             }
 
-            if (radioLink.LogEnabled)
+            if (radioLink.IsAuxPort3Connected)
             {
                 LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed5);
                 AlarmThread = new System.Threading.Thread(RunAuxPollLoop);

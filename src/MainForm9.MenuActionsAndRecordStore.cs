@@ -73,7 +73,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent2 = false;
                     }
 
-                    if (radioLink.isAuxPort3Open)
+                    if (radioLink.IsAuxPort3Connected)
                     {
                         radioLink.auxPort3.Close();
                     }
@@ -170,7 +170,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent2 = false;
                 }
 
-                if (radioLink.isAuxPort3Open)
+                if (radioLink.IsAuxPort3Connected)
                 {
                     radioLink.auxPort3.Close();
                 }

@@ -57,7 +57,7 @@ namespace RadioControl
                     this.WriteThread.Start();
                     this.isRefreshing = true;
                 }
-                if (this.radioLink.IsAuxPort3Open && !this.isSaving)
+                if (this.radioLink.IsAuxPort3Connected && !this.isSaving)
                 {
                     LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed5);
                     this.AlarmThread = new Thread(new ThreadStart(this.RunAuxPollLoop));
