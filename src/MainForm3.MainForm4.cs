@@ -28,10 +28,6 @@ namespace RadioControl
         public bool TranslateVfoA => SwapVfoActive;
         public bool altCommandRemap => SwapVfoActive;
 
-        // MainForm4 starts the loop of an aux port when that port is connected; each loop asks
-        // under its own name.
-        public bool AuxPortEnabled => IsAuxPort4Connected;
-
         /// <summary>
         /// Reads again whether the radio's port and the aux ports are open.
         /// </summary>

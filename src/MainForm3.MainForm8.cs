@@ -27,7 +27,6 @@ namespace RadioControl
         // Each aux port's state under the names MainForm8 reads it by.
         public bool AuxPort5Enabled => IsAuxPort5Connected;
         public bool AuxPort6Enabled => IsAuxPort6Connected;
-        public bool AuxPollPortOpen => IsAuxPort4Connected;
         public bool AuxPollPort2Open => IsAuxPort6Connected;
 
         /// <summary>

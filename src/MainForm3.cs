@@ -50,17 +50,11 @@ namespace RadioControl
 
         // The radio windows name the same link state in several ways; each name reads the one
         // flag above.
-        public bool isAuxPort4Open => IsAuxPort4Connected;
         public bool isAuxPort5Open => IsAuxPort5Connected;
         public bool isAuxPort6Open => IsAuxPort6Connected;
-        public bool IsAuxPort4Open => IsAuxPort4Connected;
         public bool IsAuxPort5Open => IsAuxPort5Connected;
-        public bool IsAux4Open => IsAuxPort4Connected;
-        public bool AuxPort4Open => IsAuxPort4Connected;
         public bool AuxPort5Open => IsAuxPort5Connected;
         public bool AuxPort6Open => IsAuxPort6Connected;
-        public bool AuxPort4Enabled => IsAuxPort4Connected;
-        public bool auxConnected4 => IsAuxPort4Connected;
         public bool auxConnected5 => IsAuxPort5Connected;
         public bool auxConnected6 => IsAuxPort6Connected;
 

@@ -240,7 +240,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
 					}
-					if (radioLink.auxConnected4)
+					if (radioLink.IsAuxPort4Connected)
 					{
 						radioLink.auxPort4.Close();
 					}
@@ -330,7 +330,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
 				}
-				if (radioLink.auxConnected4)
+				if (radioLink.IsAuxPort4Connected)
 				{
 					radioLink.auxPort4.Close();
 				}

@@ -137,7 +137,7 @@ namespace RadioControl {
                 // Start, and nothing in this method clears it. If a flag is cleared elsewhere
                 // while the port stays enabled, the timer handler is attached again and another
                 // thread starts, so the handler would then run more than once per tick.
-                if (radioLink.AuxPort4Enabled && !IsSyncing)
+                if (radioLink.IsAuxPort4Connected && !IsSyncing)
                 {
                     statusTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                     meterThread = new Thread(new ThreadStart(PollAuxPort4));
@@ -158,7 +158,7 @@ namespace RadioControl {
                     modeThread.Start();
                     IsRefreshing = true;
                 }
-                if (radioLink.AuxPortEnabled && !IsLoading)
+                if (radioLink.IsAuxPort4Connected && !IsLoading)
                 {
                     keyerTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                     keyerThread = new Thread(new ThreadStart(PollAuxPort));

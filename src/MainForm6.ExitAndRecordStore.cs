@@ -58,7 +58,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent3 = false;
 					}
-					bool aux4Open = radioLink.AuxPort4Open;
+					bool aux4Open = radioLink.IsAuxPort4Connected;
 					if (aux4Open)
 					{
 						radioLink.auxPort4.Close();
@@ -152,7 +152,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent3 = false;
 				}
-				bool aux4Open = radioLink.AuxPort4Open;
+				bool aux4Open = radioLink.IsAuxPort4Connected;
 				if (aux4Open)
 				{
 					radioLink.auxPort4.Close();

@@ -160,7 +160,7 @@ namespace RadioControl
                 isScanning = true;
             }
 
-            if (radioLink.EnableMutePolling)
+            if (radioLink.IsAuxPort4Connected)
             {
                 autoSaveTimer.Elapsed += new ElapsedEventHandler(OnTick);
                 calibrationThread = new Thread(PollAuxPort);

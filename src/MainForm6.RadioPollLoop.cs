@@ -71,7 +71,7 @@ namespace RadioControl {
                         isScanning = true;
                     }
                 }
-                if (radioLink.IsAuxPort4Open == true) {
+                if (radioLink.IsAuxPort4Connected == true) {
                     if (isMuted == false) {
                         autoSaveTimer.Elapsed += new ElapsedEventHandler(OnTick);
 

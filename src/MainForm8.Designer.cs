@@ -174,7 +174,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
                     }
 
-                    if (radioLink.isAuxPort4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         radioLink.auxPort4.Close();
                     }
@@ -260,7 +260,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
                 }
 
-                if (radioLink.isAuxPort4Open)
+                if (radioLink.IsAuxPort4Connected)
                 {
                     radioLink.auxPort4.Close();
                 }

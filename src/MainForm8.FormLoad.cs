@@ -216,7 +216,7 @@ namespace RadioControl
                 isTransmitting = true;
             }
 
-            if (radioLink.AuxPort4Enabled)
+            if (radioLink.IsAuxPort4Connected)
             {
                 AlarmTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                 WorkerThread5 = new Thread(new ThreadStart(RunAuxPollLoop));

@@ -115,7 +115,7 @@ namespace RadioControl {
                     isTransmitting = true;
                 }
                 // Same one-time start, for the auxiliary poll port.
-                if(radioLink.AuxPollPortOpen && !isReceiving) {
+                if(radioLink.IsAuxPort4Connected && !isReceiving) {
                     AlarmTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                     WorkerThread5 = new Thread(new ThreadStart(RunAuxPollLoop));
                     WorkerThread5.Start();

@@ -316,7 +316,7 @@ namespace RadioControl
                 isSaving = true;
             }
 
-            if (radioLink.PollEnabled)
+            if (radioLink.IsAuxPort4Connected)
             {
                 PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed3);
                 LogThread = new System.Threading.Thread(ProcessAuxLoop);

@@ -82,7 +82,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent3 = false;
                     }
 
-                    if (radioLink.isAuxPort4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         radioLink.auxPort4.Close();
                     }
@@ -179,7 +179,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent3 = false;
                 }
 
-                if (radioLink.isAuxPort4Open)
+                if (radioLink.IsAuxPort4Connected)
                 {
                     radioLink.auxPort4.Close();
 

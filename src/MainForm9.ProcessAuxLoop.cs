@@ -46,9 +46,9 @@ namespace RadioControl
                 {
 
                     // When the port is closed, nothing inside this block runs and the loop does
-                    // not sleep. The loop keeps re-checking IsAux4Open with no delay until the
+                    // not sleep. The loop keeps re-checking IsAuxPort4Connected with no delay until the
                     // port opens or IsActive turns false.
-                    if (radioLink.IsAux4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         // Push mode. If any auto flag is set, no input is read from the port at
                         // all. This means queries sent by the client are never answered in this
@@ -696,7 +696,7 @@ namespace RadioControl
 
                     // A failure while the port is closed ends this method completely. Any other
                     // failure goes back to the top of the loop without a delay.
-                    if (radioLink.IsAux4Open == false) return;
+                    if (radioLink.IsAuxPort4Connected == false) return;
                 }
 
             }

@@ -64,7 +64,7 @@ namespace RadioControl
                     this.AlarmThread.Start();
                     this.isSaving = true;
                 }
-                if (this.radioLink.IsAuxPort4Open && !this.isConnected)
+                if (this.radioLink.IsAuxPort4Connected && !this.isConnected)
                 {
                     PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed3);
                     this.LogThread = new Thread(new ThreadStart(this.ProcessAuxLoop));
