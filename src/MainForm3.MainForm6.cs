@@ -18,7 +18,6 @@ namespace RadioControl
         public bool UsesShortFrequencyFormat => SwapVfoActive;
 
         // Each aux port that is open at the window's start gets its polling thread.
-        public bool EnableAlarm => IsAuxPort5Connected;
         public bool EnableStatus => IsAuxPort6Connected;
 
         /// <summary>

@@ -25,7 +25,6 @@ namespace RadioControl
         public bool c9670a9ae63b6b62b51c069473318f333 => FrequencyRewriteEnabled;
 
         // Each aux port's state under the names MainForm8 reads it by.
-        public bool AuxPort5Enabled => IsAuxPort5Connected;
         public bool AuxPort6Enabled => IsAuxPort6Connected;
         public bool AuxPollPort2Open => IsAuxPort6Connected;
 

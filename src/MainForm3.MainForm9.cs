@@ -29,7 +29,6 @@ namespace RadioControl
 
         // Each aux port's state under the names MainForm9 reads it by.
         public bool IsAuxPort6Open => IsAuxPort6Connected;
-        public bool TrendEnabled => IsAuxPort5Connected;
         public bool ExportEnabled => IsAuxPort6Connected;
 
         /// <summary>

@@ -50,12 +50,8 @@ namespace RadioControl
 
         // The radio windows name the same link state in several ways; each name reads the one
         // flag above.
-        public bool isAuxPort5Open => IsAuxPort5Connected;
         public bool isAuxPort6Open => IsAuxPort6Connected;
-        public bool IsAuxPort5Open => IsAuxPort5Connected;
-        public bool AuxPort5Open => IsAuxPort5Connected;
         public bool AuxPort6Open => IsAuxPort6Connected;
-        public bool auxConnected5 => IsAuxPort5Connected;
         public bool auxConnected6 => IsAuxPort6Connected;
 
         public bool isKeyerActive;

@@ -248,7 +248,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
 					}
-					if (radioLink.auxConnected5)
+					if (radioLink.IsAuxPort5Connected)
 					{
 						radioLink.auxPort5.Close();
 					}
@@ -338,7 +338,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
 				}
-				if (radioLink.auxConnected5)
+				if (radioLink.IsAuxPort5Connected)
 				{
 					radioLink.auxPort5.Close();
 				}

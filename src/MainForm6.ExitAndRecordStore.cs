@@ -67,7 +67,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent4 = false;
 					}
-					bool aux5Open = radioLink.AuxPort5Open;
+					bool aux5Open = radioLink.IsAuxPort5Connected;
 					if (aux5Open)
 					{
 						radioLink.auxPort5.Close();
@@ -161,7 +161,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent4 = false;
 				}
-				bool aux5Open = radioLink.AuxPort5Open;
+				bool aux5Open = radioLink.IsAuxPort5Connected;
 				if (aux5Open)
 				{
 					radioLink.auxPort5.Close();

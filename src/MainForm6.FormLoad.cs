@@ -168,7 +168,7 @@ namespace RadioControl
                 isMuted = true;
             }
 
-            if (radioLink.EnableAlarm)
+            if (radioLink.IsAuxPort5Connected)
             {
                 timeoutTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                 alarmThread = new Thread(RunAuxPollLoop);

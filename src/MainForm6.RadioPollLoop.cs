@@ -82,7 +82,7 @@ namespace RadioControl {
                         isMuted = true;
                     }
                 }
-                if (radioLink.IsAuxPort5Open == true) {
+                if (radioLink.IsAuxPort5Connected == true) {
                     if (isRefreshing == false) {
                         timeoutTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
 

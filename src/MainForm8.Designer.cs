@@ -183,7 +183,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
                     }
 
-                    if (radioLink.isAuxPort5Open)
+                    if (radioLink.IsAuxPort5Connected)
                     {
                         radioLink.auxPort5.Close();
                     }
@@ -269,7 +269,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
                 }
 
-                if (radioLink.isAuxPort5Open)
+                if (radioLink.IsAuxPort5Connected)
                 {
                     radioLink.auxPort5.Close();
                 }

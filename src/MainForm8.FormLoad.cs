@@ -224,7 +224,7 @@ namespace RadioControl
                 isReceiving = true;
             }
 
-            if (radioLink.AuxPort5Enabled)
+            if (radioLink.IsAuxPort5Connected)
             {
                 BlinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                 WorkerThread6 = new Thread(new ThreadStart(PollAuxPort));

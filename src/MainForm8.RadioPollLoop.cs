@@ -122,7 +122,7 @@ namespace RadioControl {
                     isReceiving = true;
                 }
                 // Same one-time start, for the primary auxiliary port.
-                if(radioLink.AuxPort5Open && !isTuning) {
+                if(radioLink.IsAuxPort5Connected && !isTuning) {
                     BlinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                     WorkerThread6 = new Thread(new ThreadStart(PollAuxPort));
                     WorkerThread6.Start();

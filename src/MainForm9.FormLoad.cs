@@ -324,7 +324,7 @@ namespace RadioControl
                 isConnected = true;
             }
 
-            if (radioLink.TrendEnabled)
+            if (radioLink.IsAuxPort5Connected)
             {
                 TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed);
                 CalibrationThread = new System.Threading.Thread(RunAuxLoop);

@@ -91,7 +91,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent4 = false;
                     }
 
-                    if (radioLink.isAuxPort5Open)
+                    if (radioLink.IsAuxPort5Connected)
                     {
                         radioLink.auxPort5.Close();
                     }
@@ -189,7 +189,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent4 = false;
                 }
 
-                if (radioLink.isAuxPort5Open)
+                if (radioLink.IsAuxPort5Connected)
                 {
                     radioLink.auxPort5.Close();
 

@@ -71,7 +71,7 @@ namespace RadioControl
                     this.LogThread.Start();
                     this.isConnected = true;
                 }
-                if (this.radioLink.IsAuxPort5Open && !this.isUpdatingUi)
+                if (this.radioLink.IsAuxPort5Connected && !this.isUpdatingUi)
                 {
                     TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed);
                     this.CalibrationThread = new Thread(new ThreadStart(this.RunAuxLoop));
