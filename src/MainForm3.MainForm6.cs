@@ -17,9 +17,6 @@ namespace RadioControl
         public bool IsTranslatingCommands => SwapVfoEnabled;
         public bool UsesShortFrequencyFormat => SwapVfoActive;
 
-        // Each aux port that is open at the window's start gets its polling thread.
-        public bool EnableStatus => IsAuxPort6Connected;
-
         /// <summary>
         /// The colour of a button that is on, from the ButtonOnColor setting.
         /// </summary>

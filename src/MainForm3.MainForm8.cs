@@ -24,10 +24,6 @@ namespace RadioControl
         public bool c479ef7a2e8d8308c56b4b909b2bea694 => NeedsFrequencyRewrite;
         public bool c9670a9ae63b6b62b51c069473318f333 => FrequencyRewriteEnabled;
 
-        // Each aux port's state under the names MainForm8 reads it by.
-        public bool AuxPort6Enabled => IsAuxPort6Connected;
-        public bool AuxPollPort2Open => IsAuxPort6Connected;
-
         /// <summary>
         /// Takes the settings as the configuration window last saved them.
         /// </summary>

@@ -27,10 +27,6 @@ namespace RadioControl
         public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
         public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
 
-        // Each aux port's state under the names MainForm9 reads it by.
-        public bool IsAuxPort6Open => IsAuxPort6Connected;
-        public bool ExportEnabled => IsAuxPort6Connected;
-
         /// <summary>
         /// Drops what the radio sent and what waits to be sent, after the radio has answered a
         /// command with an error.

@@ -48,12 +48,6 @@ namespace RadioControl
         public bool isCwSkimmerEnabled;
         public bool isLicenseValid;
 
-        // The radio windows name the same link state in several ways; each name reads the one
-        // flag above.
-        public bool isAuxPort6Open => IsAuxPort6Connected;
-        public bool AuxPort6Open => IsAuxPort6Connected;
-        public bool auxConnected6 => IsAuxPort6Connected;
-
         public bool isKeyerActive;
         /// <summary>
         /// The radio's last answer to a mode read, kept by the window that read it.

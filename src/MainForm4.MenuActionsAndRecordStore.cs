@@ -256,7 +256,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
 					}
-					if (radioLink.auxConnected6)
+					if (radioLink.IsAuxPort6Connected)
 					{
 						radioLink.auxPort6.Close();
 					}
@@ -346,7 +346,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
 				}
-				if (radioLink.auxConnected6)
+				if (radioLink.IsAuxPort6Connected)
 				{
 					radioLink.auxPort6.Close();
 				}

@@ -76,7 +76,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent5 = false;
 					}
-					bool aux6Open = radioLink.AuxPort6Open;
+					bool aux6Open = radioLink.IsAuxPort6Connected;
 					if (aux6Open)
 					{
 						radioLink.auxPort6.Close();
@@ -170,7 +170,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent5 = false;
 				}
-				bool aux6Open = radioLink.AuxPort6Open;
+				bool aux6Open = radioLink.IsAuxPort6Connected;
 				if (aux6Open)
 				{
 					radioLink.auxPort6.Close();

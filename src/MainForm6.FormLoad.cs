@@ -176,7 +176,7 @@ namespace RadioControl
                 isRefreshing = true;
             }
 
-            if (radioLink.EnableStatus)
+            if (radioLink.IsAuxPort6Connected)
             {
                 statusTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed);
                 backgroundThread = new Thread(AuxPort6Worker);

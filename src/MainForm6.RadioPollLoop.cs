@@ -93,7 +93,7 @@ namespace RadioControl {
                         isRefreshing = true;
                     }
                 }
-                if (radioLink.isAuxPort6Open == true) {
+                if (radioLink.IsAuxPort6Connected == true) {
                     if (isInitialized == false) {
                         statusTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed);
 

@@ -192,7 +192,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
                     }
 
-                    if (radioLink.isAuxPort6Open)
+                    if (radioLink.IsAuxPort6Connected)
                     {
                         radioLink.auxPort6.Close();
                     }
@@ -278,7 +278,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
                 }
 
-                if (radioLink.isAuxPort6Open)
+                if (radioLink.IsAuxPort6Connected)
                 {
                     radioLink.auxPort6.Close();
                 }

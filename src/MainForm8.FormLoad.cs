@@ -232,7 +232,7 @@ namespace RadioControl
                 isTuning = true;
             }
 
-            if (radioLink.AuxPort6Enabled)
+            if (radioLink.IsAuxPort6Connected)
             {
                 TimeoutTimer.Elapsed += new ElapsedEventHandler(OnBlinkTick);
                 WorkerThread7 = new Thread(new ThreadStart(RunAuxPollLoop2));

@@ -129,7 +129,7 @@ namespace RadioControl {
                     isTuning = true;
                 }
                 // Same one-time start, for the second auxiliary poll port.
-                if(radioLink.AuxPollPort2Open && !isSwitching) {
+                if(radioLink.IsAuxPort6Connected && !isSwitching) {
                     TimeoutTimer.Elapsed += new ElapsedEventHandler(OnBlinkTick);
                     WorkerThread7 = new Thread(new ThreadStart(RunAuxPollLoop2));
                     WorkerThread7.Start();

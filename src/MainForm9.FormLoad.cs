@@ -332,7 +332,7 @@ namespace RadioControl
                 isUpdatingUi = true;
             }
 
-            if (radioLink.ExportEnabled)
+            if (radioLink.IsAuxPort6Connected)
             {
                 ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnPollTimerElapsed);
                 ExportThread = new System.Threading.Thread(ProcessAuxPort);

@@ -100,7 +100,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent5 = false;
                     }
 
-                    if (radioLink.isAuxPort6Open)
+                    if (radioLink.IsAuxPort6Connected)
                     {
                         radioLink.auxPort6.Close();
                     }
@@ -199,7 +199,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent5 = false;
                 }
 
-                if (radioLink.isAuxPort6Open)
+                if (radioLink.IsAuxPort6Connected)
                 {
                     radioLink.auxPort6.Close();
                 }

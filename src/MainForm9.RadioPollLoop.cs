@@ -78,7 +78,7 @@ namespace RadioControl
                     this.CalibrationThread.Start();
                     this.isUpdatingUi = true;
                 }
-                if (this.radioLink.IsAuxPort6Open && !this.isSwitching)
+                if (this.radioLink.IsAuxPort6Connected && !this.isSwitching)
                 {
                     ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnPollTimerElapsed);
                     this.ExportThread = new Thread(new ThreadStart(this.ProcessAuxPort));
