@@ -23,8 +23,6 @@ namespace RadioControl
         /// </summary>
         public bool SwapVfoEnabled;
         public bool SwapVfoActive;
-        public bool TranslateVfoCommands => SwapVfoEnabled;
-        public bool altCommandMode => SwapVfoEnabled;
         public bool TranslateVfoA => SwapVfoActive;
         public bool altCommandRemap => SwapVfoActive;
 

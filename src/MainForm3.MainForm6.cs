@@ -10,11 +10,8 @@ namespace RadioControl
     {
         // The two flags under which a VFO A set command of a program on an aux port is rewritten
         // before it goes to the radio.
-        public bool TransverterEnabled => SwapVfoEnabled;
         public bool TransverterActive => SwapVfoActive;
-        public bool AuxRewriteEnabled => SwapVfoEnabled;
         public bool AuxRewriteActive => SwapVfoActive;
-        public bool IsTranslatingCommands => SwapVfoEnabled;
         public bool UsesShortFrequencyFormat => SwapVfoActive;
 
         /// <summary>

@@ -567,7 +567,7 @@ namespace RadioControl
                                 // VFO translation applies only when both flags are set. It acts
                                 // only on VFO A commands whose terminated text is exactly 11 or 12
                                 // characters long. Other lengths are forwarded unchanged.
-                                if (radioLink.TranslateVfoCommands)
+                                if (radioLink.SwapVfoEnabled)
                                 {
                                     if (radioLink.TranslateVfoA)
                                     {

@@ -595,7 +595,7 @@ namespace RadioControl
                                 // and holds the VFO A prefix. Because of the terminator added
                                 // above, the 11 includes it. The Replace swaps every occurrence of
                                 // the substring in the line.
-                                if (radioLink.altCommandMode)
+                                if (radioLink.SwapVfoEnabled)
                                 {
                                     if (radioLink.altCommandRemap)
                                     {

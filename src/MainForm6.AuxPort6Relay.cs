@@ -546,7 +546,7 @@ namespace RadioControl
                                     {
                                         // Anything not matched so far is sent to the radio with
                                         // the true flag, and no reply goes back on the aux port.
-                                        if (radioLink.IsTranslatingCommands)
+                                        if (radioLink.SwapVfoEnabled)
                                         {
                                             if (radioLink.UsesShortFrequencyFormat)
                                             {
