@@ -23,8 +23,6 @@ namespace RadioControl
         /// </summary>
         public bool SwapVfoEnabled;
         public bool SwapVfoActive;
-        public bool TranslateVfoA => SwapVfoActive;
-        public bool altCommandRemap => SwapVfoActive;
 
         /// <summary>
         /// Reads again whether the radio's port and the aux ports are open.

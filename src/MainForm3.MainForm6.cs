@@ -8,12 +8,6 @@ namespace RadioControl
     /// </summary>
     public partial class MainForm3
     {
-        // The two flags under which a VFO A set command of a program on an aux port is rewritten
-        // before it goes to the radio.
-        public bool TransverterActive => SwapVfoActive;
-        public bool AuxRewriteActive => SwapVfoActive;
-        public bool UsesShortFrequencyFormat => SwapVfoActive;
-
         /// <summary>
         /// The colour of a button that is on, from the ButtonOnColor setting.
         /// </summary>

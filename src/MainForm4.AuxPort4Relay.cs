@@ -569,7 +569,7 @@ namespace RadioControl
                                 // characters long. Other lengths are forwarded unchanged.
                                 if (radioLink.SwapVfoEnabled)
                                 {
-                                    if (radioLink.TranslateVfoA)
+                                    if (radioLink.SwapVfoActive)
                                     {
                                         if (received.Contains(EmbeddedStrings.ReadString(40905)) && received.Length == 11)
                                         {

@@ -597,7 +597,7 @@ namespace RadioControl
                                 // the substring in the line.
                                 if (radioLink.SwapVfoEnabled)
                                 {
-                                    if (radioLink.altCommandRemap)
+                                    if (radioLink.SwapVfoActive)
                                     {
                                         if (incomingData.Contains(EmbeddedStrings.ReadString(40905)) && incomingData.Length == 11)
                                         {

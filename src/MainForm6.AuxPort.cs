@@ -607,7 +607,7 @@ namespace RadioControl
                             {
                                 // Anything not matched above is forwarded to the radio as a set
                                 // command, and no reply goes back to the port.
-                                if (radioLink.SwapVfoEnabled && radioLink.TransverterActive)
+                                if (radioLink.SwapVfoEnabled && radioLink.SwapVfoActive)
                                 {
                                     // The substring is rewritten only when a transverter is both
                                     // enabled and active, and only for frequency commands of

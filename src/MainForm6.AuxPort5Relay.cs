@@ -316,7 +316,7 @@ namespace RadioControl {
 								// requests with the VFO A prefix that are 11 or 12 characters
 								// long, terminator included.
 								if(radioLink.SwapVfoEnabled) {
-									if(radioLink.AuxRewriteActive) {
+									if(radioLink.SwapVfoActive) {
 										if(request.Contains(EmbeddedStrings.ReadString(40905))&&(request.Length==11||request.Length==12)) {
 											request=request.Replace(EmbeddedStrings.ReadString(54775),EmbeddedStrings.ReadString(54778));
 										}

@@ -548,7 +548,7 @@ namespace RadioControl
                                         // the true flag, and no reply goes back on the aux port.
                                         if (radioLink.SwapVfoEnabled)
                                         {
-                                            if (radioLink.UsesShortFrequencyFormat)
+                                            if (radioLink.SwapVfoActive)
                                             {
                                                 // For radios that use the short frequency format, an
                                                 // 11-character FA set has its leading "00FA"
