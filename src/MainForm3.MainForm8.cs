@@ -18,11 +18,8 @@ namespace RadioControl
         /// </summary>
         public bool NeedsFrequencyRewrite;
         public bool FrequencyRewriteEnabled;
-        public bool FlagEnabled { get => FrequencyRewriteEnabled; set => FrequencyRewriteEnabled = value; }
-        public bool IsSplitSelected => FrequencyRewriteEnabled;
         public bool CopyTxFreqToOppositeVfo => NeedsFrequencyRewrite;
         public bool c479ef7a2e8d8308c56b4b909b2bea694 => NeedsFrequencyRewrite;
-        public bool c9670a9ae63b6b62b51c069473318f333 => FrequencyRewriteEnabled;
 
         /// <summary>
         /// Takes the settings as the configuration window last saved them.

@@ -603,7 +603,7 @@ namespace RadioControl {
 									// terminator.
 									if (radioLink.c479ef7a2e8d8308c56b4b909b2bea694)								
 									{									
-										if (radioLink.c9670a9ae63b6b62b51c069473318f333)									
+										if (radioLink.FrequencyRewriteEnabled)									
 										{										
 											if (e.Contains(EmbeddedStrings.ReadString(40905)) && e.Length == 11)										
 											{										

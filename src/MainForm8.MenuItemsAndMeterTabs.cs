@@ -105,7 +105,7 @@ namespace RadioControl
             }
         }
         /// <summary>
-        /// The checkbox and radioLink.FlagEnabled are always set together, so the UI and the link
+        /// The checkbox and radioLink.FrequencyRewriteEnabled are always set together, so the UI and the link
         /// never disagree after a toggle.
         /// </summary>
         private void ToggleFlagCheckBox(object sender, EventArgs e)
@@ -113,12 +113,12 @@ namespace RadioControl
             if (FlagCheckBox.Checked)
             {
                 FlagCheckBox.Checked = false;
-                radioLink.FlagEnabled = false;
+                radioLink.FrequencyRewriteEnabled = false;
             }
             else
             {
                 FlagCheckBox.Checked = true;
-                radioLink.FlagEnabled = true;
+                radioLink.FrequencyRewriteEnabled = true;
             }
         }
         private void RefreshEnabledState(object sender, EventArgs e)
