@@ -18,8 +18,6 @@ namespace RadioControl
         /// </summary>
         public bool NeedsFrequencyRewrite;
         public bool FrequencyRewriteEnabled;
-        public bool CopyTxFreqToOppositeVfo => NeedsFrequencyRewrite;
-        public bool c479ef7a2e8d8308c56b4b909b2bea694 => NeedsFrequencyRewrite;
 
         /// <summary>
         /// Takes the settings as the configuration window last saved them.

@@ -601,7 +601,7 @@ namespace RadioControl {
 									// faFrequency, has one substring swapped before it is
 									// forwarded. The length count includes the appended
 									// terminator.
-									if (radioLink.c479ef7a2e8d8308c56b4b909b2bea694)								
+									if (radioLink.NeedsFrequencyRewrite)								
 									{									
 										if (radioLink.FrequencyRewriteEnabled)									
 										{										

@@ -639,7 +639,7 @@ namespace RadioControl
                                 // 11-character command carrying the VFO-A prefix has one substring
                                 // replaced before it is forwarded. Any other length, or either
                                 // flag off, leaves the line unchanged.
-                                if (radioLink.CopyTxFreqToOppositeVfo && radioLink.FrequencyRewriteEnabled)
+                                if (radioLink.NeedsFrequencyRewrite && radioLink.FrequencyRewriteEnabled)
                                 {
                                     if (datain.Contains(EmbeddedStrings.ReadString(40905)) && datain.Length == 11)
                                     {
