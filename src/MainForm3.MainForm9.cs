@@ -22,8 +22,6 @@ namespace RadioControl
         /// </summary>
         public bool KenwoodToYaesu;
         public bool RTXInvertFrequency;
-        public bool RewriteFrequencyReplies { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
-        public bool FrequencyPatchEnabled { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
         public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
         public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
 

@@ -615,7 +615,7 @@ namespace RadioControl
                                     // replaced before it is forwarded. This applies only at line
                                     // lengths of 11 or 12, terminator included, so other FA lines
                                     // pass through unchanged.
-                                    if (radioLink.FrequencyPatchEnabled)
+                                    if (radioLink.KenwoodToYaesu)
                                     {
                                         if (radioLink.FrequencyPatchActive)
                                         {
