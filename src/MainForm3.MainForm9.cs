@@ -22,8 +22,6 @@ namespace RadioControl
         /// </summary>
         public bool KenwoodToYaesu;
         public bool RTXInvertFrequency;
-        public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
-        public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
 
         /// <summary>
         /// Drops what the radio sent and what waits to be sent, after the radio has answered a

@@ -584,7 +584,7 @@ namespace RadioControl
 								// frequencies, an 11-character VFO A frequency command has one
 								// substring replaced before forwarding, to match the format the
 								// radio expects.
-								if (radioLink.KenwoodToYaesu && radioLink.SupportsExtendedFrequency)
+								if (radioLink.KenwoodToYaesu && radioLink.RTXInvertFrequency)
 								{
 									if (text.Contains(EmbeddedStrings.ReadString(40905)) && text.Length == 11)
 									{

@@ -617,7 +617,7 @@ namespace RadioControl
                                     // pass through unchanged.
                                     if (radioLink.KenwoodToYaesu)
                                     {
-                                        if (radioLink.FrequencyPatchActive)
+                                        if (radioLink.RTXInvertFrequency)
                                         {
                                             if (receiveCAT.Contains(EmbeddedStrings.ReadString(40905)) && receiveCAT.Length == 11)
                                             {
