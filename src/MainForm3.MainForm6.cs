@@ -14,11 +14,6 @@ namespace RadioControl
         public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
         public Color IndicatorColor => ButtonOnColor;
 
-        // After the radio answered with its error reply, and before the model read: what no one
-        // has read yet is dropped.
-        public void RecoverFromError() => ClearBuffers();
-        public void DiscardPendingInput() => ClearBuffers();
-
         public void Reconnect() => TryOpenMainPort();
 
         public void RefreshSettings() => RefreshScopeSettings();

@@ -44,8 +44,6 @@ namespace RadioControl
             }
         }
 
-        public void ResetConnection() => ClearBuffers();
-
         /// <summary>
         /// Takes the scope settings as the configuration window last saved them.
         /// </summary>

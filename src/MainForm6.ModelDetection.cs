@@ -8,7 +8,7 @@ namespace RadioControl
 		private void DetectModel()
 		{
 			// Stale bytes left in the input would be read as the model reply.
-			radioLink.DiscardPendingInput();
+			radioLink.ClearBuffers();
 			string e;
 			e = radioLink.SendCommand(EmbeddedStrings.ReadString(52726), false);
 			if (e.Contains(EmbeddedStrings.ReadString(52733)))

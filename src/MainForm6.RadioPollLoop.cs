@@ -147,7 +147,7 @@ namespace RadioControl {
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
                         // Recovery is triggered only by the error marker. A reply that holds
                         // neither marker is ignored, and the displayed values stay as they were.
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -163,7 +163,7 @@ namespace RadioControl {
                         // This is an exact match, unlike the Contains test used elsewhere. Here a
                         // reply that only includes the error marker does not trigger recovery.
                         if (response == EmbeddedStrings.ReadString(52364)) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -184,7 +184,7 @@ namespace RadioControl {
                         // marker throws and is counted as an error.
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -192,7 +192,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     // When IsMainToggled is false the SM reply is read. Otherwise the alternate
@@ -203,7 +203,7 @@ namespace RadioControl {
                             smSMeter = response;
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -211,7 +211,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         } else
                             PollMeters();
@@ -221,7 +221,7 @@ namespace RadioControl {
                     if (response.Contains(EmbeddedStrings.ReadString(52117))) {
                         UpdatePanelSelection(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -229,7 +229,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -237,7 +237,7 @@ namespace RadioControl {
                     if (response.Contains(EmbeddedStrings.ReadString(51612))) {
                         oiOppositeBandInfo = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), false);
@@ -248,7 +248,7 @@ namespace RadioControl {
                             UpdateChannelPanels(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -256,7 +256,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51638), false);
@@ -264,7 +264,7 @@ namespace RadioControl {
                         UpdateStatusButton(response);
                         AntennaTunerStatus = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51650), false);
@@ -272,7 +272,7 @@ namespace RadioControl {
                         UpdateRightSlider2(response);
                         agAudio = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51664), false);
@@ -280,7 +280,7 @@ namespace RadioControl {
                         bcAutoNotch = response;
                         UpdateToneVisibility(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -293,7 +293,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -306,7 +306,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51678), false);
@@ -314,7 +314,7 @@ namespace RadioControl {
                         biBreakIn = response;
                         SetControlHighlight(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51690), false);
@@ -322,7 +322,7 @@ namespace RadioControl {
                         bpManualNotch = response;
                         UpdateSelectionState(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51706), false);
@@ -330,7 +330,7 @@ namespace RadioControl {
                         bpManualNotchLevel = response;
                         UpdateSelectionState(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     // These four branches choose the query by the pair of CurrentMode and
@@ -376,7 +376,7 @@ namespace RadioControl {
                             UpdateToneState(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
                     // mdMode comes from the mode reply earlier in this same pass. Until a matching
                     // mode reply has arrived, it holds whatever value it had before.
@@ -448,7 +448,7 @@ namespace RadioControl {
                         cwSideTone = response;
                         UpdateModeButton(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -461,7 +461,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -474,7 +474,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -482,7 +482,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -491,7 +491,7 @@ namespace RadioControl {
                             smSMeter = response;
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780))
@@ -511,7 +511,7 @@ namespace RadioControl {
                     if (response.Contains(EmbeddedStrings.ReadString(52117))) {
                         UpdatePanelSelection(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -519,7 +519,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -527,7 +527,7 @@ namespace RadioControl {
                     // Only the error case matters here. A valid reply is not stored this time,
                     // because oiOppositeBandInfo is set by the earlier query in the pass.
                     if (!response.Contains(EmbeddedStrings.ReadString(51612)) && response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -544,7 +544,7 @@ namespace RadioControl {
                         UpdateItemVisibility(response);
                         ftSplit = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51889), false);
@@ -567,7 +567,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -580,7 +580,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -588,7 +588,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -599,7 +599,7 @@ namespace RadioControl {
                             // store the reply.
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -607,7 +607,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -619,7 +619,7 @@ namespace RadioControl {
                         ifGeneralInfo = response;
                         UpdateChannel(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51940), false);
@@ -629,7 +629,7 @@ namespace RadioControl {
                         isIFSubShift = response;
                         UpdateCounterDisplay(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51954), false);
@@ -637,7 +637,7 @@ namespace RadioControl {
                         ApplyStyleByFlag(response);
                         krKeyer = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -650,7 +650,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -663,7 +663,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -671,7 +671,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -680,7 +680,7 @@ namespace RadioControl {
                             smSMeter = response;
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -704,7 +704,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -717,7 +717,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
@@ -725,7 +725,7 @@ namespace RadioControl {
                         ifGeneralInfo = response;
                         UpdateChannel(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -733,7 +733,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -741,7 +741,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -749,7 +749,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -761,7 +761,7 @@ namespace RadioControl {
                         UpdateSecondaryProgress(response);
                         kpKeyerPitch = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
@@ -769,7 +769,7 @@ namespace RadioControl {
                         UpdateProgressValue(response);
                         ksKeyerSpeed = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -782,7 +782,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -795,7 +795,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -803,7 +803,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -811,7 +811,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -819,7 +819,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -831,7 +831,7 @@ namespace RadioControl {
                         lkLock = response;
                         UpdateVisibilityFlags(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
@@ -854,7 +854,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -867,7 +867,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -875,7 +875,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -883,7 +883,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -891,7 +891,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -903,7 +903,7 @@ namespace RadioControl {
                         mlMonitorStatus = response;
                         UpdateCheckState(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52089), false);
@@ -911,7 +911,7 @@ namespace RadioControl {
                         mlMonitorLevel = response;
                         UpdateCheckState(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52098), false);
@@ -919,7 +919,7 @@ namespace RadioControl {
                         mxMoxStatus = response;
                         ProcessEmptyStatus(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52110), false);
@@ -927,7 +927,7 @@ namespace RadioControl {
                         meterType = response;
                         UpdatePanelSelection(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -940,7 +940,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -953,7 +953,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
@@ -961,7 +961,7 @@ namespace RadioControl {
                         ifGeneralInfo = response;
                         UpdateChannel(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -969,7 +969,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     // The nesting here differs from the other meter blocks. The alternate meter
@@ -980,7 +980,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                         else {
                             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -988,7 +988,7 @@ namespace RadioControl {
                                 if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                     UpdateProgressBars(response);
                                 } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                    radioLink.RecoverFromError();
+                                    radioLink.ClearBuffers();
                                 }
                             } else
                                 PollMeters();
@@ -1004,7 +1004,7 @@ namespace RadioControl {
                             naSubNarrowStatus = response;
                             UpdateOptionButton(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -1013,7 +1013,7 @@ namespace RadioControl {
                         nbStatus = response;
                         UpdateCheckBoxFromFlag(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52150), false);
@@ -1024,7 +1024,7 @@ namespace RadioControl {
                         nbNoiseBlankerLevel = nlLevel;
                         UpdateTrackValue(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52164), false);
@@ -1032,7 +1032,7 @@ namespace RadioControl {
                         nrNoiseReductionStatus = response;
                         UpdateSecondCheckBox(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -1045,7 +1045,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -1058,7 +1058,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52178), false);
@@ -1066,7 +1066,7 @@ namespace RadioControl {
                         UpdateProfileButton(response);
                         osRepeaterOffset = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(67792), false);
@@ -1074,7 +1074,7 @@ namespace RadioControl {
                         UpdateStatus(response);
                         ctRepeaterTone = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(67806), false);
@@ -1082,7 +1082,7 @@ namespace RadioControl {
                         // The reply is stored without being passed to any display update.
                         cn00Response = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1092,7 +1092,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(67817))) {
                             cn01Response = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -1101,7 +1101,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -1110,7 +1110,7 @@ namespace RadioControl {
                             smSMeter = response;
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1118,7 +1118,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -1129,7 +1129,7 @@ namespace RadioControl {
                     if (response.Contains(EmbeddedStrings.ReadString(52117))) {
                         UpdatePanelSelection(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     // This meter read has no error-recovery branch.
@@ -1145,14 +1145,14 @@ namespace RadioControl {
                         UpdateSecondaryStatus(response);
                         PreAmp = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52206), false);
                     if (response.Contains(EmbeddedStrings.ReadString(52215))) {
                         pbPlayBack = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52220), false);
@@ -1160,7 +1160,7 @@ namespace RadioControl {
                         UpdateLevelSlider(response);
                         pcRequestPowerOut = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52232), false);
@@ -1168,7 +1168,7 @@ namespace RadioControl {
                         UpdateCenterSlider(response);
                         plProcessorLevel = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52244), false);
@@ -1176,7 +1176,7 @@ namespace RadioControl {
                         UpdateEnableState(response);
                         prProcessorStatus = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52258), false);
@@ -1184,7 +1184,7 @@ namespace RadioControl {
                         UpdateEnableState(response);
                         prEqualizerStatus = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -1197,7 +1197,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -1210,7 +1210,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51912), false);
@@ -1218,7 +1218,7 @@ namespace RadioControl {
                         ifGeneralInfo = response;
                         UpdateChannel(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -1226,7 +1226,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -1237,7 +1237,7 @@ namespace RadioControl {
                             smSMeter = response;
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                         else {
                             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1245,7 +1245,7 @@ namespace RadioControl {
                                 if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                     UpdateProgressBars(response);
                                 } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                    radioLink.RecoverFromError();
+                                    radioLink.ClearBuffers();
                                 }
                             } else
                                 PollMeters();
@@ -1257,7 +1257,7 @@ namespace RadioControl {
                         UpdateMainStatus(response);
                         raAttenuator = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52281), false);
@@ -1265,7 +1265,7 @@ namespace RadioControl {
                         UpdateLeftSlider(response);
                         rgRFGain = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52295), false);
@@ -1277,7 +1277,7 @@ namespace RadioControl {
                             SetStatusVisible(EmbeddedStrings.ReadString(52309));
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52318), false);
@@ -1285,7 +1285,7 @@ namespace RadioControl {
                         nrNoiseReductionLevel = response;
                         UpdateLevelValue(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -1298,7 +1298,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -1311,14 +1311,14 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52110), false);
                     if (response.Contains(EmbeddedStrings.ReadString(52117))) {
                         UpdatePanelSelection(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1326,7 +1326,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                             UpdateProgressBars(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -1353,7 +1353,7 @@ namespace RadioControl {
                             rtClarifierStatus = EmbeddedStrings.ReadString(52440) + response.Substring(5, 1);
                             UpdateClarifier(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 
@@ -1367,7 +1367,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -1380,21 +1380,21 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52463), false);
                     if (response.Contains(EmbeddedStrings.ReadString(52470))) {
                         scScan = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52475), false);
                     if (response.Contains(EmbeddedStrings.ReadString(52482))) {
                         sdQSKDelay = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52487), false);
@@ -1412,7 +1412,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -1420,7 +1420,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1428,7 +1428,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -1440,7 +1440,7 @@ namespace RadioControl {
                         sqSquelch = response;
                         UpdatePageSlider(response);
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52540), false);
@@ -1448,7 +1448,7 @@ namespace RadioControl {
                         UpdateCompactButton(response);
                         tsTXWStatus = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
@@ -1461,7 +1461,7 @@ namespace RadioControl {
                             ShowPrimaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51858), false);
@@ -1474,7 +1474,7 @@ namespace RadioControl {
                             ShowSecondaryValue(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51631), false);
@@ -1482,7 +1482,7 @@ namespace RadioControl {
                         txSet = response;
                         SetMainButtonState(response.Substring(2, 1));
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (!IsMainToggled) {
@@ -1490,7 +1490,7 @@ namespace RadioControl {
                         if (response.Contains(EmbeddedStrings.ReadString(52521))) {
                             smSMeter = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                         // While IsMainToggled is false, this block also polls the unlock status,
                         // except in the mode tested here.
@@ -1499,7 +1499,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52559))) {
                                 ulUnlockPLLStatus = response;
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                     } else {
@@ -1508,7 +1508,7 @@ namespace RadioControl {
                             if (response.Contains(EmbeddedStrings.ReadString(52341))) {
                                 UpdateProgressBars(response);
                             } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                                radioLink.RecoverFromError();
+                                radioLink.ClearBuffers();
                             }
                         }
                         else
@@ -1520,7 +1520,7 @@ namespace RadioControl {
                         UpdateToggleButton2(response);
                         voxStatus = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52576), false);
@@ -1528,7 +1528,7 @@ namespace RadioControl {
                         UpdateToggleButton2(response);
                         voxGain = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(52588), false);
@@ -1536,7 +1536,7 @@ namespace RadioControl {
                         UpdateToggleButton2(response);
                         voxDelay = response;
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                        radioLink.RecoverFromError();
+                        radioLink.ClearBuffers();
                     }
 
                     if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
@@ -1546,7 +1546,7 @@ namespace RadioControl {
                             RefreshGeneralInfo(response);
                             xtClarifierStatus = response;
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     } else {
                         response = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
@@ -1556,7 +1556,7 @@ namespace RadioControl {
                             xtClarifierStatus = EmbeddedStrings.ReadString(52607) + response.Substring(6, 1);
                             RefreshGeneralInfo(response);
                         } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
-                            radioLink.RecoverFromError();
+                            radioLink.ClearBuffers();
                         }
                     }
 

@@ -488,7 +488,7 @@ namespace RadioControl
                     }
                     else if (text.Contains(EmbeddedStrings.ReadString(52364)))
                     {
-                        radioLink.ResetConnection();
+                        radioLink.ClearBuffers();
                     }
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), false);
