@@ -465,7 +465,7 @@ namespace RadioControl
                     }
                     else if (text.Contains(EmbeddedStrings.ReadString(52364)))
                     {
-                        radioLink.Reconnect();
+                        radioLink.TryOpenMainPort();
                     }
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), false);
