@@ -14,8 +14,6 @@ namespace RadioControl
         public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
         public Color IndicatorColor => ButtonOnColor;
 
-        public void RefreshSettings() => RefreshScopeSettings();
-
         // The transmit requests (TX1;, TX0;) of a program on an aux port.
         public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();

@@ -196,7 +196,7 @@ namespace RadioControl
 		/// </summary>
 		private void UpdateScopeControls(object sender, EventArgs e)
 		{
-			radioLink.RefreshSettings();
+			radioLink.RefreshScopeSettings();
 			string k3Scope = Settings.Default.K3Scope;
 			bool flag = k3Scope == EmbeddedStrings.ReadString(51065);
 			if (flag)
