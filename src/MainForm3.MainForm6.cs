@@ -15,7 +15,6 @@ namespace RadioControl
         public Color IndicatorColor => ButtonOnColor;
 
         // The transmit requests (TX1;, TX0;) of a program on an aux port.
-        public void KeyTransmitter() => TransmitOn();
         public void UnkeyTransmitter() => TransmitOff();
 
         public MainForm6 RadioWindow6;

@@ -535,7 +535,7 @@ namespace RadioControl
                                         // forms that get here are dropped.
                                         if (e == "KY1;")
                                         {
-                                            radioLink.KeyTransmitter();
+                                            radioLink.TransmitOn();
                                         }
                                         if (e == "KY0;")
                                         {
