@@ -14,9 +14,6 @@ namespace RadioControl
         public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
         public Color IndicatorColor => ButtonOnColor;
 
-        // The transmit requests (TX1;, TX0;) of a program on an aux port.
-        public void UnkeyTransmitter() => TransmitOff();
-
         public MainForm6 RadioWindow6;
 
         /// <summary>

@@ -539,7 +539,7 @@ namespace RadioControl
                                         }
                                         if (e == "KY0;")
                                         {
-                                            radioLink.UnkeyTransmitter();
+                                            radioLink.TransmitOff();
                                         }
                                     }
                                     else
