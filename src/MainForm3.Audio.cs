@@ -55,9 +55,6 @@ namespace RadioControl
             TransmitState.AudioReceived += OnAudioReceived;
         }
 
-        /// <summary>Another name the radio windows use for RestartAudioOutput.</summary>
-        public void RestartAudioOutputWithFormat() => RestartAudioOutput();
-
         private static IWavePlayer OpenAudioOutput(string deviceName)
         {
             if (Environment.OSVersion.Platform != PlatformID.Win32NT)

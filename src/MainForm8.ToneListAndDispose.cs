@@ -105,7 +105,7 @@ namespace RadioControl
 		}
 		void OnRefreshRadio( object sender, global::System.EventArgs e )
 		{
-			radioLink.RestartAudioOutputWithFormat();
+			radioLink.RestartAudioOutput();
 		}
 		void OnModeChanged( object sender, global::System.EventArgs e )
 		{
