@@ -12,7 +12,6 @@ namespace RadioControl
         /// The colour of a button that is on, from the ButtonOnColor setting.
         /// </summary>
         public Color ButtonOnColor => ColorTranslator.FromHtml(Settings.Default.ButtonOnColor);
-        public Color IndicatorColor => ButtonOnColor;
 
         public MainForm6 RadioWindow6;
 

@@ -217,7 +217,7 @@ namespace RadioControl
 
         private void FlashIndicator(object sender, EventArgs e)
         {
-            logButton.ForeColor = radioLink.IndicatorColor;
+            logButton.ForeColor = radioLink.ButtonOnColor;
             logButton.Refresh();
             string newMessage16 = radioLink.SendCommand(EmbeddedStrings.ReadString(71663), true);
             // Sleep blocks the UI thread for half a second. Refresh above forces the highlight to
@@ -228,7 +228,7 @@ namespace RadioControl
 
         private void FlashLed(object sender, EventArgs e)
         {
-            checkUpdatesButton.ForeColor = radioLink.IndicatorColor;
+            checkUpdatesButton.ForeColor = radioLink.ButtonOnColor;
             checkUpdatesButton.Refresh();
             string newMessage17 = radioLink.SendCommand(EmbeddedStrings.ReadString(71670), true);
             // This uses the same flash pattern as FlashIndicator: paint, send, hold 500 ms, then
