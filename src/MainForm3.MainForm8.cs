@@ -1,4 +1,3 @@
-using ElmeLix.Properties;
 using NAudio.Wave;
 
 namespace RadioControl
@@ -18,11 +17,6 @@ namespace RadioControl
         /// </summary>
         public bool NeedsFrequencyRewrite;
         public bool FrequencyRewriteEnabled;
-
-        /// <summary>
-        /// Takes the settings as the configuration window last saved them.
-        /// </summary>
-        public void RefreshState() => Settings.Default.Reload();
 
         /// <summary>
         /// Creates the radio window MainForm8 on this link and shows it; a window already open is

@@ -300,7 +300,7 @@ namespace RadioControl
 
         private void UpdateScopeControls(object sender, System.EventArgs e)
         {
-            radioLink.RefreshState();
+            radioLink.RefreshScopeSettings();
             bool focus1 = FrequencyBox.Focus();
             // enable scope display function
             string scopeSetting = global::ElmeLix.Properties.Settings.Default.K3Scope;
