@@ -314,14 +314,14 @@ namespace RadioControl
 					radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 					IsActive = false;
 					Thread.Sleep(2000);
-					TransmitState.CloseAsync();
+					TransmitState.DisconnectAsync();
 					radioLink.IsPortOpen = false;
 				}
 				else
 				{
 					IsActive = false;
 					Thread.Sleep(2000);
-					TransmitState.CloseAsync();
+					TransmitState.DisconnectAsync();
 					radioLink.IsPortOpen = false;
 				}
 			}

@@ -103,7 +103,7 @@ namespace RadioControl
                         ElmeLix.Properties.Settings.Default.AUXPresent6 = false;
                         ElmeLix.Properties.Settings.Default.Save();
                         // Shutdown is awaited before exiting so the transmit side is closed first.
-                        await TransmitState.ShutdownAsync();
+                        await TransmitState.DisconnectAsync();
 
                         try
                         {

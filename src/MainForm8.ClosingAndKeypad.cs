@@ -336,14 +336,14 @@ namespace RadioControl
                     Thread.Sleep(2000);
                     // The close is started and not awaited, so the handler carries on while the
                     // connection may still be closing. IsPortOpen is cleared straight after.
-                    Task cn = TransmitState.CloseConnectionAsync();
+                    Task cn = TransmitState.DisconnectAsync();
                     radioLink.IsPortOpen = false;
                 }
                 else
                 {
                     IsActive = false;
                     Thread.Sleep(2000);
-                    TransmitState.CloseConnectionAsync();
+                    TransmitState.DisconnectAsync();
                     radioLink.IsPortOpen = false;
                 }
             }

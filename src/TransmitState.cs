@@ -124,9 +124,6 @@ namespace RadioControl
             remove { SpectrumReceived -= value; }
         }
 
-        /// The setup window's name for DisconnectAsync.
-        public static Task ShutdownAsync() => DisconnectAsync();
-
         // =====================================================================
         // Public API
         // =====================================================================
