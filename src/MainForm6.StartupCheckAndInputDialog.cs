@@ -15,7 +15,7 @@ namespace RadioControl
         /// </summary>
         private async void QueryStartupState()
         {
-            bool flag = await TransmitState.WaitReadyAsync(0xbb8);
+            bool flag = await TransmitState.WaitForCommandAsync(0xbb8);
             if (!flag)
             {
                 MessageBox.Show(@"Quering job from the server did not get processed. Check that the file is correct.");

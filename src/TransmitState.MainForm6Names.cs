@@ -5,8 +5,6 @@ namespace RadioControl
     // The names the mini radio window, MainForm6, uses for members of the network link.
     public static partial class TransmitState
     {
-        public static Task<bool> WaitReadyAsync(int timeoutMs) => WaitForCommandAsync(timeoutMs);
-
         public static int AfGain
         {
             get => PrimaryGain;
