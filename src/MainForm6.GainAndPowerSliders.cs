@@ -169,7 +169,7 @@ namespace RadioControl {
             // With this connection type the value is only stored in TransmitState. No command is
             // sent, no tooltip is set and nothing is announced.
             if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)) {
-                TransmitState.AfGain = AudioSlider.Value;
+                TransmitState.PrimaryGain = AudioSlider.Value;
             } else {
                 //Pad values with leading zeros
                 string level = AudioSlider.Value.ToString();

@@ -134,7 +134,7 @@ namespace RadioControl
 			// command. The tooltip and speech are not updated on that path.
 			if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 			{
-				TransmitState.AudioGain = AudioSlider.Value;
+				TransmitState.PrimaryGain = AudioSlider.Value;
 			}
 			else
 			{

@@ -222,12 +222,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// For one connection type the value goes only to TransmitState.AudioLevel, with no radio
+        /// For one connection type the value goes only to TransmitState.PrimaryGain, with no radio
         /// command, tooltip or speech.
         /// </summary>
         private void OnVolumeScroll(object sender, ScrollEventArgs e)
         {
-            if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)) TransmitState.AudioLevel = ColorSlider1.Value;
+            if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)) TransmitState.PrimaryGain = ColorSlider1.Value;
             else
             {
                 // Pads the level with zeros to three digits, so 5 becomes "005" and 42 becomes
