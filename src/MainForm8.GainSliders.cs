@@ -277,7 +277,7 @@ namespace RadioControl
 			// Same split as the main audio gain: this connection type only stores the value.
 			if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 			{
-				TransmitState.SubAudioGain = firstSlider.Value;
+				TransmitState.SecondaryGain = firstSlider.Value;
 			}
 			else
 			{
