@@ -254,7 +254,7 @@ namespace RadioControl
             // data reaches a form that is shutting down.
             if (autoSweeping)
             {
-                TransmitState.SpectrumUpdated -= OnSpectrumDataReceived;
+                TransmitState.SpectrumReceived -= OnSpectrumDataReceived;
                 controller.SetLimit(2026);
                 Settings.Default.KX3ScopeSamplingRate = 1074000;
                 Settings.Default.Save();
@@ -532,7 +532,7 @@ namespace RadioControl
         {
             base.OnLoad(e);
             // Subscribed only after the base load has run.
-            TransmitState.SpectrumUpdated += OnSpectrumDataReceived;
+            TransmitState.SpectrumReceived += OnSpectrumDataReceived;
         }
 
         public void OnSpectrumDataReceived(object sender, SpectrumUpdateEventArgs e)

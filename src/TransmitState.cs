@@ -111,19 +111,6 @@ namespace RadioControl
         public static event EventHandler<StatusEventArgs> StateChanged;
         public static event EventHandler<string> StatusMessage;
 
-        // Other names the windows use for SpectrumReceived.
-        public static event EventHandler<SpectrumUpdateEventArgs> SpectrumUpdated
-        {
-            add { SpectrumReceived += value; }
-            remove { SpectrumReceived -= value; }
-        }
-
-        public static event EventHandler<SpectrumUpdateEventArgs> FrameReady
-        {
-            add { SpectrumReceived += value; }
-            remove { SpectrumReceived -= value; }
-        }
-
         // =====================================================================
         // Public API
         // =====================================================================

@@ -103,8 +103,8 @@ namespace RadioControl
             this.FormClosing += (sender, e) =>
             {
                 // Unsubscribing stops handlers from invalidating a closed form. This only has an
-                // effect if the form was subscribed to FrameReady elsewhere.
-                TransmitState.FrameReady -= HandleBinsUpdated;
+                // effect if the form was subscribed to SpectrumReceived elsewhere.
+                TransmitState.SpectrumReceived -= HandleBinsUpdated;
                 if (waterfallBitmap != null)
                 {
                     waterfallBitmap.Dispose();
