@@ -29,11 +29,6 @@ namespace RadioControl
         private ColorSlider.ColorSlider filterLevelSlider, eqSlider, contourLevelControl;
         private CheckBox filterCheckBox, checkBoxEqualizerEnable, FlagCheckBox;
 
-        /// <summary>
-        /// The splash window shown while LoadRadioState reads the radio.
-        /// </summary>
-        private Form formRunning { get => auxiliaryForm; set => auxiliaryForm = value; }
-
         // The handler of each reply, under the names the start-up read (LoadRadioState) and the
         // poller (PollRadioResponses) call it by.
         private void UpdateAudioGain(string response) => UpdateGainLevel(response);

@@ -35,8 +35,8 @@ namespace RadioControl
                 // DetectRadioModel must run before every CurrentMode comparison below. Every later
                 // branch depends on the value it sets.
                 DetectRadioModel();
-                formRunning = new SplashForm();
-                formRunning.Show();
+                auxiliaryForm = new SplashForm();
+                auxiliaryForm.Show();
                 // DoEvents lets the splash form paint before the UI thread is blocked by the sleep
                 // and then by the synchronous command exchanges that follow.
                 Application.DoEvents();
@@ -73,7 +73,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(ChannelTable.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
                         ChannelTable.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 else if (CurrentMode == EmbeddedStrings.ReadString(148301) || CurrentMode == EmbeddedStrings.ReadString(148328) || CurrentMode == EmbeddedStrings.ReadString(54332))
                 {
@@ -100,7 +100,7 @@ namespace RadioControl
                     {
                     }
 
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 else if (IsAudioEnabled)
                 {
@@ -1978,7 +1978,7 @@ namespace RadioControl
                 // The splash form is closed here once every read has succeeded, or in the catch
                 // block if one fails. isUpdating is then set, which enables the periodic
                 // processing elsewhere that checks it.
-                formRunning.Close();
+                auxiliaryForm.Close();
                 isUpdating = true;
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
@@ -1994,9 +1994,9 @@ namespace RadioControl
             }
             catch (Exception ex)
             {
-                if (formRunning != null)
+                if (auxiliaryForm != null)
                 {
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 isUpdating = true;
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
