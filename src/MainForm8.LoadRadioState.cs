@@ -665,7 +665,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51650), false);
                 if (text.Contains(EmbeddedStrings.ReadString(51659)))
                 {
-                    resetRadioAudioGain(text);
+                    UpdateGainLevel(text);
                     agAudio = text;
                 }
                 // Queries guarded by this comparison are skipped for that model. The cached fields

@@ -183,17 +183,17 @@ namespace RadioControl {
                             AtuStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(51659)) {
                             if(dualReceiver) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 if(!isSecondaryMode) {
                                     agAudio = response;
                                 } else {
                                     agSubAudio = response;
                                 }
                             } else if(selector == EmbeddedStrings.ReadString(23807)) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 agAudio = response;
                             } else if(selector == EmbeddedStrings.ReadString(17677)) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 agSubAudio = response;
                             }
                         } else if(prefix == EmbeddedStrings.ReadString(211061)) {
