@@ -31,7 +31,6 @@ namespace RadioControl
 
         // The handler of each reply, under the names the start-up read (LoadRadioState) and the
         // poller (PollRadioResponses) call it by.
-        private void resetRadioSubAudioGain(string response) => UpdateMainGainLevel(response);
         private void UpdateRfGain(string response) => UpdateSecondLevel(response);
         private void processRFGain(string response) => UpdateSecondLevel(response);
         private void processSubRFGain(string response) => UpdateSecondMainLevel(response);

@@ -1707,7 +1707,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(211450), false);
                         if (text.Contains(EmbeddedStrings.ReadString(51659)))
                         {
-                            resetRadioSubAudioGain(text);
+                            UpdateMainGainLevel(text);
                             agSubAudio = text;
                         }
                         // The same command is sent at 525 and again at 1778 for this group of
@@ -1723,7 +1723,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68747), false);
                         if (text.Contains(EmbeddedStrings.ReadString(51659)))
                         {
-                            resetRadioSubAudioGain(text);
+                            UpdateMainGainLevel(text);
                             agSubAudio = text;
                         }
                         if (CurrentMode != EmbeddedStrings.ReadString(148357))
