@@ -1203,7 +1203,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52281), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52290)))
                 {
-                    processRFGain(text);
+                    UpdateSecondLevel(text);
                     rgRFGain = text;
                 }
 

@@ -864,7 +864,7 @@ namespace RadioControl {
                                     rgSubRFGain = response;
                                 }
                             }
-                            UpdateRfGain(response);
+                            UpdateSecondLevel(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52304)) {
                             // The first three characters (prefix plus one digit) pick which stored
                             // information slot the reply fills.
