@@ -31,7 +31,6 @@ namespace RadioControl
 
         // The handler of each reply, under the names the start-up read (LoadRadioState) and the
         // poller (PollRadioResponses) call it by.
-        private void processSubRFGain(string response) => UpdateSecondMainLevel(response);
         private void UpdateRxClarifier(string response) => UpdateRxClarifierStatus(response);
         private void processClarifier(string response) => UpdateRxClarifierStatus(response);
         private void UpdateTxClarifier(string response) => UpdateTxClarifierStatus(response);

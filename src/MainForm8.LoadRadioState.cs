@@ -1863,7 +1863,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68910), false);
                         if (text.Contains(EmbeddedStrings.ReadString(52290)))
                         {
-                            processSubRFGain(text);
+                            UpdateSecondMainLevel(text);
                             rgSubRFGain = text;
                         }
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68919), false);
