@@ -1336,7 +1336,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52433), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52440)))
                     {
-                        processClarifier(text);
+                        UpdateRxClarifierStatus(text);
                         rtClarifierStatus = text;
                     }
                 }
@@ -1345,7 +1345,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52458)))
                     {
-                        processClarifier(text);
+                        UpdateRxClarifierStatus(text);
                         rtClarifierStatus = text;
                     }
                     else

@@ -948,7 +948,7 @@ namespace RadioControl {
                         } else if(prefix == EmbeddedStrings.ReadString(52428)) {
                             rsRadioStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52440)) {
-                            UpdateRxClarifier(response);
+                            UpdateRxClarifierStatus(response);
                             rtClarifierStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52470)) {
                             scScan = response;
