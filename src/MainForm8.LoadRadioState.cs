@@ -1570,7 +1570,7 @@ namespace RadioControl
                     // keeps its previous value.
                     if (text.Contains(EmbeddedStrings.ReadString(52607)) && text.Length == 3)
                     {
-                        processXTStatus(text);
+                        UpdateTxClarifierStatus(text);
                         xtClarifierStatus = text;
                     }
                 }

@@ -1039,7 +1039,7 @@ namespace RadioControl {
                         } else if(prefix == EmbeddedStrings.ReadString(227068)) {
                             UpdateGaugeStatus(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52607)) {
-                            UpdateTxClarifier(response);
+                            UpdateTxClarifierStatus(response);
                             xtClarifierStatus = response;
                             // As with the RX clarifier, the status query is re-sent so the
                             // displayed information follows the TX clarifier change.
