@@ -1165,13 +1165,13 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52244), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prProcessorStatus = text;
                     }
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52258), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prEqualizerStatus = text;
                     }
                 }
@@ -1180,7 +1180,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(68564), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prProcessorStatus = text;
                         prEqualizerStatus = text;
                     }
