@@ -1155,7 +1155,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52232), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52239)))
                 {
-                    processProcessorLevel(text);
+                    UpdateProcessorLevel(text);
                     plProcessorLevel = text;
                 }
                 // These two models report processor and equalizer status through separate queries.
