@@ -1031,7 +1031,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52059)))
                 {
-                    UpdateIntervalSlider(text);
+                    UpdateVolume(text);
                     mgMicGain = text;
                 }
                 else

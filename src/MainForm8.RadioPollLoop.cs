@@ -515,7 +515,7 @@ namespace RadioControl {
                             }
                             BuildInfoFrames();
                         } else if(prefix == EmbeddedStrings.ReadString(52059)) {
-                            UpdateIntervalSlider(response);
+                            UpdateVolume(response);
                             mgMicGain = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52084)) {
                             // Only the first selector value counts as status. Every other value is
