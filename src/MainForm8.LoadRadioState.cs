@@ -1019,7 +1019,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52035)))
                 {
-                    UpdateFirstSlider(text);
+                    UpdateCoarseSlider(text);
                     ksKeyerSpeed = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52040), false);

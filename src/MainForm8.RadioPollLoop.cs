@@ -477,7 +477,7 @@ namespace RadioControl {
                             UpdateButtonStyle(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52035)) {
                             ksKeyerSpeed = response;
-                            UpdateFirstSlider(response);
+                            UpdateCoarseSlider(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52047)) {
                             lkLock = response;
                             UpdateStatusLabels(response);
