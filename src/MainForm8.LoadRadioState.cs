@@ -1042,13 +1042,13 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorStatus = text;
-                    UpdateDelayControls(text);
+                    UpdateThreshold(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52089), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorLevel = text;
-                    UpdateDelayControls(text);
+                    UpdateThreshold(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52098), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52105)))

@@ -525,7 +525,7 @@ namespace RadioControl {
                             } else {
                                 mlMonitorLevel = response;
                             }
-                            UpdateDelayControls(response);
+                            UpdateThreshold(response);
                         } else if(prefix == EmbeddedStrings.ReadString(53295) || prefix == EmbeddedStrings.ReadString(53678)) {
                             // In extended format a reply with this prefix is a tag reply. Only its
                             // 12-character name field (from index 7) is written to column 1 of the
