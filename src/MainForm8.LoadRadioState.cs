@@ -1026,7 +1026,7 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52047)))
                 {
                     lkLock = text;
-                    UpdateStatusLabels(text);
+                    UpdateLockState(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52059)))

@@ -480,7 +480,7 @@ namespace RadioControl {
                             UpdateCoarseSlider(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52047)) {
                             lkLock = response;
-                            UpdateStatusLabels(response);
+                            UpdateLockState(response);
                         } else if(prefix == EmbeddedStrings.ReadString(51626)) {
                             // The raw mode reply is kept on the link before routing, whichever VFO
                             // it belongs to.
