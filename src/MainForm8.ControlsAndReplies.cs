@@ -31,7 +31,6 @@ namespace RadioControl
 
         // The handler of each reply, under the names the start-up read (LoadRadioState) and the
         // poller (PollRadioResponses) call it by.
-        private void UpdateRadioInfo(string response) => RefreshDisplay(response);
         private void RelayUpdate(string response) => SetStatusIndicator(response.Substring(2, 1));
 
         /// <summary>

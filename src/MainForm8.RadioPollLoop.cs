@@ -876,7 +876,7 @@ namespace RadioControl {
                                 }
                             } else if(infoKey == EmbeddedStrings.ReadString(227395)) {
                                 RadioInformation1 = response;
-                                UpdateRadioInfo(response);
+                                RefreshDisplay(response);
                             } else if(infoKey == EmbeddedStrings.ReadString(227402)) {
                                 RadioInformation2 = response;
                             } else if(infoKey == EmbeddedStrings.ReadString(227409)) {
