@@ -624,9 +624,9 @@ namespace RadioControl
 				if (CurrentMode == EmbeddedStrings.ReadString(148357))
 				{
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-					UpdateClarifierOffset(text);
+					SetVFOBStatus(text);
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(211066), false);
-					UpdateClarifierOffset(text);
+					SetVFOBStatus(text);
 				}
 				// The tone default depends on the model: the fixed default here when the query
 				// fails, the default from line 575 otherwise.
