@@ -57,8 +57,6 @@ namespace RadioControl
         }
 
         // Replies handled under another name.
-        private void UpdateSubVisualFilter(string response) => SetVisualFilter(response);
-        private void UpdateFunctionStatus(string response) => SetVisualFilter(response);
         private void UpdateSplitStatus(string response) => UpdateSplitButton(response);
 
         /// <summary>

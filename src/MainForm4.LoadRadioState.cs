@@ -1621,12 +1621,12 @@ namespace RadioControl
 							text = radioLink.SendCommand(EmbeddedStrings.ReadString(211524), false);
 							if (text.Contains(EmbeddedStrings.ReadString(211537)))
 							{
-								UpdateSubVisualFilter(text);
+								SetVisualFilter(text);
 							}
 							text = radioLink.SendCommand(EmbeddedStrings.ReadString(211542), false);
 							if (text.Contains(EmbeddedStrings.ReadString(211537)))
 							{
-								UpdateSubVisualFilter(text);
+								SetVisualFilter(text);
 							}
 						}
 						if (CurrentMode != EmbeddedStrings.ReadString(148357))

@@ -742,7 +742,7 @@ namespace RadioControl {
                         }
                         else if (reading_from_port == EmbeddedStrings.ReadString(211537))
                         {
-                            UpdateFunctionStatus(oResponse);
+                            SetVisualFilter(oResponse);
                         }
                         else if (reading_from_port == EmbeddedStrings.ReadString(51975))
                         {
