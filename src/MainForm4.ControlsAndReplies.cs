@@ -56,9 +56,6 @@ namespace RadioControl
             BuildSummaryTable(ReceivedLines);
         }
 
-        // Replies handled under another name.
-        private void UpdateSplitStatus(string response) => UpdateSplitButton(response);
-
         /// <summary>
         /// Shows the split state from the reply's third character on the split button.
         /// </summary>

@@ -793,7 +793,7 @@ namespace RadioControl
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(51877), false);
 					if (text.Contains(EmbeddedStrings.ReadString(51884)))
 					{
-						UpdateSplitStatus(text);
+						UpdateSplitButton(text);
 						ftSplit = text;
 					}
 				}
@@ -1444,7 +1444,7 @@ namespace RadioControl
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(131383), false);
 					if (text.Contains(EmbeddedStrings.ReadString(131390)) && text.Length == 3)
 					{
-						UpdateSplitStatus(text);
+						UpdateSplitButton(text);
 						ftSplit = text;
 					}
 				}
@@ -1530,7 +1530,7 @@ namespace RadioControl
 						radioLink.SendCommand(EmbeddedStrings.ReadString(71059), true);
 					}
 					text4 = radioLink.SendCommand(EmbeddedStrings.ReadString(131383), false);
-					UpdateSplitStatus(text4);
+					UpdateSplitButton(text4);
 				}
 				else
 				{
