@@ -176,11 +176,11 @@ namespace RadioControl
                         // Math.Max clamps to zero so a counter that drops below its recorded
                         // baseline never shows a negative rate.
                         rateTexts[i] = elapsedSeconds > 0
-                            ? Math.Max(0, (channel.MessageCount - lastRateCounts[i]) / elapsedSeconds).ToString(EmbeddedStrings.ReadString(23807))
+                            ? Math.Max(0, (channel.SampleCount - lastRateCounts[i]) / elapsedSeconds).ToString(EmbeddedStrings.ReadString(23807))
                             : EmbeddedStrings.ReadString(23513);
                         // The baseline is taken only on sampling ticks, so the next rate covers
                         // the whole interval since the previous sample.
-                        lastRateCounts[i] = channel.MessageCount;
+                        lastRateCounts[i] = channel.SampleCount;
                     }
 
                     string statusText;
@@ -221,7 +221,7 @@ namespace RadioControl
                         rowColor = OkColor;
                     }
 
-                    SetSubItemText(item, 1, channel.MessageCount.ToString(EmbeddedStrings.ReadString(97345)));
+                    SetSubItemText(item, 1, channel.SampleCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 2, showSent ? channel.SentCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 3, rateTexts[i]);
                     // A negative LastActivityMs means nothing has been seen yet. Any other value
