@@ -222,7 +222,7 @@ namespace RadioControl
                     }
 
                     SetSubItemText(item, 1, channel.SampleCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 2, showSent ? channel.SentCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 2, showSent ? channel.SendCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 3, rateTexts[i]);
                     // A negative LastActivityMs means nothing has been seen yet. Any other value
                     // is turned into an age against the same clock used for nowMs.
