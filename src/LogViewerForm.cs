@@ -205,7 +205,7 @@ namespace RadioControl
                         statusText = EmbeddedStrings.ReadString(97262);
                         rowColor = ErrorColor;
                     }
-                    else if (channel.LastActivityMs < 0)
+                    else if (channel.LastSeenTick < 0)
                     {
                         statusText = EmbeddedStrings.ReadString(97277);
                         rowColor = WarnColor;
@@ -226,7 +226,7 @@ namespace RadioControl
                     SetSubItemText(item, 3, rateTexts[i]);
                     // A negative LastActivityMs means nothing has been seen yet. Any other value
                     // is turned into an age against the same clock used for nowMs.
-                    SetSubItemText(item, 4, channel.LastActivityMs < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastActivityMs));
+                    SetSubItemText(item, 4, channel.LastSeenTick < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastSeenTick));
                     SetSubItemText(item, 5, showDetail ? channel.DropCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 6, showDetail ? channel.GapCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 7, showDetail ? channel.DuplicateCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
