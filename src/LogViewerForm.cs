@@ -210,7 +210,7 @@ namespace RadioControl
                         statusText = EmbeddedStrings.ReadString(97277);
                         rowColor = WarnColor;
                     }
-                    else if (channel.ErrorCount > 0 || channel.DropCount > 0 || channel.TimeoutCount > 0 || channel.ReconnectCount > 0)
+                    else if (channel.ErrorCount > 0 || channel.MissedSamples > 0 || channel.TimeoutCount > 0 || channel.ReconnectCount > 0)
                     {
                         statusText = EmbeddedStrings.ReadString(97310);
                         rowColor = WarnColor;
@@ -227,7 +227,7 @@ namespace RadioControl
                     // A negative LastActivityMs means nothing has been seen yet. Any other value
                     // is turned into an age against the same clock used for nowMs.
                     SetSubItemText(item, 4, channel.LastSeenTick < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastSeenTick));
-                    SetSubItemText(item, 5, showDetail ? channel.DropCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 5, showDetail ? channel.MissedSamples.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 6, showDetail ? channel.GapCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 7, showDetail ? channel.DuplicateCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
