@@ -228,7 +228,7 @@ namespace RadioControl
                     // is turned into an age against the same clock used for nowMs.
                     SetSubItemText(item, 4, channel.LastSeenTick < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastSeenTick));
                     SetSubItemText(item, 5, showDetail ? channel.MissedSamples.ToString(EmbeddedStrings.ReadString(97345)) : "");
-                    SetSubItemText(item, 6, showDetail ? channel.GapCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 6, showDetail ? channel.BurstCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 7, showDetail ? channel.DuplicateCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 9, channel.TimeoutCount.ToString(EmbeddedStrings.ReadString(97345)));
