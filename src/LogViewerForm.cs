@@ -229,7 +229,7 @@ namespace RadioControl
                     SetSubItemText(item, 4, channel.LastSeenTick < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastSeenTick));
                     SetSubItemText(item, 5, showDetail ? channel.MissedSamples.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 6, showDetail ? channel.BurstCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
-                    SetSubItemText(item, 7, showDetail ? channel.DuplicateCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 7, showDetail ? channel.RepeatCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 9, channel.TimeoutCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 10, channel.LatencyMs > 0 ? channel.LatencyMs + EmbeddedStrings.ReadString(97361) : "");
