@@ -23,7 +23,6 @@ namespace RadioControl
         public bool StallFlagged;
         public long AgeMs;
 
-        public long TimeoutCount => StallCount;
         public long ErrorCount => FailureCount + SocketErrorCount;
         public long LatencyMs => AgeMs;
         public long ReconnectCount;

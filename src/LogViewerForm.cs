@@ -210,7 +210,7 @@ namespace RadioControl
                         statusText = EmbeddedStrings.ReadString(97277);
                         rowColor = WarnColor;
                     }
-                    else if (channel.ErrorCount > 0 || channel.MissedSamples > 0 || channel.TimeoutCount > 0 || channel.ReconnectCount > 0)
+                    else if (channel.ErrorCount > 0 || channel.MissedSamples > 0 || channel.StallCount > 0 || channel.ReconnectCount > 0)
                     {
                         statusText = EmbeddedStrings.ReadString(97310);
                         rowColor = WarnColor;
@@ -231,7 +231,7 @@ namespace RadioControl
                     SetSubItemText(item, 6, showDetail ? channel.BurstCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 7, showDetail ? channel.RepeatCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 9, channel.TimeoutCount.ToString(EmbeddedStrings.ReadString(97345)));
+                    SetSubItemText(item, 9, channel.StallCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 10, channel.LatencyMs > 0 ? channel.LatencyMs + EmbeddedStrings.ReadString(97361) : "");
                     SetSubItemText(item, 11, channel.ErrorCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 12, statusText);
