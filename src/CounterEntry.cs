@@ -1,8 +1,7 @@
 namespace RadioControl
 {
     /// <summary>
-    /// NetworkMonitor's counters for one socket. LogViewerForm reads some of them under its own
-    /// names; those names read the counter the monitor keeps.
+    /// NetworkMonitor's counters for one socket.
     /// </summary>
     public class CounterEntry
     {
@@ -24,7 +23,6 @@ namespace RadioControl
         public long AgeMs;
 
         public long ErrorCount => FailureCount + SocketErrorCount;
-        public long LatencyMs => AgeMs;
         public long ReconnectCount;
         public long RetryDelayMs;
         public bool IsConnecting;

@@ -232,7 +232,7 @@ namespace RadioControl
                     SetSubItemText(item, 7, showDetail ? channel.RepeatCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 9, channel.StallCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 10, channel.LatencyMs > 0 ? channel.LatencyMs + EmbeddedStrings.ReadString(97361) : "");
+                    SetSubItemText(item, 10, channel.AgeMs > 0 ? channel.AgeMs + EmbeddedStrings.ReadString(97361) : "");
                     SetSubItemText(item, 11, channel.ErrorCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 12, statusText);
 
