@@ -299,7 +299,7 @@ namespace RadioControl
                     // The sequence advances even for entries that are hidden, so filtered Info
                     // entries are not fetched again on the next tick. Showing them later needs a
                     // full ReloadLog.
-                    lastLogSequence = entry.Sequence;
+                    lastLogSequence = entry.Id;
                     if (hideInfoCheckBox.Checked && entry.Level == LogLevel.Info)
                         continue;
                     logListView.Items.Add(CreateLogItem(entry));
