@@ -12,7 +12,6 @@ namespace RadioControl
         public string Channel { get; set; }
         public string Message2 { get; set; }
 
-        public string Source => Channel;
         public string Message => Message2;
 
         /// <summary>

@@ -324,7 +324,7 @@ namespace RadioControl
         {
             var item = new ListViewItem(entry.Timestamp.ToString(EmbeddedStrings.ReadString(97808)));
             item.SubItems.Add(entry.Level.ToString());
-            var sourceItem = item.SubItems.Add(entry.Source);
+            var sourceItem = item.SubItems.Add(entry.Channel);
             var messageItem = item.SubItems.Add(entry.Message);
             item.ToolTipText = entry.Message;
 
