@@ -1,8 +1,7 @@
 namespace RadioControl
 {
     /// <summary>
-    /// One line of NetworkMonitor's log; LogViewerForm reads Id, Channel and Message2 as
-    /// Sequence, Source and Message.
+    /// One line of NetworkMonitor's log.
     /// </summary>
     public class LogEntry
     {
@@ -11,8 +10,6 @@ namespace RadioControl
         public LogLevel Level { get; set; }
         public string Channel { get; set; }
         public string Message2 { get; set; }
-
-        public string Message => Message2;
 
         /// <summary>
         /// The line written to the monitor's log file.

@@ -325,8 +325,8 @@ namespace RadioControl
             var item = new ListViewItem(entry.Timestamp.ToString(EmbeddedStrings.ReadString(97808)));
             item.SubItems.Add(entry.Level.ToString());
             var sourceItem = item.SubItems.Add(entry.Channel);
-            var messageItem = item.SubItems.Add(entry.Message);
-            item.ToolTipText = entry.Message;
+            var messageItem = item.SubItems.Add(entry.Message2);
+            item.ToolTipText = entry.Message2;
 
             if (entry.Level == LogLevel.Error)
             {
