@@ -263,7 +263,7 @@ namespace RadioControl
                                         + EmbeddedStrings.ReadString(97623) + snapshot.StatusText
                                         + EmbeddedStrings.ReadString(97662) + NetworkMonitor.logFilePath;
             monitorStatusLabel.Text = snapshot.IsRunning
-                ? EmbeddedStrings.ReadString(97722) + snapshot.TargetHost
+                ? EmbeddedStrings.ReadString(97722) + snapshot.TargetAddress
                   + EmbeddedStrings.ReadString(97749) + snapshot.LossPercent.ToString(EmbeddedStrings.ReadString(97770)) + EmbeddedStrings.ReadString(97775)
                 : EmbeddedStrings.ReadString(97695);
             uptimeLabel.Text = EmbeddedStrings.ReadString(97778) + NetworkMonitor.FormatDuration(snapshot.UptimeMs);

@@ -19,7 +19,6 @@ namespace RadioControl
         public string StatusText { get; set; }
         public string LastReport { get; set; }
 
-        public string TargetHost => TargetAddress;
         public string LastEventText => LastReport;
         public string AdapterName { get; set; }
         public double SuccessRate { get; set; }
