@@ -267,7 +267,7 @@ namespace RadioControl
                   + EmbeddedStrings.ReadString(97749) + snapshot.LossPercent.ToString(EmbeddedStrings.ReadString(97770)) + EmbeddedStrings.ReadString(97775)
                 : EmbeddedStrings.ReadString(97695);
             uptimeLabel.Text = EmbeddedStrings.ReadString(97778) + NetworkMonitor.FormatDuration(snapshot.UptimeMs);
-            lastEventLabel.Text = EmbeddedStrings.ReadString(97785) + snapshot.LastEventText;
+            lastEventLabel.Text = EmbeddedStrings.ReadString(97785) + snapshot.LastReport;
         }
 
         #endregion

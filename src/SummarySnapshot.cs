@@ -1,8 +1,7 @@
 namespace RadioControl
 {
     /// <summary>
-    /// NetworkMonitor's state at one moment. LogViewerForm reads the target and the last report
-    /// under its own names.
+    /// NetworkMonitor's state at one moment.
     /// </summary>
     public class SummarySnapshot
     {
@@ -19,7 +18,6 @@ namespace RadioControl
         public string StatusText { get; set; }
         public string LastReport { get; set; }
 
-        public string LastEventText => LastReport;
         public string AdapterName { get; set; }
         public double SuccessRate { get; set; }
         public long PingCount { get; set; }
