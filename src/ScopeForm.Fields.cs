@@ -99,8 +99,6 @@ namespace RadioControl
         private int refreshState;
         private bool refreshPending;
 
-        // Reporting of the spectrum to the network, switched by the UDP stream settings window.
-        private bool reportingEnabled => UdpStreamEnabled;
         private int reportCountdown;
         // The report's reference level, which the UDP stream settings window sets.
         private int reportPort => UdpReferenceLevel;

@@ -378,7 +378,7 @@ namespace RadioControl
             SaveAxisLimits();
 
             ((DataDisplay) waterfall).ZoomTo(0, 1024, frequencyMhz, sampleRateMhz);
-            if (reportingEnabled)
+            if (UdpStreamEnabled)
             {
                 UpdateSpectrumRefresh(BufferLength);
             }
