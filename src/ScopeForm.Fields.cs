@@ -100,8 +100,6 @@ namespace RadioControl
         private bool refreshPending;
 
         private int reportCountdown;
-        // The report's reference level, which the UDP stream settings window sets.
-        private int reportPort => UdpReferenceLevel;
         public bool UdpStreamEnabled;
         public bool UdpSettingsOpen;
         public int UdpReferenceLevel;

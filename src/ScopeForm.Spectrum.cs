@@ -470,7 +470,7 @@ namespace RadioControl
                 }
 
                 string countText = Convert.ToString(Convert.ToInt32(binCount));
-                UdpReporter.SendReport(gainLabelText, frequencyLabelText, countText, reportPort, values);
+                UdpReporter.SendReport(gainLabelText, frequencyLabelText, countText, UdpReferenceLevel, values);
 
                 string status = errorLabelText;
                 // The status text sets how many calls are skipped before the next report: 0, 2, 4
