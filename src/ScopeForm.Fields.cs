@@ -18,13 +18,6 @@ namespace RadioControl
         /// <summary>The radio's link, when the form is given one; the stream commands need it.</summary>
         private MainForm3 link;
 
-        /// <summary>The sample rate in Hz.</summary>
-        private double samplingRate
-        {
-            get => cachedSampleRate;
-            set => cachedSampleRate = value;
-        }
-
         // Sample acquisition: the stream callback gathers I and Q into blocks of 16384.
         private double[] a_Is = new double[16384];
         private double[] a_Qs = new double[16384];

@@ -67,7 +67,7 @@ namespace RadioControl
 		private double cachedCenterFrequency;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private double cachedSampleRate;
+		private double samplingRate;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private double cachedBandwidth;
