@@ -14,7 +14,7 @@ namespace RadioControl
         /// nothing is sent and bandwidthValue and the label keep their previous values. The
         /// bandwidth string at the end is still re-read from the existing label.
         /// </summary>
-        private void OnSpeedScroll(object sender, ScrollEventArgs e)
+        private void OnBandwidthScroll(object sender, ScrollEventArgs e)
         {
             // This splits the handler into two separate sets of width tables. The string from
             // ReadString(19780) is compared with CurrentMode using ordinal string equality. A

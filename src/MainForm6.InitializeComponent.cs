@@ -645,7 +645,7 @@ namespace RadioControl
             KeyerPitchSlider.Scroll += OnKeyerPitchScroll;
             keyerSpeedSlider.Scroll += OnKeyerSpeedScroll;
             clarifierSlider.Scroll += OnClarifierOffsetScroll;
-            bandwidthSlider.Scroll += OnSpeedScroll;
+            bandwidthSlider.Scroll += OnBandwidthScroll;
             scaleSlider.Scroll += OnNlLevelScroll;
             agcSlider.Scroll += OnContourLevelScroll;
             notchSlider.Scroll += OnManualNotchScroll;
