@@ -14,7 +14,7 @@ namespace RadioControl
         /// command and stores the new setting in AgcMode. A label outside the cycle matches no
         /// branch, so the press does nothing. The handler has no effect in the compact layout.
         /// </summary>
-        private void UpdateNotchButton(object sender, EventArgs e)
+        private void OnAgcCycleClick(object sender, EventArgs e)
         {
             if (!IsCompact)
             {
@@ -62,7 +62,7 @@ namespace RadioControl
             }
         }
 
-        private void UpdateSubNotchButton(object sender, EventArgs e)
+        private void OnSubAgcCycleClick(object sender, EventArgs e)
         {
             // For these three modes the sub button acts only in the compact layout, and it drives
             // the main receiver's commands and AgcMode rather than gtSubAGC. In the other modes it

@@ -1577,8 +1577,8 @@ namespace RadioControl
             statusButton2.Click += UpdateMemoryChannelLabel;
             PrimaryButton.Click += FlashPrimaryButton;
             TertiaryButton.Click += FlashTertiaryButton;
-            firstStatusButton.Click += UpdateNotchButton;
-            SubModeButton.Click += UpdateSubNotchButton;
+            firstStatusButton.Click += OnAgcCycleClick;
+            SubModeButton.Click += OnSubAgcCycleClick;
             cacheButton.Click += OnSourceButtonClick;
             toggleButton.Click += ToggleSideTone;
             button6.Click += ResetProgressDisplay;
