@@ -17,13 +17,13 @@ namespace RadioControl
         /// characters throws from Substring, and a level outside the slider's Minimum..Maximum
         /// throws from the Value setter.
         /// </summary>
-        private void SetVFOBand(string strFrequency)
+        private void ApplyNoiseReductionLevel(string strFrequency)
         {
             // Replies arrive off the UI thread; the call re-enters on the UI thread and returns so
             // the body below never touches controls from the reader thread.
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetVFOBand), new object[] { strFrequency });
+                this.Invoke(new Action<string>(ApplyNoiseReductionLevel), new object[] { strFrequency });
                 return;
             }
             // The receiver selector compared at position 2 differs between the compact and full
@@ -100,7 +100,7 @@ namespace RadioControl
             }
         }
 
-        private void SetVFOLock(string strFreq)
+        private void ApplyNoiseReductionSwitch(string strFreq)
         {
             // Replies are ignored while the form is inactive; this check happens before
             // marshalling, so an inactive form never queues work on the UI thread.
@@ -108,7 +108,7 @@ namespace RadioControl
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(SetVFOLock), new object[] { strFreq });
+                    this.Invoke(new Action<string>(ApplyNoiseReductionSwitch), new object[] { strFreq });
                 }
                 else
                 {
@@ -124,11 +124,11 @@ namespace RadioControl
 
         }
 
-        public void SetVFORX(string strFreq)
+        public void ApplyClarifierOffsetText(string strFreq)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetVFORX), new object[] { strFreq });
+                this.Invoke(new Action<string>(ApplyClarifierOffsetText), new object[] { strFreq });
             }
             else
             {
@@ -139,11 +139,11 @@ namespace RadioControl
             }
         }
 
-        public void SetVFOBStatus(string strStatus)
+        public void ApplyClarifierStatus(string strStatus)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetVFOBStatus), new object[] { strStatus });
+                this.Invoke(new Action<string>(ApplyClarifierStatus), new object[] { strStatus });
             }
             else
             {
@@ -261,13 +261,13 @@ namespace RadioControl
 
         }
 
-        private void SetSQLLevel(string bytResponse)
+        private void ApplyKeyerSpeed(string bytResponse)
         {
             if (IsActive)
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(SetSQLLevel), new object[] { bytResponse });
+                    this.Invoke(new Action<string>(ApplyKeyerSpeed), new object[] { bytResponse });
                     return;
                 }
                 // Keeps only the last three characters, so any command prefix is dropped and the
@@ -280,13 +280,13 @@ namespace RadioControl
             }
         }
 
-        private void SetCompLevels(string byt)
+        private void ApplyRoofingSlot(string byt)
         {
             if (IsActive)
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(SetCompLevels), new object[] { byt });
+                    this.Invoke(new Action<string>(ApplyRoofingSlot), new object[] { byt });
                     return;
                 }
                 // Every button is reset to inactive before one is lit, so exactly one button shows
@@ -325,13 +325,13 @@ namespace RadioControl
             }
         }
 
-        private void SetSQLGain(string strVolume)
+        private void ApplySplitStatus(string strVolume)
         {
             if (IsActive)
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(SetSQLGain), new object[] { strVolume });
+                    this.Invoke(new Action<string>(ApplySplitStatus), new object[] { strVolume });
                     return;
                 }
                 // The indicator starts off and is switched on only when the first three characters
@@ -358,13 +358,13 @@ namespace RadioControl
             }
         }
 
-        private void SetAFGain(string strVolume)
+        private void ApplyIfShift(string strVolume)
         {
             if (IsActive || this.InvokeRequired)
             {
                 if (this.InvokeRequired)
                 {
-                    this.Invoke(new Action<string>(SetAFGain), new object[] { strVolume });
+                    this.Invoke(new Action<string>(ApplyIfShift), new object[] { strVolume });
                     return;
                 }
             }

@@ -57,7 +57,7 @@ namespace RadioControl
         }
 
         // Replies handled under another name.
-        private void UpdateClarifierOffset(string response) => SetVFOBStatus(response);
+        private void UpdateClarifierOffset(string response) => ApplyClarifierStatus(response);
         private void UpdateSubVisualFilter(string response) => SetVisualFilter(response);
         private void UpdateFunctionStatus(string response) => SetVisualFilter(response);
         private void UpdateSplitStatus(string response) => UpdateSplitButton(response);
