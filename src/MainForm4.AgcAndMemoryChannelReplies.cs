@@ -29,7 +29,7 @@ namespace RadioControl
 					gaugeButton.Text = EmbeddedStrings.ReadString(30172);
 					try
 					{
-						((Mitov.InstrumentLab.ExternalLinearGauge)barGauge).Value = (double)Convert.ToInt32(message.Substring(4, 3));
+						barGauge.Value = Convert.ToInt32(message.Substring(4, 3));
 					}
 					catch (Exception)
 					{

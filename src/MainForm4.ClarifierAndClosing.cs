@@ -40,7 +40,7 @@ namespace RadioControl
                         vfoAButton.ForeColor = activeColor;
                         vfoAButton.FlatStyle = FlatStyle.Standard;
                         xtClarifierStatus = EmbeddedStrings.ReadString(69882);
-                        ((Control)clarifierSlider).Enabled = true;
+                        clarifierSlider.Enabled = true;
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                         {
                             // Cancelling first stops an earlier announcement from queuing ahead of
@@ -63,7 +63,7 @@ namespace RadioControl
                         vfoAButton.ForeColor = inactiveColor;
                         vfoAButton.FlatStyle = FlatStyle.Popup;
                         xtClarifierStatus = EmbeddedStrings.ReadString(72203);
-                        ((Control)clarifierSlider).Enabled = false;
+                        clarifierSlider.Enabled = false;
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -88,7 +88,7 @@ namespace RadioControl
                         vfoAButton.ForeColor = activeColor;
                         vfoAButton.FlatStyle = FlatStyle.Standard;
                         xtClarifierStatus = EmbeddedStrings.ReadString(69882);
-                        ((Control)clarifierSlider).Enabled = true;
+                        clarifierSlider.Enabled = true;
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -108,7 +108,7 @@ namespace RadioControl
                         vfoAButton.ForeColor = inactiveColor;
                         vfoAButton.FlatStyle = FlatStyle.Popup;
                         xtClarifierStatus = EmbeddedStrings.ReadString(72203);
-                        ((Control)clarifierSlider).Enabled = false;
+                        clarifierSlider.Enabled = false;
                         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                         {
                             SpeechAnnouncer.CancelSpeech();
@@ -123,7 +123,7 @@ namespace RadioControl
                 vfoAButton.ForeColor = activeColor;
                 vfoAButton.FlatStyle = FlatStyle.Standard;
                 xtClarifierStatus = EmbeddedStrings.ReadString(69882);
-                ((Control)clarifierSlider).Enabled = true;
+                clarifierSlider.Enabled = true;
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                 {
                     SpeechAnnouncer.CancelSpeech();
@@ -141,7 +141,7 @@ namespace RadioControl
                 // branches above disable the slider with no such check.
                 if (rtClarifierStatus != EmbeddedStrings.ReadString(69889))
                 {
-                    ((Control)clarifierSlider).Enabled = false;
+                    clarifierSlider.Enabled = false;
                 }
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                 {

@@ -41,7 +41,7 @@ namespace RadioControl
                             // branch.
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             // coContourAPF is updated only when the radio command and UI change
                             // happen here, so it follows the state this handler picked.
                             coContourAPF = EmbeddedStrings.ReadString(211110);
@@ -55,7 +55,7 @@ namespace RadioControl
                             // level stays shown for an inactive filter.
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -73,7 +73,7 @@ namespace RadioControl
                             // the final else and turns the filter off.
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130399);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211110);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                         }
@@ -85,7 +85,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(79803);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             // The second on state stores its own coContourAPF value and follow-up
                             // command, different from the first on state.
                             coContourAPF = EmbeddedStrings.ReadString(211123);
@@ -99,7 +99,7 @@ namespace RadioControl
                             // It also brings an unknown caption back to the off state.
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -120,7 +120,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211110);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                         }
@@ -130,7 +130,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -144,7 +144,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130399);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211110);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                         }
@@ -153,7 +153,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(79803);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211123);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                         }
@@ -163,7 +163,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -190,7 +190,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(71816), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(51772);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51756), true);
                         }
@@ -200,7 +200,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(71835), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(227985);
                             resultTextBox.Text = "";
                         }
@@ -247,7 +247,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230828), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             // This still writes coContourAPF, not coSubContourAPF, even though it
                             // is the sub-window path.
                             coContourAPF = EmbeddedStrings.ReadString(228020);
@@ -259,7 +259,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230847), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(228082);
                             resultTextBox.Text = "";
                         }
@@ -303,7 +303,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211110);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                         }
@@ -313,7 +313,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -326,7 +326,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230783), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130399);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211110);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51789), true);
                         }
@@ -335,7 +335,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230798), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(79803);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coContourAPF = EmbeddedStrings.ReadString(211123);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(51800), true);
                         }
@@ -345,7 +345,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230813), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             resultTextBox.Text = "";
                         }
@@ -367,7 +367,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230913), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(80057);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             // The value goes to coSubContourAPF, so the main-receiver coContourAPF
                             // is left unchanged.
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
@@ -379,7 +379,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230943), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             // Turning off stores the sub-receiver off value and clears
                             // resultTextBox.
                             coSubContourAPF = EmbeddedStrings.ReadString(211459);
@@ -397,7 +397,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230913), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130399);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(68807), true);
                         }
@@ -408,7 +408,7 @@ namespace RadioControl
                             radioLink.SendCommand(EmbeddedStrings.ReadString(230928), true);
                             contourCheckBox.Text = EmbeddedStrings.ReadString(79803);
                             contourCheckBox.Checked = true;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = true;
+                            levelSlider2.Enabled = true;
                             coSubContourAPF = EmbeddedStrings.ReadString(211511);
                             radioLink.SendCommand(EmbeddedStrings.ReadString(68818), true);
                         }
@@ -420,7 +420,7 @@ namespace RadioControl
                             // above.
                             contourCheckBox.Text = EmbeddedStrings.ReadString(130306);
                             contourCheckBox.Checked = false;
-                            ((System.Windows.Forms.Control)levelSlider2).Enabled = false;
+                            levelSlider2.Enabled = false;
                             coSubContourAPF = EmbeddedStrings.ReadString(211459);
                             resultTextBox.Text = "";
                         }

@@ -34,12 +34,12 @@ namespace RadioControl {
             // Counts logged exceptions across the whole session. It is never reset, so 21 failures
             // spread over any length of time end the loop.
             int errorCount = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)channel2Bar).Value = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)channel4Bar).Value = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)channel3Bar).Value = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)channel6Bar).Value = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)alternateBar).Value = 0;
-            ((Mitov.InstrumentLab.ExternalProgressBar)channel1Bar).Value = 0;
+            channel2Bar.Value = 0;
+            channel4Bar.Value = 0;
+            channel3Bar.Value = 0;
+            channel6Bar.Value = 0;
+            alternateBar.Value = 0;
+            channel1Bar.Value = 0;
 
             // Control states are refreshed before the first query goes out, so replies that arrive
             // during start-up land on controls that are already set up.

@@ -255,7 +255,7 @@ namespace RadioControl
             MemoryOpened = false;
             VfoBOpened = false;
 
-            bool tbRtn = ((Control)faTuneSlider).Focus();
+            bool tbRtn = faTuneSlider.Focus();
         }
 
         // This clears the macro menu checkbox
