@@ -28,13 +28,13 @@ namespace RadioControl {
 					// value. Otherwise it keeps its current enabled state even while the flag
 					// reads off.
 					if( rtClarifierStatus != EmbeddedStrings.ReadString( 69889 ) ) {
-						( (Control)this.clarifierSlider ).Enabled = false;
+						this.clarifierSlider.Enabled = false;
 					}
 				} else {
 					this.actionButton.ForeColor = this.activeColor;
 					this.actionButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 					this.infoLabel.Visible = true;
-					( (Control)this.clarifierSlider ).Enabled = true;
+					this.clarifierSlider.Enabled = true;
 
 					// The offset is five characters starting at index 14, for example "+0120"
 					// giving 120 or "-0050" giving -50. Convert.ToInt32 throws FormatException if
@@ -58,13 +58,13 @@ namespace RadioControl {
 					this.infoLabel.Visible = false;
 
 					if( rtClarifierStatus != EmbeddedStrings.ReadString( 69889 ) ) {
-						( (Control)this.clarifierSlider ).Enabled = false;
+						this.clarifierSlider.Enabled = false;
 					}
 				} else {
 					this.actionButton.ForeColor = this.activeColor;
 					this.actionButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 					this.infoLabel.Visible = true;
-					( (Control)this.clarifierSlider ).Enabled = true;
+					this.clarifierSlider.Enabled = true;
 
 					// This reads the same five-character field as the other branch, so both modes
 					// show the offset the same way.

@@ -64,12 +64,12 @@ namespace RadioControl
                 // Turning the main button off also zeroes all six channel bars so they do not keep
                 // showing the last level.
                 IsMainToggled = false;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar1).Value = 0;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar5).Value = 0;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar6).Value = 0;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar4).Value = 0;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar2).Value = 0;
-                ((Mitov.InstrumentLab.ExternalProgressBar)ChannelProgressBar3).Value = 0;
+                ChannelProgressBar1.Value = 0;
+                ChannelProgressBar5.Value = 0;
+                ChannelProgressBar6.Value = 0;
+                ChannelProgressBar4.Value = 0;
+                ChannelProgressBar2.Value = 0;
+                ChannelProgressBar3.Value = 0;
             }
         }
 

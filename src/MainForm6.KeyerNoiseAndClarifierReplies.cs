@@ -168,14 +168,14 @@ namespace RadioControl
                         if (status.Substring(5, 1) == EmbeddedStrings.ReadString(23807))
                         {
                             showGridCheckBox.Checked = false;
-                            ((Control)this.MonitorLevelSlider).Enabled = false;
+                            this.MonitorLevelSlider.Enabled = false;
                             ToggleButton.ForeColor = inactiveColor;
                             ToggleButton.FlatStyle = FlatStyle.Popup;
                         }
                         else
                         {
                             showGridCheckBox.Checked = true;
-                            ((Control)this.MonitorLevelSlider).Enabled = true;
+                            this.MonitorLevelSlider.Enabled = true;
                         }
                     }
                     else
@@ -209,12 +209,12 @@ namespace RadioControl
             else if (status.Substring(3, 1) == EmbeddedStrings.ReadString(17677))
             {
                 OptionCheckBox.Checked = true;
-                ((Control)this.scaleSlider).Enabled = true;
+                this.scaleSlider.Enabled = true;
             }
             else
             {
                 OptionCheckBox.Checked = false;
-                ((Control)this.scaleSlider).Enabled = false;
+                this.scaleSlider.Enabled = false;
             }
         }
 
@@ -239,12 +239,12 @@ namespace RadioControl
             else if (status.Substring(3, 1) == EmbeddedStrings.ReadString(23807))
             {
                 NoiseReductionCheckBox.Checked = false;
-                ((Control)this.toleranceSlider).Enabled = false;
+                this.toleranceSlider.Enabled = false;
             }
             else
             {
                 NoiseReductionCheckBox.Checked = true;
-                ((Control)this.toleranceSlider).Enabled = true;
+                this.toleranceSlider.Enabled = true;
             }
         }
 

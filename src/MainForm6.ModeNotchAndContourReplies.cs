@@ -320,12 +320,12 @@ namespace RadioControl
                             if (message.Substring(6, 1) == EmbeddedStrings.ReadString(17677))
                             {
                                 autoApplyCheckBox.Checked = true;
-                                ((Control)notchSlider).Enabled = true;
+                                notchSlider.Enabled = true;
                             }
                             else
                             {
                                 autoApplyCheckBox.Checked = false;
-                                ((Control)notchSlider).Enabled = false;
+                                notchSlider.Enabled = false;
                             }
                         }
                         else if (message.Substring(3, 1) == EmbeddedStrings.ReadString(17677))
@@ -418,7 +418,7 @@ namespace RadioControl
                             if(message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
                                 invertCheckBox.Checked = false;
-                                ((Control)agcSlider).Enabled = false;
+                                agcSlider.Enabled = false;
                                 outputErrorLabel.Text = "";
                                 // lastResponse keeps track of the AGC switch state that was last
                                 // shown.
@@ -427,13 +427,13 @@ namespace RadioControl
                             else if (message.Substring(7, 1) == EmbeddedStrings.ReadString(17677))
                             {
                                 invertCheckBox.Checked = true;
-                                ((Control)agcSlider).Enabled = true;
+                                agcSlider.Enabled = true;
                                 lastResponse = EmbeddedStrings.ReadString(69707);
                             }
                         }
                         else if (toneKey == EmbeddedStrings.ReadString(17677))
                         {
-                            ((Control)agcSlider).Enabled = true;
+                            agcSlider.Enabled = true;
                             // The four digits at offset 4 are used as they stand for the AGC
                             // level, unlike the ratio level, which is shifted by 25.
                             agcSlider.Value = Convert.ToInt32(message.Substring(4, 4));
@@ -443,13 +443,13 @@ namespace RadioControl
                         {
                             if (message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
-                                ((Control)ratioSlider).Enabled = false;
+                                ratioSlider.Enabled = false;
                                 modeCheckBox.Checked = false;
                                 outputValueLabel.Text = "";
                             }
                             else
                             {
-                                ((Control)ratioSlider).Enabled = true;
+                                ratioSlider.Enabled = true;
                                 modeCheckBox.Checked = true;
                             }
                         }
@@ -479,7 +479,7 @@ namespace RadioControl
                 // The label is cleared and the ratio controls are turned off together, matching
                 // the off branch for the ratio flag in UpdateToneState.
                 outputValueLabel.Text = "";
-                ((Control)ratioSlider).Enabled = false;
+                ratioSlider.Enabled = false;
                 modeCheckBox.Checked = false;
             }
         }

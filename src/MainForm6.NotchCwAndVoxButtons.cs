@@ -269,7 +269,7 @@ namespace RadioControl
 				this.floatingPanel = form;
 				// The panel is shown modeless, owned by this form, so it stays above this form and
 				// closes when this form closes.
-				floatingPanel.Show((global::System.Windows.Forms.IWin32Window)(this));
+				floatingPanel.Show(this);
 				isConnectionOpen = true;
 			}
 			else
