@@ -349,7 +349,7 @@ namespace RadioControl {
                     return true;
                 }
                 // The reply is not checked; the icon is shown whatever the radio answered.
-                string temp = radioLink.SendCommand("T 1", true);
+                radioLink.SendCommand("T 1", true);
                 MainButtonIcon.Visible = true;
                 return true;
             }
@@ -365,17 +365,17 @@ namespace RadioControl {
     {
       if (CurrentMode == "5")
       {
-        var temp = radioLink.SendCommand("set_ptt 1", true);
+        radioLink.SendCommand("set_ptt 1", true);
         // Sleep blocks the UI thread for 50 ms on every call.
         System.Threading.Thread.Sleep(50);
-        var temp2 = radioLink.SendCommand("set_split_mode 0", true);
+        radioLink.SendCommand("set_split_mode 0", true);
 
       }
       else
       {
-        string temp = radioLink.SendCommand("T 1", true);
+        radioLink.SendCommand("T 1", true);
         System.Threading.Thread.Sleep(50);
-        string temp2 = radioLink.SendCommand("F", true);
+        radioLink.SendCommand("F", true);
       }
 
 

@@ -15,7 +15,7 @@ namespace RadioControl
         private void OnNlLevelScroll(object sender, ScrollEventArgs e)
         {
             // The level is zero-padded to three digits. For example, 7 is sent as LL007;.
-            string response = radioLink.SendCommand("LL" + Convert.ToString(scaleSlider.Value).PadLeft(3, '0') + ";", true);
+            radioLink.SendCommand("LL" + Convert.ToString(scaleSlider.Value).PadLeft(3, '0') + ";", true);
             // The stored level matches the sent command, but without the terminating semicolon.
             nlLevel = "LL" + Convert.ToString(scaleSlider.Value).PadLeft(3, '0');
             sliderToolTip.SetToolTip(scaleSlider, Convert.ToString(scaleSlider.Value));
@@ -24,7 +24,7 @@ namespace RadioControl
         private void OnContourLevelScroll(object sender, ScrollEventArgs e)
         {
             string value = Convert.ToString(agcSlider.Value).PadLeft(4, '0');
-            string response = radioLink.SendCommand("TY" + value + ";", true);
+            radioLink.SendCommand("TY" + value + ";", true);
             coContourLevel = "TY" + value;
             // The tooltip rounds to the nearest ten. For example, 1234 shows as 1230, while the
             // full value is still sent.
@@ -60,12 +60,12 @@ namespace RadioControl
                         IFShift = Math.Abs(IFShift);
                         // The radio expects an explicit sign followed by a four-digit magnitude.
                         // For example, a slider value of -250 is sent as IS-0250;.
-                        string response = radioLink.SendCommand("IS-" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
+                        radioLink.SendCommand("IS-" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
                         isIFShift = "IS-" + Convert.ToString(IFShift).PadLeft(4, '0');
                     }
                     else
                     {
-                        string response = radioLink.SendCommand("IS+" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
+                        radioLink.SendCommand("IS+" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
                         isIFShift = "IS+" + Convert.ToString(IFShift).PadLeft(4, '0');
                     }
                 }
@@ -79,7 +79,7 @@ namespace RadioControl
                     if (IFShift < 0)
                     {
                         IFShift = Math.Abs(IFShift);
-                        string response = radioLink.SendCommand("IS-" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
+                        radioLink.SendCommand("IS-" + Convert.ToString(IFShift).PadLeft(4, '0') + ";", true);
                         isIFShift = "IS-" + Convert.ToString(IFShift).PadLeft(4, '0');
                     }
                     else
@@ -97,7 +97,7 @@ namespace RadioControl
             // The noise reduction level is sent only while nbStatus is anything other than "00".
             if (nbStatus != "00")
             {
-                string response = radioLink.SendCommand("NL" + Convert.ToString(toleranceSlider.Value).PadLeft(2, '0') + ";", true);
+                radioLink.SendCommand("NL" + Convert.ToString(toleranceSlider.Value).PadLeft(2, '0') + ";", true);
                 nrNoiseReductionLevel = "NL" + Convert.ToString(toleranceSlider.Value).PadLeft(2, '0');
                 sliderToolTip.SetToolTip(toleranceSlider, Convert.ToString(toleranceSlider.Value));
             }
@@ -108,7 +108,7 @@ namespace RadioControl
             // The slider value is offset by 25 before it is padded to four digits. For example, a
             // value of 0 is sent as CO30025;.
             string value = Convert.ToString(ratioSlider.Value + 25).PadLeft(4, '0');
-            string response = radioLink.SendCommand("CO3" + value + ";", true);
+            radioLink.SendCommand("CO3" + value + ";", true);
             coAPFLevel = "CO3" + value;
             // The tooltip shows the slider value scaled by CodeLength, not the value that is sent.
             sliderToolTip.SetToolTip(ratioSlider, Convert.ToString(ratioSlider.Value * CodeLength));
@@ -137,7 +137,7 @@ namespace RadioControl
             // The frequency is zero-padded to nine digits. For example, 7074000 becomes
             // FA007074000;.
             command = "FA" + value.PadLeft(9, '0') + ";";
-            frequency = radioLink.SendCommand(command, true);
+            radioLink.SendCommand(command, true);
 
             // This groups the digits in threes with dots for display. For example, 7074000 shows
             // as 7.074.000 and 14074000 shows as 14.074.000. Lengths outside 5 to 9 are shown
@@ -181,7 +181,7 @@ namespace RadioControl
             sentCount = sensitivitySlider.Value;
             string value = Convert.ToString(fbValue);
             command = "FB" + value.PadLeft(9, '0') + ";";
-            frequency = radioLink.SendCommand(command, true);
+            radioLink.SendCommand(command, true);
 
             switch (value.Length)
             {
@@ -234,7 +234,7 @@ namespace RadioControl
             }
             // If no branch matches, command is empty and only the padded value with ";" is sent.
             command = command + Convert.ToString(highSlider.Value).PadLeft(2, '0') + ";";
-            string response = radioLink.SendCommand(command, true);
+            radioLink.SendCommand(command, true);
         }
 
         private void SendShiftCommand(object sender, ScrollEventArgs e)
@@ -274,22 +274,22 @@ namespace RadioControl
                 command = command + "+" + Convert.ToString(shift).PadLeft(2, '0') + ";";
             }
 
-            string response = radioLink.SendCommand(command, true);
+            radioLink.SendCommand(command, true);
         }
 
         private void OnModeChanged(object sender, EventArgs e)
         {
             if (CurrentMode == "0000" && defaultCatPrefix == "1")
             {
-                string response = radioLink.SendCommand("AC1005;", true);
+                radioLink.SendCommand("AC1005;", true);
             }
             else if (CurrentMode == "0000" && defaultCatPrefix == "0")
             {
-                string response = radioLink.SendCommand("AC1115;", true);
+                radioLink.SendCommand("AC1115;", true);
             }
             else if (CurrentMode == EmbeddedStrings.ReadString(20245) && defaultCatPrefix == "1")
             {
-                string response = radioLink.SendCommand("AC1005;", true);
+                radioLink.SendCommand("AC1005;", true);
             }
             else if (CurrentMode == "C5" && defaultCatPrefix == "0")
             {
@@ -301,7 +301,7 @@ namespace RadioControl
         {
             if (CurrentMode == "0000" && defaultCatPrefix == "1")
             {
-                string response = radioLink.SendCommand("AC1015;", true);
+                radioLink.SendCommand("AC1015;", true);
             }
             else if (CurrentMode == "0000" && defaultCatPrefix == "0")
             {
@@ -309,11 +309,11 @@ namespace RadioControl
             }
             else if (CurrentMode == EmbeddedStrings.ReadString(20245) && defaultCatPrefix == "1")
             {
-                string response = radioLink.SendCommand("AC1015;", true);
+                radioLink.SendCommand("AC1015;", true);
             }
             else if (CurrentMode == "C5" && defaultCatPrefix == "0")
             {
-                string response = radioLink.SendCommand("AC1115;", true);
+                radioLink.SendCommand("AC1115;", true);
             }
         }
 
@@ -327,12 +327,12 @@ namespace RadioControl
                     // send TX; and hide the main button icon.
                     if (Settings.Default.ConnectionType == "Serial Port")
                     {
-                        string response = radioLink.SendCommand("TX1;", true);
+                        radioLink.SendCommand("TX1;", true);
                         TransmitState.Active = false;
                     }
                     else
                     {
-                        string response = radioLink.SendCommand("TX;", true);
+                        radioLink.SendCommand("TX;", true);
                         MainButtonIcon.Visible = false;
                     }
                 }

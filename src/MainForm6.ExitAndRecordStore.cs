@@ -27,7 +27,7 @@ namespace RadioControl
 						// The command is sent only while the main port is open; the two second
 						// sleep after clearing IsActive gives the radio time to answer and
 						// background polling time to stop before the ports close.
-						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 						IsActive = false;
 						Thread.Sleep(2000);
 					}
@@ -119,7 +119,7 @@ namespace RadioControl
 					bool flag3 = Settings.Default.AutoShutDown;
 					if (flag3)
 					{
-						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 					}
 					// PortOpen is cleared by hand after Close so later code sees the closed state.
 					radioLink.port.Close();
@@ -541,7 +541,7 @@ namespace RadioControl
 			long num = Convert.ToInt64(frequency);
 			string text = Convert.ToString(num);
 			text = text.PadLeft(9, '0');
-			response = radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + text + EmbeddedStrings.ReadString(18086), true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + text + EmbeddedStrings.ReadString(18086), true);
 		}
 
 		public void SetScale(double frequency)
@@ -550,7 +550,7 @@ namespace RadioControl
 			long num = Convert.ToInt64(frequency);
 			string text = Convert.ToString(num);
 			text = text.PadLeft(9, '0');
-			response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + text + EmbeddedStrings.ReadString(18086), true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + text + EmbeddedStrings.ReadString(18086), true);
 		}
 
 		/// <summary>
@@ -576,7 +576,7 @@ namespace RadioControl
 
 		public void ApplyFilter(string command)
 		{
-			string response = radioLink.SendCommand(command, true);
+			radioLink.SendCommand(command, true);
 		}
 
 		public string GetVersion()
@@ -669,7 +669,7 @@ namespace RadioControl
 
 		public void Unlock(string command)
 		{
-			string response = radioLink.SendCommand(command, true);
+			radioLink.SendCommand(command, true);
 		}
 
 		public string ReadSetting(string command)
@@ -680,7 +680,7 @@ namespace RadioControl
 
 		public void WriteSetting(string command)
 		{
-			string response = radioLink.SendCommand(command, true);
+			radioLink.SendCommand(command, true);
 		}
 
 		public void Refresh()

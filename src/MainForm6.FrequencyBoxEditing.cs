@@ -71,7 +71,7 @@ namespace RadioControl
 				// The value is rounded to a whole number here. The command pads it to nine digits,
 				// so 7,150,000 is sent as 007150000.
 				string temp = Convert.ToString(Convert.ToInt64(dtemp));
-				string temp2 = radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
 				// This regroups the digits in threes from the right. For example, 14250000 has 8
 				// digits and becomes 14,250,000.
@@ -90,7 +90,7 @@ namespace RadioControl
 			else if (dtemp >= 137000000 && dtemp < 163999999)
 			{
 				string temp = Convert.ToString(Convert.ToInt64(dtemp));
-				string temp2 = radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
 				switch (temp.Length)
 				{
@@ -105,7 +105,7 @@ namespace RadioControl
 			else if (dtemp >= 420000000 && dtemp < 469999999)
 			{
 				string temp = Convert.ToString(Convert.ToInt64(dtemp));
-				string temp2 = radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(40905) + temp.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
 				switch (temp.Length)
 				{

@@ -176,7 +176,7 @@ namespace RadioControl {
                 // The command is padded to three digits, so 7 is sent as 007 and 45 as 045. Values
                 // of 1000 or more are not truncated and come out longer.
                 level = level.PadLeft(3, '0');
-                string response = radioLink.SendCommand(EmbeddedStrings.ReadString(75475) + level + EmbeddedStrings.ReadString(18086), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(75475) + level + EmbeddedStrings.ReadString(18086), true);
                 // The cached copy leaves out the trailing terminator that was sent, so it stays
                 // comparable to the other cached command strings.
                 agAudio = EmbeddedStrings.ReadString(75475) + level;
@@ -197,7 +197,7 @@ namespace RadioControl {
         void OnRfGainScroll(object sender, ScrollEventArgs e) {
             string level = RfGainSlider.Value.ToString();
             level = level.PadLeft(3, '0');
-            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(75507) + level + EmbeddedStrings.ReadString(18086), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(75507) + level + EmbeddedStrings.ReadString(18086), true);
             // As with AF gain, the cache holds the command prefix and the padded level, without
             // the terminator.
             rgRFGain = EmbeddedStrings.ReadString(75507) + level;
@@ -209,7 +209,7 @@ namespace RadioControl {
         #region Squelch
 
         void OnSquelchScroll(object sender, ScrollEventArgs e) {
-            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(75514) + System.Convert.ToString(SquelchSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(75514) + System.Convert.ToString(SquelchSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
             sqSquelch = EmbeddedStrings.ReadString(75514) + System.Convert.ToString(SquelchSlider.Value).PadLeft(3, '0');
             sliderToolTip.SetToolTip(SquelchSlider, System.Convert.ToString(SquelchSlider.Value));
         }
@@ -219,7 +219,7 @@ namespace RadioControl {
         #region Power Out
 
         void OnRequestPowerScroll(object sender, ScrollEventArgs e) {
-            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(52227) + System.Convert.ToString(RequestPowerSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(52227) + System.Convert.ToString(RequestPowerSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
             pcRequestPowerOut = EmbeddedStrings.ReadString(52227) + System.Convert.ToString(RequestPowerSlider.Value).PadLeft(3, '0');
             sliderToolTip.SetToolTip(RequestPowerSlider, System.Convert.ToString(RequestPowerSlider.Value));
         }
@@ -232,7 +232,7 @@ namespace RadioControl {
             // Mic gain is sent only when the cached mode matches neither string. In those two
             // modes the slider moves without any command, cache update or tooltip change.
             if (mdCached != EmbeddedStrings.ReadString(69500) && mdCached != EmbeddedStrings.ReadString(69536)) {
-                string response = radioLink.SendCommand(EmbeddedStrings.ReadString(52059) + System.Convert.ToString(MicGainSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(52059) + System.Convert.ToString(MicGainSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
                 mgMicGain = EmbeddedStrings.ReadString(52059) + System.Convert.ToString(MicGainSlider.Value).PadLeft(3, '0');
                 sliderToolTip.SetToolTip(MicGainSlider, System.Convert.ToString(MicGainSlider.Value));
             }
@@ -260,7 +260,7 @@ namespace RadioControl {
             // Both branches send the same command and set the same tooltip, so the mode check has
             // no effect on speed.
             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
-                string response = radioLink.SendCommand(EmbeddedStrings.ReadString(52239) + System.Convert.ToString(SpeedSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(52239) + System.Convert.ToString(SpeedSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
                 sliderToolTip.SetToolTip(SpeedSlider, System.Convert.ToString(SpeedSlider.Value));
             } else {
                 radioLink.SendCommand(EmbeddedStrings.ReadString(52239) + System.Convert.ToString(SpeedSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
@@ -292,7 +292,7 @@ namespace RadioControl {
             } else {
                 // In the mode checked above, the delay is padded to two digits, and some slider
                 // values show fixed tooltip text instead of a computed delay.
-                string response = radioLink.SendCommand(EmbeddedStrings.ReadString(52595) + System.Convert.ToString(VoxDelaySlider.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(52595) + System.Convert.ToString(VoxDelaySlider.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
                 voxDelay = EmbeddedStrings.ReadString(52595) + System.Convert.ToString(VoxDelaySlider.Value).PadLeft(2, '0');
                 string value = System.Convert.ToString(VoxDelaySlider.Value);
                 if (value == EmbeddedStrings.ReadString(23807)) {
@@ -324,7 +324,7 @@ namespace RadioControl {
         #region CW Pitch
 
         void OnKeyerPitchScroll(object sender, ScrollEventArgs e) {
-            string response = radioLink.SendCommand(EmbeddedStrings.ReadString(52023) + System.Convert.ToString(KeyerPitchSlider.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+            radioLink.SendCommand(EmbeddedStrings.ReadString(52023) + System.Convert.ToString(KeyerPitchSlider.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
             // The command pads the pitch to two digits, unlike the other sliders, which pad to
             // three or four.
             kpKeyerPitch = EmbeddedStrings.ReadString(52023) + System.Convert.ToString(KeyerPitchSlider.Value).PadLeft(2, '0');

@@ -7,12 +7,12 @@ namespace RadioControl
     {
         private void ShowHintOne(object sender, EventArgs e)
         {
-            string ac = radioLink.SendCommand("RA03NA01;", true);
+            radioLink.SendCommand("RA03NA01;", true);
         }
 
         private void ShowHintTwo(object sender, EventArgs e)
         {
-            string ac = radioLink.SendCommand("RA03NA02;", true);
+            radioLink.SendCommand("RA03NA02;", true);
         }
 
         /// <summary>
@@ -21,12 +21,12 @@ namespace RadioControl
         /// </summary>
         private void ShowHintThree(object sender, EventArgs args)
         {
-            string e = radioLink.SendCommand("MD2C04;MD2C02;", true);
+            radioLink.SendCommand("MD2C04;MD2C02;", true);
         }
 
         private void ShowHintFour(object sender, EventArgs e)
         {
-            string ac = radioLink.SendCommand("MD2C08;MD2C02;", true);
+            radioLink.SendCommand("MD2C08;MD2C02;", true);
         }
 
         private void ShowHintFive(object sender, EventArgs e)
@@ -41,7 +41,7 @@ namespace RadioControl
 
         private void ShowHintSeven(object sender, EventArgs e)
         {
-            string ac = radioLink.SendCommand("MD2C07;MD2C02;", true);
+            radioLink.SendCommand("MD2C07;MD2C02;", true);
         }
 
         /// <summary>
@@ -100,11 +100,11 @@ namespace RadioControl
                     // the A to D handlers below, they get IS commands instead.
                     case "0C":
                     case "0A":
-                        string br = radioLink.SendCommand("SH03009;", true);
+                        radioLink.SendCommand("SH03009;", true);
                         break;
                     case "0E":
                     case "06":
-                        string bu = radioLink.SendCommand("NA01;", true);
+                        radioLink.SendCommand("NA01;", true);
                         break;
                     case "0F":
                     case "02":
@@ -136,11 +136,11 @@ namespace RadioControl
                 case "44":
                 case "47":
                 case "45":
-                    string bn = radioLink.SendCommand("SH03004;", true);
+                    radioLink.SendCommand("SH03004;", true);
                     break;
                 case "0C":
                 case "0A":
-                    string bq = radioLink.SendCommand("IS0000;", true);
+                    radioLink.SendCommand("IS0000;", true);
                     break;
                 case "0E":
                 case "06":
@@ -149,7 +149,7 @@ namespace RadioControl
                 case "0F":
                 case "02":
                 case "43":
-                    string bv = radioLink.SendCommand("NA00;", true);
+                    radioLink.SendCommand("NA00;", true);
                     break;
                 default:
                     break;
@@ -166,7 +166,7 @@ namespace RadioControl
                 case "44":
                 case "47":
                 case "45":
-                    string bk = radioLink.SendCommand("SH03005;", true);
+                    radioLink.SendCommand("SH03005;", true);
                     break;
                 case "0C":
                 case "0A":
@@ -174,12 +174,12 @@ namespace RadioControl
                     break;
                 case "0E":
                 case "06":
-                    string bl = radioLink.SendCommand("NA01;", true);
+                    radioLink.SendCommand("NA01;", true);
                     break;
                 case "0F":
                 case "02":
                 case "43":
-                    string bo = radioLink.SendCommand("NA01;", true);
+                    radioLink.SendCommand("NA01;", true);
                     break;
                 default:
                     break;
@@ -196,11 +196,11 @@ namespace RadioControl
                 case "44":
                 case "47":
                 case "45":
-                    string bl = radioLink.SendCommand("SH03009;", true);
+                    radioLink.SendCommand("SH03009;", true);
                     break;
                 case "0C":
                 case "0A":
-                    string bm = radioLink.SendCommand("IS0600;", true);
+                    radioLink.SendCommand("IS0600;", true);
                     break;
                 case "0E":
                 case "06":
@@ -209,7 +209,7 @@ namespace RadioControl
                 case "0F":
                 case "02":
                 case "43":
-                    string bp = radioLink.SendCommand("NA02;", true);
+                    radioLink.SendCommand("NA02;", true);
                     break;
                 default:
                     break;
@@ -229,20 +229,20 @@ namespace RadioControl
                 case "44":
                 case "47":
                 case "45":
-                    string bm = radioLink.SendCommand("SH03012;", true);
+                    radioLink.SendCommand("SH03012;", true);
                     break;
                 case "0C":
                 case "0A":
-                    string bn = radioLink.SendCommand("IS2400;", true);
+                    radioLink.SendCommand("IS2400;", true);
                     break;
                 case "0E":
                 case "06":
-                    string bq = radioLink.SendCommand("NA03;", true);
+                    radioLink.SendCommand("NA03;", true);
                     break;
                 case "0F":
                 case "02":
                 case "43":
-                    string br = radioLink.SendCommand("NA03;", true);
+                    radioLink.SendCommand("NA03;", true);
                     break;
                 default:
                     break;
@@ -256,25 +256,25 @@ namespace RadioControl
         private void BringPanelOneToFront(object sender, EventArgs e)
         {
             outputPanel.BringToFront();
-            string ac = radioLink.SendCommand("RM302;", true);
+            radioLink.SendCommand("RM302;", true);
         }
 
         private void BringPanelTwoToFront(object sender, EventArgs e)
         {
             inputGroupPanel.BringToFront();
-            string ac = radioLink.SendCommand("RM305;", true);
+            radioLink.SendCommand("RM305;", true);
         }
 
         private void BringPanelThreeToFront(object sender, EventArgs e)
         {
             gaugePanel.BringToFront();
-            string ac = radioLink.SendCommand("RM301;", true);
+            radioLink.SendCommand("RM301;", true);
         }
 
         private void BringPanelFourToFront(object sender, EventArgs args)
         {
             panelE.BringToFront();
-            String e = radioLink.SendCommand("RM304;", true);
+            radioLink.SendCommand("RM304;", true);
         }
 
         private void BringPanelFiveToFront(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace RadioControl
         private void BringPanelSixToFront(object sender, EventArgs e)
         {
             outputActionPanel.BringToFront();
-            string ac = radioLink.SendCommand("RM306;", true);
+            radioLink.SendCommand("RM306;", true);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace RadioControl
         /// </summary>
         private void LoadPresetFilter(object sender, EventArgs e)
         {
-            string ac = radioLink.SendCommand(ElmeLix.Properties.Settings.Default.FilterPreset1, true);
+            radioLink.SendCommand(ElmeLix.Properties.Settings.Default.FilterPreset1, true);
         }
 
         /// <summary>

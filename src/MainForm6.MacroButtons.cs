@@ -323,22 +323,22 @@ namespace RadioControl {
                     // otherwise, footer uses +3 and +12. The channel number is zero-padded to
                     // three digits, so bankIndex 5 gives "005" for the first header and "014" for
                     // the other. A result over 999 is not truncated and would send four digits.
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 } else {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 9).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 9).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 }
             } else {
                 // Any position value other than this one string falls to the second branch, so an
                 // unexpected or null position is treated as the second position rather than
                 // rejected.
                 if (position == EmbeddedStrings.ReadString(75151)) {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75160) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75160) + text + EmbeddedStrings.ReadString(18086), true);
                     // Row 0 of ChannelNames pairs with the first header position, matching offset
                     // 0 used in the other mode; rows 3, 9 and 12 likewise match offsets 3, 9 and
                     // 12. Column 1 holds the name text. The table must have at least 13 rows.
                     ChannelNames.Rows[0][1] = text;
                 } else {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75177) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75177) + text + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[9][1] = text;
                 }
             }
@@ -353,18 +353,18 @@ namespace RadioControl {
             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
                 // Offset 3 for the first footer position; the other position uses 12.
                 if (position == EmbeddedStrings.ReadString(75151)) {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 3).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 3).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 } else {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 12).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + System.Convert.ToString(bankIndex + 12).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 }
             } else {
                 // Rows 3 and 12 here correspond to the footer offsets, mirroring rows 0 and 9 in
                 // SetHeader.
                 if (position == EmbeddedStrings.ReadString(75151)) {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75194) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75194) + text + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[3][1] = text;
                 } else {
-                    string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75211) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75211) + text + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[12][1] = text;
                 }
             }

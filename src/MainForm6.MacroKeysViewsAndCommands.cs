@@ -259,7 +259,7 @@ namespace RadioControl {
 				
 				// The command is the 40905 prefix, the 9-digit frequency and the 18086 terminator.
 				// The reply is not used.
-				string ek=radioLink.SendCommand(EmbeddedStrings.ReadString(40905)+bi+EmbeddedStrings.ReadString(18086),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(40905)+bi+EmbeddedStrings.ReadString(18086),true);
 				
 				
 				
@@ -400,7 +400,7 @@ namespace RadioControl {
 					
 					// This keys the transmitter. The icon is then shown to mark transmit. Nothing
 					// in this handler clears it again.
-					string fx=radioLink.SendCommand(EmbeddedStrings.ReadString(18089),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(18089),true);
 					
 					
 					MainButtonIcon.Visible=true;
@@ -550,7 +550,7 @@ namespace RadioControl {
 				
 				
 				
-				string ae=radioLink.SendCommand(EmbeddedStrings.ReadString(74170),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74170),true);
 				
 				
 				
@@ -626,7 +626,7 @@ namespace RadioControl {
 				
 				
 				
-				string af=radioLink.SendCommand(EmbeddedStrings.ReadString(74190),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74190),true);
 				
 				
 				
@@ -703,7 +703,7 @@ namespace RadioControl {
 				
 				
 				
-				string ag=radioLink.SendCommand(EmbeddedStrings.ReadString(74210),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74210),true);
 				
 				
 				
@@ -721,7 +721,7 @@ namespace RadioControl {
 				
 				
 				
-				string aj=radioLink.SendCommand(EmbeddedStrings.ReadString(74219),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74219),true);
 				
 				
 				
@@ -867,7 +867,7 @@ namespace RadioControl {
 				
 				
 				
-				string ai=radioLink.SendCommand(EmbeddedStrings.ReadString(74259),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74259),true);
 				
 				
 				
@@ -920,7 +920,7 @@ namespace RadioControl {
 				
 				
 				
-				string af=radioLink.SendCommand(EmbeddedStrings.ReadString(74270),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74270),true);
 				
 				
 				
@@ -940,7 +940,7 @@ namespace RadioControl {
 				
 				
 				
-				string ai=radioLink.SendCommand(EmbeddedStrings.ReadString(74279),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(74279),true);
 				
 				
 				
@@ -1373,7 +1373,7 @@ namespace RadioControl {
 			
 			
 			
-			string ac=radioLink.SendCommand(EmbeddedStrings.ReadString(74360),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(74360),true);
 			
 			
 			
@@ -1389,7 +1389,7 @@ namespace RadioControl {
 			
 			
 			
-			string ac=radioLink.SendCommand(EmbeddedStrings.ReadString(74373),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(74373),true);
 			
 			
 			
@@ -1404,7 +1404,7 @@ namespace RadioControl {
 		private void SendQueryThree(object sender,System.EventArgs e){
 			
 			
-			string ac=radioLink.SendCommand(EmbeddedStrings.ReadString(74386),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(74386),true);
 			
 			
 		}

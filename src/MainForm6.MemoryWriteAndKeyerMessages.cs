@@ -76,7 +76,7 @@ namespace RadioControl
             if (CurrentMode != EmbeddedStrings.ReadString(19780))
             {
                 scriptInput = EmbeddedStrings.ReadString(53295) + strCommand + faFrequency + offset + voclarifierOffsetValue + ruevalchar + xuevalchar + mdevalchar + vo + ctmatch + osPrefix + osmatch + EmbeddedStrings.ReadString(23807) + channelData + EmbeddedStrings.ReadString(18086);
-                string ee57 = radioLink.SendCommand(scriptInput, true);
+                radioLink.SendCommand(scriptInput, true);
                 UpdateRow(strCommand);
             }
             else
@@ -214,7 +214,7 @@ namespace RadioControl
                 // The order of the fields here must follow the radio's memory command layout: the
                 // shift, then a fixed field, then the power value.
                 faEdataSend = faEdataSend + osShift + EmbeddedStrings.ReadString(23807) + pcPower;
-                string ee57 = radioLink.SendCommand(faEdataSend + EmbeddedStrings.ReadString(18086), true);
+                radioLink.SendCommand(faEdataSend + EmbeddedStrings.ReadString(18086), true);
             }
         }
 
@@ -258,23 +258,23 @@ namespace RadioControl
             // Tags are zero-padded to nine characters; a longer tag is sent unshortened, since
             // PadLeft never cuts text.
             tag = EmbeddedStrings.ReadString(40905) + tag.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086);
-            string ee57 = radioLink.SendCommand(tag, true);
+            radioLink.SendCommand(tag, true);
         }
 
         public void RemoveTag(string tag)
         {
             tag = EmbeddedStrings.ReadString(42166) + tag.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086);
-            string ee57 = radioLink.SendCommand(tag, true);
+            radioLink.SendCommand(tag, true);
         }
 
         public void SendRawCommand2(string command)
         {
-            string ee57 = radioLink.SendCommand(command, true);
+            radioLink.SendCommand(command, true);
         }
 
         public void SendTextCommand(string text)
         {
-            string ee57 = radioLink.SendCommand(text, true);
+            radioLink.SendCommand(text, true);
         }
 
         /// <summary>

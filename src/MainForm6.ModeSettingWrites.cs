@@ -26,7 +26,7 @@ namespace RadioControl
                 }
                 else
                 {
-                    string ao = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 12).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 12).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
                 }
             }
             else
@@ -43,7 +43,7 @@ namespace RadioControl
                 }
                 else
                 {
-                    string bb = radioLink.SendCommand(EmbeddedStrings.ReadString(75211) + value + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75211) + value + EmbeddedStrings.ReadString(18086), true);
                     // Rows 12 to 17 belong to the second target and rows 3 to 8 to the first. The
                     // table must hold at least 18 rows or this indexer throws.
                     ChannelNames.Rows[12][1] = value;
@@ -60,18 +60,18 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string ap = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 4).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 4).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
-                    string aw = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 13).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 13).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 }
             }
             else
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string bd = radioLink.SendCommand(EmbeddedStrings.ReadString(75330) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75330) + text + EmbeddedStrings.ReadString(18086), true);
                     // The row index equals the slot offset used in the other mode for the same
                     // field and target.
                     ChannelNames.Rows[4][1] = text;
@@ -93,7 +93,7 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string aq = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 5).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 5).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
@@ -104,12 +104,12 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string be = radioLink.SendCommand(EmbeddedStrings.ReadString(75364) + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75364) + entry + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[5][1] = entry;
                 }
                 else
                 {
-                    string bl = radioLink.SendCommand(EmbeddedStrings.ReadString(75381) + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75381) + entry + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[14][1] = entry;
                 }
             }
@@ -124,11 +124,11 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string aq = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 6).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 6).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
-                    string ax = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 15).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 15).PadLeft(3, '0') + value + EmbeddedStrings.ReadString(18086), true);
                 }
             }
             else
@@ -155,7 +155,7 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string ap = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 7).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 7).PadLeft(3, '0') + text + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
@@ -166,12 +166,12 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string be = radioLink.SendCommand(EmbeddedStrings.ReadString(75398) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75398) + text + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[7][1] = text;
                 }
                 else
                 {
-                    string bj = radioLink.SendCommand(EmbeddedStrings.ReadString(75415) + text + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75415) + text + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[16][1] = text;
                 }
             }
@@ -187,18 +187,18 @@ namespace RadioControl
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string ao = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 8).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 8).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
-                    string au = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 17).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(bankIndex + 17).PadLeft(3, '0') + entry + EmbeddedStrings.ReadString(18086), true);
                 }
             }
             else
             {
                 if (target == EmbeddedStrings.ReadString(75151))
                 {
-                    string bd = radioLink.SendCommand(EmbeddedStrings.ReadString(75432) + entry + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(75432) + entry + EmbeddedStrings.ReadString(18086), true);
                     ChannelNames.Rows[8][1] = entry;
                 }
                 else

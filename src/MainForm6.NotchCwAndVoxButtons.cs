@@ -13,27 +13,27 @@ namespace RadioControl
 		/// </summary>
 		private void SendPresetOne(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71701),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(71701),true);
 		}
 		private void ReadKeyerState(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71734),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(71734),true);
 		}
 		private void ReadSideToneState(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71745),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(71745),true);
 		}
 		private void SendMuteCommand(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(41029),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(41029),true);
 		}
 		private void ReadAgcValue(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(17861),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(17861),true);
 		}
 		private void ReadNarrowValue(object sender,System.EventArgs e)
 		{
-			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71756),true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(71756),true);
 		}
 		/// <summary>
 		/// Part 1: Button fo AGC action
@@ -52,7 +52,7 @@ namespace RadioControl
 					agcButton.Text = EmbeddedStrings.ReadString(70503);
 					this.agcButton.ForeColor = this.activeColor;
 					this.agcButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(70968),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(70968),true);
 					Agc = EmbeddedStrings.ReadString(70979);
 				}
 				else if(agcText == EmbeddedStrings.ReadString(70503))
@@ -68,7 +68,7 @@ namespace RadioControl
 					agcButton.Text = EmbeddedStrings.ReadString(70525);
 					this.agcButton.ForeColor = this.activeColor;
 					this.agcButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71008),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71008),true);
 					Agc = EmbeddedStrings.ReadString(71019);
 				}
 				else if(agcText == EmbeddedStrings.ReadString(70525))
@@ -86,7 +86,7 @@ namespace RadioControl
 					agcButton.Text = EmbeddedStrings.ReadString(70492);
 					this.agcButton.ForeColor = this.inactiveColor;
 					this.agcButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71048),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71048),true);
 					Agc = EmbeddedStrings.ReadString(51903);
 				}
 			}
@@ -100,7 +100,7 @@ namespace RadioControl
 			// raises no second change event, so the assignment does not re-enter this handler.
 			if(!(this.autoApplyCheckBox.Checked))
 			{
-				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71767),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(71767),true);
 				this.autoApplyCheckBox.Checked = false;
 				bpManualNotch = EmbeddedStrings.ReadString(71784);
 				// With the check box cleared, the notch slider is disabled so it cannot send
@@ -109,7 +109,7 @@ namespace RadioControl
 			}
 			else
 			{
-				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71799),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(71799),true);
 				this.autoApplyCheckBox.Checked = true;
 				bpManualNotch = EmbeddedStrings.ReadString(69687);
 				this.notchSlider.Enabled = true;
@@ -119,7 +119,7 @@ namespace RadioControl
 		{
 			if(this.invertCheckBox.Checked)
 			{
-				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71816),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(71816),true);
 				this.agcSlider.Enabled = true;
 			}
 			else
@@ -136,12 +136,12 @@ namespace RadioControl
 			{
 				if(this.modeCheckBox.Checked)
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71854),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71854),true);
 					this.agcSlider.Enabled = true;
 				}
 				else
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71873),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71873),true);
 					this.agcSlider.Enabled = false;
 				}
 			}
@@ -156,7 +156,7 @@ namespace RadioControl
 			// opposite command.
 			if(this.autoNotchButton.ForeColor == this.activeColor)
 			{
-				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71892),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(71892),true);
 				this.autoNotchButton.ForeColor = this.inactiveColor;
 				this.autoNotchButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 				bcAutoNotch = EmbeddedStrings.ReadString(71903);
@@ -180,7 +180,7 @@ namespace RadioControl
 			// colour turns it off.
 			if(this.narrowButton.ForeColor == this.inactiveColor)
 			{
-				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71932),true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(71932),true);
 				this.narrowButton.ForeColor = this.activeColor;
 				this.narrowButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 				naNarrowStatus = EmbeddedStrings.ReadString(71943);
@@ -207,11 +207,11 @@ namespace RadioControl
 					ToggleButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 					if(CurrentMode == EmbeddedStrings.ReadString(19780))
 					{
-						string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71970),true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(71970),true);
 					}
 					else
 					{
-						string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71979),true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(71979),true);
 					}
 					// Thread.Sleep blocks the UI thread, so the active colour set above is not
 					// repainted during the pause.
@@ -223,14 +223,14 @@ namespace RadioControl
 				{
 					if(ToggleButton.ForeColor == activeColor)
 					{
-						string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71986),true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(71986),true);
 						ToggleButton.ForeColor = inactiveColor;
 						ToggleButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 						cwSideTone = EmbeddedStrings.ReadString(71995);
 					}
 					else
 					{
-						string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72002),true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(72002),true);
 						ToggleButton.ForeColor = activeColor;
 						ToggleButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 						cwSideTone = EmbeddedStrings.ReadString(72011);
@@ -244,7 +244,7 @@ namespace RadioControl
 			{
 				if(this.keyerButton.ForeColor == activeColor)
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72018),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(72018),true);
 					keyerButton.ForeColor = inactiveColor;
 					keyerButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 					krKeyer = EmbeddedStrings.ReadString(72027);
@@ -289,7 +289,7 @@ namespace RadioControl
 			{
 				if(this.diagnosticsRunButton.ForeColor == this.inactiveColor)
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72050),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(72050),true);
 					this.diagnosticsRunButton.ForeColor = this.activeColor;
 					this.diagnosticsRunButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 					voxStatus = EmbeddedStrings.ReadString(70485);
@@ -315,7 +315,7 @@ namespace RadioControl
 			{
 				if(this.clarifierButton.ForeColor == this.inactiveColor)
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72068),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(72068),true);
 					this.clarifierButton.ForeColor = this.activeColor;
 					this.clarifierButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
 					rtClarifierStatus = EmbeddedStrings.ReadString(69889);
@@ -323,7 +323,7 @@ namespace RadioControl
 				}
 				else
 				{
-					string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(72077),true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(72077),true);
 					this.clarifierButton.ForeColor = this.inactiveColor;
 					this.clarifierButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
 					rtClarifierStatus = EmbeddedStrings.ReadString(72086);

@@ -191,45 +191,45 @@ namespace RadioControl
             {
                 if (pPanBandRefMode == EmbeddedStrings.ReadString(54165))
                 {
-                    string hostResp13 = radioLink.SendCommand(EmbeddedStrings.ReadString(54227), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54227), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54203))
                 {
-                    string hostResp32 = radioLink.SendCommand(EmbeddedStrings.ReadString(54248), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54248), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54216))
                 {
-                    string hostResp37 = radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
                 }
             }
             else if (CurrentMode == EmbeddedStrings.ReadString(19780))
             {
                 if (pPanBandRefMode == EmbeddedStrings.ReadString(54165))
                 {
-                    string hostResp132 = radioLink.SendCommand(EmbeddedStrings.ReadString(54290), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54290), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54203))
                 {
-                    string hostResp31 = radioLink.SendCommand(EmbeddedStrings.ReadString(54311), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54311), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54216))
                 {
-                    string hostResp38 = radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
                 }
             }
             else if (CurrentMode == EmbeddedStrings.ReadString(54332))
             {
                 if (pPanBandRefMode == EmbeddedStrings.ReadString(54165))
                 {
-                    string hostResp133 = radioLink.SendCommand(EmbeddedStrings.ReadString(54227), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54227), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54203))
                 {
-                    string hostResp33 = radioLink.SendCommand(EmbeddedStrings.ReadString(54248), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54248), true);
                 }
                 else if (pPanBandRefMode == EmbeddedStrings.ReadString(54216))
                 {
-                    string hostResp35 = radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(54269), true);
                 }
             }
         }

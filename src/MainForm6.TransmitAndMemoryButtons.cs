@@ -45,13 +45,13 @@ namespace RadioControl
                 // only AC111, hides the icon and may announce it by speech.
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
-                    string newMessage20 = radioLink.SendReceive("AC002;", true);
-                    string newMessage31 = radioLink.SendReceive("AC111;", true);
+                    radioLink.SendReceive("AC002;", true);
+                    radioLink.SendReceive("AC111;", true);
                     TransmitState.Active = false;
                 }
                 else
                 {
-                    string newMessage3 = radioLink.SendReceive("AC111;", true);
+                    radioLink.SendReceive("AC111;", true);
                     MainButtonIcon.Visible = false;
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
@@ -71,13 +71,13 @@ namespace RadioControl
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
                     TransmitState.Active = true;
-                    string newMessage20 = radioLink.SendReceive("AC100;", true);
+                    radioLink.SendReceive("AC100;", true);
                     MainButton.ForeColor = activeColor;
                     MainButton.FlatStyle = FlatStyle.Standard;
                 }
                 else
                 {
-                    string newMessage21 = radioLink.SendReceive(EmbeddedStrings.ReadString(18089), true);
+                    radioLink.SendReceive(EmbeddedStrings.ReadString(18089), true);
                     MainButtonIcon.Visible = true;
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                     {
@@ -96,7 +96,7 @@ namespace RadioControl
                 // was sent.
                 if (compactButton.ForeColor == inactiveColor)
                 {
-                    string newMessage55 = radioLink.SendReceive("FT0;", true);
+                    radioLink.SendReceive("FT0;", true);
                     tsTXWStatus = "Radio TX + RX Frequency";
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak("Quick Memory B Quick Memory Bank Has Been Written"); }
 
@@ -104,7 +104,7 @@ namespace RadioControl
                 else
                 {
                     tsTXWStatus = "Radio W Frequency Only";
-                    string newMessage57 = radioLink.SendReceive("FT1;", true);
+                    radioLink.SendReceive("FT1;", true);
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) { SpeechAnnouncer.CancelSpeech(); SpeechAnnouncer.Speak("Quick Memory B Read"); }
                 }
             }
@@ -118,13 +118,13 @@ namespace RadioControl
             {
                 if (autoScrollCheckBox.Checked == true)
                 {
-                    string newMessage16 = radioLink.SendReceive("PL002;", true);
+                    radioLink.SendReceive("PL002;", true);
                     prProcessorStatus = "ON";
                     SpeedSlider.Enabled = true;
                 }
                 else
                 {
-                    string newMessage16 = radioLink.SendReceive("PL000;", true);
+                    radioLink.SendReceive("PL000;", true);
                     prProcessorStatus = "OFF";
                     SpeedSlider.Enabled = false;
                 }
@@ -146,14 +146,14 @@ namespace RadioControl
             {
                 if (diagnosticsClearButton.ForeColor == inactiveColor)
                 {
-                    string newMessage15 = radioLink.SendReceive("EX020000001;", true);
+                    radioLink.SendReceive("EX020000001;", true);
                     diagnosticsClearButton.ForeColor = activeColor;
                     diagnosticsClearButton.FlatStyle = FlatStyle.Standard;
                     prEqualizerStatus = "ON";
                 }
                 else
                 {
-                    string newMessage15 = radioLink.SendReceive("EX020000011;", true);
+                    radioLink.SendReceive("EX020000011;", true);
                     diagnosticsClearButton.ForeColor = inactiveColor;
                     diagnosticsClearButton.FlatStyle = FlatStyle.Popup;
                     prEqualizerStatus = "OFF";
@@ -201,7 +201,7 @@ namespace RadioControl
             // ignored.
             if (ActionButton.ForeColor == activeColor)
             {
-                string newMessage255 = radioLink.SendReceive("OI00;", true);
+                radioLink.SendReceive("OI00;", true);
             }
         }
 
@@ -211,7 +211,7 @@ namespace RadioControl
             // active.
             if (ActionButton.ForeColor == activeColor)
             {
-                string newMessage256 = radioLink.SendReceive("OI01;", true);
+                radioLink.SendReceive("OI01;", true);
             }
         }
 
@@ -219,7 +219,7 @@ namespace RadioControl
         {
             logButton.ForeColor = radioLink.IndicatorColor;
             logButton.Refresh();
-            string newMessage16 = radioLink.SendReceive(EmbeddedStrings.ReadString(71663), true);
+            radioLink.SendReceive(EmbeddedStrings.ReadString(71663), true);
             // Sleep blocks the UI thread for half a second. Refresh above forces the highlight to
             // paint before the block, otherwise the color change would never be seen.
             Thread.Sleep(500);
@@ -230,7 +230,7 @@ namespace RadioControl
         {
             checkUpdatesButton.ForeColor = radioLink.IndicatorColor;
             checkUpdatesButton.Refresh();
-            string newMessage17 = radioLink.SendReceive(EmbeddedStrings.ReadString(71670), true);
+            radioLink.SendReceive(EmbeddedStrings.ReadString(71670), true);
             // This uses the same flash pattern as FlashIndicator: paint, send, hold 500 ms, then
             // restore the inactive color.
             Thread.Sleep(500);
@@ -239,7 +239,7 @@ namespace RadioControl
 
         private void ShowHelp(object sender, EventArgs e)
         {
-            string newMessage18 = radioLink.SendReceive(EmbeddedStrings.ReadString(17808), true);
+            radioLink.SendReceive(EmbeddedStrings.ReadString(17808), true);
         }
 
         private void ShowAbout(object sender, EventArgs e)

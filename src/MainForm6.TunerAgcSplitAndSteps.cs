@@ -11,9 +11,9 @@ namespace RadioControl {
         /// </summary>
         private void OnBandSwitchClick(object sender, EventArgs e) {
             if (ActionButton.ForeColor == activeColor) {
-                string response2 = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
             }
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70744), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70744), true);
         }
 
         /// <summary>
@@ -22,9 +22,9 @@ namespace RadioControl {
         /// </summary>
         private void OnModeSwitchClick(object sender, EventArgs e) {
             if (ActionButton.ForeColor == activeColor) {
-                string response2 = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
             }
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70755), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70755), true);
         }
 
         /// <summary>
@@ -32,9 +32,9 @@ namespace RadioControl {
         /// </summary>
         private void OnPowerToggleClick(object sender, EventArgs e) {
             if (ActionButton.ForeColor == activeColor) {
-                string response2 = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70638), true);
             }
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70766), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70766), true);
         }
 
         /// <summary>
@@ -80,19 +80,19 @@ namespace RadioControl {
         private void OnStateCycleClick(object sender, EventArgs e) {
             string text = secondaryStatusButton.Text;
             if (text == EmbeddedStrings.ReadString(69857)) {
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70777), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70777), true);
                 secondaryStatusButton.Text = EmbeddedStrings.ReadString(69864);
                 secondaryStatusButton.ForeColor = activeColor;
                 secondaryStatusButton.FlatStyle = FlatStyle.Standard;
             }
             else if (text == EmbeddedStrings.ReadString(69864)) {
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70788), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70788), true);
                 secondaryStatusButton.Text = EmbeddedStrings.ReadString(69873);
                 secondaryStatusButton.ForeColor = activeColor;
                 secondaryStatusButton.FlatStyle = FlatStyle.Standard;
             }
             else if (text == EmbeddedStrings.ReadString(69873)) {
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70799), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70799), true);
                 secondaryStatusButton.Text = EmbeddedStrings.ReadString(69857);
                 secondaryStatusButton.ForeColor = inactiveColor;
                 secondaryStatusButton.FlatStyle = FlatStyle.Popup;
@@ -107,13 +107,13 @@ namespace RadioControl {
         private void OnAttenuatorModeClick(object sender, EventArgs e) {
             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
                 if (mainStatusButton.ForeColor == inactiveColor) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70810), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70810), true);
                     mainStatusButton.ForeColor = activeColor;
                     mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69734);
                 }
                 else {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70821), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70821), true);
                     mainStatusButton.ForeColor = inactiveColor;
                     mainStatusButton.FlatStyle = FlatStyle.Popup;
                     raAttenuator = EmbeddedStrings.ReadString(69725);
@@ -123,28 +123,28 @@ namespace RadioControl {
                 // An inactive colour always restarts the cycle at the first step, whatever the
                 // text says, so a button reset to the inactive colour elsewhere re-enters here.
                 if (mainStatusButton.ForeColor == inactiveColor) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70810), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70810), true);
                     mainStatusButton.ForeColor = activeColor;
                     mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69734);
                     mainStatusButton.Text = EmbeddedStrings.ReadString(69768);
                 }
                 else if (mainStatusButton.Text == EmbeddedStrings.ReadString(69768)) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70832), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70832), true);
                     mainStatusButton.ForeColor = activeColor;
                     mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69743);
                     mainStatusButton.Text = EmbeddedStrings.ReadString(69777);
                 }
                 else if (mainStatusButton.Text == EmbeddedStrings.ReadString(69777)) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70843), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70843), true);
                     mainStatusButton.ForeColor = activeColor;
                     mainStatusButton.FlatStyle = FlatStyle.Standard;
                     raAttenuator = EmbeddedStrings.ReadString(69752);
                     mainStatusButton.Text = EmbeddedStrings.ReadString(69788);
                 }
                 else {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70821), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70821), true);
                     mainStatusButton.ForeColor = inactiveColor;
                     mainStatusButton.FlatStyle = FlatStyle.Popup;
                     raAttenuator = EmbeddedStrings.ReadString(69725);
@@ -162,14 +162,14 @@ namespace RadioControl {
         /// </summary>
         private void OnAtuToggleClick(object sender, EventArgs e) {
             if (SessionRenameButton.Text == EmbeddedStrings.ReadString(69821)) {
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70854), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70854), true);
                 SessionRenameButton.Text = EmbeddedStrings.ReadString(69810);
                 SessionRenameButton.ForeColor = inactiveColor;
                 SessionRenameButton.FlatStyle = FlatStyle.Popup;
                 AntennaTunerStatus = EmbeddedStrings.ReadString(69799);
             }
             else {
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70867), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70867), true);
                 SessionRenameButton.Text = EmbeddedStrings.ReadString(69821);
                 SessionRenameButton.ForeColor = activeColor;
                 SessionRenameButton.FlatStyle = FlatStyle.Standard;
@@ -186,15 +186,15 @@ namespace RadioControl {
             if (SessionRenameButton.Text == EmbeddedStrings.ReadString(69821)) {
                 string response;
                 if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
-                    response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70891), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70891), true);
                 }
                 else {
                     string status = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70904), false);
                     if (status == EmbeddedStrings.ReadString(70923)) {
-                        response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70942), true);
+                        radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70942), true);
                     }
                     else {
-                        response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70955), true);
+                        radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70955), true);
                     }
                 }
                 // Update() repaints the button in its active style before the colour is reset,
@@ -219,35 +219,35 @@ namespace RadioControl {
                 agcButton.Text = EmbeddedStrings.ReadString(70503);
                 agcButton.ForeColor = activeColor;
                 agcButton.FlatStyle = FlatStyle.Standard;
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70968), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70968), true);
                 Agc = EmbeddedStrings.ReadString(70979);
             }
             else if (text == EmbeddedStrings.ReadString(70503)) {
                 agcButton.Text = EmbeddedStrings.ReadString(70514);
                 agcButton.ForeColor = activeColor;
                 agcButton.FlatStyle = FlatStyle.Standard;
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70988), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(70988), true);
                 Agc = EmbeddedStrings.ReadString(70999);
             }
             else if (text == EmbeddedStrings.ReadString(70514)) {
                 agcButton.Text = EmbeddedStrings.ReadString(70525);
                 agcButton.ForeColor = activeColor;
                 agcButton.FlatStyle = FlatStyle.Standard;
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71008), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71008), true);
                 Agc = EmbeddedStrings.ReadString(71019);
             }
             else if (text == EmbeddedStrings.ReadString(70525)) {
                 agcButton.Text = EmbeddedStrings.ReadString(70536);
                 agcButton.ForeColor = activeColor;
                 agcButton.FlatStyle = FlatStyle.Standard;
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71028), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71028), true);
                 Agc = EmbeddedStrings.ReadString(71039);
             }
             else if (text == EmbeddedStrings.ReadString(70536)) {
                 agcButton.Text = EmbeddedStrings.ReadString(70492);
                 agcButton.ForeColor = inactiveColor;
                 agcButton.FlatStyle = FlatStyle.Popup;
-                string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71048), true);
+                radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71048), true);
                 Agc = EmbeddedStrings.ReadString(51903);
             }
         }
@@ -262,7 +262,7 @@ namespace RadioControl {
             gaugeStartButton.FlatStyle = FlatStyle.Standard;
             gaugeStartButton.Refresh();
             Thread.Sleep(500);
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71059), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71059), true);
             gaugeStartButton.ForeColor = inactiveColor;
             gaugeStartButton.FlatStyle = FlatStyle.Popup;
         }
@@ -275,7 +275,7 @@ namespace RadioControl {
             gaugeStopButton.FlatStyle = FlatStyle.Standard;
             gaugeStopButton.Refresh();
             Thread.Sleep(500);
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71066), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71066), true);
             gaugeStopButton.ForeColor = inactiveColor;
             gaugeStopButton.FlatStyle = FlatStyle.Popup;
         }
@@ -288,7 +288,7 @@ namespace RadioControl {
             gaugeResetButton.FlatStyle = FlatStyle.Standard;
             gaugeResetButton.Refresh();
             Thread.Sleep(500);
-            string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71073), true);
+            radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71073), true);
             gaugeResetButton.ForeColor = inactiveColor;
             gaugeResetButton.FlatStyle = FlatStyle.Popup;
         }
@@ -301,13 +301,13 @@ namespace RadioControl {
         private void OnSplitToggleClick(object sender, EventArgs e) {
             if (CurrentMode != EmbeddedStrings.ReadString(19780)) {
                 if (overviewResetButton.ForeColor == activeColor) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71080), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71080), true);
                     overviewResetButton.ForeColor = inactiveColor;
                     overviewResetButton.FlatStyle = FlatStyle.Popup;
                     ftSplit = EmbeddedStrings.ReadString(71089);
                 }
                 else {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71096), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71096), true);
                     overviewResetButton.ForeColor = activeColor;
                     overviewResetButton.FlatStyle = FlatStyle.Standard;
                     ftSplit = EmbeddedStrings.ReadString(71105);
@@ -315,13 +315,13 @@ namespace RadioControl {
             }
             else {
                 if (overviewResetButton.ForeColor == activeColor) {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71112), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71112), true);
                     overviewResetButton.ForeColor = inactiveColor;
                     overviewResetButton.FlatStyle = FlatStyle.Popup;
                     ftSplit = EmbeddedStrings.ReadString(70624);
                 }
                 else {
-                    string response = radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71121), true);
+                    radioLink.EnqueueCommand(EmbeddedStrings.ReadString(71121), true);
                     overviewResetButton.ForeColor = activeColor;
                     overviewResetButton.FlatStyle = FlatStyle.Standard;
                     ftSplit = EmbeddedStrings.ReadString(70631);
