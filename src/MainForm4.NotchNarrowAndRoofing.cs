@@ -27,7 +27,7 @@ namespace RadioControl
 				}
 				else
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71912), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71912), true);
 					autoNotchButton.ForeColor = activeColor;
 					autoNotchButton.FlatStyle = FlatStyle.Standard;
 					bcAutoNotch = EmbeddedStrings.ReadString(71923);
@@ -46,7 +46,7 @@ namespace RadioControl
 				}
 				else
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71912), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71912), true);
 					autoNotchButton.ForeColor = activeColor;
 					autoNotchButton.FlatStyle = FlatStyle.Standard;
 					bcAutoNotch = EmbeddedStrings.ReadString(71923);
@@ -59,7 +59,7 @@ namespace RadioControl
 				// each receiver keeps its own remembered state.
 				if (autoNotchButton.ForeColor == activeColor)
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(230958), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(230958), true);
 					autoNotchButton.ForeColor = inactiveColor;
 					autoNotchButton.FlatStyle = FlatStyle.Popup;
 					bcSubAutoNotch = EmbeddedStrings.ReadString(230969);
@@ -92,22 +92,22 @@ namespace RadioControl
 					// Inactive colour means narrow is off, so the "on" command is sent.
 					if (languageButton.ForeColor == inactiveColor)
 					{
-						string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
 					}
 					else
 					{
-						string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71952), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(71952), true);
 					}
 				}
 				else
 				{
 					if (languageButton.ForeColor == inactiveColor)
 					{
-						string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(230989), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(230989), true);
 					}
 					else
 					{
-						string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231000), true);
+						radioLink.SendCommand(EmbeddedStrings.ReadString(231000), true);
 					}
 				}
 			}
@@ -117,8 +117,8 @@ namespace RadioControl
 				{
 					// The two commands are sent one after the other in this order, and each waits
 					// for the previous SendCommand call to return.
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(76540), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(76260), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(76540), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(76260), true);
 					statusLabel2.Text = EmbeddedStrings.ReadString(79747);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
@@ -130,8 +130,8 @@ namespace RadioControl
 				}
 				else if (CurrentMode == EmbeddedStrings.ReadString(54332))
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(76540), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(76260), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(76540), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(76260), true);
 					statusLabel2.Text = EmbeddedStrings.ReadString(79747);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
@@ -141,8 +141,8 @@ namespace RadioControl
 				}
 				else
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231038), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231059), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(231038), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(231059), true);
 					statusLabel2.Text = EmbeddedStrings.ReadString(79747);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
@@ -157,12 +157,12 @@ namespace RadioControl
 				{
 					// The narrow command is sent before the colour and status change, and the two
 					// follow-up commands come after the status is stored.
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
 					languageButton.ForeColor = activeColor;
 					languageButton.FlatStyle = FlatStyle.Standard;
 					naNarrowStatus = EmbeddedStrings.ReadString(71943);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
 					// Speech follows the settings flag, which is read on every click, so changing
 					// it takes effect without a restart.
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
@@ -177,7 +177,7 @@ namespace RadioControl
 					languageButton.ForeColor = inactiveColor;
 					languageButton.FlatStyle = FlatStyle.Popup;
 					naNarrowStatus = EmbeddedStrings.ReadString(69716);
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
 					radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
@@ -190,12 +190,12 @@ namespace RadioControl
 			{
 				if (languageButton.ForeColor == inactiveColor)
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(71932), true);
 					languageButton.ForeColor = activeColor;
 					languageButton.FlatStyle = FlatStyle.Standard;
 					naSubNarrowStatus = EmbeddedStrings.ReadString(71943);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
 						SpeechAnnouncer.CancelSpeech();
@@ -208,8 +208,8 @@ namespace RadioControl
 					languageButton.ForeColor = inactiveColor;
 					languageButton.FlatStyle = FlatStyle.Popup;
 					naSubNarrowStatus = EmbeddedStrings.ReadString(69716);
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(52487), true);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
 						SpeechAnnouncer.CancelSpeech();
@@ -221,7 +221,7 @@ namespace RadioControl
 			{
 				if (languageButton.ForeColor == inactiveColor)
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(230989), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(230989), true);
 					languageButton.ForeColor = activeColor;
 					languageButton.FlatStyle = FlatStyle.Standard;
 					naSubNarrowStatus = EmbeddedStrings.ReadString(211141);
@@ -235,12 +235,12 @@ namespace RadioControl
 				}
 				else
 				{
-					string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231000), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(231000), true);
 					languageButton.ForeColor = inactiveColor;
 					languageButton.FlatStyle = FlatStyle.Popup;
 					naSubNarrowStatus = EmbeddedStrings.ReadString(228117);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
-					placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68928), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(51617), true);
+					radioLink.SendCommand(EmbeddedStrings.ReadString(68928), true);
 					if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 					{
 						SpeechAnnouncer.CancelSpeech();
@@ -262,17 +262,17 @@ namespace RadioControl
 			// used.
 			if (!IsCompact)
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68609), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68609), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228339);
 			}
 			else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068) || CurrentMode == EmbeddedStrings.ReadString(54332))
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68609), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68609), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228339);
 			}
 			else
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231074), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(231074), true);
 				rfSubRoofingFilter = EmbeddedStrings.ReadString(228408);
 			}
 		}
@@ -284,7 +284,7 @@ namespace RadioControl
 
 			if (!IsCompact)
 			{ 
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68620), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68620), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228348);
 			}
 			else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068) || CurrentMode == EmbeddedStrings.ReadString(54332))
@@ -304,17 +304,17 @@ namespace RadioControl
 
 			if (!IsCompact)
 			{
-				   string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68631), true);
+				   radioLink.SendCommand(EmbeddedStrings.ReadString(68631), true);
 				   rfRoofingFilter = EmbeddedStrings.ReadString(228357);
 			}
 			else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068) || CurrentMode == EmbeddedStrings.ReadString(54332))
 			{
-				   string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68631), true);
+				   radioLink.SendCommand(EmbeddedStrings.ReadString(68631), true);
 				   rfRoofingFilter = EmbeddedStrings.ReadString(228357);
 			}
 			else
 			{
-				    string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231096), true);
+				    radioLink.SendCommand(EmbeddedStrings.ReadString(231096), true);
 				    rfSubRoofingFilter = EmbeddedStrings.ReadString(228426);
 			}
 		}
@@ -324,12 +324,12 @@ namespace RadioControl
 
 			if (!IsCompact)
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68642), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68642), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228366);
 			}
 			else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068) || CurrentMode == EmbeddedStrings.ReadString(54332))
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68642), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68642), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228366);
 			}
 			else
@@ -349,12 +349,12 @@ namespace RadioControl
 			}
 			else if (CurrentMode == EmbeddedStrings.ReadString(42139) || CurrentMode == EmbeddedStrings.ReadString(42068) || CurrentMode == EmbeddedStrings.ReadString(54332))
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(68653), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(68653), true);
 				rfRoofingFilter = EmbeddedStrings.ReadString(228375);
 			}
 			else
 			{
-				string placeholder = radioLink.SendCommand(EmbeddedStrings.ReadString(231118), true);
+				radioLink.SendCommand(EmbeddedStrings.ReadString(231118), true);
 				rfSubRoofingFilter = EmbeddedStrings.ReadString(228435);
 			}
 		}

@@ -51,13 +51,13 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
 
@@ -71,13 +71,13 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
             }
@@ -103,12 +103,12 @@ namespace RadioControl
             {
                 if (ftSplit == "Hz")
                 {
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
                 {
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
             }
 
@@ -118,7 +118,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -142,7 +142,7 @@ namespace RadioControl
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
             }
@@ -166,13 +166,13 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
             }
@@ -183,7 +183,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -201,7 +201,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -237,7 +237,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -271,7 +271,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -308,7 +308,7 @@ namespace RadioControl
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
                 }
             }
 
@@ -324,7 +324,7 @@ namespace RadioControl
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
 
@@ -336,13 +336,13 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086),true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086),true);
 
                 }
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
 
@@ -366,70 +366,7 @@ namespace RadioControl
                 if (ftSplit == "Hz")
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
-
-                }
-                else
-                {
-
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
-
-                }
-            }
-
-            else if (isConnected)
-            {
-
-                if (ftSplit == "Hz")
-                {
-
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
-
-                }
-                else
-                {
-
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
-                }
-
-            }
-
-            else
-            {
-
-                if (ftSplit == "Hz")
-                {
-
-
-                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
-
-                }
-                else
-                {
-
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
-                }
-
-            }
-        }
-
-        private void OnSubtract10000(object sender, EventArgs e)
-        {
-            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
-
-            double frequency;
-            if (!double.TryParse(frequencyText, out frequency)) return;
-
-            frequency = frequency - 10000.0;
-
-            string newFrequency = Convert.ToString(frequency);
-
-            if (CurrentMode == "FT991")
-
-            {
-                if (ftSplit == "Hz")
-                {
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
                 else
@@ -452,7 +389,70 @@ namespace RadioControl
                 else
                 {
 
-                    string response = radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+                }
+
+            }
+
+            else
+            {
+
+                if (ftSplit == "Hz")
+                {
+
+
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+
+                }
+                else
+                {
+
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(8, '0') + EmbeddedStrings.ReadString(18086), true);
+                }
+
+            }
+        }
+
+        private void OnSubtract10000(object sender, EventArgs e)
+        {
+            string frequencyText = FrequencyBox.Text.Replace("MHz", "").Replace("'", "");
+
+            double frequency;
+            if (!double.TryParse(frequencyText, out frequency)) return;
+
+            frequency = frequency - 10000.0;
+
+            string newFrequency = Convert.ToString(frequency);
+
+            if (CurrentMode == "FT991")
+
+            {
+                if (ftSplit == "Hz")
+                {
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231534) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+
+                }
+                else
+                {
+
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+
+                }
+            }
+
+            else if (isConnected)
+            {
+
+                if (ftSplit == "Hz")
+                {
+
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(231547) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
+
+                }
+                else
+                {
+
+                    radioLink.SendCommand(EmbeddedStrings.ReadString(42166) + newFrequency.PadLeft(9, '0') + EmbeddedStrings.ReadString(18086), true);
 
                 }
 
