@@ -28,9 +28,9 @@ namespace RadioControl {
         // 10000).
         if (FrequencyBox.TextLength == 11)
         {
-            // The step is matched as text, so a pollingPeriod outside 1, 10, 100, 1000 and 10000
+            // The step is matched as text, so a tuningStep outside 1, 10, 100, 1000 and 10000
             // matches no case and keeps the previous selection start.
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = CodeLength;
@@ -53,7 +53,7 @@ namespace RadioControl {
         {
             // Each start here is one less than in the 11-character table, so the same digit is
             // selected when the text has one character fewer at the front.
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = 9;
@@ -76,7 +76,7 @@ namespace RadioControl {
         {
             // Each start here is two less than in the 11-character table; for example, step 100
             // selects from index 3 instead of 5.
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = 8;
@@ -110,7 +110,7 @@ namespace RadioControl {
         // Uses the same length and step table as F9; the two must be changed together.
         if (FrequencyBox.TextLength == 11)
         {
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = CodeLength;
@@ -131,7 +131,7 @@ namespace RadioControl {
         }
         else if (FrequencyBox.TextLength == 10)
         {
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = 9;
@@ -152,7 +152,7 @@ namespace RadioControl {
         }
         else if (FrequencyBox.TextLength == 9)
         {
-            switch (System.Convert.ToString(pollingPeriod))
+            switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
                     PrimarySelectionStart = 8;
@@ -182,22 +182,22 @@ namespace RadioControl {
       {
           // Raises the step: 1 goes to 10, 10 goes to 100, and both 100 and 10000 go to 10000. A
           // step of 1000 stays at 1000.
-          switch (System.Convert.ToString(pollingPeriod))
+          switch (System.Convert.ToString(tuningStep))
           {
               case "1":
-                  pollingPeriod = CodeLength;
+                  tuningStep = CodeLength;
                   break;
               case "10":
-                  pollingPeriod = HundredMultiplier;
+                  tuningStep = HundredMultiplier;
                   break;
               case "1000":
-                  pollingPeriod = 1000;
+                  tuningStep = 1000;
                   break;
               case "10000":
-                  pollingPeriod = 10000;
+                  tuningStep = 10000;
                   break;
               case "100":
-                  pollingPeriod = 10000;
+                  tuningStep = 10000;
                   break;
           }
           return true;
@@ -207,22 +207,22 @@ namespace RadioControl {
       {
           // Lowers the step: 10 goes to 1, 1000 goes to 10, 10000 goes to 100, and 100 goes to
           // 1000. A step of 1 stays at 1.
-          switch (System.Convert.ToString(pollingPeriod))
+          switch (System.Convert.ToString(tuningStep))
           {
               case "1":
-                  pollingPeriod = 1;
+                  tuningStep = 1;
                   break;
               case "10":
-                  pollingPeriod = 1;
+                  tuningStep = 1;
                   break;
               case "1000":
-                  pollingPeriod = CodeLength;
+                  tuningStep = CodeLength;
                   break;
               case "10000":
-                  pollingPeriod = HundredMultiplier;
+                  tuningStep = HundredMultiplier;
                   break;
               case "100":
-                  pollingPeriod = 1000;
+                  tuningStep = 1000;
                   break;
           }
           return true;

@@ -252,7 +252,7 @@ namespace RadioControl {
 			else if (e.KeyCode==System.Windows.Forms.Keys.F9){
 				
 				
-				double bh=System.Convert.ToDouble(FrequencyBox.Text.Replace(EmbeddedStrings.ReadString(17596),""))-pollingPeriod;
+				double bh=System.Convert.ToDouble(FrequencyBox.Text.Replace(EmbeddedStrings.ReadString(17596),""))-tuningStep;
 				// PadLeft only widens the value to 9 digits and never truncates, so a result of 10
 				// or more digits is sent at its full length.
 				string bi=System.Convert.ToString(bh).PadLeft(9,'0');
@@ -278,7 +278,7 @@ namespace RadioControl {
 				
 				// Same as F9 but tunes up by one step, with the same 9-digit padding and the same
 				// parse failure on bad text.
-				double bk=System.Convert.ToDouble(FrequencyBox.Text.Replace(EmbeddedStrings.ReadString(17596),""))+pollingPeriod;
+				double bk=System.Convert.ToDouble(FrequencyBox.Text.Replace(EmbeddedStrings.ReadString(17596),""))+tuningStep;
 				string bl=System.Convert.ToString(bk).PadLeft(9,'0');
 				
 				
@@ -303,7 +303,7 @@ namespace RadioControl {
 				
 				// The step is matched as text, so the chain works only while each step value's
 				// ToString output matches one of the stored strings exactly.
-				string bn=System.Convert.ToString(pollingPeriod);
+				string bn=System.Convert.ToString(tuningStep);
 				
 				
 				// Each branch moves the step one rung up: CodeLength, HundredMultiplier, 1000,
@@ -311,22 +311,22 @@ namespace RadioControl {
 				// moves one rung. A value that matches no branch, including the top rung, leaves
 				// the step unchanged.
 				if (bn==EmbeddedStrings.ReadString(17677)){
-					pollingPeriod=CodeLength;
+					tuningStep=CodeLength;
 				}
 				
 				
 				else if (bn==EmbeddedStrings.ReadString(17646)){
-					pollingPeriod=HundredMultiplier;
+					tuningStep=HundredMultiplier;
 				}
 				
 				
 				else if (bn==EmbeddedStrings.ReadString(24200)){
-					pollingPeriod=1000;
+					tuningStep=1000;
 				}
 				
 				
 				else if (bn==EmbeddedStrings.ReadString(24985)){
-					pollingPeriod=10000;
+					tuningStep=10000;
 				}
 				
 				
@@ -346,7 +346,7 @@ namespace RadioControl {
 				
 				
 				// Mirror of the Add ladder, moving one rung down per press.
-				string bp=System.Convert.ToString(pollingPeriod);
+				string bp=System.Convert.ToString(tuningStep);
 				
 				
 				// The smallest step is left as it is, so pressing Subtract at the bottom does
@@ -355,22 +355,22 @@ namespace RadioControl {
 					
 					
 					if (bp==EmbeddedStrings.ReadString(17646)){
-						pollingPeriod=1;
+						tuningStep=1;
 					}
 					
 					
 					else if (bp==EmbeddedStrings.ReadString(24200)){
-						pollingPeriod=CodeLength;
+						tuningStep=CodeLength;
 					}
 					
 					
 					else if (bp==EmbeddedStrings.ReadString(24985)){
-						pollingPeriod=HundredMultiplier;
+						tuningStep=HundredMultiplier;
 					}
 					
 					
 					else if (bp==EmbeddedStrings.ReadString(60272)){
-						pollingPeriod=1000;
+						tuningStep=1000;
 					}
 					
 					

@@ -347,11 +347,11 @@ namespace RadioControl
 
                 // In this mode the knob edits FrequencyBox. When its text is exactly 9 characters,
                 // every cursor position sits one place further left than for other lengths.
-                // pollingPeriod is compared as a string. A value that matches none of the cases
+                // tuningStep is compared as a string. A value that matches none of the cases
                 // leaves the selection where it was.
                 if (startupMessage == EmbeddedStrings.ReadString(76515) && FrequencyBox.TextLength == 9)
                 {
-                    var period = System.Convert.ToString(pollingPeriod);
+                    var period = System.Convert.ToString(tuningStep);
 
                     if (period == EmbeddedStrings.ReadString(17677))
                     {
@@ -376,7 +376,7 @@ namespace RadioControl
                 }
                 else if (startupMessage == EmbeddedStrings.ReadString(76515))
                 {
-                    var period = System.Convert.ToString(pollingPeriod);
+                    var period = System.Convert.ToString(tuningStep);
 
                     if (period == EmbeddedStrings.ReadString(17677))
                     {
@@ -401,7 +401,7 @@ namespace RadioControl
                 }
                 else if (startupMessage == EmbeddedStrings.ReadString(76524) && EditBox.TextLength == 9)
                 {
-                    var period = System.Convert.ToString(pollingPeriod);
+                    var period = System.Convert.ToString(tuningStep);
 
                     if (period == EmbeddedStrings.ReadString(17677))
                     {
@@ -426,7 +426,7 @@ namespace RadioControl
                 }
                 else if (startupMessage == EmbeddedStrings.ReadString(76524))
                 {
-                    var period = System.Convert.ToString(pollingPeriod);
+                    var period = System.Convert.ToString(tuningStep);
 
                     if (period == EmbeddedStrings.ReadString(17677))
                     {
