@@ -96,9 +96,9 @@ namespace RadioControl {
             } else if (keyData == System.Windows.Forms.Keys.Subtract || keyData == System.Windows.Forms.Keys.OemMinus) {
                 string step = System.Convert.ToString(StepSize);
                 if (step == EmbeddedStrings.ReadString(17677)) {
-                    StepSize = 1;
+                    StepSize = UnitStep;
                 } else if (step == EmbeddedStrings.ReadString(17646)) {
-                    StepSize = 1;
+                    StepSize = UnitStep;
                 } else if (step == EmbeddedStrings.ReadString(24200)) {
                     StepSize = ScaleFactor;
                 } else if (step == EmbeddedStrings.ReadString(24985)) {

@@ -65,7 +65,7 @@ namespace RadioControl
         /// PollIntervalMs is in milliseconds.
         /// </summary>
         private int PollIntervalMs = 156;
-        private int StepSize = 1;
+        private int StepSize = UnitStep;
         private bool IsConnecting = false;
         private bool IsReconnecting = false;
         private bool isConnected = false;

@@ -190,7 +190,7 @@ namespace RadioControl
                     string currentStep = Convert.ToString(StepSize);
                     if (currentStep == "10")
                     {
-                        StepSize = 1;
+                        StepSize = UnitStep;
                     }
                     else if (currentStep == "100")
                     {
