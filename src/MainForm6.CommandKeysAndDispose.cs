@@ -210,10 +210,10 @@ namespace RadioControl {
           switch (System.Convert.ToString(tuningStep))
           {
               case "1":
-                  tuningStep = 1;
+                  tuningStep = defaultStep;
                   break;
               case "10":
-                  tuningStep = 1;
+                  tuningStep = defaultStep;
                   break;
               case "1000":
                   tuningStep = CodeLength;

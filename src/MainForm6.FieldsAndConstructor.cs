@@ -82,7 +82,7 @@ namespace RadioControl
         
         private int bankIndex = 155;
 
-        private int tuningStep = 1;
+        private int tuningStep = defaultStep;
 
         private bool isClosing = false;
         private bool isDisposing = false;

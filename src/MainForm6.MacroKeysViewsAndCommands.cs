@@ -355,7 +355,7 @@ namespace RadioControl {
 					
 					
 					if (bp==EmbeddedStrings.ReadString(17646)){
-						tuningStep=1;
+						tuningStep=defaultStep;
 					}
 					
 					
