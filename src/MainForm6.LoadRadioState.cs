@@ -162,24 +162,24 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(51767)))
                 {
                     coContourAPF = text;
-                    UpdateToneState(text);
+                    UpdateContourApf(text);
                     // The follow-up query runs only when this reply also carries the second
-                    // marker. Its reply goes to UpdateToneState without any marker check.
+                    // marker. Its reply goes to UpdateContourApf without any marker check.
                     if (text.Contains(EmbeddedStrings.ReadString(51772)))
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), false);
-                        UpdateToneState(text);
+                        UpdateContourApf(text);
                     }
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), false);
                 if (text.Contains(EmbeddedStrings.ReadString(51767)))
                 {
                     coContourAPF = text;
-                    UpdateToneState(text);
+                    UpdateContourApf(text);
                     if (text.Contains(EmbeddedStrings.ReadString(51811)))
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51828), false);
-                        UpdateToneState(text);
+                        UpdateContourApf(text);
                     }
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51839), false);

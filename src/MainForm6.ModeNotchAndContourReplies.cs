@@ -390,11 +390,11 @@ namespace RadioControl
                 }
             }
         }
-        private void UpdateToneState(string message)
+        private void UpdateContourApf(string message)
         {
             if (this.InvokeRequired)
             {
-                object result = this.Invoke(new Action<string>(UpdateToneState), new object[] { message });
+                object result = this.Invoke(new Action<string>(UpdateContourApf), new object[] { message });
             }
             else
             {
@@ -477,7 +477,7 @@ namespace RadioControl
             else
             {
                 // The label is cleared and the ratio controls are turned off together, matching
-                // the off branch for the ratio flag in UpdateToneState.
+                // the off branch for the ratio flag in UpdateContourApf.
                 outputValueLabel.Text = "";
                 ratioSlider.Enabled = false;
                 modeCheckBox.Checked = false;

@@ -368,12 +368,12 @@ namespace RadioControl {
                     response = radioLink.SendCommand(EmbeddedStrings.ReadString(51756), false);
                     if (response.Contains(EmbeddedStrings.ReadString(51767))) {
                         coContourAPF = response;
-                        UpdateToneState(response);
-                        // The follow-up reply is passed to UpdateToneState without any marker or
+                        UpdateContourApf(response);
+                        // The follow-up reply is passed to UpdateContourApf without any marker or
                         // error check.
                         if (response.Contains(EmbeddedStrings.ReadString(51772))) {
                             response = radioLink.SendCommand(EmbeddedStrings.ReadString(51789), false);
-                            UpdateToneState(response);
+                            UpdateContourApf(response);
                         }
                     } else if (response.Contains(EmbeddedStrings.ReadString(52364))) {
                         radioLink.RecoverFromError();
@@ -384,11 +384,11 @@ namespace RadioControl {
                         response = radioLink.SendCommand(EmbeddedStrings.ReadString(51800), false);
                         if (response.Contains(EmbeddedStrings.ReadString(51767))) {
                             coContourAPF = response;
-                            UpdateToneState(response);
+                            UpdateContourApf(response);
                             if (response.Contains(EmbeddedStrings.ReadString(51811))) {
                                 // As above, this second reply is used unchecked.
                                 response = radioLink.SendCommand(EmbeddedStrings.ReadString(51828), false);
-                                UpdateToneState(response);
+                                UpdateContourApf(response);
                             }
                         }
                     } else {
