@@ -23,12 +23,12 @@ namespace RadioControl
 
         private void OnContourLevelScroll(object sender, ScrollEventArgs e)
         {
-            string value = Convert.ToString(agcSlider.Value).PadLeft(4, '0');
+            string value = Convert.ToString(contourSlider.Value).PadLeft(4, '0');
             radioLink.SendCommand("TY" + value + ";", true);
             coContourLevel = "TY" + value;
             // The tooltip rounds to the nearest ten. For example, 1234 shows as 1230, while the
             // full value is still sent.
-            sliderToolTip.SetToolTip(agcSlider, Convert.ToString(Math.Round(agcSlider.Value / 10.0) * 10.0));
+            sliderToolTip.SetToolTip(contourSlider, Convert.ToString(Math.Round(contourSlider.Value / 10.0) * 10.0));
         }
 
         private void OnManualNotchScroll(object sender, ScrollEventArgs e)
@@ -107,11 +107,11 @@ namespace RadioControl
         {
             // The slider value is offset by 25 before it is padded to four digits. For example, a
             // value of 0 is sent as CO30025;.
-            string value = Convert.ToString(ratioSlider.Value + 25).PadLeft(4, '0');
+            string value = Convert.ToString(apfSlider.Value + 25).PadLeft(4, '0');
             radioLink.SendCommand("CO3" + value + ";", true);
             coAPFLevel = "CO3" + value;
             // The tooltip shows the slider value scaled by CodeLength, not the value that is sent.
-            sliderToolTip.SetToolTip(ratioSlider, Convert.ToString(ratioSlider.Value * CodeLength));
+            sliderToolTip.SetToolTip(apfSlider, Convert.ToString(apfSlider.Value * CodeLength));
         }
 
         private void OnAfFrequencyScroll(object sender, ScrollEventArgs e)

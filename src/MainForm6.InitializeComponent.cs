@@ -399,10 +399,10 @@ namespace RadioControl
             clarifierSlider = new ColorSlider.ColorSlider();
             bandwidthSlider = new ColorSlider.ColorSlider();
             notchSlider = new ColorSlider.ColorSlider();
-            agcSlider = new ColorSlider.ColorSlider();
+            contourSlider = new ColorSlider.ColorSlider();
             scaleSlider = new ColorSlider.ColorSlider();
             offsetSlider = new ColorSlider.ColorSlider();
-            ratioSlider = new ColorSlider.ColorSlider();
+            apfSlider = new ColorSlider.ColorSlider();
             toleranceSlider = new ColorSlider.ColorSlider();
             smoothingSlider = new ColorSlider.ColorSlider();
             sensitivitySlider = new ColorSlider.ColorSlider();
@@ -543,7 +543,7 @@ namespace RadioControl
                 fileDateLabel, fileTypeLabel, fileCountLabel, fileStatusLabel, fileErrorLabel, fileNoteLabel, filePreviewPanel, fileActionPanel,
                 fileStatusPanel, fileFooterPanel, SquelchSlider, RfGainSlider, AudioSlider, VoxDelaySlider, VoxGainSlider, SpeedSlider,
                 MonitorLevelSlider, MicGainSlider, RequestPowerSlider, keyerSpeedSlider, KeyerPitchSlider, clarifierSlider, bandwidthSlider, notchSlider,
-                agcSlider, scaleSlider, offsetSlider, ratioSlider, toleranceSlider, smoothingSlider, sensitivitySlider, colorHeaderLabel,
+                contourSlider, scaleSlider, offsetSlider, apfSlider, toleranceSlider, smoothingSlider, sensitivitySlider, colorHeaderLabel,
                 colorValueLabel, colorPreviewBox, colorNameLabel, colorCodeLabel, lowSlider, highSlider, imageBrowseButton, ConnectedIcon,
                 DisconnectedIcon, StatusLabel, BandButton12,
                 altNoticeButton, hintButton1, hintButton2, hintButton3, hintButton4, hintButton5, hintButton6, hintButton7,
@@ -647,11 +647,11 @@ namespace RadioControl
             clarifierSlider.Scroll += OnClarifierOffsetScroll;
             bandwidthSlider.Scroll += OnBandwidthScroll;
             scaleSlider.Scroll += OnNlLevelScroll;
-            agcSlider.Scroll += OnContourLevelScroll;
+            contourSlider.Scroll += OnContourLevelScroll;
             notchSlider.Scroll += OnManualNotchScroll;
             offsetSlider.Scroll += OnIfShiftScroll;
             toleranceSlider.Scroll += OnNoiseReductionScroll;
-            ratioSlider.Scroll += OnApfLevelScroll;
+            apfSlider.Scroll += OnApfLevelScroll;
             smoothingSlider.Scroll += OnAfFrequencyScroll;
             sensitivitySlider.Scroll += OnBfFrequencyScroll;
             highSlider.Scroll += SendOffsetCommand;

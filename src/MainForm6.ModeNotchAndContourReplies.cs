@@ -418,7 +418,7 @@ namespace RadioControl
                             if(message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
                                 invertCheckBox.Checked = false;
-                                agcSlider.Enabled = false;
+                                contourSlider.Enabled = false;
                                 outputErrorLabel.Text = "";
                                 // lastResponse keeps track of the AGC switch state that was last
                                 // shown.
@@ -427,29 +427,29 @@ namespace RadioControl
                             else if (message.Substring(7, 1) == EmbeddedStrings.ReadString(17677))
                             {
                                 invertCheckBox.Checked = true;
-                                agcSlider.Enabled = true;
+                                contourSlider.Enabled = true;
                                 lastResponse = EmbeddedStrings.ReadString(69707);
                             }
                         }
                         else if (toneKey == EmbeddedStrings.ReadString(17677))
                         {
-                            agcSlider.Enabled = true;
+                            contourSlider.Enabled = true;
                             // The four digits at offset 4 are used as they stand for the AGC
                             // level, unlike the ratio level, which is shifted by 25.
-                            agcSlider.Value = Convert.ToInt32(message.Substring(4, 4));
-                            outputErrorLabel.Text = Convert.ToString(agcSlider.Value) + EmbeddedStrings.ReadString(69702);
+                            contourSlider.Value = Convert.ToInt32(message.Substring(4, 4));
+                            outputErrorLabel.Text = Convert.ToString(contourSlider.Value) + EmbeddedStrings.ReadString(69702);
                         }
                         else if (toneKey == EmbeddedStrings.ReadString(17654))
                         {
                             if (message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
-                                ratioSlider.Enabled = false;
+                                apfSlider.Enabled = false;
                                 modeCheckBox.Checked = false;
                                 outputValueLabel.Text = "";
                             }
                             else
                             {
-                                ratioSlider.Enabled = true;
+                                apfSlider.Enabled = true;
                                 modeCheckBox.Checked = true;
                             }
                         }
@@ -459,8 +459,8 @@ namespace RadioControl
                             // the slider value, so a field of 0025 puts the slider at 0 and 0100
                             // puts it at 75; the label then shows the shifted value times
                             // CodeLength.
-                            ratioSlider.Value = Convert.ToInt32(message.Substring(4, 4)) - 25;
-                            outputValueLabel.Text = Convert.ToString(ratioSlider.Value * CodeLength) + EmbeddedStrings.ReadString(69702);
+                            apfSlider.Value = Convert.ToInt32(message.Substring(4, 4)) - 25;
+                            outputValueLabel.Text = Convert.ToString(apfSlider.Value * CodeLength) + EmbeddedStrings.ReadString(69702);
                         }
                     }
                     catch (Exception)
@@ -479,7 +479,7 @@ namespace RadioControl
                 // The label is cleared and the ratio controls are turned off together, matching
                 // the off branch for the ratio flag in UpdateContourApf.
                 outputValueLabel.Text = "";
-                ratioSlider.Enabled = false;
+                apfSlider.Enabled = false;
                 modeCheckBox.Checked = false;
             }
         }

@@ -120,12 +120,12 @@ namespace RadioControl
 			if(this.invertCheckBox.Checked)
 			{
 				radioLink.SendCommand(EmbeddedStrings.ReadString(71816),true);
-				this.agcSlider.Enabled = true;
+				this.contourSlider.Enabled = true;
 			}
 			else
 			{
 				radioLink.SendCommand(EmbeddedStrings.ReadString(71835),true);
-				this.agcSlider.Enabled = false;
+				this.contourSlider.Enabled = false;
 			}
 		}
 		private void OnModeChanged2(object sender,System.EventArgs e)
@@ -137,12 +137,12 @@ namespace RadioControl
 				if(this.modeCheckBox.Checked)
 				{
 					radioLink.SendCommand(EmbeddedStrings.ReadString(71854),true);
-					this.agcSlider.Enabled = true;
+					this.contourSlider.Enabled = true;
 				}
 				else
 				{
 					radioLink.SendCommand(EmbeddedStrings.ReadString(71873),true);
-					this.agcSlider.Enabled = false;
+					this.contourSlider.Enabled = false;
 				}
 			}
 		}

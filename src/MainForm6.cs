@@ -712,10 +712,10 @@ public partial class MainForm6 : System.Windows.Forms.Form, IRecordStore
     private ColorSlider.ColorSlider clarifierSlider;
     private ColorSlider.ColorSlider bandwidthSlider;
     private ColorSlider.ColorSlider notchSlider;
-    private ColorSlider.ColorSlider agcSlider;
+    private ColorSlider.ColorSlider contourSlider;
     private ColorSlider.ColorSlider scaleSlider;
     private ColorSlider.ColorSlider offsetSlider;
-    private ColorSlider.ColorSlider ratioSlider;
+    private ColorSlider.ColorSlider apfSlider;
     private ColorSlider.ColorSlider toleranceSlider;
     private ColorSlider.ColorSlider smoothingSlider;
     private ColorSlider.ColorSlider sensitivitySlider;

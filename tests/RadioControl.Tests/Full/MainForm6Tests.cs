@@ -101,7 +101,7 @@ namespace RadioControl.Tests
                 var window = new MainForm6(link);
                 try
                 {
-                    StepRight(window, "ratioSlider");
+                    StepRight(window, "apfSlider");
 
                     Assert.Contains("CO30026;", radio.ReceivedThrough(link));
                     Assert.Equal("CO30026", MainForm6.coAPFLevel);
