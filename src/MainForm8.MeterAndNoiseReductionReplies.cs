@@ -35,13 +35,13 @@ public partial class MainForm8 :
         // throws here, because no length check is made before Substring.
         if (data.Substring(2, 1) == EmbeddedStrings.ReadString(17677))
         {
-            c145cd2248cb323edbde37aebe3421cc6.ForeColor = c82dcf4e2d6916feac4d01745e6eba0e5;
-            c145cd2248cb323edbde37aebe3421cc6.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            keyerButton.ForeColor = activeColor;
+            keyerButton.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
         }
         else
         {
-            c145cd2248cb323edbde37aebe3421cc6.ForeColor = c369c0898faef790ab00a067229b8d456;
-            c145cd2248cb323edbde37aebe3421cc6.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            keyerButton.ForeColor = inactiveColor;
+            keyerButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
         }
     }    
     
@@ -62,11 +62,11 @@ public partial class MainForm8 :
         }
         // The meter is brought to the front before its value is set, so it is visible over any
         // other meter drawn in the same place.
-        c7e10814daa6bfdfd3f28e8796514435e.BringToFront();
+        keyerSpeedSlider.BringToFront();
         // Characters 2 to 4 hold a three-digit reading, so "xx123" sets the value to 123. A
         // non-numeric field makes Convert.ToInt32 throw, and the throw is not caught here.
-        c7e10814daa6bfdfd3f28e8796514435e.Value = Convert.ToInt32(data.Substring(2, 3));
-        cee211cfe5d2383f523fadad1d8d8f435.Text = EmbeddedStrings.ReadString(70593);
+        keyerSpeedSlider.Value = Convert.ToInt32(data.Substring(2, 3));
+        StatusLabel.Text = EmbeddedStrings.ReadString(70593);
     }
 
     /// <summary>
@@ -83,11 +83,11 @@ public partial class MainForm8 :
             (updateALCLevelMeter), data);
             return;
         }
-        cbabd84274250ddd8192d04b9a7f418be.BringToFront();
+        keyerPitchSlider.BringToFront();
         // The ALC reading takes only two digits (characters 2 and 3), whereas the signal meter
         // takes three.
-        cbabd84274250ddd8192d04b9a7f418be.Value = Convert.ToInt32(data.Substring(2, 2));
-        cee211cfe5d2383f523fadad1d8d8f435.Text = EmbeddedStrings.ReadString(70604);
+        keyerPitchSlider.Value = Convert.ToInt32(data.Substring(2, 2));
+        StatusLabel.Text = EmbeddedStrings.ReadString(70604);
     }
 
     /// <summary>
@@ -112,25 +112,25 @@ public partial class MainForm8 :
             || state == EmbeddedStrings.ReadString(17654)
             || state == EmbeddedStrings.ReadString(23810))
         {
-            ca49eca53415da5ef5e712d186b1c7052.Visible = false;
-            c7face81695eed96a6c90e095255e15c6.Visible = false;
+            firstLockLabel.Visible = false;
+            secondLockLabel.Visible = false;
         }
         else if (state == EmbeddedStrings.ReadString(17677)
             || state == EmbeddedStrings.ReadString(17680)
             || state == EmbeddedStrings.ReadString(23813))
         {
-            ca49eca53415da5ef5e712d186b1c7052.Visible = true;
-            c7face81695eed96a6c90e095255e15c6.Visible = false;
+            firstLockLabel.Visible = true;
+            secondLockLabel.Visible = false;
         }
         else if (state == EmbeddedStrings.ReadString(17651))
         {
-            ca49eca53415da5ef5e712d186b1c7052.Visible = false;
-            c7face81695eed96a6c90e095255e15c6.Visible = true;
+            firstLockLabel.Visible = false;
+            secondLockLabel.Visible = true;
         }
         else if (state == EmbeddedStrings.ReadString(23816))
         {
-            ca49eca53415da5ef5e712d186b1c7052.Visible = true;
-            c7face81695eed96a6c90e095255e15c6.Visible = true;
+            firstLockLabel.Visible = true;
+            secondLockLabel.Visible = true;
         }
     }
 
@@ -148,7 +148,7 @@ public partial class MainForm8 :
             (updateForwardPowerMeter), data);
             return;
         }
-        c1fd97808ec682a4fce4f0bbb41d3550c.Value = Convert.ToInt32(data.Substring(2, 3));
+        micGainSlider.Value = Convert.ToInt32(data.Substring(2, 3));
     }
 
     private void updateAutoInformationSlider(string data)
@@ -169,21 +169,21 @@ public partial class MainForm8 :
             {
                 if (data.Substring(5, 1) == EmbeddedStrings.ReadString(23807))
                 {
-                    cdff7234aa46b49c6f2360ebfa92e18f0.Checked = false;
-                    cb28647ed2f03f7bbde777ecac4a4924e.Enabled = false;
-                    c4a8644780a756a86ee63121f54733221.ForeColor = c369c0898faef790ab00a067229b8d456;
-                    c4a8644780a756a86ee63121f54733221.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+                    monitorCheckBox.Checked = false;
+                    monitorLevelSlider.Enabled = false;
+                    monitorButton.ForeColor = inactiveColor;
+                    monitorButton.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
                 }
                 else
                 {
-                    cdff7234aa46b49c6f2360ebfa92e18f0.Checked = true;
-                    cb28647ed2f03f7bbde777ecac4a4924e.Enabled = true;
+                    monitorCheckBox.Checked = true;
+                    monitorLevelSlider.Enabled = true;
                 }
             }
             else
             {
                 // An example: with "xxA042", the slider value is set to 42.
-                cb28647ed2f03f7bbde777ecac4a4924e.Value = Convert.ToInt32(data.Substring(3, 3));
+                monitorLevelSlider.Value = Convert.ToInt32(data.Substring(3, 3));
             }
         }
         catch (Exception)
@@ -239,21 +239,21 @@ public partial class MainForm8 :
         string state = data.Substring(3, 1);
         if (state == EmbeddedStrings.ReadString(23807))
         {
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = false;
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(52145);
-            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = false;
+            noiseBlankerCheckBox.Checked = false;
+            noiseBlankerCheckBox.Text = EmbeddedStrings.ReadString(52145);
+            noiseBlankerLevelSlider.Enabled = false;
         }
         else if (state == EmbeddedStrings.ReadString(17677))
         {
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = true;
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(52145);
-            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = true;
+            noiseBlankerCheckBox.Checked = true;
+            noiseBlankerCheckBox.Text = EmbeddedStrings.ReadString(52145);
+            noiseBlankerLevelSlider.Enabled = true;
         }
         else
         {
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = true;
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Text = EmbeddedStrings.ReadString(130538);
-            cf6488af804ce6a5904e8feeaf280f6fc.Enabled = true;
+            noiseBlankerCheckBox.Checked = true;
+            noiseBlankerCheckBox.Text = EmbeddedStrings.ReadString(130538);
+            noiseBlankerLevelSlider.Enabled = true;
         }
     }
 
@@ -287,10 +287,10 @@ public partial class MainForm8 :
 
         // This is a three-digit level, so "xx1015" gives 15 when the channel digit is "1".
         int level = Convert.ToInt32(data.Substring(3, 3));
-        cf6488af804ce6a5904e8feeaf280f6fc.Value = level;
+        noiseBlankerLevelSlider.Value = level;
         if (followsLevel)
         {
-            cd2a7aa1bf7357121abaf7fce960aaa8a.Checked = level != 0;
+            noiseBlankerCheckBox.Checked = level != 0;
         }
     }
 
@@ -322,8 +322,8 @@ public partial class MainForm8 :
         // Any state other than the off value counts as on, so unknown values also enable the
         // slider.
         bool isOn = data.Substring(3, 1) != EmbeddedStrings.ReadString(23807);
-        c4262168e8a22099fffc7bb61c085d62e.Checked = isOn;
-        c807b6e2b8ad38c7ee896d82fca908177.Enabled = isOn;
+        noiseReductionCheckBox.Checked = isOn;
+        noiseReductionLevelSlider.Enabled = isOn;
     }
 
     private void updateDNRSlider(string data)
@@ -352,10 +352,10 @@ public partial class MainForm8 :
 
         // The DNR level is two digits (characters 3 and 4), whereas the NR level is three.
         int level = Convert.ToInt32(data.Substring(3, 2));
-        c807b6e2b8ad38c7ee896d82fca908177.Value = level;
+        noiseReductionLevelSlider.Value = level;
         if (followsLevel)
         {
-            c4262168e8a22099fffc7bb61c085d62e.Checked = level != 0;
+            noiseReductionCheckBox.Checked = level != 0;
         }
     }
 
@@ -377,10 +377,10 @@ public partial class MainForm8 :
 
         // The toggle is cleared first and set again only on an exact whole-reply match, so any
         // other reply leaves it off.
-        c4262168e8a22099fffc7bb61c085d62e.Checked = false;
+        noiseReductionCheckBox.Checked = false;
         if (data == EmbeddedStrings.ReadString(70615))
         {
-            c4262168e8a22099fffc7bb61c085d62e.Checked = true;
+            noiseReductionCheckBox.Checked = true;
         }
     }
 
@@ -402,7 +402,7 @@ public partial class MainForm8 :
         // example, "xx1234567" shows "12", the separator, then "345". The reply needs at least
         // seven characters.
         string combined = data.Substring(2, 2) + EmbeddedStrings.ReadString(17596) + data.Substring(4, 3);
-        c430ccc1fec8ef4d11326a875145d2f20.Text = combined;
+        offsetTextBox.Text = combined;
     }
 
     #endregion Data Update Functions
