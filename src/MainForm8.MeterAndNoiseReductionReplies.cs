@@ -14,12 +14,12 @@ public partial class MainForm8 :
     #region Data Update Functions - external form control
 
     /// <summary>
-    /// update the colour and style of the signal level indicator
+    /// update the colour and style of the keyer button
     /// </summary>
     /// <param name="data">
     /// the status reply from the radio
     /// </param>
-    private void updateLevelMeterColor(string data)
+    private void updateKeyerButton(string data)
     {
         if (InvokeRequired)
         {
@@ -27,7 +27,7 @@ public partial class MainForm8 :
             // the same reply. The return then stops the background thread from touching the
             // controls itself.
             Invoke(new System.Action<string>
-            (updateLevelMeterColor), data);
+            (updateKeyerButton), data);
             return;
         }
 
@@ -45,23 +45,23 @@ public partial class MainForm8 :
         }
     }    
     
-    // AnaLog meter updates
+    // keyer and mic gain slider updates
     /// <summary>
-    /// update the analog signal strength meter
+    /// update the keyer speed slider
     /// </summary>
     /// <param name="data">
-    /// the data to display on the analog meter
+    /// the keyer speed reply
     /// </param>
-    private void updateLevelMeter(string data)
+    private void updateKeyerSpeed(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateLevelMeter), data);
+            (updateKeyerSpeed), data);
             return;
         }
-        // The meter is brought to the front before its value is set, so it is visible over any
-        // other meter drawn in the same place.
+        // The slider is brought to the front before its value is set, so it is visible over the
+        // pitch slider drawn in the same place.
         keyerSpeedSlider.BringToFront();
         // Characters 2 to 4 hold a three-digit reading, so "xx123" sets the value to 123. A
         // non-numeric field makes Convert.ToInt32 throw, and the throw is not caught here.
@@ -70,38 +70,38 @@ public partial class MainForm8 :
     }
 
     /// <summary>
-    /// update the analog ALC level meter
+    /// update the keyer pitch slider
     /// </summary>
     /// <param name="data">
-    /// the data to display on the analog meter
+    /// the keyer pitch reply
     /// </param>
-    private void updateALCLevelMeter(string data)
+    private void updateKeyerPitch(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateALCLevelMeter), data);
+            (updateKeyerPitch), data);
             return;
         }
         keyerPitchSlider.BringToFront();
-        // The ALC reading takes only two digits (characters 2 and 3), whereas the signal meter
+        // The pitch reading takes only two digits (characters 2 and 3), whereas the speed
         // takes three.
         keyerPitchSlider.Value = Convert.ToInt32(data.Substring(2, 2));
         StatusLabel.Text = EmbeddedStrings.ReadString(70604);
     }
 
     /// <summary>
-    /// show or hide the two status indicator labels according to the reported state
+    /// show or hide the two lock labels according to the reported state
     /// </summary>
     /// <param name="data">
     /// the status reply from the radio
     /// </param>
-    private void updateIndicatorLabels(string data)
+    private void updateLockLabels(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateIndicatorLabels), data);
+            (updateLockLabels), data);
             return;
         }
 
@@ -135,28 +135,28 @@ public partial class MainForm8 :
     }
 
     /// <summary>
-    /// update the analog power level meter
+    /// update the mic gain slider
     /// </summary>
     /// <param name="data">
-    /// the data to display on the analog meter
+    /// the mic gain reply
     /// </param>
-    private void updateForwardPowerMeter(string data)
+    private void updateMicGain(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateForwardPowerMeter), data);
+            (updateMicGain), data);
             return;
         }
         micGainSlider.Value = Convert.ToInt32(data.Substring(2, 3));
     }
 
-    private void updateAutoInformationSlider(string data)
+    private void updateMonitor(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateAutoInformationSlider), data);
+            (updateMonitor), data);
             return;
         }
         // Any exception from a short reply or a non-numeric level is swallowed, so a bad reply
@@ -191,26 +191,26 @@ public partial class MainForm8 :
 
         }
     }
-    private void updateAutoInformationValues(string data)
+    private void updateMox(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateAutoInformationValues), data);
+            (updateMox), data);
             return;
         }
     }
 
     /// <summary>
-    /// NR Update
+    /// noise blanker state
     /// </summary>
     /// <param name="data"></param>
-    private void updateNR(string data)
+    private void updateNoiseBlanker(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateNR), data);
+            (updateNoiseBlanker), data);
             return;
         }
 
@@ -257,12 +257,12 @@ public partial class MainForm8 :
         }
     }
 
-    private void updateNRSlider (string data)
+    private void updateNoiseBlankerLevel (string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateNRSlider), data);
+            (updateNoiseBlankerLevel), data);
             return;
         }
 
@@ -294,12 +294,12 @@ public partial class MainForm8 :
         }
     }
 
-    private void updateDNR(string data)
+    private void updateNoiseReduction(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateDNR), data);
+            (updateNoiseReduction), data);
             return;
         }
 
@@ -326,12 +326,12 @@ public partial class MainForm8 :
         noiseReductionLevelSlider.Enabled = isOn;
     }
 
-    private void updateDNRSlider(string data)
+    private void updateNoiseReductionLevel(string data)
     {
         if (InvokeRequired)
         {
             Invoke(new System.Action<string>
-            (updateDNRSlider), data);
+            (updateNoiseReductionLevel), data);
             return;
         }
 
@@ -350,7 +350,8 @@ public partial class MainForm8 :
             }
         }
 
-        // The DNR level is two digits (characters 3 and 4), whereas the NR level is three.
+        // The noise reduction level is two digits (characters 3 and 4), whereas the noise
+        // blanker level is three.
         int level = Convert.ToInt32(data.Substring(3, 2));
         noiseReductionLevelSlider.Value = level;
         if (followsLevel)
