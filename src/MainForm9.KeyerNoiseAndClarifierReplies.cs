@@ -152,11 +152,11 @@ namespace RadioControl
             }
         }
 
-        private void UpdateIndicatorStyle(string response)
+        private void UpdateKeyerButton(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateIndicatorStyle), new object[] { response });
+                this.Invoke(new Action<string>(UpdateKeyerButton), new object[] { response });
                 return;
             }
 
@@ -175,11 +175,11 @@ namespace RadioControl
 
         }
 
-        private void SetSignalLevel(string response)
+        private void SetKeyerSpeed(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetSignalLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetKeyerSpeed), new object[] { response });
                 return;
             }
 
@@ -194,15 +194,15 @@ namespace RadioControl
             }
         }
 
-        private void SetSquelchLevel(string response)
+        private void SetKeyerPitch(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetSquelchLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetKeyerPitch), new object[] { response });
                 return;
             }
 
-            // Unlike the signal handler, this one updates ViewLabel only when AutoRefresh is off.
+            // Unlike the speed handler, this one updates ViewLabel only when AutoRefresh is off.
             ColorSlider11.Value = Convert.ToInt32(response.Substring(2, 2));   // 00-99 //
 
             if(!AutoRefresh)
@@ -211,11 +211,11 @@ namespace RadioControl
             }
         }
 
-        private void UpdateOptionVisibility(string response)
+        private void UpdateLockLabels(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateOptionVisibility), new object[] { response });
+                this.Invoke(new Action<string>(UpdateLockLabels), new object[] { response });
                 return;
             }
 
@@ -272,11 +272,11 @@ namespace RadioControl
             }
         }
 
-        private void SetPowerLevel(string response)
+        private void SetMicGain(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetPowerLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetMicGain), new object[] { response });
                 return;
             }
 
@@ -284,11 +284,11 @@ namespace RadioControl
 
         }
 
-        private void UpdateLockState(string response)
+        private void UpdateMonitorState(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateLockState), new object[] { response });
+                this.Invoke(new Action<string>(UpdateMonitorState), new object[] { response });
                 return;
             }
 
@@ -345,11 +345,11 @@ namespace RadioControl
 
         }
 
-        private void UpdateAutoMode(string response)
+        private void UpdateNoiseBlanker(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateAutoMode), new object[] { response });
+                this.Invoke(new Action<string>(UpdateNoiseBlanker), new object[] { response });
                 return;
             }
 
@@ -368,11 +368,11 @@ namespace RadioControl
 
         }
 
-        private void SetOffsetValue(string response)
+        private void SetNoiseBlankerLevel(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetOffsetValue), new object[] { response });
+                this.Invoke(new Action<string>(SetNoiseBlankerLevel), new object[] { response });
                 return;
             }
 
@@ -382,11 +382,11 @@ namespace RadioControl
             }
         }
 
-        private void UpdateSplitMode(string response)
+        private void UpdateNoiseReduction(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateSplitMode), new object[] { response });
+                this.Invoke(new Action<string>(UpdateNoiseReduction), new object[] { response });
                 return;
             }
 
@@ -403,11 +403,11 @@ namespace RadioControl
             }
         }
 
-        private void SetShiftValue(string response)
+        private void SetNoiseReductionLevel(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetShiftValue), new object[] { response });
+                this.Invoke(new Action<string>(SetNoiseReductionLevel), new object[] { response });
                 return;
             }
 

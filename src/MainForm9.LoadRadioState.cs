@@ -284,7 +284,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51954), false);
                 if (text.Contains(EmbeddedStrings.ReadString(51961)))
                 {
-                    UpdateIndicatorStyle(text);
+                    UpdateKeyerButton(text);
                     krKeyer = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51966), false);
@@ -317,25 +317,25 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52016), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52023)))
                 {
-                    SetSquelchLevel(text);
+                    SetKeyerPitch(text);
                     kpKeyerPitch = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52035)))
                 {
-                    SetSignalLevel(text);
+                    SetKeyerSpeed(text);
                     ksKeyerSpeed = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52040), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52047)))
                 {
                     lkLock = text;
-                    UpdateOptionVisibility(text);
+                    UpdateLockLabels(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52059)))
                 {
-                    SetPowerLevel(text);
+                    SetMicGain(text);
                     mgMicGain = text;
                 }
                 else
@@ -348,13 +348,13 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorStatus = text;
-                    UpdateLockState(text);
+                    UpdateMonitorState(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52089), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorLevel = text;
-                    UpdateLockState(text);
+                    UpdateMonitorState(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52098), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52105)))
@@ -379,7 +379,7 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52145)))
                 {
                     nbStatus = text;
-                    UpdateAutoMode(text);
+                    UpdateNoiseBlanker(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52150), false);
                 // One reply sets both the level and the noise-blanker level.
@@ -387,13 +387,13 @@ namespace RadioControl
                 {
                     nlLevel = text;
                     nbNoiseBlankerLevel = text;
-                    SetOffsetValue(text);
+                    SetNoiseBlankerLevel(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52164), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52173)))
                 {
                     nrNoiseReductionStatus = text;
-                    UpdateSplitMode(text);
+                    UpdateNoiseReduction(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52178), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52187)))
@@ -463,7 +463,7 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52327)))
                 {
                     nrNoiseReductionLevel = text;
-                    SetShiftValue(text);
+                    SetNoiseReductionLevel(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52332), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52341)))

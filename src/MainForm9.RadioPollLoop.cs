@@ -806,7 +806,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51954), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(51961)))
                     {
-                        this.UpdateIndicatorStyle(reply);
+                        this.UpdateKeyerButton(reply);
                         krKeyer = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -973,7 +973,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52016), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52023)))
                     {
-                        this.SetSquelchLevel(reply);
+                        this.SetKeyerPitch(reply);
                         kpKeyerPitch = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -983,7 +983,7 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52035)))
                     {
-                        this.SetSignalLevel(reply);
+                        this.SetKeyerSpeed(reply);
                         ksKeyerSpeed = reply;
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
@@ -1069,7 +1069,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52047)))
                     {
                         lkLock = reply;
-                        this.UpdateOptionVisibility(reply);
+                        this.UpdateLockLabels(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1078,12 +1078,12 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
                     if (reply.Contains(EmbeddedStrings.ReadString(52059)))
                     {
-                        this.SetPowerLevel(reply);
+                        this.SetMicGain(reply);
                         mgMicGain = reply;
                     }
                     else
                     {
-                        // On a mismatch mgMicGain falls back to the 52064 default. SetPowerLevel
+                        // On a mismatch mgMicGain falls back to the 52064 default. SetMicGain
                         // is not called and the buffers are not cleared.
                         mgMicGain = EmbeddedStrings.ReadString(52064);
                     }
@@ -1164,12 +1164,12 @@ namespace RadioControl
                     }
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(52075), false);
                     // The status query here and the level query at 1075 both accept the 52084
-                    // marker and both drive UpdateLockState. When both match, the level reply is
+                    // marker and both drive UpdateMonitorState. When both match, the level reply is
                     // the last one applied.
                     if (reply.Contains(EmbeddedStrings.ReadString(52084)))
                     {
                         mlMonitorStatus = reply;
-                        this.UpdateLockState(reply);
+                        this.UpdateMonitorState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1179,7 +1179,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52084)))
                     {
                         mlMonitorLevel = reply;
-                        this.UpdateLockState(reply);
+                        this.UpdateMonitorState(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1331,7 +1331,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52145)))
                     {
                         nbStatus = reply;
-                        this.UpdateAutoMode(reply);
+                        this.UpdateNoiseBlanker(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1343,7 +1343,7 @@ namespace RadioControl
                     {
                         nlLevel = reply;
                         nbNoiseBlankerLevel = reply;
-                        this.SetOffsetValue(reply);
+                        this.SetNoiseBlankerLevel(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1353,7 +1353,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52173)))
                     {
                         nrNoiseReductionStatus = reply;
-                        this.UpdateSplitMode(reply);
+                        this.UpdateNoiseReduction(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
@@ -1738,7 +1738,7 @@ namespace RadioControl
                     if (reply.Contains(EmbeddedStrings.ReadString(52327)))
                     {
                         nrNoiseReductionLevel = reply;
-                        this.SetShiftValue(reply);
+                        this.SetNoiseReductionLevel(reply);
                     }
                     else if (reply.Contains(EmbeddedStrings.ReadString(52364)))
                     {
