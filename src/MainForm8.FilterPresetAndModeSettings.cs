@@ -99,12 +99,12 @@ namespace RadioControl
           // StatusTable column 1 mirrors what was sent: rows 0/3/6 hold the first receiver's
           // header/footer/tooltip, rows 9/12/15 the second's. These rows are fixed and do not
           // follow channelIndex2.
-          StatusTable.Rows[0][1] = (object)value;
+          StatusTable.Rows[0][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75279) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[9][1] = (object)value;
+          StatusTable.Rows[9][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(148357))
@@ -112,12 +112,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           this.radioLink.SendCommand(EmbeddedStrings.ReadString(231607) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[0][1] = (object)value;
+          StatusTable.Rows[0][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(231624) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[9][1] = (object)value;
+          StatusTable.Rows[9][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(54332))
@@ -125,12 +125,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75160) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[0][1] = (object)value;
+          StatusTable.Rows[0][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75177) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[9][1] = (object)value;
+          StatusTable.Rows[9][1] = value;
         }
       }
       else
@@ -159,12 +159,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           this.radioLink.SendCommand(EmbeddedStrings.ReadString(75330) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[3][1] = (object)value;
+          StatusTable.Rows[3][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75347) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[12][1] = (object)value;
+          StatusTable.Rows[12][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(148357))
@@ -172,12 +172,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(231641) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[3][1] = (object)value;
+          StatusTable.Rows[3][1] = value;
         }
         else
         {
           this.radioLink.SendCommand(EmbeddedStrings.ReadString(231658) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[12][1] = (object)value;
+          StatusTable.Rows[12][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(54332))
@@ -185,12 +185,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75194) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[3][1] = (object)value;
+          StatusTable.Rows[3][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75211) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[12][1] = (object)value;
+          StatusTable.Rows[12][1] = value;
         }
       }
       else
@@ -217,12 +217,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           this.radioLink.SendCommand(EmbeddedStrings.ReadString(75398) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[6][1] = (object)value;
+          StatusTable.Rows[6][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75415) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[15][1] = (object)value;
+          StatusTable.Rows[15][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(148357))
@@ -230,12 +230,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(231675) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[6][1] = (object)value;
+          StatusTable.Rows[6][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(231692) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[15][1] = (object)value;
+          StatusTable.Rows[15][1] = value;
         }
       }
       else if (CurrentMode == EmbeddedStrings.ReadString(54332))
@@ -243,12 +243,12 @@ namespace RadioControl
         if (receiver == EmbeddedStrings.ReadString(75151))
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75228) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[6][1] = (object)value;
+          StatusTable.Rows[6][1] = value;
         }
         else
         {
           string reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(75245) + value + EmbeddedStrings.ReadString(18086), true);
-          StatusTable.Rows[15][1] = (object)value;
+          StatusTable.Rows[15][1] = value;
         }
       }
       else
