@@ -19,7 +19,7 @@ namespace RadioControl
                 {
                     // Invoke re-enters this method on the UI thread and blocks the calling thread
                     // until it returns. For an Action the returned object is null and is not used.
-                    object result = Invoke(new Action<string>(SetRxAntennaState), new object[] { str });
+                    Invoke(new Action<string>(SetRxAntennaState), new object[] { str });
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace RadioControl
             // Like UpdateSubAntennaButton, this runs whether or not IsActive is true.
             if (InvokeRequired)
             {
-                object result = Invoke(new Action<string>(UpdateTxButton), new object[] { str});
+                Invoke(new Action<string>(UpdateTxButton), new object[] { str});
             }
             else
             {

@@ -24,7 +24,7 @@ namespace RadioControl
 			{
 				// Invoke blocks the calling thread until the UI thread has run this method again
 				// with the same reply.
-				object result = this.Invoke(new Action<string>(this.UpdateStatus), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateStatus), new object[]{response});
 				return;
 			}
 			else if (response.Substring(4, 1) == EmbeddedStrings.ReadString(23807))
@@ -96,7 +96,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateLockState), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateLockState), new object[]{response});
 				return;
 			}
 			
@@ -121,7 +121,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateMuteState), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateMuteState), new object[]{response});
 				return;
 			}
 			
@@ -148,7 +148,7 @@ namespace RadioControl
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateCoarseSlider), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateCoarseSlider), new object[]{response});
 					return;
 				}
 				else
@@ -216,7 +216,7 @@ namespace RadioControl
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateMemoryButton), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateMemoryButton), new object[]{response});
 					return;
 				}
 				else
@@ -254,7 +254,7 @@ namespace RadioControl
 			{
 				if (this.IsActive)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
 				}
 				return;
 			}
@@ -323,7 +323,7 @@ namespace RadioControl
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateOptionBoxes), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateOptionBoxes), new object[]{response});
 					return;
 				}
 				else if (CurrentMode == EmbeddedStrings.ReadString(42041) || CurrentMode == EmbeddedStrings.ReadString(42112))
@@ -400,7 +400,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateToneButton), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateToneButton), new object[]{response});
 				return;
 			}
 			else
@@ -448,7 +448,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateModeButton), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateModeButton), new object[]{response});
 				return;
 			}
 			else

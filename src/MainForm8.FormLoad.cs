@@ -430,7 +430,7 @@ namespace RadioControl
             {
                 // Each helper launch has its own try block, so one failed launch shows its message
                 // and the remaining helpers are still tried.
-                DialogResult cv = MessageBox.Show(EmbeddedStrings.ReadString(51104), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51104), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             try
@@ -446,7 +446,7 @@ namespace RadioControl
             }
             catch(Exception)
             {
-                DialogResult cw = MessageBox.Show(EmbeddedStrings.ReadString(51169), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51169), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             try
@@ -462,7 +462,7 @@ namespace RadioControl
             }
             catch(Exception)
             {
-                DialogResult cz = MessageBox.Show(EmbeddedStrings.ReadString(51234), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51234), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             try
@@ -478,7 +478,7 @@ namespace RadioControl
             }
             catch(Exception)
             {
-                DialogResult dc = MessageBox.Show(EmbeddedStrings.ReadString(51299), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51299), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             try
@@ -494,7 +494,7 @@ namespace RadioControl
             }
             catch(Exception)
             {
-                DialogResult df = MessageBox.Show(EmbeddedStrings.ReadString(51364), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51364), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             try
@@ -510,7 +510,7 @@ namespace RadioControl
             }
             catch(Exception)
             {
-                DialogResult di = MessageBox.Show(EmbeddedStrings.ReadString(51429), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
+                MessageBox.Show(EmbeddedStrings.ReadString(51429), EmbeddedStrings.ReadString(46183), MessageBoxButtons.OK);
             }
 
             // idleTimer is started last, after every other startup step has completed.

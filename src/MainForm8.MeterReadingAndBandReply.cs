@@ -19,7 +19,7 @@ namespace RadioControl
         {
           // Invoke runs this method again on the UI thread and blocks until it finishes. The
           // re-entered call then takes the else branch.
-          object bf = Invoke(new Action<string>(ProcessReading), new object[]
+          Invoke(new Action<string>(ProcessReading), new object[]
           {
             reading
           });
@@ -265,7 +265,7 @@ namespace RadioControl
       {
         if (InvokeRequired)
         {
-          object af = Invoke(new Action<string>(ApplyModeSelection), new object[]
+          Invoke(new Action<string>(ApplyModeSelection), new object[]
           {
             response
           });

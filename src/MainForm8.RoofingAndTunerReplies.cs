@@ -288,7 +288,7 @@ namespace RadioControl
             {
                 // The call is marshalled onto the UI thread in the same way as in
                 // UpdateButtonStates. The value Invoke returns is never read.
-                object af = Invoke(new Action<string>(UpdateToggleButton), new object[]
+                Invoke(new Action<string>(UpdateToggleButton), new object[]
                 {
                     selection
                 });

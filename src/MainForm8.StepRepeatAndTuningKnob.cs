@@ -266,7 +266,7 @@ namespace RadioControl
             // thread before it touches controls or form state.
             if (InvokeRequired)
             {
-                var aaa = Invoke(new Action<byte[]>(RunMacroFrame), new object[] { data });
+                Invoke(new Action<byte[]>(RunMacroFrame), new object[] { data });
             }
             else if (data[1] == 0x75) // Check for Options Packet
             {
@@ -418,7 +418,7 @@ namespace RadioControl
         {
             if (InvokeRequired)
             {
-                var aaa = Invoke(new Action<byte[]>(UpdateFrequency), new object[] { data });
+                Invoke(new Action<byte[]>(UpdateFrequency), new object[] { data });
             }
             else if (data[1] == 0x75) // Check for Options Packet
             {
@@ -586,7 +586,7 @@ namespace RadioControl
         {
             if (InvokeRequired)
             {
-                var aaa = Invoke(new Action<byte[]>(DispatchFrame), new object[] { data });
+                Invoke(new Action<byte[]>(DispatchFrame), new object[] { data });
             }
         }
     }

@@ -14,7 +14,7 @@ namespace RadioControl
         {
             // When called from another thread, the call is marshalled to the UI thread. Invoke
             // blocks the caller until the label has been updated.
-            if (InvokeRequired) { object result = Invoke((Action<string>)this.SetStatusVisible, new object[] { status }); }
+            if (InvokeRequired) { Invoke((Action<string>)this.SetStatusVisible, new object[] { status }); }
             else
             if (EmbeddedStrings.ReadString(52309) == status)
             {
@@ -28,7 +28,7 @@ namespace RadioControl
 
         private void ShowErrorAndReconnect(string message)
         {
-            if (InvokeRequired) { object result = Invoke((Action<string>)this.ShowErrorAndReconnect, new object[] { message }); }
+            if (InvokeRequired) { Invoke((Action<string>)this.ShowErrorAndReconnect, new object[] { message }); }
             else
             {
                 System.Windows.Forms.MessageBox.Show(EmbeddedStrings.ReadString(263229));
@@ -43,7 +43,7 @@ namespace RadioControl
 
         private void UpdateTitle(string message)
         {
-            if (InvokeRequired) { object result = Invoke((Action<string>)this.UpdateTitle, new object[] { message }); }
+            if (InvokeRequired) { Invoke((Action<string>)this.UpdateTitle, new object[] { message }); }
 
             else
             {
