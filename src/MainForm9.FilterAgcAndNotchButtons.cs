@@ -82,7 +82,7 @@ namespace RadioControl
     {
       if (this.InvokeRequired)
       {
-        object ba = this.Invoke(new System.Action<string>(UpdateFilterButton), new object[] { value });
+        this.Invoke(new System.Action<string>(UpdateFilterButton), new object[] { value });
       }
       else if (RadioControl.MainForm9.ActiveMode != EmbeddedStrings.ReadString(19780))
       {

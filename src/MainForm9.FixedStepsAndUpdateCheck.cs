@@ -499,7 +499,7 @@ namespace RadioControl
                         // newer version.
                         if (isLoaded == false)
                         {
-                            DialogResult result1 = MessageBox.Show(EmbeddedStrings.ReadString(73808));
+                            MessageBox.Show(EmbeddedStrings.ReadString(73808));
                         }
                         isLoaded = false;
                     }

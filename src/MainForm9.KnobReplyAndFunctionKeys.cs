@@ -148,7 +148,7 @@ namespace RadioControl
             {
                 // Received data events are running on the serial port's thread - so invoke the main thread to
                 // handle the actions
-                object m = this.Invoke(new Action<byte[]>(DispatchReply), new object[] { reply });
+                this.Invoke(new Action<byte[]>(DispatchReply), new object[] { reply });
             };
         }
 

@@ -395,7 +395,7 @@ namespace RadioControl
                 // did not mean, so the whole script is refused rather than partly run.
                 if (processCommand.Contains(";;") || processCommand.Contains(EmbeddedStrings.ReadString(72425)) || processCommand.Contains(EmbeddedStrings.ReadString(72432)))
                 {
-                    DialogResult warnResult = MessageBox.Show("This may not be what you mean. Never write alpha fetch commands containing two semicolons together.");
+                    MessageBox.Show("This may not be what you mean. Never write alpha fetch commands containing two semicolons together.");
                 }
                 else
                 {

@@ -34,7 +34,7 @@ public partial class MainForm9 : Form, IRecordStore
                 // hidden instead of showing guessed data.
                 radioMenuItem.Enabled = false;
                 ToolsSubItem6.Enabled = false;
-                DialogResult dr4 = MessageBox.Show(EmbeddedStrings.ReadString(52777));
+                MessageBox.Show(EmbeddedStrings.ReadString(52777));
                 ShowStatusBar = false;
             }
         }
@@ -66,7 +66,7 @@ public partial class MainForm9 : Form, IRecordStore
             {
                 radioMenuItem.Enabled = false;
                 ToolsSubItem6.Enabled = false;
-                DialogResult dr4 = MessageBox.Show(EmbeddedStrings.ReadString(52777));
+                MessageBox.Show(EmbeddedStrings.ReadString(52777));
                 ShowStatusBar = false;
             }
         }

@@ -23,10 +23,10 @@ namespace RadioControl
         {
             if (InvokeRequired)
             {
-                var result = Invoke(new System.Action<string>(ShowErrorAndRetry), new object[] { message });
+                Invoke(new System.Action<string>(ShowErrorAndRetry), new object[] { message });
                 return;
             }
-            DialogResult result2 = MessageBox.Show(EmbeddedStrings.ReadString(67864));
+            MessageBox.Show(EmbeddedStrings.ReadString(67864));
             // Runs only after the modal box is dismissed, since MessageBox.Show blocks until the
             // user closes it.
             ToolsSubItem5.PerformClick();
@@ -36,7 +36,7 @@ namespace RadioControl
         {
             if (InvokeRequired)
             {
-                var result = Invoke(new System.Action<string>(UpdateTitle), new object[] { message });
+                Invoke(new System.Action<string>(UpdateTitle), new object[] { message });
                 return;
             }
 
@@ -120,7 +120,7 @@ namespace RadioControl
         { 
             if (this.InvokeRequired)
             {
-                var result = this.Invoke(new System.Action<string>(UpdateChannelState), new object[] { response });
+                this.Invoke(new System.Action<string>(UpdateChannelState), new object[] { response });
                 return;
             }
             if (response.Substring(22, 1) == EmbeddedStrings.ReadString(23807))
