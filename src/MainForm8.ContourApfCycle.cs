@@ -37,7 +37,7 @@ namespace RadioControl
                             // strings read the same.
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -55,7 +55,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
@@ -70,7 +70,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             // coContourAPF is set to the off value here. Other code reading it
                             // sees the filter as off once this line runs.
@@ -90,7 +90,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -102,7 +102,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             contourValueTextBox.Text = "";
@@ -125,7 +125,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -137,7 +137,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
@@ -149,7 +149,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             contourValueTextBox.Text = "";
@@ -165,7 +165,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -177,7 +177,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             contourValueTextBox.Text = "";
@@ -233,7 +233,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71816), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             // This branch stores its own enabled value in coContourAPF, different
                             // from the one stored by the first branch.
@@ -247,7 +247,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(71835), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             // The off value stored here differs from the first branch's off value,
                             // so readers of coContourAPF can tell which branch last turned the
@@ -293,7 +293,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230828), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             // The secondary receiver in this branch still writes coContourAPF, not
                             // coSubContourAPF.
@@ -307,7 +307,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230847), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(228082);
                             contourValueTextBox.Text = "";
@@ -331,7 +331,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -343,7 +343,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230798), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211123);
 
@@ -355,7 +355,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             contourValueTextBox.Text = "";
@@ -371,7 +371,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230783), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coContourAPF = EmbeddedStrings.ReadString(211110);
 
@@ -383,7 +383,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230813), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coContourAPF = EmbeddedStrings.ReadString(51717);
                             contourValueTextBox.Text = "";
@@ -406,7 +406,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230913), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130399);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
 
@@ -418,7 +418,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230928), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(79803);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211511);
 
@@ -432,7 +432,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230943), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211459);
                             contourValueTextBox.Text = "";
@@ -448,7 +448,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230913), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(80057);
                             checkBoxEqualizerEnable.Checked = true;
-                            ((Control)contourLevelControl).Enabled = true;
+                            contourLevelControl.Enabled = true;
 
                             coSubContourAPF = EmbeddedStrings.ReadString(211498);
 
@@ -462,7 +462,7 @@ namespace RadioControl
                             string response = radioLink.SendCatCommand(EmbeddedStrings.ReadString(230943), true);
                             checkBoxEqualizerEnable.Text = EmbeddedStrings.ReadString(130306);
                             checkBoxEqualizerEnable.Checked = false;
-                            ((Control)contourLevelControl).Enabled = false;
+                            contourLevelControl.Enabled = false;
 
                             // Off on the secondary receiver resets coSubContourAPF and leaves
                             // coContourAPF untouched.
