@@ -352,7 +352,7 @@ namespace RadioControl
         string ff = radioLink.SendCommand(EmbeddedStrings.ReadString(71767), true);
         ShowGridCheckBox.Checked = false;
         bpManualNotch = EmbeddedStrings.ReadString(71784);
-        ((System.Windows.Forms.Control)ColorSlider15).Enabled = false;
+        ColorSlider15.Enabled = false;
         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
         {
           SpeechAnnouncer.CancelSpeech();
@@ -365,7 +365,7 @@ namespace RadioControl
         string fg = radioLink.SendCommand(EmbeddedStrings.ReadString(71799), true);
         ShowGridCheckBox.Checked = true;
         bpManualNotch = EmbeddedStrings.ReadString(69687);
-        ((System.Windows.Forms.Control)ColorSlider15).Enabled = true;
+        ColorSlider15.Enabled = true;
         if (ElmeLix.Properties.Settings.Default.SpeechEnable)
         {
           SpeechAnnouncer.CancelSpeech();

@@ -739,7 +739,7 @@ namespace RadioControl
             Flag02 = false;
             Flag04 = false;
 
-            bool result = ((Control)ColorSlider12).Focus();
+            ColorSlider12.Focus();
         }
 
         public void SetEnabled(bool closeEventLogClicked)

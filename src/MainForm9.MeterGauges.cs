@@ -13,7 +13,7 @@ namespace RadioControl
 			if (InvokeRequired)
 			{
 				object[] args = new object[1] { status };
-				Invoke((Delegate)new Action<string>(UpdateStatusButton), args);
+				Invoke(new Action<string>(UpdateStatusButton), args);
 				return;
 			}
 			// The set of modes that enable the button differs by ActiveMode, and this branch has
@@ -239,7 +239,7 @@ namespace RadioControl
 			if (InvokeRequired)
 			{
 				object[] args = new object[1] { reading };
-				Invoke((Delegate)new Action<string>(UpdateSecondaryGauges), args);
+				Invoke(new Action<string>(UpdateSecondaryGauges), args);
 				return;
 			}
 			// The reading must be at least six characters with three digits from index 3; a
@@ -290,7 +290,7 @@ namespace RadioControl
 			if (InvokeRequired)
 			{
 				object[] args = new object[1] { reading };
-				Invoke((Delegate)new Action<string>(UpdateGauges), args);
+				Invoke(new Action<string>(UpdateGauges), args);
 				return;
 			}
 			if (ActiveMode != EmbeddedStrings.ReadString(19780))

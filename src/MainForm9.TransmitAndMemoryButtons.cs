@@ -44,7 +44,7 @@ namespace RadioControl {
                 EnableCheckBox2.Checked = false;
                 string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71407), true);
                 mlMonitorLevel = EmbeddedStrings.ReadString(71422);
-                ((System.Windows.Forms.Control)ColorSlider6).Enabled = false;
+                ColorSlider6.Enabled = false;
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                     SpeechAnnouncer.CancelSpeech();
                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(133761));
@@ -53,7 +53,7 @@ namespace RadioControl {
                 EnableCheckBox2.Checked = true;
                 string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71435), true);
                 mlMonitorLevel = EmbeddedStrings.ReadString(71450);
-                ((System.Windows.Forms.Control)ColorSlider6).Enabled = true;
+                ColorSlider6.Enabled = true;
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                     SpeechAnnouncer.CancelSpeech();
                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(133816));
@@ -146,7 +146,7 @@ namespace RadioControl {
                 if (EnableCheckBox1.Checked) {
                     string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(68582), true);
                     prProcessorStatus = EmbeddedStrings.ReadString(71596);
-                    ((System.Windows.Forms.Control)ColorSlider7).Enabled = true;
+                    ColorSlider7.Enabled = true;
 
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                         SpeechAnnouncer.CancelSpeech();
@@ -157,7 +157,7 @@ namespace RadioControl {
                 } else {
                     string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71605), true);
                     prProcessorStatus = EmbeddedStrings.ReadString(71616);
-                    ((System.Windows.Forms.Control)ColorSlider7).Enabled = false;
+                    ColorSlider7.Enabled = false;
 
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                         SpeechAnnouncer.CancelSpeech();
