@@ -210,8 +210,8 @@ namespace RadioControl
                     // slider to 87 whatever comes before it. A reply shorter than three characters
                     // throws.
                     command = command.Substring(command.Length - 3);
-                    ColorSlider5.Value = Convert.ToInt32(command);
-                    sliderToolTip.SetToolTip(ColorSlider5, Convert.ToString(ColorSlider5.Value));
+                    micGainSlider.Value = Convert.ToInt32(command);
+                    sliderToolTip.SetToolTip(micGainSlider, Convert.ToString(micGainSlider.Value));
                 }
             }
         }
@@ -224,8 +224,8 @@ namespace RadioControl
                 else
                 {
                     command = command.Substring(command.Length - 3);
-                    ColorSlider6.Value = Convert.ToInt32(command);
-                    sliderToolTip.SetToolTip(ColorSlider6, Convert.ToString(ColorSlider6.Value));
+                    monitorLevelSlider.Value = Convert.ToInt32(command);
+                    sliderToolTip.SetToolTip(monitorLevelSlider, Convert.ToString(monitorLevelSlider.Value));
                 }
             }
         }

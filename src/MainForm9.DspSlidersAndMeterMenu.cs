@@ -5,21 +5,21 @@ namespace RadioControl
 {
 	public partial class MainForm9 : Form, IRecordStore
 	{
-		private void OnNotchSliderScroll(object sender, ScrollEventArgs e)
+		private void OnNoiseBlankerLevelScroll(object sender, ScrollEventArgs e)
 		{
 			// The value is zero-padded to three digits, so 7 is sent as "007". The command ends
 			// with the shared terminator string.
-			radioLink.SendCommand(EmbeddedStrings.ReadString(76275) + Convert.ToString(ColorSlider18.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+			radioLink.SendCommand(EmbeddedStrings.ReadString(76275) + Convert.ToString(noiseBlankerLevelSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
 			// This keeps the command without its terminator, so the last sent level can be reused
 			// or compared later.
-			nlLevel = EmbeddedStrings.ReadString(76275) + Convert.ToString(ColorSlider18.Value).PadLeft(3, '0');
-			sliderToolTip.SetToolTip(ColorSlider18, Convert.ToString(ColorSlider18.Value));
+			nlLevel = EmbeddedStrings.ReadString(76275) + Convert.ToString(noiseBlankerLevelSlider.Value).PadLeft(3, '0');
+			sliderToolTip.SetToolTip(noiseBlankerLevelSlider, Convert.ToString(noiseBlankerLevelSlider.Value));
 			if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 			{
 				// Cancelling first keeps fast scrolling from queuing one announcement per tick.
 				// Only the latest value is spoken.
 				SpeechAnnouncer.CancelSpeech();
-				SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137415) + Convert.ToString(ColorSlider18.Value));
+				SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137415) + Convert.ToString(noiseBlankerLevelSlider.Value));
 			}
 		}
 		private void OnContourSliderScroll(object sender, ScrollEventArgs e)
@@ -126,13 +126,13 @@ namespace RadioControl
 			if (nbStatus != EmbeddedStrings.ReadString(71335))
 			{
 				// Two-digit field, so 5 is sent as "05".
-				radioLink.SendCommand(EmbeddedStrings.ReadString(76340) + Convert.ToString(ColorSlider19.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
-				nrNoiseReductionLevel = EmbeddedStrings.ReadString(76340) + Convert.ToString(ColorSlider19.Value).PadLeft(2, '0');
-				sliderToolTip.SetToolTip(ColorSlider19, Convert.ToString(ColorSlider19.Value));
+				radioLink.SendCommand(EmbeddedStrings.ReadString(76340) + Convert.ToString(noiseReductionLevelSlider.Value).PadLeft(2, '0') + EmbeddedStrings.ReadString(18086), true);
+				nrNoiseReductionLevel = EmbeddedStrings.ReadString(76340) + Convert.ToString(noiseReductionLevelSlider.Value).PadLeft(2, '0');
+				sliderToolTip.SetToolTip(noiseReductionLevelSlider, Convert.ToString(noiseReductionLevelSlider.Value));
 				if (ElmeLix.Properties.Settings.Default.SpeechEnable)
 				{
 					SpeechAnnouncer.CancelSpeech();
-					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137580) + Convert.ToString(ColorSlider19.Value));
+					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137580) + Convert.ToString(noiseReductionLevelSlider.Value));
 				}
 			}
 		}

@@ -627,23 +627,23 @@ namespace RadioControl
                         SpeechAnnouncer.CancelSpeech();
                         m = ((Control)(sender as ColorSlider.ColorSlider)).Name;
                         // Focusing this slider changes state as well as speaking: it sets the view
-                        // label, raises ColorSlider11 above overlapping controls and turns
+                        // label, raises keyerPitchSlider above overlapping controls and turns
                         // AutoRefresh off, pausing live display refresh. Simply tabbing onto the
                         // slider is enough to do this.
                         if (m == EmbeddedStrings.ReadString(81169))
                         {
                             ViewLabel.Text = EmbeddedStrings.ReadString(70604);
-                            ColorSlider11.BringToFront();
+                            keyerPitchSlider.BringToFront();
                             AutoRefresh = false;
                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(131193));
                         }
                         else if (m == EmbeddedStrings.ReadString(81021))
                         {
-                            // The counterpart slider raises ColorSlider10 and turns AutoRefresh
+                            // The counterpart slider raises keyerSpeedSlider and turns AutoRefresh
                             // back on, resuming live refresh. The two sliders together act as a
                             // pause/resume switch driven by focus.
                             ViewLabel.Text = EmbeddedStrings.ReadString(70593);
-                            ColorSlider10.BringToFront();
+                            keyerSpeedSlider.BringToFront();
                             AutoRefresh = true;
                             SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(131274));
                         } else

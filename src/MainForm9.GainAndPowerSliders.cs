@@ -304,13 +304,13 @@ namespace RadioControl
             // case neither the cache nor the tooltip is updated either.
             if (mdCached != EmbeddedStrings.ReadString(69500) && mdCached != EmbeddedStrings.ReadString(69536))
             {
-                string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52059) + Convert.ToString(ColorSlider5.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
-                mgMicGain = EmbeddedStrings.ReadString(52059) + Convert.ToString(ColorSlider5.Value).PadLeft(3, '0'); sliderToolTip.SetToolTip(ColorSlider5, Convert.ToString(ColorSlider5.Value));
+                string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52059) + Convert.ToString(micGainSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+                mgMicGain = EmbeddedStrings.ReadString(52059) + Convert.ToString(micGainSlider.Value).PadLeft(3, '0'); sliderToolTip.SetToolTip(micGainSlider, Convert.ToString(micGainSlider.Value));
 
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                 {
                     SpeechAnnouncer.CancelSpeech();
-                    SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(136606) + Convert.ToString(ColorSlider5.Value));
+                    SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(136606) + Convert.ToString(micGainSlider.Value));
                 }
             }
         }
@@ -323,13 +323,13 @@ namespace RadioControl
         {
             try
             {
-                string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75521) + Convert.ToString(ColorSlider6.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
-                mlMonitorLevel = EmbeddedStrings.ReadString(75521) + Convert.ToString(ColorSlider6.Value).PadLeft(3, '0'); sliderToolTip.SetToolTip(ColorSlider6, Convert.ToString(ColorSlider6.Value));
+                string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(75521) + Convert.ToString(monitorLevelSlider.Value).PadLeft(3, '0') + EmbeddedStrings.ReadString(18086), true);
+                mlMonitorLevel = EmbeddedStrings.ReadString(75521) + Convert.ToString(monitorLevelSlider.Value).PadLeft(3, '0'); sliderToolTip.SetToolTip(monitorLevelSlider, Convert.ToString(monitorLevelSlider.Value));
 
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                 {
                     SpeechAnnouncer.CancelSpeech();
-                    SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(136625) + Convert.ToString(ColorSlider6.Value));
+                    SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(136625) + Convert.ToString(monitorLevelSlider.Value));
                 }
             }
             catch (Exception) { }

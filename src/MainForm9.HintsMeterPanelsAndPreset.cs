@@ -52,7 +52,7 @@ namespace RadioControl
             // handler does nothing.
             if (mdMode == EmbeddedStrings.ReadString(23448) || mdMode == EmbeddedStrings.ReadString(23468))
             {
-                ColorSlider10.SendToBack();
+                keyerSpeedSlider.SendToBack();
                 ViewLabel.Text = EmbeddedStrings.ReadString(70604);
                 // The narrow view turns AutoRefresh off. SelectWide turns it back on.
                 AutoRefresh = false;
@@ -63,7 +63,7 @@ namespace RadioControl
         {
             if (mdMode == EmbeddedStrings.ReadString(23448) || mdMode == EmbeddedStrings.ReadString(23468))
             {
-                ColorSlider11.SendToBack();
+                keyerPitchSlider.SendToBack();
                 ViewLabel.Text = EmbeddedStrings.ReadString(70593);
                 AutoRefresh = true;
             }

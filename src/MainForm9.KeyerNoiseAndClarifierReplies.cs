@@ -186,7 +186,7 @@ namespace RadioControl
             // Convert.ToInt32 throws FormatException on non-numeric text. The slider setter is
             // given the result directly, so a reading outside the slider's minimum and maximum
             // depends on ColorSlider's own handling.
-            ColorSlider10.Value = Convert.ToInt32(response.Substring(2, 3));
+            keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(2, 3));
 
             if (AutoRefresh)
             {
@@ -203,7 +203,7 @@ namespace RadioControl
             }
 
             // Unlike the speed handler, this one updates ViewLabel only when AutoRefresh is off.
-            ColorSlider11.Value = Convert.ToInt32(response.Substring(2, 2));   // 00-99 //
+            keyerPitchSlider.Value = Convert.ToInt32(response.Substring(2, 2));   // 00-99 //
 
             if(!AutoRefresh)
             {
@@ -280,7 +280,7 @@ namespace RadioControl
                 return;
             }
 
-            ColorSlider5.Value = Convert.ToInt32(response.Substring(2, 3));
+            micGainSlider.Value = Convert.ToInt32(response.Substring(2, 3));
 
         }
 
@@ -303,7 +303,7 @@ namespace RadioControl
                     if (response.Substring(5, 1) == EmbeddedStrings.ReadString(23807))
                     {
                         EnableCheckBox2.Checked = false;
-                        ColorSlider6.Enabled = false;
+                        monitorLevelSlider.Enabled = false;
                         RestartButton.ForeColor = inactiveColor;
                         RestartButton.FlatStyle = FlatStyle.Popup;
                     }
@@ -311,7 +311,7 @@ namespace RadioControl
                     else
                     {
                         EnableCheckBox2.Checked = true;
-                        ColorSlider6.Enabled = true;
+                        monitorLevelSlider.Enabled = true;
                     }
                 }
 
@@ -320,7 +320,7 @@ namespace RadioControl
                     // When the flag at index 2 does not match, the reply carries a three-digit
                     // level at index 3 instead of on/off flags, so only the slider value changes
                     // here.
-                    ColorSlider6.Value = Convert.ToInt32(response.Substring(3, 3));
+                    monitorLevelSlider.Value = Convert.ToInt32(response.Substring(3, 3));
                 }
 
             }
@@ -357,13 +357,13 @@ namespace RadioControl
             if (response.Substring(3, 1) == EmbeddedStrings.ReadString(17677))
             {
                 AutoScaleCheckBox.Checked = true;
-                ColorSlider18.Enabled = true;
+                noiseBlankerLevelSlider.Enabled = true;
             }
 
             else
             {
                 AutoScaleCheckBox.Checked = false;
-                ColorSlider18.Enabled = false;
+                noiseBlankerLevelSlider.Enabled = false;
             }
 
         }
@@ -378,7 +378,7 @@ namespace RadioControl
 
             if (response.Substring(2, 1) == EmbeddedStrings.ReadString(23807))
             {
-                ColorSlider18.Value = Convert.ToInt32(response.Substring(3, 3));
+                noiseBlankerLevelSlider.Value = Convert.ToInt32(response.Substring(3, 3));
             }
         }
 
@@ -393,13 +393,13 @@ namespace RadioControl
             if (response.Substring(3, 1) == EmbeddedStrings.ReadString(23807))
             {
                 ShowAxisCheckBox.Checked = false;
-                ColorSlider19.Enabled = false;
+                noiseReductionLevelSlider.Enabled = false;
             }
 
             else
             {
                 ShowAxisCheckBox.Checked = true;
-                ColorSlider19.Enabled = true;
+                noiseReductionLevelSlider.Enabled = true;
             }
         }
 
@@ -424,7 +424,7 @@ namespace RadioControl
                     TmpVal = EmbeddedStrings.ReadString(23438);
                 }
 
-                ColorSlider19.Value = Convert.ToInt32(TmpVal);
+                noiseReductionLevelSlider.Value = Convert.ToInt32(TmpVal);
             }
         }
 
@@ -541,10 +541,10 @@ namespace RadioControl
                 // to 123. A reply under three characters throws.
                 response = response.Substring(response.Length - 3);
 
-                ColorSlider10.Value = Convert.ToInt32(response.Substring(0, 3));
+                keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(0, 3));
 
                 // The tooltip shows the value the slider holds after assignment, not the raw text.
-                sliderToolTip.SetToolTip(ColorSlider10, Convert.ToString(ColorSlider10.Value));
+                sliderToolTip.SetToolTip(keyerSpeedSlider, Convert.ToString(keyerSpeedSlider.Value));
 
             
             }

@@ -154,15 +154,15 @@ namespace RadioControl
         private void OnKeyerPitchScroll(object sender, ScrollEventArgs e)
         {
             // The index is sent as two digits, e.g. 5 becomes KP05;.
-            string cmd = radioLink.SendCommand("KP" + Convert.ToString(ColorSlider11.Value).PadLeft(2, '0') + ";",true);
-            kpKeyerPitch = "KP" + Convert.ToString(ColorSlider11.Value).PadLeft(2, '0');
+            string cmd = radioLink.SendCommand("KP" + Convert.ToString(keyerPitchSlider.Value).PadLeft(2, '0') + ";",true);
+            kpKeyerPitch = "KP" + Convert.ToString(keyerPitchSlider.Value).PadLeft(2, '0');
             // The tooltip shows the pitch rather than the raw index, Value * DigitCount + 300; for
             // example, with DigitCount of 10, index 30 shows 600.
-            sliderToolTip.SetToolTip(ColorSlider11,Convert.ToString(ColorSlider11.Value *DigitCount + 300));
+            sliderToolTip.SetToolTip(keyerPitchSlider,Convert.ToString(keyerPitchSlider.Value *DigitCount + 300));
             if (ElmeLix.Properties.Settings.Default.SpeechEnable)
             {
                 SpeechAnnouncer.CancelSpeech();
-                SpeechAnnouncer.Speak("Keyer Pitch set to" + Convert.ToString(ColorSlider11.Value * DigitCount + 300) + "Frequency.");
+                SpeechAnnouncer.Speak("Keyer Pitch set to" + Convert.ToString(keyerPitchSlider.Value * DigitCount + 300) + "Frequency.");
             }
         }
 
@@ -174,13 +174,13 @@ namespace RadioControl
             if (mdCached == "LSB" || mdCached == "USB")
             {
                 // Speed is sent as three digits, e.g. 25 becomes KS025;.
-                string cmd = radioLink.SendCommand("KS" + Convert.ToString(ColorSlider10.Value).PadLeft(3, '0') + ";",true);
-                ksKeyerSpeed = "KS" + Convert.ToString(ColorSlider10.Value).PadLeft(3, '0');
-                sliderToolTip.SetToolTip(ColorSlider10,Convert.ToString(ColorSlider10.Value));
+                string cmd = radioLink.SendCommand("KS" + Convert.ToString(keyerSpeedSlider.Value).PadLeft(3, '0') + ";",true);
+                ksKeyerSpeed = "KS" + Convert.ToString(keyerSpeedSlider.Value).PadLeft(3, '0');
+                sliderToolTip.SetToolTip(keyerSpeedSlider,Convert.ToString(keyerSpeedSlider.Value));
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable)
                 {
                     SpeechAnnouncer.CancelSpeech();
-                    SpeechAnnouncer.Speak("KEY OUT SPEED slide set to" + Convert.ToString(ColorSlider10.Value) + "Words per minute.");
+                    SpeechAnnouncer.Speak("KEY OUT SPEED slide set to" + Convert.ToString(keyerSpeedSlider.Value) + "Words per minute.");
 
                 }
             }

@@ -57,14 +57,14 @@ namespace RadioControl
 			}
 			else if (e.Control && e.KeyCode == Keys.P)
 			{
-                ColorSlider11.BringToFront();
-                bool dc = ColorSlider11.Focus();
+                keyerPitchSlider.BringToFront();
+                bool dc = keyerPitchSlider.Focus();
                 ViewLabel.Text = "Modem Tone (Cq active)";
 			}
 			else if (e.Control && e.KeyCode == Keys.W)
 			{
-                ColorSlider10.BringToFront();
-                bool di = ColorSlider10.Focus();
+                keyerSpeedSlider.BringToFront();
+                bool di = keyerSpeedSlider.Focus();
                 ViewLabel.Text = "Modem Tone (Cq not active)";
 			}
 			else if (e.Control && e.KeyCode == Keys.D)

@@ -44,7 +44,7 @@ namespace RadioControl {
                 EnableCheckBox2.Checked = false;
                 string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71407), true);
                 mlMonitorLevel = EmbeddedStrings.ReadString(71422);
-                ColorSlider6.Enabled = false;
+                monitorLevelSlider.Enabled = false;
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                     SpeechAnnouncer.CancelSpeech();
                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(133761));
@@ -53,7 +53,7 @@ namespace RadioControl {
                 EnableCheckBox2.Checked = true;
                 string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(71435), true);
                 mlMonitorLevel = EmbeddedStrings.ReadString(71450);
-                ColorSlider6.Enabled = true;
+                monitorLevelSlider.Enabled = true;
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                     SpeechAnnouncer.CancelSpeech();
                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(133816));

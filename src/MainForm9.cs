@@ -1065,9 +1065,9 @@ namespace RadioControl
 
 		private ColorSlider.ColorSlider ColorSlider4;
 
-		private ColorSlider.ColorSlider ColorSlider5;
+		private ColorSlider.ColorSlider micGainSlider;
 
-		private ColorSlider.ColorSlider ColorSlider6;
+		private ColorSlider.ColorSlider monitorLevelSlider;
 
 		private ColorSlider.ColorSlider ColorSlider7;
 
@@ -1075,9 +1075,9 @@ namespace RadioControl
 
 		private ColorSlider.ColorSlider ColorSlider9;
 
-		private ColorSlider.ColorSlider ColorSlider10;
+		private ColorSlider.ColorSlider keyerSpeedSlider;
 
-		private ColorSlider.ColorSlider ColorSlider11;
+		private ColorSlider.ColorSlider keyerPitchSlider;
 
 		private ColorSlider.ColorSlider ColorSlider12;
 
@@ -1091,9 +1091,9 @@ namespace RadioControl
 
 		private ColorSlider.ColorSlider bandwidthSlider;
 
-		private ColorSlider.ColorSlider ColorSlider18;
+		private ColorSlider.ColorSlider noiseBlankerLevelSlider;
 
-		private ColorSlider.ColorSlider ColorSlider19;
+		private ColorSlider.ColorSlider noiseReductionLevelSlider;
 
 		private ColorSlider.ColorSlider ColorSlider20;
 
