@@ -141,14 +141,14 @@ namespace RadioControl
 			}
 		}
 
-		private void UpdateCoarseSlider(string response)
+		private void UpdateKeyerSpeedSlider(string response)
 		{
 			// Replies that arrive while the form is not active are dropped.
 			if (this.IsActive)
 			{
 				if (this.InvokeRequired)
 				{
-					this.Invoke(new Action<string>(this.UpdateCoarseSlider), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateKeyerSpeedSlider), new object[]{response});
 					return;
 				}
 				else
@@ -157,8 +157,8 @@ namespace RadioControl
 					// The reply must still be at least three characters long, and the value must
 					// lie in the slider's range.
 					response = response.Substring(response.Length - 3);
-					this.CoarseSlider.Value = Convert.ToInt32(response.Substring(0, 3));
-					this.toolTip.SetToolTip(this.CoarseSlider, Convert.ToString(this.CoarseSlider.Value));
+					this.keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(0, 3));
+					this.toolTip.SetToolTip(this.keyerSpeedSlider, Convert.ToString(this.keyerSpeedSlider.Value));
 				}
 			}
 		}

@@ -49,16 +49,16 @@ namespace RadioControl
         private void processPROCStatus(string response) => UpdateProcessorStatus(response);
         private void processProcessorLevel(string response) => UpdateProcessorLevel(response);
         private void UpdateIntervalSlider(string response) => UpdateVolume(response);
-        private void UpdateFirstSlider(string response) => UpdateCoarseSlider(response);
+        private void UpdateFirstSlider(string response) => UpdateKeyerSpeedSlider(response);
         private void UpdateDelayControls(string response) => UpdateThreshold(response);
         private void UpdateStatusLabels(string response) => UpdateLockState(response);
         private void UpdateRadioInfo(string response) => RefreshDisplay(response);
         private void RelayUpdate(string response) => SetStatusIndicator(response.Substring(2, 1));
 
         /// <summary>
-        /// Keyer pitch reply: the last three characters set SquelchSlider, which sends the pitch.
+        /// Keyer pitch reply: the last three characters set keyerPitchSlider, which sends the pitch.
         /// </summary>
-        private void UpdateSecondSlider(string response) => SetSliderFromReply(UpdateSecondSlider, SquelchSlider, response);
+        private void UpdateSecondSlider(string response) => SetSliderFromReply(UpdateSecondSlider, keyerPitchSlider, response);
 
         /// <summary>
         /// Noise blanker level reply, on noiseLimiterSlider, which sends the level.

@@ -297,8 +297,8 @@ namespace RadioControl
             StatusLabel = new Label();
             label77 = new Label();
             ChannelButton = new Button();
-            CoarseSlider = new ColorSlider.ColorSlider();
-            SquelchSlider = new ColorSlider.ColorSlider();
+            keyerSpeedSlider = new ColorSlider.ColorSlider();
+            keyerPitchSlider = new ColorSlider.ColorSlider();
             panel6 = new FlowLayoutPanel { AutoSize = true };
             CalibrateButton = new Button();
             firstLabel = new Label();
@@ -556,7 +556,7 @@ namespace RadioControl
             panel3.Controls.AddRange(new Control[] { button1, button2, button3, LinearGauge1, statusButton, label72 });
             panel4.Controls.AddRange(new Control[] { ColorSliderPrimary, ApplyButton, EditButton, ModeButton, FrequencyBox, KeyEntryBox, ConnectButton, button4, RxButton, button5, LockLabel, ResetButton, MuteLabel, MemoryButton2, notchHintLabel, button6, equalizerIndicator, label73, statusLabel, SaveButton, channelCaption, LoadButton, lockLabel, ExitButton, secondaryLabel, channelValue, ColorSliderSecondary });
             panel5.Controls.AddRange(new Control[] { button7, button8, button9, button10, button11, label74, label75, secondButton, label76, firstButton, button12, button13, DialButton });
-            ChannelPanel.Controls.AddRange(new Control[] { button14, keyerButton, StatusLabel, label77, ChannelButton, CoarseSlider, SquelchSlider });
+            ChannelPanel.Controls.AddRange(new Control[] { button14, keyerButton, StatusLabel, label77, ChannelButton, keyerSpeedSlider, keyerPitchSlider });
             panel6.Controls.AddRange(new Control[] { CalibrateButton, firstLabel, statusButton2, StatusButton, ReloadButton, lockButton, ToggleButton, RefreshButton });
             panel7.Controls.AddRange(new Control[] { thirdSlider, secondSlider, firstSlider, alertButton, detailLabel, SecondaryStatusButton, label78, label79, label80, label81 });
             panel8.Controls.AddRange(new Control[] { label82, label83, frequencySlider, greenSlider, levelSlider, slider1, FineSlider, bandwidthSlider, levelSlider2, noiseLimiterSlider, FirstOptionBox, SecondOptionBox, levelLabel, label84, bandwidthLabel, ValueLabel, SecondaryButton2, slotSixButton, slotFiveButton, ModeCheckBox, checkBox1, enableCheckBox, autoCheckBox, notchButton, label85, SlotButton4, SlotButton3, SlotButton2, SlotButton1, fourthLabel });
@@ -602,8 +602,8 @@ namespace RadioControl
             processorSlider.Scroll += OnSquelchScroll;
             voxGainSlider.Scroll += OnVoxGainScroll;
             voxDelaySlider.Scroll += OnVoxDelayScroll;
-            CoarseSlider.Scroll += OnKeyerSpeedScroll;
-            SquelchSlider.Scroll += OnKeyerPitchScroll;
+            keyerSpeedSlider.Scroll += OnKeyerSpeedScroll;
+            keyerPitchSlider.Scroll += OnKeyerPitchScroll;
             noiseLimiterSlider.Scroll += OnNoiseLimiterScroll;
             levelSlider2.Scroll += OnNoiseReductionScroll;
             clarifierSlider.Scroll += OnClarifierScrolled;

@@ -89,14 +89,14 @@ namespace RadioControl {
 			// the scroll does nothing, not even update the tooltip or speak.
 			if (mdCached == EmbeddedStrings.ReadString(69500) || mdCached == EmbeddedStrings.ReadString(69536)) {
 				string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52035)
-					+ Convert.ToString(CoarseSlider.Value).PadLeft(3, '0')
+					+ Convert.ToString(keyerSpeedSlider.Value).PadLeft(3, '0')
 					+ EmbeddedStrings.ReadString(18086), true);
 				ksKeyerSpeed = EmbeddedStrings.ReadString(52035)
-					+ Convert.ToString(CoarseSlider.Value).PadLeft(3, '0');
-				toolTip.SetToolTip(CoarseSlider, Convert.ToString(CoarseSlider.Value));
+					+ Convert.ToString(keyerSpeedSlider.Value).PadLeft(3, '0');
+				toolTip.SetToolTip(keyerSpeedSlider, Convert.ToString(keyerSpeedSlider.Value));
 				if (Settings.Default.SpeechEnable) {
 					SpeechAnnouncer.CancelSpeech();
-					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(266438) + Convert.ToString(CoarseSlider.Value) + EmbeddedStrings.ReadString(266457));
+					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(266438) + Convert.ToString(keyerSpeedSlider.Value) + EmbeddedStrings.ReadString(266457));
 				}
 			}
 		}
@@ -105,25 +105,25 @@ namespace RadioControl {
 			// The raw slider value goes to the radio padded to two digits. Only the tooltip and
 			// the spoken text use the scaled value below.
 			string reply = radioLink.SendCommand(EmbeddedStrings.ReadString(52023)
-				+ Convert.ToString(SquelchSlider.Value).PadLeft(2, '0')
+				+ Convert.ToString(keyerPitchSlider.Value).PadLeft(2, '0')
 				+ EmbeddedStrings.ReadString(18086), true);
 			kpKeyerPitch = EmbeddedStrings.ReadString(52023)
-				+ Convert.ToString(SquelchSlider.Value).PadLeft(2, '0');
+				+ Convert.ToString(keyerPitchSlider.Value).PadLeft(2, '0');
 			if (CurrentMode == EmbeddedStrings.ReadString(42112)) {
 				// Each step of the slider is 50 here, so the value shown and spoken is 300 plus 50
 				// per step. For example, 10 gives 800.
-				toolTip.SetToolTip(SquelchSlider, Convert.ToString(SquelchSlider.Value * 50 + 300));
+				toolTip.SetToolTip(keyerPitchSlider, Convert.ToString(keyerPitchSlider.Value * 50 + 300));
 				if (Settings.Default.SpeechEnable) {
 					SpeechAnnouncer.CancelSpeech();
-					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137123) + Convert.ToString(SquelchSlider.Value * 50 + 300) + EmbeddedStrings.ReadString(136172));
+					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137123) + Convert.ToString(keyerPitchSlider.Value * 50 + 300) + EmbeddedStrings.ReadString(136172));
 				}
 			} else {
 				// In other modes the step size is ChannelCount instead of 50, still offset by 300.
 				// For example, 10 with ChannelCount 25 gives 550.
-				toolTip.SetToolTip(SquelchSlider, Convert.ToString(SquelchSlider.Value * ChannelCount + 300));
+				toolTip.SetToolTip(keyerPitchSlider, Convert.ToString(keyerPitchSlider.Value * ChannelCount + 300));
 				if (Settings.Default.SpeechEnable) {
 					SpeechAnnouncer.CancelSpeech();
-					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137123) + Convert.ToString(SquelchSlider.Value * ChannelCount + 300) + EmbeddedStrings.ReadString(136172));
+					SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(137123) + Convert.ToString(keyerPitchSlider.Value * ChannelCount + 300) + EmbeddedStrings.ReadString(136172));
 				}
 			}
 		}

@@ -563,8 +563,8 @@ namespace RadioControl
                     labelSegmentedB1.Text = EmbeddedStrings.ReadString(17616);
                     // The squelch range is 0–15 for this model, and bandwidth runs 0–31 instead of
                     // 0–23.
-                    SquelchSlider.Maximum = 15;
-                    SquelchSlider.MouseWheelBarPartitions = 15;
+                    keyerPitchSlider.Maximum = 15;
+                    keyerPitchSlider.MouseWheelBarPartitions = 15;
                     SlotButton1.Enabled = false;
                     slotFiveButton.Enabled = false;
                     bandwidthSlider.Minimum = 0;

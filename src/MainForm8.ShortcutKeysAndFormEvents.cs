@@ -265,14 +265,14 @@ namespace RadioControl
             {
                 // BringToFront before Focus makes the slider visible on top of overlapping
                 // controls before it takes focus.
-                SquelchSlider.BringToFront();
-                SquelchSlider.Focus();
+                keyerPitchSlider.BringToFront();
+                keyerPitchSlider.Focus();
                 StatusLabel.Text = Language.Generic_txtSpeechFullPowerMode;
             }
             else if (e.Control && e.KeyCode == Keys.W)
             {
-                CoarseSlider.BringToFront();
-                CoarseSlider.Focus();
+                keyerSpeedSlider.BringToFront();
+                keyerSpeedSlider.Focus();
                 StatusLabel.Text = Language.Generic_txtSpeechHighPowerMode;
             }
             else if (e.Control && e.KeyCode == Keys.D)

@@ -45,18 +45,18 @@ namespace RadioControl
 		/// The slider is pushed behind sibling controls so overlapping ones stay visible, then the
 		/// status label is set for it.
 		/// </summary>
-		private void OnSignalSliderLoad(object sender, global::System.EventArgs e)
+		private void OnKeyerSpeedSliderLoad(object sender, global::System.EventArgs e)
 		{
-			CoarseSlider.SendToBack();
+			keyerSpeedSlider.SendToBack();
 			StatusLabel.Text=EmbeddedStrings.ReadString(70604);
 		}
 		
 		/// <summary>
 		/// The same pattern as the signal slider, with its own status text.
 		/// </summary>
-		private void OnVolumeSliderLoad(object sender, global::System.EventArgs e)
+		private void OnKeyerPitchSliderLoad(object sender, global::System.EventArgs e)
 		{
-			SquelchSlider.SendToBack();
+			keyerPitchSlider.SendToBack();
 			StatusLabel.Text=EmbeddedStrings.ReadString(70593);
 		}
 		

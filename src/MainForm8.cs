@@ -705,8 +705,8 @@ public partial class MainForm8 :
   /// The coarse and fine sliders are separate controls. Any code that combines their values has to
   /// read both.
   /// </summary>
-  private ColorSlider.ColorSlider CoarseSlider;
-  private ColorSlider.ColorSlider SquelchSlider;
+  private ColorSlider.ColorSlider keyerSpeedSlider;
+  private ColorSlider.ColorSlider keyerPitchSlider;
   private Panel panel6;
   public Button CalibrateButton;
   private Label firstLabel;

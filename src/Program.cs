@@ -532,18 +532,18 @@ namespace RadioControl
                     queueSpeech = ((Control)sender).Name;
 
                     // Focusing the squelch slider also updates the status bar text and raises
-                    // SquelchSlider above overlapping controls, so the slider that has focus is
-                    // the one shown. CoarseSlider is handled the same way below.
+                    // keyerPitchSlider above overlapping controls, so the slider that has focus is
+                    // the one shown. keyerSpeedSlider is handled the same way below.
                     if (queueSpeech == EmbeddedStrings.ReadString(81169))
                     {
                         StatusLabel.Text = EmbeddedStrings.ReadString(70604);
-                        SquelchSlider.BringToFront();
+                        keyerPitchSlider.BringToFront();
                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(131193));
                     }
                     else if (queueSpeech == EmbeddedStrings.ReadString(81021))
                     {
                         StatusLabel.Text = EmbeddedStrings.ReadString(70593);
-                        CoarseSlider.BringToFront();
+                        keyerSpeedSlider.BringToFront();
                         SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(131274));
                     }
                     else
