@@ -24,7 +24,7 @@ namespace RadioControl
 			{
 				// Invoke blocks the calling thread until the UI thread has run this method again
 				// with the same reply.
-				object result = this.Invoke(new Action<string>(this.UpdateStatus), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateStatus), new object[]{response});
 				return;
 			}
 			else if (response.Substring(4, 1) == EmbeddedStrings.ReadString(23807))
@@ -96,7 +96,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateLockState), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateLockState), new object[]{response});
 				return;
 			}
 			
@@ -121,7 +121,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateMuteState), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateMuteState), new object[]{response});
 				return;
 			}
 			
@@ -141,14 +141,14 @@ namespace RadioControl
 			}
 		}
 
-		private void UpdateCoarseSlider(string response)
+		private void UpdateKeyerSpeedSlider(string response)
 		{
 			// Replies that arrive while the form is not active are dropped.
 			if (this.IsActive)
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateCoarseSlider), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateKeyerSpeedSlider), new object[]{response});
 					return;
 				}
 				else
@@ -157,8 +157,8 @@ namespace RadioControl
 					// The reply must still be at least three characters long, and the value must
 					// lie in the slider's range.
 					response = response.Substring(response.Length - 3);
-					this.CoarseSlider.Value = Convert.ToInt32(response.Substring(0, 3));
-					this.toolTip.SetToolTip(this.CoarseSlider, Convert.ToString(this.CoarseSlider.Value));
+					this.keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(0, 3));
+					this.toolTip.SetToolTip(this.keyerSpeedSlider, Convert.ToString(this.keyerSpeedSlider.Value));
 				}
 			}
 		}
@@ -216,7 +216,7 @@ namespace RadioControl
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateMemoryButton), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateMemoryButton), new object[]{response});
 					return;
 				}
 				else
@@ -254,7 +254,7 @@ namespace RadioControl
 			{
 				if (this.IsActive)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateStepSlider), new object[]{response});
 				}
 				return;
 			}
@@ -323,7 +323,7 @@ namespace RadioControl
 			{
 				if (this.InvokeRequired)
 				{
-					object result = this.Invoke(new Action<string>(this.UpdateOptionBoxes), new object[]{response});
+					this.Invoke(new Action<string>(this.UpdateOptionBoxes), new object[]{response});
 					return;
 				}
 				else if (CurrentMode == EmbeddedStrings.ReadString(42041) || CurrentMode == EmbeddedStrings.ReadString(42112))
@@ -400,7 +400,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateToneButton), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateToneButton), new object[]{response});
 				return;
 			}
 			else
@@ -448,7 +448,7 @@ namespace RadioControl
 		{
 			if (this.InvokeRequired)
 			{
-				object result = this.Invoke(new Action<string>(this.UpdateModeButton), new object[]{response});
+				this.Invoke(new Action<string>(this.UpdateModeButton), new object[]{response});
 				return;
 			}
 			else

@@ -152,11 +152,11 @@ namespace RadioControl
             }
         }
 
-        private void UpdateIndicatorStyle(string response)
+        private void UpdateKeyerButton(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateIndicatorStyle), new object[] { response });
+                this.Invoke(new Action<string>(UpdateKeyerButton), new object[] { response });
                 return;
             }
 
@@ -175,18 +175,18 @@ namespace RadioControl
 
         }
 
-        private void SetSignalLevel(string response)
+        private void SetKeyerSpeed(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetSignalLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetKeyerSpeed), new object[] { response });
                 return;
             }
 
             // Convert.ToInt32 throws FormatException on non-numeric text. The slider setter is
             // given the result directly, so a reading outside the slider's minimum and maximum
             // depends on ColorSlider's own handling.
-            ColorSlider10.Value = Convert.ToInt32(response.Substring(2, 3));
+            keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(2, 3));
 
             if (AutoRefresh)
             {
@@ -194,16 +194,16 @@ namespace RadioControl
             }
         }
 
-        private void SetSquelchLevel(string response)
+        private void SetKeyerPitch(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetSquelchLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetKeyerPitch), new object[] { response });
                 return;
             }
 
-            // Unlike the signal handler, this one updates ViewLabel only when AutoRefresh is off.
-            ColorSlider11.Value = Convert.ToInt32(response.Substring(2, 2));   // 00-99 //
+            // Unlike the speed handler, this one updates ViewLabel only when AutoRefresh is off.
+            keyerPitchSlider.Value = Convert.ToInt32(response.Substring(2, 2));   // 00-99 //
 
             if(!AutoRefresh)
             {
@@ -211,11 +211,11 @@ namespace RadioControl
             }
         }
 
-        private void UpdateOptionVisibility(string response)
+        private void UpdateLockLabels(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateOptionVisibility), new object[] { response });
+                this.Invoke(new Action<string>(UpdateLockLabels), new object[] { response });
                 return;
             }
 
@@ -272,23 +272,23 @@ namespace RadioControl
             }
         }
 
-        private void SetPowerLevel(string response)
+        private void SetMicGain(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetPowerLevel), new object[] { response });
+                this.Invoke(new Action<string>(SetMicGain), new object[] { response });
                 return;
             }
 
-            ColorSlider5.Value = Convert.ToInt32(response.Substring(2, 3));
+            micGainSlider.Value = Convert.ToInt32(response.Substring(2, 3));
 
         }
 
-        private void UpdateLockState(string response)
+        private void UpdateMonitorState(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateLockState), new object[] { response });
+                this.Invoke(new Action<string>(UpdateMonitorState), new object[] { response });
                 return;
             }
 
@@ -303,7 +303,7 @@ namespace RadioControl
                     if (response.Substring(5, 1) == EmbeddedStrings.ReadString(23807))
                     {
                         EnableCheckBox2.Checked = false;
-                        ColorSlider6.Enabled = false;
+                        monitorLevelSlider.Enabled = false;
                         RestartButton.ForeColor = inactiveColor;
                         RestartButton.FlatStyle = FlatStyle.Popup;
                     }
@@ -311,7 +311,7 @@ namespace RadioControl
                     else
                     {
                         EnableCheckBox2.Checked = true;
-                        ColorSlider6.Enabled = true;
+                        monitorLevelSlider.Enabled = true;
                     }
                 }
 
@@ -320,7 +320,7 @@ namespace RadioControl
                     // When the flag at index 2 does not match, the reply carries a three-digit
                     // level at index 3 instead of on/off flags, so only the slider value changes
                     // here.
-                    ColorSlider6.Value = Convert.ToInt32(response.Substring(3, 3));
+                    monitorLevelSlider.Value = Convert.ToInt32(response.Substring(3, 3));
                 }
 
             }
@@ -345,11 +345,11 @@ namespace RadioControl
 
         }
 
-        private void UpdateAutoMode(string response)
+        private void UpdateNoiseBlanker(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateAutoMode), new object[] { response });
+                this.Invoke(new Action<string>(UpdateNoiseBlanker), new object[] { response });
                 return;
             }
 
@@ -357,57 +357,57 @@ namespace RadioControl
             if (response.Substring(3, 1) == EmbeddedStrings.ReadString(17677))
             {
                 AutoScaleCheckBox.Checked = true;
-                ColorSlider18.Enabled = true;
+                noiseBlankerLevelSlider.Enabled = true;
             }
 
             else
             {
                 AutoScaleCheckBox.Checked = false;
-                ColorSlider18.Enabled = false;
+                noiseBlankerLevelSlider.Enabled = false;
             }
 
         }
 
-        private void SetOffsetValue(string response)
+        private void SetNoiseBlankerLevel(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetOffsetValue), new object[] { response });
+                this.Invoke(new Action<string>(SetNoiseBlankerLevel), new object[] { response });
                 return;
             }
 
             if (response.Substring(2, 1) == EmbeddedStrings.ReadString(23807))
             {
-                ColorSlider18.Value = Convert.ToInt32(response.Substring(3, 3));
+                noiseBlankerLevelSlider.Value = Convert.ToInt32(response.Substring(3, 3));
             }
         }
 
-        private void UpdateSplitMode(string response)
+        private void UpdateNoiseReduction(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(UpdateSplitMode), new object[] { response });
+                this.Invoke(new Action<string>(UpdateNoiseReduction), new object[] { response });
                 return;
             }
 
             if (response.Substring(3, 1) == EmbeddedStrings.ReadString(23807))
             {
                 ShowAxisCheckBox.Checked = false;
-                ColorSlider19.Enabled = false;
+                noiseReductionLevelSlider.Enabled = false;
             }
 
             else
             {
                 ShowAxisCheckBox.Checked = true;
-                ColorSlider19.Enabled = true;
+                noiseReductionLevelSlider.Enabled = true;
             }
         }
 
-        private void SetShiftValue(string response)
+        private void SetNoiseReductionLevel(string response)
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new Action<string>(SetShiftValue), new object[] { response });
+                this.Invoke(new Action<string>(SetNoiseReductionLevel), new object[] { response });
                 return;
             }
 
@@ -424,7 +424,7 @@ namespace RadioControl
                     TmpVal = EmbeddedStrings.ReadString(23438);
                 }
 
-                ColorSlider19.Value = Convert.ToInt32(TmpVal);
+                noiseReductionLevelSlider.Value = Convert.ToInt32(TmpVal);
             }
         }
 
@@ -541,10 +541,10 @@ namespace RadioControl
                 // to 123. A reply under three characters throws.
                 response = response.Substring(response.Length - 3);
 
-                ColorSlider10.Value = Convert.ToInt32(response.Substring(0, 3));
+                keyerSpeedSlider.Value = Convert.ToInt32(response.Substring(0, 3));
 
                 // The tooltip shows the value the slider holds after assignment, not the raw text.
-                sliderToolTip.SetToolTip(ColorSlider10, Convert.ToString(ColorSlider10.Value));
+                sliderToolTip.SetToolTip(keyerSpeedSlider, Convert.ToString(keyerSpeedSlider.Value));
 
             
             }
