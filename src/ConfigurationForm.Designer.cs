@@ -140,7 +140,7 @@ namespace RadioControl
             this.dataGrid1.Size = new System.Drawing.Size(238, 140);
             this.dataGrid1.RowHeadersVisible = false;
             this.dataGrid1.DataSource = this.dataTable1;
-            this.dataGrid1.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidatePriceCell);
+            this.dataGrid1.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid1_CellValidating);
             this.dataGrid1.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton1.Location = new System.Drawing.Point(4, 166);
             this.actionButton1.Size = new System.Drawing.Size(80, 24);
@@ -198,7 +198,7 @@ namespace RadioControl
             this.dataGrid3.Size = new System.Drawing.Size(238, 140);
             this.dataGrid3.RowHeadersVisible = false;
             this.dataGrid3.DataSource = this.dataTable3;
-            this.dataGrid3.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateLimitCell);
+            this.dataGrid3.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid3_CellValidating);
             this.dataGrid3.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton3.Location = new System.Drawing.Point(4, 166);
             this.actionButton3.Size = new System.Drawing.Size(80, 24);
@@ -256,7 +256,7 @@ namespace RadioControl
             this.dataGrid5.Size = new System.Drawing.Size(238, 140);
             this.dataGrid5.RowHeadersVisible = false;
             this.dataGrid5.DataSource = this.dataTable5;
-            this.dataGrid5.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateStockCell);
+            this.dataGrid5.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid5_CellValidating);
             this.dataGrid5.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton5.Location = new System.Drawing.Point(4, 166);
             this.actionButton5.Size = new System.Drawing.Size(80, 24);
@@ -285,7 +285,7 @@ namespace RadioControl
             this.dataGrid6.Size = new System.Drawing.Size(238, 140);
             this.dataGrid6.RowHeadersVisible = false;
             this.dataGrid6.DataSource = this.dataTable6;
-            this.dataGrid6.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateVolumeCell);
+            this.dataGrid6.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid6_CellValidating);
             this.dataGrid6.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton6.Location = new System.Drawing.Point(4, 166);
             this.actionButton6.Size = new System.Drawing.Size(80, 24);
@@ -343,7 +343,7 @@ namespace RadioControl
             this.dataGrid8.Size = new System.Drawing.Size(238, 140);
             this.dataGrid8.RowHeadersVisible = false;
             this.dataGrid8.DataSource = this.dataTable8;
-            this.dataGrid8.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateTaxCell);
+            this.dataGrid8.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid8_CellValidating);
             this.dataGrid8.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton8.Location = new System.Drawing.Point(4, 166);
             this.actionButton8.Size = new System.Drawing.Size(80, 24);
@@ -372,7 +372,7 @@ namespace RadioControl
             this.costGrid.Size = new System.Drawing.Size(238, 140);
             this.costGrid.RowHeadersVisible = false;
             this.costGrid.DataSource = this.dataTable9;
-            this.costGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateCostCell);
+            this.costGrid.CellValidating += new DataGridViewCellValidatingEventHandler(this.costGrid_CellValidating);
             this.costGrid.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton9.Location = new System.Drawing.Point(4, 166);
             this.actionButton9.Size = new System.Drawing.Size(80, 24);
@@ -401,7 +401,7 @@ namespace RadioControl
             this.costGrid2.Size = new System.Drawing.Size(238, 140);
             this.costGrid2.RowHeadersVisible = false;
             this.costGrid2.DataSource = this.dataTable10;
-            this.costGrid2.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateDiscountCell);
+            this.costGrid2.CellValidating += new DataGridViewCellValidatingEventHandler(this.costGrid2_CellValidating);
             this.costGrid2.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton10.Location = new System.Drawing.Point(4, 166);
             this.actionButton10.Size = new System.Drawing.Size(80, 24);
@@ -430,7 +430,7 @@ namespace RadioControl
             this.dataGrid11.Size = new System.Drawing.Size(238, 140);
             this.dataGrid11.RowHeadersVisible = false;
             this.dataGrid11.DataSource = this.dataTable11;
-            this.dataGrid11.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateWeightCell);
+            this.dataGrid11.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid11_CellValidating);
             this.dataGrid11.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton11.Location = new System.Drawing.Point(4, 166);
             this.actionButton11.Size = new System.Drawing.Size(80, 24);
@@ -459,7 +459,7 @@ namespace RadioControl
             this.dataGrid12.Size = new System.Drawing.Size(238, 140);
             this.dataGrid12.RowHeadersVisible = false;
             this.dataGrid12.DataSource = this.dataTable12;
-            this.dataGrid12.CellValidating += new DataGridViewCellValidatingEventHandler(this.ValidateShippingCell);
+            this.dataGrid12.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGrid12_CellValidating);
             this.dataGrid12.KeyPress += new KeyPressEventHandler(this.OnDigitKeyPress);
             this.actionButton12.Location = new System.Drawing.Point(4, 166);
             this.actionButton12.Size = new System.Drawing.Size(80, 24);

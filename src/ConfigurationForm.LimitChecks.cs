@@ -67,10 +67,10 @@ namespace RadioControl
 
         /// <summary>
         /// Validates one edited cell of dataGrid1, where column 0 holds the lower limit and column
-        /// 1 the upper. The same rules are repeated in each Validate...Cell handler below, each for
+        /// 1 the upper. The same rules are repeated in each ..._CellValidating handler below, each for
         /// its own grid.
         /// </summary>
-        private void ValidatePriceCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -145,10 +145,10 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Validates costGrid with the same rules as ValidatePriceCell: column 0 is the lower
+        /// Validates costGrid with the same rules as dataGrid1_CellValidating: column 0 is the lower
         /// limit, column 1 the upper, equal values pass, and empty input is refused.
         /// </summary>
-        private void ValidateCostCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void costGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -213,7 +213,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid8 with the same lower/upper rules as the other handlers.
         /// </summary>
-        private void ValidateTaxCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid8_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -280,7 +280,7 @@ namespace RadioControl
         /// Validates costGrid2 with the same rules: the lower limit may not exceed the upper, equal
         /// values pass, and empty input is refused.
         /// </summary>
-        private void ValidateDiscountCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void costGrid2_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -339,7 +339,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid12 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateShippingCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid12_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -399,7 +399,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid11 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateWeightCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid11_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -460,7 +460,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid6 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateVolumeCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid6_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -521,7 +521,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid5 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateStockCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid5_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -584,7 +584,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid3 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateLimitCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid3_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
