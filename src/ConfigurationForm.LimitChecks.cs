@@ -145,15 +145,15 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Validates costGrid with the same rules as dataGrid1_CellValidating: column 0 is the lower
+        /// Validates dataGrid9 with the same rules as dataGrid1_CellValidating: column 0 is the lower
         /// limit, column 1 the upper, equal values pass, and empty input is refused.
         /// </summary>
-        private void costGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid9_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
 
-                if (costGrid.Rows[e.RowIndex].IsNewRow)
+                if (dataGrid9.Rows[e.RowIndex].IsNewRow)
                 {
                     return;
                 }
@@ -161,25 +161,25 @@ namespace RadioControl
                 {
                     if (e.ColumnIndex == 1)
                     {
-                        String OldValue = costGrid[1, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(costGrid[0, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid9[1, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid9[0, e.RowIndex].Value.ToString()))
                         {
                             DialogResult DGRes;
                             DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection only restores the editor text. Validation is not
                             // cancelled.
-                            costGrid.EditingControl.Text = OldValue;
+                            dataGrid9.EditingControl.Text = OldValue;
 
                         }
                     }
                     else if (e.ColumnIndex == 0)
                     {
-                        String OldValue = costGrid[0, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(costGrid[1, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid9[0, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid9[1, e.RowIndex].Value.ToString()))
                         {
                             DialogResult DGRes;
                             DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
-                            costGrid.EditingControl.Text = OldValue;
+                            dataGrid9.EditingControl.Text = OldValue;
                         }
                     }
                 }
@@ -193,11 +193,11 @@ namespace RadioControl
                     {
                         // Empty input in column 1 restores column 1. Any other column is restored
                         // from column 0.
-                        costGrid.EditingControl.Text = costGrid[1, e.RowIndex].Value.ToString();
+                        dataGrid9.EditingControl.Text = dataGrid9[1, e.RowIndex].Value.ToString();
                     }
                     else
                     {
-                        costGrid.EditingControl.Text = costGrid[0, e.RowIndex].Value.ToString();
+                        dataGrid9.EditingControl.Text = dataGrid9[0, e.RowIndex].Value.ToString();
                     }
                 }
             }
@@ -277,15 +277,15 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Validates costGrid2 with the same rules: the lower limit may not exceed the upper, equal
+        /// Validates dataGrid10 with the same rules: the lower limit may not exceed the upper, equal
         /// values pass, and empty input is refused.
         /// </summary>
-        private void costGrid2_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid10_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
 
-                if (costGrid2.Rows[e.RowIndex].IsNewRow)
+                if (dataGrid10.Rows[e.RowIndex].IsNewRow)
                 {
                     return;
                 }
@@ -293,22 +293,22 @@ namespace RadioControl
                 {
                     if (e.ColumnIndex == 1)
                     {
-                        String OldValue = costGrid2[1, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(costGrid2[0, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid10[1, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid10[0, e.RowIndex].Value.ToString()))
                         {
                             MessageBox.Show(EmbeddedStrings.ReadString(7898));
-                            costGrid2.EditingControl.Text = OldValue;
+                            dataGrid10.EditingControl.Text = OldValue;
 
                         }
                     }
                     else if (e.ColumnIndex == 0)
                     {
-                        String OldValue = costGrid2[0, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(costGrid2[1, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid10[0, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid10[1, e.RowIndex].Value.ToString()))
                         {
                             DialogResult DGRes;
                             DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
-                            costGrid2.EditingControl.Text = OldValue;
+                            dataGrid10.EditingControl.Text = OldValue;
                         }
                     }
                 }
@@ -319,11 +319,11 @@ namespace RadioControl
 
                     if (e.ColumnIndex == 1)
                     {
-                        costGrid2.EditingControl.Text = costGrid2[1, e.RowIndex].Value.ToString();
+                        dataGrid10.EditingControl.Text = dataGrid10[1, e.RowIndex].Value.ToString();
                     }
                     else
                     {
-                        costGrid2.EditingControl.Text = costGrid2[0, e.RowIndex].Value.ToString();
+                        dataGrid10.EditingControl.Text = dataGrid10[0, e.RowIndex].Value.ToString();
                     }
                 }
             }

@@ -203,14 +203,14 @@ namespace RadioControl
         /// <summary>
         /// Same row deletion rule as dataGrid1, with a floor of two rows.
         /// </summary>
-        private void deleteCostGridRow_Click(object sender, System.EventArgs e)
+        private void deleteDataGrid9Row_Click(object sender, System.EventArgs e)
         {
-            foreach (System.Windows.Forms.DataGridViewCell cell in costGrid.SelectedCells)
+            foreach (System.Windows.Forms.DataGridViewCell cell in dataGrid9.SelectedCells)
             {
-                if (costGrid.RowCount > 2)
+                if (dataGrid9.RowCount > 2)
                 {
                     if (cell.Selected && !cell.OwningRow.IsNewRow)
-                    costGrid.Rows.RemoveAt(cell.RowIndex);
+                    dataGrid9.Rows.RemoveAt(cell.RowIndex);
                 }
                 else
                 {
@@ -241,15 +241,15 @@ namespace RadioControl
         /// <summary>
         /// Same row deletion rule as dataGrid1, with a floor of two rows.
         /// </summary>
-        private void deleteCostGrid2Row_Click(object sender, System.EventArgs e)
+        private void deleteDataGrid10Row_Click(object sender, System.EventArgs e)
         {
-            foreach (System.Windows.Forms.DataGridViewCell cell in costGrid2.SelectedCells)
+            foreach (System.Windows.Forms.DataGridViewCell cell in dataGrid10.SelectedCells)
             {
-                if (costGrid2.RowCount > 2)
+                if (dataGrid10.RowCount > 2)
                 {
                     if (cell.Selected && !cell.OwningRow.IsNewRow)
                     {
-                        costGrid2.Rows.RemoveAt(cell.RowIndex);
+                        dataGrid10.Rows.RemoveAt(cell.RowIndex);
                     }
                 }
                 else

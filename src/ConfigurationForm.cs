@@ -47,9 +47,9 @@ namespace RadioControl
         private Button actionButton12;
         private Label captionLabel8;
         private Label captionLabel9;
-        private DataGridView costGrid;
+        private DataGridView dataGrid9;
         private Panel sectionPanel8;
-        private DataGridView costGrid2;
+        private DataGridView dataGrid10;
         private Button actionButton13;
         private Label captionLabel10;
         private Panel sectionPanel9;
