@@ -51,7 +51,6 @@ namespace RadioControl
         /// </summary>
         private void OnDigitKeyPress(object sender, KeyPressEventArgs e)
         {
-            string s = e.KeyChar.ToString();
             if (char.IsDigit(e.KeyChar))
             {
             }
@@ -94,8 +93,7 @@ namespace RadioControl
                         String OldValue = dataGrid1[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid1[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection happens by rewriting the editor text to the previous
                             // value. e.Cancel is not set here, so the cell then leaves edit mode
                             // holding the old value.
@@ -110,18 +108,16 @@ namespace RadioControl
                         // is rejected.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid1[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid1.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
                     // An empty entry is always answered with a message, whichever column it is in.
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     // Column 1 gets its own stored value back. Every other column, including any
                     // beyond 1, is given the stored value of column 0.
@@ -164,8 +160,7 @@ namespace RadioControl
                         String OldValue = dataGrid9[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid9[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection only restores the editor text. Validation is not
                             // cancelled.
                             dataGrid9.EditingControl.Text = OldValue;
@@ -177,17 +172,15 @@ namespace RadioControl
                         String OldValue = dataGrid9[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid9[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid9.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -231,8 +224,7 @@ namespace RadioControl
                         String OldValue = dataGrid8[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid8[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid8.EditingControl.Text = OldValue;
 
                         }
@@ -251,9 +243,8 @@ namespace RadioControl
                 }
                 else
                 {
-                    DialogResult DGRes;
                    
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -306,8 +297,7 @@ namespace RadioControl
                         String OldValue = dataGrid10[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid10[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid10.EditingControl.Text = OldValue;
                         }
                     }
@@ -367,8 +357,7 @@ namespace RadioControl
                         String OldValue = dataGrid12[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid12[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid12.EditingControl.Text = OldValue;
                         }
                     }
@@ -415,8 +404,7 @@ namespace RadioControl
                         String OldValue = dataGrid11[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid11[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid11.EditingControl.Text = OldValue;
 
                         }
@@ -428,8 +416,7 @@ namespace RadioControl
                         // above the upper is refused.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid11[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid11.EditingControl.Text = OldValue;
                         }
                     }
@@ -476,8 +463,7 @@ namespace RadioControl
                         String OldValue = dataGrid6[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid6[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid6.EditingControl.Text = OldValue;
 
                         }
@@ -487,17 +473,15 @@ namespace RadioControl
                         String OldValue = dataGrid6[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid6[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid6.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -539,8 +523,7 @@ namespace RadioControl
                         // other column only. Other rows are not consulted, so ranges may overlap.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid5[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid5.EditingControl.Text = OldValue;
 
                         }
@@ -550,17 +533,15 @@ namespace RadioControl
                         String OldValue = dataGrid5[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid5[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid5.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -602,8 +583,7 @@ namespace RadioControl
                         // shown and the editor is reset. For 12 against 12 the edit is accepted.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid3[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid3.EditingControl.Text = OldValue;
 
                         }
@@ -613,17 +593,15 @@ namespace RadioControl
                         String OldValue = dataGrid3[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid3[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid3.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {

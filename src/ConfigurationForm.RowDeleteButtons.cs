@@ -424,10 +424,8 @@ namespace RadioControl
         }
         private void applySkinColors(object sender, System.EventArgs e)
         {
-            // This array is replaced at once by the result of GetSkinColors. Only the first two
-            // entries of the returned array are read.
-            Color[] colors = new Color[4];
-            colors = SkinPalette.GetSkinColors(colorPanel);
+            // Only the first two entries of the returned array are read.
+            Color[] colors = SkinPalette.GetSkinColors(colorPanel);
             // Index 0 becomes the highlight colour and index 1 the base colour, so the returned
             // array must hold at least two entries.
             highlightColor = colors[0];
