@@ -293,7 +293,7 @@ namespace RadioControl
             {
                 if (CityBox.TextLength != 3)
                 {
-                    DialogResult av = MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
+                    MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
                     return false;
                 }
                 else
@@ -328,7 +328,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        DialogResult br = MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
+                        MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
                         return false;
                     }
                 }
@@ -345,7 +345,7 @@ namespace RadioControl
             {
                 if (NameBox.TextLength != 3)
                 {
-                    DialogResult av = MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
+                    MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
                     return false;
                 }
                 else
@@ -357,7 +357,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        DialogResult bf = MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
+                        MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
                         return false;
                     }
                 }
@@ -378,7 +378,7 @@ namespace RadioControl
                     }
                     else
                     {
-                        DialogResult bx = MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
+                        MessageBox.Show(EmbeddedStrings.ReadString(125025), EmbeddedStrings.ReadString(125351));
                         return false;
                     }
                 }

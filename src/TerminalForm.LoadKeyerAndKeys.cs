@@ -132,15 +132,13 @@ namespace RadioControl
 
         private void OnTerminalShown(object sender, EventArgs e)
         {
-            Color[] col = new Color[4];
-            // The first array is replaced by the returned one; col[0] and col[1] assume it has at
-            // least two entries.
-            col = SkinPalette.GetSkinColors(logPanel);
+            // col[0] and col[1] assume the returned array has at least two entries.
+            Color[] col = SkinPalette.GetSkinColors(logPanel);
             highlightColor = col[0];
             menuBackColor = col[1];
 
             // Put focus in prime terminal Window so user can type immediately
-            Boolean hh = logBox.Focus();
+            logBox.Focus();
 
             // manual on
             pendingText = "M";
@@ -209,7 +207,7 @@ namespace RadioControl
                     ElmeLix.Properties.Settings.Default.WKConnected = false;
                     ElmeLix.Properties.Settings.Default.Save();
 
-                    DialogResult messageBoxResult3 = System.Windows.Forms.MessageBox.Show("WinKeyer failed to open.  Did you install the WinKeyer V3?");
+                    System.Windows.Forms.MessageBox.Show("WinKeyer failed to open.  Did you install the WinKeyer V3?");
                 }
             }
             else
@@ -240,7 +238,6 @@ namespace RadioControl
         private void PollKeyerPort(object sender, DoWorkEventArgs e)
         {
             Byte mask192Result = 0;            // Result of masking pot setting 
-            var worker = sender as BackgroundWorker;
 
             // Runs on a background worker until cancellation is requested; each branch checks
             // initWorker.CancellationPending before doing any work, so cancelling takes effect

@@ -83,7 +83,7 @@ namespace RadioControl
                 {
                     // Any failure while opening, such as a wrong path or a missing provider, shows
                     // the warning and returns false.
-                    DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(119360));
+                    MessageBox.Show(EmbeddedStrings.ReadString(119360));
                     return false;
                 }
 
@@ -215,7 +215,7 @@ namespace RadioControl
             }
             catch (Exception odogOugh)
             {
-                DialogResult uploadResult = MessageBox.Show(EmbeddedStrings.ReadString(120194) + odogOugh);
+                MessageBox.Show(EmbeddedStrings.ReadString(120194) + odogOugh);
                 return false;
             }
         }
@@ -327,7 +327,7 @@ namespace RadioControl
             }
             catch (Exception hmmOatmeal)
             {
-                DialogResult uploadResult = MessageBox.Show(EmbeddedStrings.ReadString(120672) + hmmOatmeal);
+                MessageBox.Show(EmbeddedStrings.ReadString(120672) + hmmOatmeal);
                 return false;
             }
         }

@@ -140,7 +140,7 @@ namespace RadioControl
       {
         if (String.IsNullOrEmpty(LogPath) || String.IsNullOrEmpty(ContactFilePath) || String.IsNullOrEmpty(BandText) || String.IsNullOrEmpty(GridSquare))
         {
-          DialogResult missingResult = MessageBox.Show(EmbeddedStrings.ReadString(124272));
+          MessageBox.Show(EmbeddedStrings.ReadString(124272));
           LookupButton.Enabled = false;
           IsLookupBlocked = true;
         }
@@ -327,7 +327,7 @@ namespace RadioControl
       }
       else
       {
-        DialogResult noCallResult = MessageBox.Show(EmbeddedStrings.ReadString(124821));
+        MessageBox.Show(EmbeddedStrings.ReadString(124821));
       }
     }
     private bool TrySaveQso()
@@ -374,7 +374,7 @@ namespace RadioControl
       var previousLoggingType = ElmeLix.Properties.Settings.Default.TypeOfLogging;
       LogSettingsForm settingsForm = new LogSettingsForm(this);
       settingsForm.StartPosition = FormStartPosition.CenterParent;
-      DialogResult result = settingsForm.ShowDialog(this);
+      settingsForm.ShowDialog(this);
       // Rows from one log target are not kept after switching to another, so the table is emptied
       // when the type changes.
       if (previousLoggingType != ElmeLix.Properties.Settings.Default.TypeOfLogging)
@@ -397,7 +397,7 @@ namespace RadioControl
         var opened = OpenHrdDatabase();
         if (!opened)
         {
-          DialogResult openResult = MessageBox.Show(EmbeddedStrings.ReadString(124897));
+          MessageBox.Show(EmbeddedStrings.ReadString(124897));
         }
       }
       else if (IsRepeaterMode)

@@ -182,7 +182,7 @@ namespace RadioControl {
             else
             {
 
-                DialogResult errorMessage2 = MessageBox.Show($"Please type your QRZ Username in the text or uncheck QRZ Display from this button.");
+                MessageBox.Show($"Please type your QRZ Username in the text or uncheck QRZ Display from this button.");
 
             }
         }
@@ -416,7 +416,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -453,7 +453,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -490,7 +490,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -565,7 +565,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -602,7 +602,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -639,7 +639,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -676,7 +676,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -713,7 +713,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -750,7 +750,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult result = MessageBox.Show("You need to select a button before trying to edit");
+                        MessageBox.Show("You need to select a button before trying to edit");
 
                     }
 
@@ -854,7 +854,7 @@ namespace RadioControl {
                 {
                     // Read and parse errors get the same message as a wrong root name, followed by
                     // the same relabel.
-                    DialogResult filerrormessage = MessageBox.Show("That File does not contain the Correct Settings for This Utility. Would you like to import from another file");
+                    MessageBox.Show("That File does not contain the Correct Settings for This Utility. Would you like to import from another file");
 
                     ApplyButtonTips();
 

@@ -139,7 +139,7 @@ namespace RadioControl
                         // all sent key-stokes are processed so we can restrict the use of certain characters in RTTY mode;
                         // if the incoming character happens to be a control character, then don't display it in the textbox;
 
-                        bool dummy1 = logBox.Focus();
+                        logBox.Focus();
 
                         SINGLE = text.Substring(i1, 1);
                 		// Convert.ToInt16 on a char gives its UTF-16 code. Only codes 32 to 123
@@ -161,10 +161,10 @@ namespace RadioControl
                     }
                     else
                     {
-                        bool dummy2 = logBox.Focus();
+                        logBox.Focus();
                         SINGLE = text.Substring(i1, 1);
                         logBox.AppendText(SINGLE);
-                        DataRow R42 = contactTable.Rows.Add(new object[] { SINGLE });
+                        contactTable.Rows.Add(new object[] { SINGLE });
                     }
                 }
                 // Setting the idle text first makes PerformClick take the start branch of
@@ -471,7 +471,7 @@ namespace RadioControl
         }
         private void OnFontClick(object sender, EventArgs e) {
             SendStyleForm styleForm = new SendStyleForm();
-            DialogResult result = styleForm.ShowDialog();
+            styleForm.ShowDialog();
             // Font and colours change only when the style form reports save. They are also copied
             // to fields so they can be stored later.
             if (styleForm.save)
@@ -574,9 +574,6 @@ namespace RadioControl
                 // WKEncoder send WPM command;
                 InstanceHolder.Instance.WriteBytes(0x02, b, 0, 0, 2);
             }
-            string s1 = speedTrackBar.Value.ToString();	// convert to a string to put leading zeroes;
-            // The value is padded to three digits, for example 7 becomes "007".
-            s1 = s1.PadLeft(3, '0');
             hintToolTip.SetToolTip(speedTrackBar, Convert.ToString(speedTrackBar.Value));
             infoLabel.Text = EmbeddedStrings.ReadString(119345) + Convert.ToString(speedTrackBar.Value);
 

@@ -95,7 +95,7 @@ namespace RadioControl
             // ShowDialog blocks, so the lock check below sees any change made in the settings
             // dialog.
             ownerForm = new KeyerSettingsForm(this);
-            DialogResult ac = ownerForm.ShowDialog();
+            ownerForm.ShowDialog();
             // While the frequency is locked the speed slider is disabled and no speed command is
             // sent to the keyer.
             if (IsFrequencyLocked)
@@ -142,7 +142,7 @@ namespace RadioControl
                     else if ((IsVerbose == true) && (ElmeLix.Properties.Settings.Default.WKSpeedEnable == true))
                     {
                         ClockLabel.Visible = true;
-                        int ag = InstanceHolder.Instance.ReadSpeedPot();
+                        InstanceHolder.Instance.ReadSpeedPot();
                     }
                 }
                 else
