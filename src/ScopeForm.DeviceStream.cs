@@ -24,7 +24,7 @@ namespace RadioControl
             ApiResult f;
             if ((f = LockDeviceApi()) != 0)
             {
-                DialogResult dialogResult = MessageBox.Show(EmbeddedStrings.ReadString(157046) + f);
+                MessageBox.Show(EmbeddedStrings.ReadString(157046) + f);
                 return false;
             }
 
@@ -86,8 +86,8 @@ namespace RadioControl
             // the API is closed before returning.
             if ((f = SdrplayApiSelectDevice(ref chosenDevice)) != 0)
             {
-                DialogResult dialogResult2 = MessageBox.Show(EmbeddedStrings.ReadString(157109) + f);
-                ApiResult num = SdrplayApiUnlockDeviceApi();
+                MessageBox.Show(EmbeddedStrings.ReadString(157109) + f);
+                SdrplayApiUnlockDeviceApi();
                 CloseApi();
                 return false;
             }
@@ -95,7 +95,7 @@ namespace RadioControl
             // The lock is released as soon as selection succeeds. All later calls run without it.
             if ((f = SdrplayApiUnlockDeviceApi()) != 0)
             {
-                DialogResult dialogResult3 = MessageBox.Show(EmbeddedStrings.ReadString(157046) + f);
+                MessageBox.Show(EmbeddedStrings.ReadString(157046) + f);
                 return false;
             }
 
@@ -115,13 +115,13 @@ namespace RadioControl
             // This overwrites the pointers zeroed just above, and ReadDeviceParams reads through
             // these new pointers.
             controlPointers = (ScopeForm.DeviceHandles)Marshal.PtrToStructure(deviceParamsPointer, typeof(ScopeForm.DeviceHandles));
-            bool flag = ReadDeviceParams();
+            ReadDeviceParams();
             // A failure from DebugEnable stops the open only when the result equals Success2. Any
             // other nonzero result is ignored.
             if ((f = DebugEnable(chosenDevice.DeviceHandle, 1u)) != 0 && f == ApiResult.Success2)
             {
                 MessageBox.Show(EmbeddedStrings.ReadString(157172));
-                ApiResult num = CloseApi();
+                CloseApi();
                 return false;
             }
 
@@ -318,24 +318,23 @@ namespace RadioControl
         {
             // running is cleared before uninit so it is already false while the stream shuts down.
             running = false;
-            ScopeForm.ApiResult num;
             ApiResult f;
             if ((f = SdrplayApiUninit(chosenDevice.DeviceHandle)) != 0)
             {
                 if (f == ApiResult.NotOpened)
                 {
-                    DialogResult dialogResult = MessageBox.Show(EmbeddedStrings.ReadString(157416));
+                    MessageBox.Show(EmbeddedStrings.ReadString(157416));
                 }
 
-                DialogResult dialogResult2 = MessageBox.Show(EmbeddedStrings.ReadString(157479) + f);
+                MessageBox.Show(EmbeddedStrings.ReadString(157479) + f);
                 return false;
             }
 
             // Release runs under the device API lock. The results of the lock, release and unlock
             // calls are not checked, so after a successful uninit this always returns true.
-            num = LockDeviceApi();
-            num = SdrplayApiReleaseDevice(ref chosenDevice);
-            num = SdrplayApiUnlockDeviceApi();
+            LockDeviceApi();
+            SdrplayApiReleaseDevice(ref chosenDevice);
+            SdrplayApiUnlockDeviceApi();
             return true;
 
         }
@@ -347,10 +346,10 @@ namespace RadioControl
         public bool ReleaseDevice()
         {
 
-            ApiResult result = LockDeviceApi();
-            result = SdrplayApiReleaseDevice(ref chosenDevice);
-            result = SdrplayApiUnlockDeviceApi();
-            result = CloseApi();
+            LockDeviceApi();
+            SdrplayApiReleaseDevice(ref chosenDevice);
+            SdrplayApiUnlockDeviceApi();
+            CloseApi();
             return true;
         }
     }

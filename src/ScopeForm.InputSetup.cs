@@ -217,7 +217,7 @@ namespace RadioControl {
 					}
 					catch (Exception)
 					{
-						DialogResult dialogResult = MessageBox.Show(EmbeddedStrings.ReadString(156724));
+						MessageBox.Show(EmbeddedStrings.ReadString(156724));
 					}
 				}
 			}

@@ -214,11 +214,11 @@ namespace RadioControl
             {
                 TransmitState.Active = true;
 
-                var llout = link.SendCommand(EmbeddedStrings.ReadString(40800), true);
+                link.SendCommand(EmbeddedStrings.ReadString(40800), true);
             }
             else
             {
-                string reply = link.SendCommand(EmbeddedStrings.ReadString(18089), true);
+                link.SendCommand(EmbeddedStrings.ReadString(18089), true);
             }
         }
 

@@ -40,7 +40,7 @@ namespace RadioControl {
                 case "3072000": {
                         this.Text = "Spectrum Scope (3.072 MHz)";
                         fifthFourierTransform.InputPin.Connect(complexSource.OutputPin);
-                        bool cy = complexFilter.InputPin.Connect(fifthFourierTransform.OutputPin);
+                        complexFilter.InputPin.Connect(fifthFourierTransform.OutputPin);
 
                         samplingRate = 3072000;
                         fifthFourierTransform.Order = 14;
@@ -56,7 +56,7 @@ namespace RadioControl {
                         if (DeviceModel == "NET SDR-IP K3(S)" || DeviceModel == "SDR-IP K3(S)") {
                             this.Text = "Spectrum Scope (192 kHz)";
                             fifthFourierTransform.InputPin.Connect(complexSource.OutputPin);
-                            bool cci = complexFilter.InputPin.Connect(fifthFourierTransform.OutputPin);
+                            complexFilter.InputPin.Connect(fifthFourierTransform.OutputPin);
 
                             samplingRate = 192000;
                             // For the SDR-IP path the input is wired to fifthFourierTransform, and
@@ -69,7 +69,7 @@ namespace RadioControl {
                             this.Text = "Spectrum Scope (192 kHz)";
                             complexFilter.InputPin.Connect(fourierOrder14.OutputPin);
                             fourierOrder14.InputPin.Connect(realToComplex.OutputPin);
-                            bool cyy = channelSplitter.InputPin.Connect(audioInput.OutputPin);
+                            channelSplitter.InputPin.Connect(audioInput.OutputPin);
                             samplingRate = 192000;
                             fourierOrder14.Order = 14;
                             BufferLength = 16384;
@@ -81,8 +81,8 @@ namespace RadioControl {
                 case "96000": {
                         this.Text = "Spectrum Scope (96 kHz)";
                         complexFilter.InputPin.Connect(fourierOrder13.OutputPin);
-                        bool cyyr = fourierOrder13.InputPin.Connect(realToComplex.OutputPin);
-                        bool cz1 = channelSplitter.InputPin.Connect(audioIn96k.OutputPin);
+                        fourierOrder13.InputPin.Connect(realToComplex.OutputPin);
+                        channelSplitter.InputPin.Connect(audioIn96k.OutputPin);
                         samplingRate = 96000;
                         // BufferLength tracks the transform size as 2 to the Order: order 12 gives
                         // 4096, 13 gives 8192, 14 gives 16384.
@@ -95,8 +95,8 @@ namespace RadioControl {
                 case "48000": {
                         this.Text = "Spectrum Scope (48 kHz)";
                         complexFilter.InputPin.Connect(fourierOrder12A.OutputPin);
-                        bool czj = fourierOrder12A.InputPin.Connect(realToComplex.OutputPin);
-                        bool cz4 = channelSplitter.InputPin.Connect(audioIn48k.OutputPin);
+                        fourierOrder12A.InputPin.Connect(realToComplex.OutputPin);
+                        channelSplitter.InputPin.Connect(audioIn48k.OutputPin);
                         samplingRate = 48000;
                         fourierOrder12A.Order = 12;
                         BufferLength = 4096;
@@ -107,8 +107,8 @@ namespace RadioControl {
                 case "44100": {
                         this.Text = "Spectrum Scope (44.1 kHz)";
                         complexFilter.InputPin.Connect(fourierOrder12B.OutputPin);
-                        bool czfp1 = fourierOrder12B.InputPin.Connect(realToComplex.OutputPin);
-                        bool czf9 = channelSplitter.InputPin.Connect(audioIn44k.OutputPin);
+                        fourierOrder12B.InputPin.Connect(realToComplex.OutputPin);
+                        channelSplitter.InputPin.Connect(audioIn44k.OutputPin);
                         samplingRate = 44100;
                         fourierOrder12B.Order = 12;
                         BufferLength = 4096;

@@ -207,7 +207,7 @@ namespace RadioControl {
                 // isDeviceLocked is cleared around ApplyParameterUpdate and set again afterwards,
                 // so the queued changes set beforehand are handled in that call.
                 isDeviceLocked = false;
-                bool updated = ApplyParameterUpdate();
+                ApplyParameterUpdate();
 
                 // The port is selected only after ApplyParameterUpdate has applied the sample rate
                 // and mode, and it is queued as a stream change for a later pass.
@@ -233,7 +233,7 @@ namespace RadioControl {
                 ActiveTunerGainReduction = OperatingMode.Single;
 
                 isDeviceLocked = false;
-                bool updated = ApplyParameterUpdate();
+                ApplyParameterUpdate();
                 isDeviceLocked = true;
                 return true;
             }
@@ -318,7 +318,7 @@ namespace RadioControl {
                     // The API is closed again only when the result is Success2; any other
                     // non-success result still leaves the API open and returns true.
                     if (result == ApiResult.Success2) {
-                        ApiResult closeResult = CloseApi();
+                        CloseApi();
                         return false;
                     }
                 }
@@ -328,7 +328,7 @@ namespace RadioControl {
 
         public bool ReleaseApi() {
             // The close result is ignored, so this always reports success.
-            ApiResult closeResult = CloseApi();
+            CloseApi();
             return true;
         }
 
@@ -337,12 +337,12 @@ namespace RadioControl {
 
             uint deviceCount = 0;
             // The result of the lock call is not checked; GetDevices is attempted regardless.
-            ApiResult lockResult = LockDeviceApi();
+            LockDeviceApi();
             // The device list is read while the device API is locked; on failure the lock is
             // released before returning so later calls are not blocked.
             if ((result = GetDevices(devices, &deviceCount, 16)) != ApiResult.Success) {
-                DialogResult answer = MessageBox.Show(EmbeddedStrings.ReadString(156948) + result);
-                ApiResult unlockResult = SdrplayApiUnlockDeviceApi();
+                MessageBox.Show(EmbeddedStrings.ReadString(156948) + result);
+                SdrplayApiUnlockDeviceApi();
                 return false;
             }
 
@@ -361,7 +361,7 @@ namespace RadioControl {
             // An unlock failure is reported but does not fail discovery, because the device list
             // has already been copied.
             if ((result = SdrplayApiUnlockDeviceApi()) != ApiResult.Success) {
-                DialogResult answer = MessageBox.Show(EmbeddedStrings.ReadString(156991) + result);
+                MessageBox.Show(EmbeddedStrings.ReadString(156991) + result);
             }
             return true;
         }
