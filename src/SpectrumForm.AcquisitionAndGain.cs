@@ -18,7 +18,7 @@ namespace RadioControl
         private void RunAcquisitionWorker(object sender, DoWorkEventArgs e)
         {
             var worker = sender as BackgroundWorker;
-            var connected = ((BasePin)complexOutput.OutputPin).Connect(((Mitov.SignalLab.FourierBaseComponent)fourier).InputPin);
+            ((BasePin)complexOutput.OutputPin).Connect(((Mitov.SignalLab.FourierBaseComponent)fourier).InputPin);
 
             (complexOutput as BasicGenericComplex).SendStartCommand(3072000);
             (GainSource as BasicGenericReal).SendStartCommand(192000);
@@ -181,7 +181,7 @@ namespace RadioControl
 
                             ChannelIfFrequency = 0;
                             ChannelRfFrequency = 1;
-                            var committed = CommitPendingChanges();
+                            CommitPendingChanges();
                         }
                         
 
@@ -205,7 +205,7 @@ namespace RadioControl
                             ChannelRfFrequency = 16;
 
                             RSPduo_Operating_Mode = OperatingMode.CapReceive;
-                            var committed = CommitPendingChanges();
+                            CommitPendingChanges();
                             // Setting this flag asks for the gain to be reapplied after the
                             // narrow-mode retune.
                             gainRefreshPending = true;
@@ -256,22 +256,22 @@ namespace RadioControl
                 if ( model == EmbeddedStrings.ReadString( 105402 ) )
                 {
                     ChannelLnaState = value;
-                    var committed = CommitPendingChanges();
+                    CommitPendingChanges();
                 }
                 else if ( model == EmbeddedStrings.ReadString( 105393 ) )
                 {
                     DeviceLnaState = value;
-                    var committed = CommitPendingChanges();
+                    CommitPendingChanges();
                 }
                 else if ( model == EmbeddedStrings.ReadString( 157572 ) )
                 {
                     TertiaryGainReduction = value;
-                    var committed = CommitPendingChanges();
+                    CommitPendingChanges();
                 }
                 else if ( model == EmbeddedStrings.ReadString( 157546 ) )
                 {
                     PortDecimation = value;
-                    var committed = CommitPendingChanges();
+                    CommitPendingChanges();
                 }
             }
         }
@@ -319,7 +319,7 @@ namespace RadioControl
                 }
 
             
-                var committed = CommitPendingChanges();
+                CommitPendingChanges();
 
             }
         }
@@ -406,12 +406,12 @@ namespace RadioControl
                             // frequencyOffsetKhz is divided by 1000 to convert it to MHz. Both
                             // branches currently compute the same value.
                             TunedFrequencyMhz = centerFreqMhz - frequencyOffsetKhz / 1000;
-                            var committed = CommitPendingChanges();
+                            CommitPendingChanges();
                         }
                         else
                         {
                             TunedFrequencyMhz = centerFreqMhz - (frequencyOffsetKhz) / 1000;
-                            var committed = CommitPendingChanges();
+                            CommitPendingChanges();
                         }
                     }
                 }

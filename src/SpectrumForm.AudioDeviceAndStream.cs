@@ -20,7 +20,7 @@ namespace RadioControl
                 // Both placeholder names and null are treated as no selection; the saved device
                 // setting is then left unchanged.
                 if (device_name == "None Selected" || device_name == "No Device" || device_name == null)
-                { DialogResult result_of_box1 = MessageBox.Show("No sound card is selected"); }
+                { MessageBox.Show("No sound card is selected"); }
                 else
                 {
                     try

@@ -21,7 +21,7 @@ namespace RadioControl
                 Bandwidth2 = BandwidthKind.Step1620;
                 LoMode = Delay2.Delay1536;
                 eventPending = false;
-                bool b = ProgramTuner();
+                ProgramTuner();
                 // The state pin is written after ProgramTuner here, but before it in the disable
                 // branch.
                 bandSettings.StatePin.PinFirst = '\u0001';
@@ -39,7 +39,7 @@ namespace RadioControl
                 Bandwidth2 = BandwidthKind.Zero;
                 LoMode = Delay2.Delay1536;
                 eventPending = false;
-                bool b = ProgramTuner();
+                ProgramTuner();
 
                 eventPending = true;
 				return true;
@@ -169,7 +169,7 @@ namespace RadioControl
         }
         public bool ReleaseDevice()
         {
-            ApiError err = CloseApi();
+            CloseApi();
 
             return true;
 
@@ -290,7 +290,7 @@ namespace RadioControl
             if ((err = sdrplay_api_SelectDevice(ref deviceParams)) != ApiError.Success)
             {
                 MessageBox.Show("Device Selection fail, error: " + err);
-                ApiError errP = UnlockDeviceApi();
+                UnlockDeviceApi();
                 CloseApi();
                 return false;
             }
@@ -323,7 +323,7 @@ namespace RadioControl
                 if (err == ApiError.Channel14)
                 {
                     MessageBox.Show("Waiting...");
-                    ApiError errP = CloseApi();
+                    CloseApi();
                     return false;
                 }                
             }

@@ -163,7 +163,7 @@ namespace RadioControl
 
         private void OpenHelpPage(object sender, System.EventArgs e)
         {
-            System.Diagnostics.Process m = System.Diagnostics.Process.Start("https://www.mitov.com/online-signal-plotting-tools/spectrum-analyzer");
+            System.Diagnostics.Process.Start("https://www.mitov.com/online-signal-plotting-tools/spectrum-analyzer");
         }
 
         private void OpenPopupWindow(object sender, System.EventArgs e)
@@ -387,11 +387,11 @@ namespace RadioControl
                 // For NetSdr connections, TransmitState is raised before the command goes out.
                 // StopTransmit lowers it again.
                 TransmitState.Active = true;
-                string xx = radioConnection.SendCommand(EmbeddedStrings.ReadString(40800), true);
+                radioConnection.SendCommand(EmbeddedStrings.ReadString(40800), true);
             }
             else
             {
-                string xx = radioConnection.SendCommand("SwitchMicPTT;", true);
+                radioConnection.SendCommand("SwitchMicPTT;", true);
             }
         }
 
@@ -414,7 +414,7 @@ namespace RadioControl
             {
                 try
                 {
-                    string xx = radioConnection.SendCommand(EmbeddedStrings.ReadString(40791), true);
+                    radioConnection.SendCommand(EmbeddedStrings.ReadString(40791), true);
                 }
                 catch
                 {
@@ -430,7 +430,7 @@ namespace RadioControl
             {
                 try
                 {
-                    string xx = radioConnection.SendCommand(EmbeddedStrings.ReadString(18206), true);
+                    radioConnection.SendCommand(EmbeddedStrings.ReadString(18206), true);
                 }
                 catch
                 {
