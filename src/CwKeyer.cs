@@ -474,7 +474,7 @@ namespace RadioControl
         {
             byte modeValue = 0x00;
             // Bit 0x40 is always set, whatever the saved settings.
-            modeValue = Convert.ToByte(modeValue | 0x40);
+            modeValue = Convert.ToByte(modeValue | ModePaddleEcho);
             string keyerMode = ElmeLix.Properties.Settings.Default.WKMode;
             // Only bits 0x10 and 0x20 are used to encode the keyer mode. A mode string that
             // matches none of the entries adds nothing beyond the fixed bits.
@@ -484,33 +484,33 @@ namespace RadioControl
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114592))
             {
-                modeValue = Convert.ToByte(modeValue | 0x10);
+                modeValue = Convert.ToByte(modeValue | KeyModeBits1);
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114622))
             {
-                modeValue = Convert.ToByte(modeValue | 0x20);
+                modeValue = Convert.ToByte(modeValue | KeyModeBits2);
             }
             else if (keyerMode == EmbeddedStrings.ReadString(114670))
             {
-                modeValue = Convert.ToByte(modeValue | 0x30);
+                modeValue = Convert.ToByte(modeValue | KeyModeBits3);
             }
 
             if (ElmeLix.Properties.Settings.Default.WKSwap)
             {
-                modeValue = Convert.ToByte(modeValue | 0x08);
+                modeValue = Convert.ToByte(modeValue | ModePaddleSwap);
             }
 
             // Bit 0x04 is always set, independent of any setting.
-            modeValue = Convert.ToByte(modeValue | 0x04);
+            modeValue = Convert.ToByte(modeValue | ModeSerialEcho);
 
             if (ElmeLix.Properties.Settings.Default.WKAutospace)
             {
-                modeValue = Convert.ToByte(modeValue | 0x02);
+                modeValue = Convert.ToByte(modeValue | ModeAutospace);
             }
 
             if (ElmeLix.Properties.Settings.Default.WKCTSpacing)
             {
-                modeValue = Convert.ToByte(modeValue | 0x01);
+                modeValue = Convert.ToByte(modeValue | ModeCtSpacing);
             }
 
             try
@@ -536,7 +536,7 @@ namespace RadioControl
 
                 if (ElmeLix.Properties.Settings.Default.WKPTTEnable)
                 {
-                    pinValue = Convert.ToByte(pinValue | 0x01);
+                    pinValue = Convert.ToByte(pinValue | PinPtt);
                     // With PTT enabled, exactly one of the two key outputs is chosen: 0x08 when
                     // port 1 is selected, otherwise 0x04.
                     if (ElmeLix.Properties.Settings.Default.WKPPTPort1)
@@ -564,11 +564,11 @@ namespace RadioControl
                     }
                     else if (ElmeLix.Properties.Settings.Default.WKUltimaticMode == EmbeddedStrings.ReadString(114821))
                     {
-                        pinValue = Convert.ToByte(pinValue | 0x80);
+                        pinValue = Convert.ToByte(pinValue | UltimaticDitPriority);
                     }
                     else
                     {
-                        pinValue = Convert.ToByte(pinValue | 0x40);
+                        pinValue = Convert.ToByte(pinValue | UltimaticDahPriority);
                     }
                 }
 
