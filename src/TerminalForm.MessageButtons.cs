@@ -789,9 +789,8 @@ namespace RadioControl {
                     DataSet dataSet = new DataSet();
 
                     {
-                        dataSet = new DataSet();
 
-                        XmlReadMode xmlReadMode = dataSet.ReadXml(XMLPath);
+                        dataSet.ReadXml(XMLPath);
 
 
                     }
