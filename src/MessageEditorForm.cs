@@ -148,8 +148,7 @@ namespace RadioControl
             try
             {
                 DataSet messages = new DataSet();
-                messages = new DataSet();
-                System.Data.XmlReadMode readMode = messages.ReadXml(fileName);
+                messages.ReadXml(fileName);
 
                 bool success = false;
                 if (messages.DataSetName == "TerminalMessages")
