@@ -26,9 +26,8 @@ namespace RadioControl
                 }
 
                 DataSet settingsData = new DataSet();
-                settingsData = new DataSet();
                 // Read the preferences file
-                XmlReadMode readMode = settingsData.ReadXml(settingsPath);
+                settingsData.ReadXml(settingsPath);
                 if ((settingsData.DataSetName == EmbeddedStrings.ReadString(272760)) || (settingsData.DataSetName == EmbeddedStrings.ReadString(272809)))
                 {
                     DataTable settingsTable = settingsData.Tables[EmbeddedStrings.ReadString(272862)];
