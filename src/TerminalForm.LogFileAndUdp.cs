@@ -300,7 +300,7 @@ namespace RadioControl
                     // The record is sent as ASCII, so any non-ASCII character in the logged fields
                     // is replaced before it is sent.
                     Byte[] controlSentDatagramString = Encoding.ASCII.GetBytes(cleanedString.ToString());
-                    int isSent = this.udpClient.Send(controlSentDatagramString, controlSentDatagramString.Length);
+                    this.udpClient.Send(controlSentDatagramString, controlSentDatagramString.Length);
 
                     // setup the receive thing
                     IPEndPoint remoteIpEndPoint = new IPEndPoint(IPAddress.Any, 0);
@@ -313,7 +313,7 @@ namespace RadioControl
                     // check that the reply confirms the log has been processed
                     if (!missionControlResponse.Contains(EmbeddedStrings.ReadString(11184)))
                     {
-                        DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(120280));
+                        MessageBox.Show(EmbeddedStrings.ReadString(120280));
                         return false;
                     }
                 }

@@ -61,7 +61,7 @@ namespace RadioControl
                   CommandBuffer = info2;
                   if (!IsLookupBlocked)
                   {
-                    DialogResult blockedResult = MessageBox.Show(EmbeddedStrings.ReadString(123353));
+                    MessageBox.Show(EmbeddedStrings.ReadString(123353));
                     // Blocking is one-way here. Later lookups are skipped and the last fields are
                     // reused until something clears the flag.
                     IsLookupBlocked = true;
@@ -81,7 +81,7 @@ namespace RadioControl
           }
           else if (LookupFields[13].Contains(EmbeddedStrings.ReadString(99544)))
           {
-            DialogResult keyResult = MessageBox.Show(EmbeddedStrings.ReadString(123669));
+            MessageBox.Show(EmbeddedStrings.ReadString(123669));
             // Clearing the key makes the next lookup start without a stored key.
             ApiKey = "";
           }
@@ -90,13 +90,13 @@ namespace RadioControl
             // This warning is shown once per form lifetime, whatever the number of later matches.
             if (!IsLookupWarned)
             {
-              DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(123805));
+              MessageBox.Show(EmbeddedStrings.ReadString(123805));
               IsLookupWarned = true;
             }
           }
           else
           {
-            DialogResult errorResult = MessageBox.Show(LookupFields[13]);
+            MessageBox.Show(LookupFields[13]);
           }
           DateTime stamp = DateTime.UtcNow;
           string utcFormat = EmbeddedStrings.ReadString(123290);
@@ -111,7 +111,7 @@ namespace RadioControl
         }
         else
         {
-          DialogResult emptyResult = MessageBox.Show(EmbeddedStrings.ReadString(124215));
+          MessageBox.Show(EmbeddedStrings.ReadString(124215));
           return false;
         }
       }

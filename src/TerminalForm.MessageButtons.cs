@@ -839,7 +839,7 @@ namespace RadioControl {
                     else
                     {
 
-                        DialogResult filerrormessage2 = MessageBox.Show("That File does not contain the Correct Settings for This Utility. Would you like to import from another file");
+                        MessageBox.Show("That File does not contain the Correct Settings for This Utility. Would you like to import from another file");
 
                         // After a rejected file, the button labels are redrawn from whatever
                         // buttonTips already held.

@@ -280,7 +280,7 @@ namespace RadioControl
                     isBusy = true;
 
                     isSaving = true;
-                    bool dummy3 = logBox.Focus();
+                    logBox.Focus();
 
                 }
                 else
@@ -295,7 +295,7 @@ namespace RadioControl
 
                     IsAutoLogging = true;
 
-                    bool dummy4 = logBox.Focus();
+                    logBox.Focus();
                     if (AutoRecord.Checked && callPrefix == EmbeddedStrings.ReadString(17680))
                 {
                     RetryAttempts = 0;
