@@ -213,9 +213,9 @@ namespace RadioControl
                 streamToFillAdifFile.Dispose();
                 return true;
             }
-            catch (Exception odogOugh)
+            catch (Exception ex)
             {
-                MessageBox.Show(EmbeddedStrings.ReadString(120194) + odogOugh);
+                MessageBox.Show(EmbeddedStrings.ReadString(120194) + ex);
                 return false;
             }
         }
@@ -325,9 +325,9 @@ namespace RadioControl
 
                 return true;
             }
-            catch (Exception hmmOatmeal)
+            catch (Exception ex)
             {
-                MessageBox.Show(EmbeddedStrings.ReadString(120672) + hmmOatmeal);
+                MessageBox.Show(EmbeddedStrings.ReadString(120672) + ex);
                 return false;
             }
         }
