@@ -174,7 +174,7 @@ namespace RadioControl
             {
                 if (f == ApiResult.Timeout)
                 {
-                    DialogResult dialogResult = MessageBox.Show(EmbeddedStrings.ReadString(157217));
+                    MessageBox.Show(EmbeddedStrings.ReadString(157217));
                     return false;
                 }
 

@@ -242,7 +242,7 @@ namespace RadioControl
                 {
                     // Send failures are swallowed so that closing the form cannot throw. The
                     // finally block still drops TransmitState.
-                    var reply = link.SendCommand(EmbeddedStrings.ReadString(40791), true);
+                    link.SendCommand(EmbeddedStrings.ReadString(40791), true);
                 }
                 catch { }
                 finally
