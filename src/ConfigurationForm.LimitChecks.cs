@@ -51,7 +51,6 @@ namespace RadioControl
         /// </summary>
         private void OnDigitKeyPress(object sender, KeyPressEventArgs e)
         {
-            string s = e.KeyChar.ToString();
             if (char.IsDigit(e.KeyChar))
             {
             }
@@ -67,10 +66,10 @@ namespace RadioControl
 
         /// <summary>
         /// Validates one edited cell of dataGrid1, where column 0 holds the lower limit and column
-        /// 1 the upper. The same rules are repeated in each Validate...Cell handler below, each for
+        /// 1 the upper. The same rules are repeated in each ..._CellValidating handler below, each for
         /// its own grid.
         /// </summary>
-        private void ValidatePriceCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -94,8 +93,7 @@ namespace RadioControl
                         String OldValue = dataGrid1[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid1[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection happens by rewriting the editor text to the previous
                             // value. e.Cancel is not set here, so the cell then leaves edit mode
                             // holding the old value.
@@ -110,18 +108,16 @@ namespace RadioControl
                         // is rejected.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid1[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid1.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
                     // An empty entry is always answered with a message, whichever column it is in.
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     // Column 1 gets its own stored value back. Every other column, including any
                     // beyond 1, is given the stored value of column 0.
@@ -145,15 +141,15 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Validates costGrid with the same rules as ValidatePriceCell: column 0 is the lower
+        /// Validates dataGrid9 with the same rules as dataGrid1_CellValidating: column 0 is the lower
         /// limit, column 1 the upper, equal values pass, and empty input is refused.
         /// </summary>
-        private void ValidateCostCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid9_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
 
-                if (costGrid.Rows[e.RowIndex].IsNewRow)
+                if (dataGrid9.Rows[e.RowIndex].IsNewRow)
                 {
                     return;
                 }
@@ -161,43 +157,40 @@ namespace RadioControl
                 {
                     if (e.ColumnIndex == 1)
                     {
-                        String OldValue = costGrid[1, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(costGrid[0, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid9[1, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid9[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             // Rejection only restores the editor text. Validation is not
                             // cancelled.
-                            costGrid.EditingControl.Text = OldValue;
+                            dataGrid9.EditingControl.Text = OldValue;
 
                         }
                     }
                     else if (e.ColumnIndex == 0)
                     {
-                        String OldValue = costGrid[0, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(costGrid[1, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid9[0, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid9[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
-                            costGrid.EditingControl.Text = OldValue;
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            dataGrid9.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
                         // Empty input in column 1 restores column 1. Any other column is restored
                         // from column 0.
-                        costGrid.EditingControl.Text = costGrid[1, e.RowIndex].Value.ToString();
+                        dataGrid9.EditingControl.Text = dataGrid9[1, e.RowIndex].Value.ToString();
                     }
                     else
                     {
-                        costGrid.EditingControl.Text = costGrid[0, e.RowIndex].Value.ToString();
+                        dataGrid9.EditingControl.Text = dataGrid9[0, e.RowIndex].Value.ToString();
                     }
                 }
             }
@@ -213,7 +206,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid8 with the same lower/upper rules as the other handlers.
         /// </summary>
-        private void ValidateTaxCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid8_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -231,8 +224,7 @@ namespace RadioControl
                         String OldValue = dataGrid8[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid8[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid8.EditingControl.Text = OldValue;
 
                         }
@@ -251,9 +243,8 @@ namespace RadioControl
                 }
                 else
                 {
-                    DialogResult DGRes;
                    
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -277,15 +268,15 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// Validates costGrid2 with the same rules: the lower limit may not exceed the upper, equal
+        /// Validates dataGrid10 with the same rules: the lower limit may not exceed the upper, equal
         /// values pass, and empty input is refused.
         /// </summary>
-        private void ValidateDiscountCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid10_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
 
-                if (costGrid2.Rows[e.RowIndex].IsNewRow)
+                if (dataGrid10.Rows[e.RowIndex].IsNewRow)
                 {
                     return;
                 }
@@ -293,22 +284,21 @@ namespace RadioControl
                 {
                     if (e.ColumnIndex == 1)
                     {
-                        String OldValue = costGrid2[1, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(costGrid2[0, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid10[1, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid10[0, e.RowIndex].Value.ToString()))
                         {
                             MessageBox.Show(EmbeddedStrings.ReadString(7898));
-                            costGrid2.EditingControl.Text = OldValue;
+                            dataGrid10.EditingControl.Text = OldValue;
 
                         }
                     }
                     else if (e.ColumnIndex == 0)
                     {
-                        String OldValue = costGrid2[0, e.RowIndex].Value.ToString();
-                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(costGrid2[1, e.RowIndex].Value.ToString()))
+                        String OldValue = dataGrid10[0, e.RowIndex].Value.ToString();
+                        if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid10[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
-                            costGrid2.EditingControl.Text = OldValue;
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            dataGrid10.EditingControl.Text = OldValue;
                         }
                     }
                 }
@@ -319,11 +309,11 @@ namespace RadioControl
 
                     if (e.ColumnIndex == 1)
                     {
-                        costGrid2.EditingControl.Text = costGrid2[1, e.RowIndex].Value.ToString();
+                        dataGrid10.EditingControl.Text = dataGrid10[1, e.RowIndex].Value.ToString();
                     }
                     else
                     {
-                        costGrid2.EditingControl.Text = costGrid2[0, e.RowIndex].Value.ToString();
+                        dataGrid10.EditingControl.Text = dataGrid10[0, e.RowIndex].Value.ToString();
                     }
                 }
             }
@@ -339,7 +329,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid12 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateShippingCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid12_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -367,8 +357,7 @@ namespace RadioControl
                         String OldValue = dataGrid12[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid12[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid12.EditingControl.Text = OldValue;
                         }
                     }
@@ -399,7 +388,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid11 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateWeightCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid11_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -415,8 +404,7 @@ namespace RadioControl
                         String OldValue = dataGrid11[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid11[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid11.EditingControl.Text = OldValue;
 
                         }
@@ -428,8 +416,7 @@ namespace RadioControl
                         // above the upper is refused.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid11[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid11.EditingControl.Text = OldValue;
                         }
                     }
@@ -460,7 +447,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid6 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateVolumeCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid6_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -476,8 +463,7 @@ namespace RadioControl
                         String OldValue = dataGrid6[1, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid6[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid6.EditingControl.Text = OldValue;
 
                         }
@@ -487,17 +473,15 @@ namespace RadioControl
                         String OldValue = dataGrid6[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid6[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid6.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -521,7 +505,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid5 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateStockCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid5_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -539,8 +523,7 @@ namespace RadioControl
                         // other column only. Other rows are not consulted, so ranges may overlap.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid5[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid5.EditingControl.Text = OldValue;
 
                         }
@@ -550,17 +533,15 @@ namespace RadioControl
                         String OldValue = dataGrid5[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid5[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid5.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {
@@ -584,7 +565,7 @@ namespace RadioControl
         /// <summary>
         /// Validates dataGrid3 with the same lower/upper and non-empty rules.
         /// </summary>
-        private void ValidateLimitCell(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dataGrid3_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             try
             {
@@ -602,8 +583,7 @@ namespace RadioControl
                         // shown and the editor is reset. For 12 against 12 the edit is accepted.
                         if (Convert.ToDouble(e.FormattedValue.ToString()) < Convert.ToDouble(dataGrid3[0, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(7898));
+                            MessageBox.Show(EmbeddedStrings.ReadString(7898));
                             dataGrid3.EditingControl.Text = OldValue;
 
                         }
@@ -613,17 +593,15 @@ namespace RadioControl
                         String OldValue = dataGrid3[0, e.RowIndex].Value.ToString();
                         if (Convert.ToDouble(e.FormattedValue.ToString()) > Convert.ToDouble(dataGrid3[1, e.RowIndex].Value.ToString()))
                         {
-                            DialogResult DGRes;
-                            DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8001));
+                            MessageBox.Show(EmbeddedStrings.ReadString(8001));
                             dataGrid3.EditingControl.Text = OldValue;
                         }
                     }
                 }
                 else
                 {
-                    DialogResult DGRes;
                     
-                    DGRes = MessageBox.Show(EmbeddedStrings.ReadString(8102));
+                    MessageBox.Show(EmbeddedStrings.ReadString(8102));
 
                     if (e.ColumnIndex == 1)
                     {

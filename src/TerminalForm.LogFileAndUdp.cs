@@ -83,7 +83,7 @@ namespace RadioControl
                 {
                     // Any failure while opening, such as a wrong path or a missing provider, shows
                     // the warning and returns false.
-                    DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(119360));
+                    MessageBox.Show(EmbeddedStrings.ReadString(119360));
                     return false;
                 }
 
@@ -213,9 +213,9 @@ namespace RadioControl
                 streamToFillAdifFile.Dispose();
                 return true;
             }
-            catch (Exception odogOugh)
+            catch (Exception ex)
             {
-                DialogResult uploadResult = MessageBox.Show(EmbeddedStrings.ReadString(120194) + odogOugh);
+                MessageBox.Show(EmbeddedStrings.ReadString(120194) + ex);
                 return false;
             }
         }
@@ -300,7 +300,7 @@ namespace RadioControl
                     // The record is sent as ASCII, so any non-ASCII character in the logged fields
                     // is replaced before it is sent.
                     Byte[] controlSentDatagramString = Encoding.ASCII.GetBytes(cleanedString.ToString());
-                    int isSent = this.udpClient.Send(controlSentDatagramString, controlSentDatagramString.Length);
+                    this.udpClient.Send(controlSentDatagramString, controlSentDatagramString.Length);
 
                     // setup the receive thing
                     IPEndPoint remoteIpEndPoint = new IPEndPoint(IPAddress.Any, 0);
@@ -313,7 +313,7 @@ namespace RadioControl
                     // check that the reply confirms the log has been processed
                     if (!missionControlResponse.Contains(EmbeddedStrings.ReadString(11184)))
                     {
-                        DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(120280));
+                        MessageBox.Show(EmbeddedStrings.ReadString(120280));
                         return false;
                     }
                 }
@@ -325,9 +325,9 @@ namespace RadioControl
 
                 return true;
             }
-            catch (Exception hmmOatmeal)
+            catch (Exception ex)
             {
-                DialogResult uploadResult = MessageBox.Show(EmbeddedStrings.ReadString(120672) + hmmOatmeal);
+                MessageBox.Show(EmbeddedStrings.ReadString(120672) + ex);
                 return false;
             }
         }

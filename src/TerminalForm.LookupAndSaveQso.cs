@@ -61,7 +61,7 @@ namespace RadioControl
                   CommandBuffer = info2;
                   if (!IsLookupBlocked)
                   {
-                    DialogResult blockedResult = MessageBox.Show(EmbeddedStrings.ReadString(123353));
+                    MessageBox.Show(EmbeddedStrings.ReadString(123353));
                     // Blocking is one-way here. Later lookups are skipped and the last fields are
                     // reused until something clears the flag.
                     IsLookupBlocked = true;
@@ -81,7 +81,7 @@ namespace RadioControl
           }
           else if (LookupFields[13].Contains(EmbeddedStrings.ReadString(99544)))
           {
-            DialogResult keyResult = MessageBox.Show(EmbeddedStrings.ReadString(123669));
+            MessageBox.Show(EmbeddedStrings.ReadString(123669));
             // Clearing the key makes the next lookup start without a stored key.
             ApiKey = "";
           }
@@ -90,13 +90,13 @@ namespace RadioControl
             // This warning is shown once per form lifetime, whatever the number of later matches.
             if (!IsLookupWarned)
             {
-              DialogResult warnResult = MessageBox.Show(EmbeddedStrings.ReadString(123805));
+              MessageBox.Show(EmbeddedStrings.ReadString(123805));
               IsLookupWarned = true;
             }
           }
           else
           {
-            DialogResult errorResult = MessageBox.Show(LookupFields[13]);
+            MessageBox.Show(LookupFields[13]);
           }
           DateTime stamp = DateTime.UtcNow;
           string utcFormat = EmbeddedStrings.ReadString(123290);
@@ -111,7 +111,7 @@ namespace RadioControl
         }
         else
         {
-          DialogResult emptyResult = MessageBox.Show(EmbeddedStrings.ReadString(124215));
+          MessageBox.Show(EmbeddedStrings.ReadString(124215));
           return false;
         }
       }
@@ -140,7 +140,7 @@ namespace RadioControl
       {
         if (String.IsNullOrEmpty(LogPath) || String.IsNullOrEmpty(ContactFilePath) || String.IsNullOrEmpty(BandText) || String.IsNullOrEmpty(GridSquare))
         {
-          DialogResult missingResult = MessageBox.Show(EmbeddedStrings.ReadString(124272));
+          MessageBox.Show(EmbeddedStrings.ReadString(124272));
           LookupButton.Enabled = false;
           IsLookupBlocked = true;
         }
@@ -327,7 +327,7 @@ namespace RadioControl
       }
       else
       {
-        DialogResult noCallResult = MessageBox.Show(EmbeddedStrings.ReadString(124821));
+        MessageBox.Show(EmbeddedStrings.ReadString(124821));
       }
     }
     private bool TrySaveQso()
@@ -374,7 +374,7 @@ namespace RadioControl
       var previousLoggingType = ElmeLix.Properties.Settings.Default.TypeOfLogging;
       LogSettingsForm settingsForm = new LogSettingsForm(this);
       settingsForm.StartPosition = FormStartPosition.CenterParent;
-      DialogResult result = settingsForm.ShowDialog(this);
+      settingsForm.ShowDialog(this);
       // Rows from one log target are not kept after switching to another, so the table is emptied
       // when the type changes.
       if (previousLoggingType != ElmeLix.Properties.Settings.Default.TypeOfLogging)
@@ -397,7 +397,7 @@ namespace RadioControl
         var opened = OpenHrdDatabase();
         if (!opened)
         {
-          DialogResult openResult = MessageBox.Show(EmbeddedStrings.ReadString(124897));
+          MessageBox.Show(EmbeddedStrings.ReadString(124897));
         }
       }
       else if (IsRepeaterMode)
