@@ -320,12 +320,12 @@ namespace RadioControl
                             if (message.Substring(6, 1) == EmbeddedStrings.ReadString(17677))
                             {
                                 autoApplyCheckBox.Checked = true;
-                                ((Control)notchSlider).Enabled = true;
+                                notchSlider.Enabled = true;
                             }
                             else
                             {
                                 autoApplyCheckBox.Checked = false;
-                                ((Control)notchSlider).Enabled = false;
+                                notchSlider.Enabled = false;
                             }
                         }
                         else if (message.Substring(3, 1) == EmbeddedStrings.ReadString(17677))
@@ -390,11 +390,11 @@ namespace RadioControl
                 }
             }
         }
-        private void UpdateToneState(string message)
+        private void UpdateContourApf(string message)
         {
             if (this.InvokeRequired)
             {
-                object result = this.Invoke(new Action<string>(UpdateToneState), new object[] { message });
+                object result = this.Invoke(new Action<string>(UpdateContourApf), new object[] { message });
             }
             else
             {
@@ -418,7 +418,7 @@ namespace RadioControl
                             if(message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
                                 invertCheckBox.Checked = false;
-                                ((Control)agcSlider).Enabled = false;
+                                contourSlider.Enabled = false;
                                 outputErrorLabel.Text = "";
                                 // lastResponse keeps track of the AGC switch state that was last
                                 // shown.
@@ -427,29 +427,29 @@ namespace RadioControl
                             else if (message.Substring(7, 1) == EmbeddedStrings.ReadString(17677))
                             {
                                 invertCheckBox.Checked = true;
-                                ((Control)agcSlider).Enabled = true;
+                                contourSlider.Enabled = true;
                                 lastResponse = EmbeddedStrings.ReadString(69707);
                             }
                         }
                         else if (toneKey == EmbeddedStrings.ReadString(17677))
                         {
-                            ((Control)agcSlider).Enabled = true;
+                            contourSlider.Enabled = true;
                             // The four digits at offset 4 are used as they stand for the AGC
                             // level, unlike the ratio level, which is shifted by 25.
-                            agcSlider.Value = Convert.ToInt32(message.Substring(4, 4));
-                            outputErrorLabel.Text = Convert.ToString(agcSlider.Value) + EmbeddedStrings.ReadString(69702);
+                            contourSlider.Value = Convert.ToInt32(message.Substring(4, 4));
+                            outputErrorLabel.Text = Convert.ToString(contourSlider.Value) + EmbeddedStrings.ReadString(69702);
                         }
                         else if (toneKey == EmbeddedStrings.ReadString(17654))
                         {
                             if (message.Substring(7, 1) == EmbeddedStrings.ReadString(23807))
                             {
-                                ((Control)ratioSlider).Enabled = false;
+                                apfSlider.Enabled = false;
                                 modeCheckBox.Checked = false;
                                 outputValueLabel.Text = "";
                             }
                             else
                             {
-                                ((Control)ratioSlider).Enabled = true;
+                                apfSlider.Enabled = true;
                                 modeCheckBox.Checked = true;
                             }
                         }
@@ -459,8 +459,8 @@ namespace RadioControl
                             // the slider value, so a field of 0025 puts the slider at 0 and 0100
                             // puts it at 75; the label then shows the shifted value times
                             // CodeLength.
-                            ratioSlider.Value = Convert.ToInt32(message.Substring(4, 4)) - 25;
-                            outputValueLabel.Text = Convert.ToString(ratioSlider.Value * CodeLength) + EmbeddedStrings.ReadString(69702);
+                            apfSlider.Value = Convert.ToInt32(message.Substring(4, 4)) - 25;
+                            outputValueLabel.Text = Convert.ToString(apfSlider.Value * CodeLength) + EmbeddedStrings.ReadString(69702);
                         }
                     }
                     catch (Exception)
@@ -477,9 +477,9 @@ namespace RadioControl
             else
             {
                 // The label is cleared and the ratio controls are turned off together, matching
-                // the off branch for the ratio flag in UpdateToneState.
+                // the off branch for the ratio flag in UpdateContourApf.
                 outputValueLabel.Text = "";
-                ((Control)ratioSlider).Enabled = false;
+                apfSlider.Enabled = false;
                 modeCheckBox.Checked = false;
             }
         }

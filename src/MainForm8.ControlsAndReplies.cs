@@ -34,9 +34,9 @@ namespace RadioControl
         private void RelayUpdate(string response) => SetStatusIndicator(response.Substring(2, 1));
 
         /// <summary>
-        /// Keyer pitch reply: the last three characters set SquelchSlider, which sends the pitch.
+        /// Keyer pitch reply: the last three characters set keyerPitchSlider, which sends the pitch.
         /// </summary>
-        private void UpdateSecondSlider(string response) => SetSliderFromReply(UpdateSecondSlider, SquelchSlider, response);
+        private void UpdateSecondSlider(string response) => SetSliderFromReply(UpdateSecondSlider, keyerPitchSlider, response);
 
         /// <summary>
         /// Noise blanker level reply, on noiseLimiterSlider, which sends the level.

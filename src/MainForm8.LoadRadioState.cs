@@ -563,8 +563,8 @@ namespace RadioControl
                     labelSegmentedB1.Text = EmbeddedStrings.ReadString(17616);
                     // The squelch range is 0–15 for this model, and bandwidth runs 0–31 instead of
                     // 0–23.
-                    SquelchSlider.Maximum = 15;
-                    SquelchSlider.MouseWheelBarPartitions = 15;
+                    keyerPitchSlider.Maximum = 15;
+                    keyerPitchSlider.MouseWheelBarPartitions = 15;
                     SlotButton1.Enabled = false;
                     slotFiveButton.Enabled = false;
                     bandwidthSlider.Minimum = 0;
@@ -1019,7 +1019,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52035)))
                 {
-                    UpdateCoarseSlider(text);
+                    UpdateKeyerSpeedSlider(text);
                     ksKeyerSpeed = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52040), false);

@@ -477,7 +477,7 @@ namespace RadioControl {
                             UpdateButtonStyle(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52035)) {
                             ksKeyerSpeed = response;
-                            UpdateCoarseSlider(response);
+                            UpdateKeyerSpeedSlider(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52047)) {
                             lkLock = response;
                             UpdateLockState(response);

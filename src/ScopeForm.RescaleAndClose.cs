@@ -214,11 +214,11 @@ namespace RadioControl
             {
                 TransmitState.Active = true;
 
-                var llout = link.SendCommand(EmbeddedStrings.ReadString(40800), true);
+                link.SendCommand(EmbeddedStrings.ReadString(40800), true);
             }
             else
             {
-                string reply = link.SendCommand(EmbeddedStrings.ReadString(18089), true);
+                link.SendCommand(EmbeddedStrings.ReadString(18089), true);
             }
         }
 
@@ -242,7 +242,7 @@ namespace RadioControl
                 {
                     // Send failures are swallowed so that closing the form cannot throw. The
                     // finally block still drops TransmitState.
-                    var reply = link.SendCommand(EmbeddedStrings.ReadString(40791), true);
+                    link.SendCommand(EmbeddedStrings.ReadString(40791), true);
                 }
                 catch { }
                 finally
