@@ -1,8 +1,7 @@
 namespace RadioControl
 {
     /// <summary>
-    /// NetworkMonitor's counters for one socket. LogViewerForm reads some of them under its own
-    /// names; those names read the counter the monitor keeps.
+    /// NetworkMonitor's counters for one socket.
     /// </summary>
     public class CounterEntry
     {
@@ -23,15 +22,7 @@ namespace RadioControl
         public bool StallFlagged;
         public long AgeMs;
 
-        public long MessageCount => SampleCount;
-        public long SentCount => SendCount;
-        public long LastActivityMs => LastSeenTick;
-        public long DropCount => MissedSamples;
-        public long GapCount => BurstCount;
-        public long DuplicateCount => RepeatCount;
-        public long TimeoutCount => StallCount;
         public long ErrorCount => FailureCount + SocketErrorCount;
-        public long LatencyMs => AgeMs;
         public long ReconnectCount;
         public long RetryDelayMs;
         public bool IsConnecting;

@@ -176,11 +176,11 @@ namespace RadioControl
                         // Math.Max clamps to zero so a counter that drops below its recorded
                         // baseline never shows a negative rate.
                         rateTexts[i] = elapsedSeconds > 0
-                            ? Math.Max(0, (channel.MessageCount - lastRateCounts[i]) / elapsedSeconds).ToString(EmbeddedStrings.ReadString(23807))
+                            ? Math.Max(0, (channel.SampleCount - lastRateCounts[i]) / elapsedSeconds).ToString(EmbeddedStrings.ReadString(23807))
                             : EmbeddedStrings.ReadString(23513);
                         // The baseline is taken only on sampling ticks, so the next rate covers
                         // the whole interval since the previous sample.
-                        lastRateCounts[i] = channel.MessageCount;
+                        lastRateCounts[i] = channel.SampleCount;
                     }
 
                     string statusText;
@@ -205,12 +205,12 @@ namespace RadioControl
                         statusText = EmbeddedStrings.ReadString(97262);
                         rowColor = ErrorColor;
                     }
-                    else if (channel.LastActivityMs < 0)
+                    else if (channel.LastSeenTick < 0)
                     {
                         statusText = EmbeddedStrings.ReadString(97277);
                         rowColor = WarnColor;
                     }
-                    else if (channel.ErrorCount > 0 || channel.DropCount > 0 || channel.TimeoutCount > 0 || channel.ReconnectCount > 0)
+                    else if (channel.ErrorCount > 0 || channel.MissedSamples > 0 || channel.StallCount > 0 || channel.ReconnectCount > 0)
                     {
                         statusText = EmbeddedStrings.ReadString(97310);
                         rowColor = WarnColor;
@@ -221,18 +221,18 @@ namespace RadioControl
                         rowColor = OkColor;
                     }
 
-                    SetSubItemText(item, 1, channel.MessageCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 2, showSent ? channel.SentCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 1, channel.SampleCount.ToString(EmbeddedStrings.ReadString(97345)));
+                    SetSubItemText(item, 2, showSent ? channel.SendCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 3, rateTexts[i]);
                     // A negative LastActivityMs means nothing has been seen yet. Any other value
                     // is turned into an age against the same clock used for nowMs.
-                    SetSubItemText(item, 4, channel.LastActivityMs < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastActivityMs));
-                    SetSubItemText(item, 5, showDetail ? channel.DropCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
-                    SetSubItemText(item, 6, showDetail ? channel.GapCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
-                    SetSubItemText(item, 7, showDetail ? channel.DuplicateCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 4, channel.LastSeenTick < 0 ? EmbeddedStrings.ReadString(97350) : FormatAge(nowMs - channel.LastSeenTick));
+                    SetSubItemText(item, 5, showDetail ? channel.MissedSamples.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 6, showDetail ? channel.BurstCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
+                    SetSubItemText(item, 7, showDetail ? channel.RepeatCount.ToString(EmbeddedStrings.ReadString(97345)) : "");
                     SetSubItemText(item, 8, channel.ReconnectCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 9, channel.TimeoutCount.ToString(EmbeddedStrings.ReadString(97345)));
-                    SetSubItemText(item, 10, channel.LatencyMs > 0 ? channel.LatencyMs + EmbeddedStrings.ReadString(97361) : "");
+                    SetSubItemText(item, 9, channel.StallCount.ToString(EmbeddedStrings.ReadString(97345)));
+                    SetSubItemText(item, 10, channel.AgeMs > 0 ? channel.AgeMs + EmbeddedStrings.ReadString(97361) : "");
                     SetSubItemText(item, 11, channel.ErrorCount.ToString(EmbeddedStrings.ReadString(97345)));
                     SetSubItemText(item, 12, statusText);
 
@@ -263,11 +263,11 @@ namespace RadioControl
                                         + EmbeddedStrings.ReadString(97623) + snapshot.StatusText
                                         + EmbeddedStrings.ReadString(97662) + NetworkMonitor.logFilePath;
             monitorStatusLabel.Text = snapshot.IsRunning
-                ? EmbeddedStrings.ReadString(97722) + snapshot.TargetHost
+                ? EmbeddedStrings.ReadString(97722) + snapshot.TargetAddress
                   + EmbeddedStrings.ReadString(97749) + snapshot.LossPercent.ToString(EmbeddedStrings.ReadString(97770)) + EmbeddedStrings.ReadString(97775)
                 : EmbeddedStrings.ReadString(97695);
             uptimeLabel.Text = EmbeddedStrings.ReadString(97778) + NetworkMonitor.FormatDuration(snapshot.UptimeMs);
-            lastEventLabel.Text = EmbeddedStrings.ReadString(97785) + snapshot.LastEventText;
+            lastEventLabel.Text = EmbeddedStrings.ReadString(97785) + snapshot.LastReport;
         }
 
         #endregion
@@ -299,7 +299,7 @@ namespace RadioControl
                     // The sequence advances even for entries that are hidden, so filtered Info
                     // entries are not fetched again on the next tick. Showing them later needs a
                     // full ReloadLog.
-                    lastLogSequence = entry.Sequence;
+                    lastLogSequence = entry.Id;
                     if (hideInfoCheckBox.Checked && entry.Level == LogLevel.Info)
                         continue;
                     logListView.Items.Add(CreateLogItem(entry));
@@ -324,9 +324,9 @@ namespace RadioControl
         {
             var item = new ListViewItem(entry.Timestamp.ToString(EmbeddedStrings.ReadString(97808)));
             item.SubItems.Add(entry.Level.ToString());
-            var sourceItem = item.SubItems.Add(entry.Source);
-            var messageItem = item.SubItems.Add(entry.Message);
-            item.ToolTipText = entry.Message;
+            var sourceItem = item.SubItems.Add(entry.Channel);
+            var messageItem = item.SubItems.Add(entry.Message2);
+            item.ToolTipText = entry.Message2;
 
             if (entry.Level == LogLevel.Error)
             {

@@ -23,36 +23,6 @@ namespace RadioControl
         /// </summary>
         public bool SwapVfoEnabled;
         public bool SwapVfoActive;
-        public bool TranslateVfoCommands => SwapVfoEnabled;
-        public bool altCommandMode => SwapVfoEnabled;
-        public bool TranslateVfoA => SwapVfoActive;
-        public bool altCommandRemap => SwapVfoActive;
-
-        // MainForm4 starts the loop of an aux port when that port is connected; each loop asks
-        // under its own name.
-        public bool AuxCommandsEnabled => IsAuxPort2Connected;
-        public bool AuxLoopEnabled => IsAuxPort3Connected;
-        public bool AuxPortEnabled => IsAuxPort4Connected;
-
-        // The names MainForm4 uses for SendCommand.
-        public string Read(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string incomingCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string ExecuteCommand(string command, bool waitForReply) => SendCommand(command, waitForReply);
-        public string SendCommandGetResponse(string command, bool waitForReply) => SendCommand(command, waitForReply);
-
-        // An aux program's power requests (state read, switch-on), under the name each aux loop uses.
-        public void SetTransmitting() => QueryPower();
-        public void SetReceiving() => PowerOn();
-        public void HandleAuxRequestA() => QueryPower();
-        public void HandleAuxRequestB() => PowerOn();
-        public void InvokeFirstRemoteAction() => QueryPower();
-        public void InvokeSecondRemoteAction() => PowerOn();
-        public void HandleRemoteCommandA() => QueryPower();
-        public void HandleRemoteCommandB() => PowerOn();
-        public void ScanUp() => QueryPower();
-        public void ScanDown() => PowerOn();
-        public void HandleNetworkEventA() => QueryPower();
-        public void HandleNetworkEventB() => PowerOn();
 
         /// <summary>
         /// Reads again whether the radio's port and the aux ports are open.

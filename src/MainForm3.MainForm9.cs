@@ -22,29 +22,6 @@ namespace RadioControl
         /// </summary>
         public bool KenwoodToYaesu;
         public bool RTXInvertFrequency;
-        public bool RewriteFrequencyReplies { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
-        public bool FrequencyPatchEnabled { get => KenwoodToYaesu; set => KenwoodToYaesu = value; }
-        public bool SupportsExtendedFrequency { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
-        public bool FrequencyPatchActive { get => RTXInvertFrequency; set => RTXInvertFrequency = value; }
-
-        /// <summary>
-        /// True once the link has its radio: the radio windows wait for it before they poll.
-        /// </summary>
-        public bool IsInitialized => IsPortOpen;
-
-        // Each aux port's state under the names MainForm9 reads it by.
-        public bool IsAuxPort1Open => IsAuxPortConnected;
-        public bool IsAuxPort6Open => IsAuxPort6Connected;
-        public bool RefreshEnabled => IsAuxPortConnected;
-        public bool AlarmEnabled => IsAuxPort2Connected;
-        public bool LogEnabled => IsAuxPort3Connected;
-        public bool PollEnabled => IsAuxPort4Connected;
-        public bool TrendEnabled => IsAuxPort5Connected;
-        public bool ExportEnabled => IsAuxPort6Connected;
-
-        // Other names the radio windows use for SendCommand.
-        public string SetState(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
-        public string FormatCatCommand(string command, bool eventDisplay) => SendCommand(command, eventDisplay);
 
         /// <summary>
         /// Drops what the radio sent and what waits to be sent, after the radio has answered a
@@ -66,16 +43,6 @@ namespace RadioControl
                 }
             }
         }
-
-        public void ResetConnection() => ClearBuffers();
-
-        // The names under which MainForm9's aux-port loops hand on a client's power requests.
-        public void HandleAuxOn() => QueryPower();
-        public void ActivateRemote() => QueryPower();
-        public void PulseCwKey() => QueryPower();
-        public void HandleAuxOff() => PowerOn();
-        public void DeactivateRemote() => PowerOn();
-        public void PulsePtt() => PowerOn();
 
         /// <summary>
         /// Takes the scope settings as the configuration window last saved them.

@@ -32,7 +32,7 @@ namespace RadioControl
                     // While the radio is disconnected, nothing is read or written and nothing
                     // sleeps, so this loop spins without pause until the link comes back or
                     // IsActive goes false.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // Non-short-circuit OR. All four values are plain bools already read, so
                         // the result is the same as with ||.
@@ -567,9 +567,9 @@ namespace RadioControl
                                 // VFO translation applies only when both flags are set. It acts
                                 // only on VFO A commands whose terminated text is exactly 11 or 12
                                 // characters long. Other lengths are forwarded unchanged.
-                                if (radioLink.TranslateVfoCommands)
+                                if (radioLink.SwapVfoEnabled)
                                 {
-                                    if (radioLink.TranslateVfoA)
+                                    if (radioLink.SwapVfoActive)
                                     {
                                         if (received.Contains(EmbeddedStrings.ReadString(40905)) && received.Length == 11)
                                         {
@@ -599,11 +599,11 @@ namespace RadioControl
                                     {
                                         if (received == EmbeddedStrings.ReadString(40800))
                                         {
-                                            radioLink.HandleRemoteCommandA();
+                                            radioLink.QueryPower();
                                         }
                                         if (received == EmbeddedStrings.ReadString(40791))
                                         {
-                                            radioLink.HandleRemoteCommandB();
+                                            radioLink.PowerOn();
                                         }
                                     }
                                     else
@@ -620,7 +620,7 @@ namespace RadioControl
                 }
                 catch (System.Exception)
                 {
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         return;
                     }

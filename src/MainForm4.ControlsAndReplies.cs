@@ -56,12 +56,6 @@ namespace RadioControl
             BuildSummaryTable(ReceivedLines);
         }
 
-        // Replies handled under another name.
-        private void UpdateClarifierOffset(string response) => ApplyClarifierStatus(response);
-        private void UpdateSubVisualFilter(string response) => SetVisualFilter(response);
-        private void UpdateFunctionStatus(string response) => SetVisualFilter(response);
-        private void UpdateSplitStatus(string response) => UpdateSplitButton(response);
-
         /// <summary>
         /// Shows the split state from the reply's third character on the split button.
         /// </summary>

@@ -624,9 +624,9 @@ namespace RadioControl
 				if (CurrentMode == EmbeddedStrings.ReadString(148357))
 				{
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-					UpdateClarifierOffset(text);
+					ApplyClarifierStatus(text);
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(211066), false);
-					UpdateClarifierOffset(text);
+					ApplyClarifierStatus(text);
 				}
 				// The tone default depends on the model: the fixed default here when the query
 				// fails, the default from line 575 otherwise.
@@ -793,7 +793,7 @@ namespace RadioControl
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(51877), false);
 					if (text.Contains(EmbeddedStrings.ReadString(51884)))
 					{
-						UpdateSplitStatus(text);
+						UpdateSplitButton(text);
 						ftSplit = text;
 					}
 				}
@@ -1444,7 +1444,7 @@ namespace RadioControl
 					text = radioLink.SendCommand(EmbeddedStrings.ReadString(131383), false);
 					if (text.Contains(EmbeddedStrings.ReadString(131390)) && text.Length == 3)
 					{
-						UpdateSplitStatus(text);
+						UpdateSplitButton(text);
 						ftSplit = text;
 					}
 				}
@@ -1530,7 +1530,7 @@ namespace RadioControl
 						radioLink.SendCommand(EmbeddedStrings.ReadString(71059), true);
 					}
 					text4 = radioLink.SendCommand(EmbeddedStrings.ReadString(131383), false);
-					UpdateSplitStatus(text4);
+					UpdateSplitButton(text4);
 				}
 				else
 				{
@@ -1621,12 +1621,12 @@ namespace RadioControl
 							text = radioLink.SendCommand(EmbeddedStrings.ReadString(211524), false);
 							if (text.Contains(EmbeddedStrings.ReadString(211537)))
 							{
-								UpdateSubVisualFilter(text);
+								SetVisualFilter(text);
 							}
 							text = radioLink.SendCommand(EmbeddedStrings.ReadString(211542), false);
 							if (text.Contains(EmbeddedStrings.ReadString(211537)))
 							{
-								UpdateSubVisualFilter(text);
+								SetVisualFilter(text);
 							}
 						}
 						if (CurrentMode != EmbeddedStrings.ReadString(148357))

@@ -208,7 +208,7 @@ namespace RadioControl
 			{
 				if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 				{
-					if (radioLink.connected)
+					if (radioLink.IsPortOpen)
 					{
 						radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 						// Clearing IsActive and waiting 2 s gives other activity time to notice
@@ -216,7 +216,7 @@ namespace RadioControl
 						this.IsActive = false;
 						Thread.Sleep(2000);
 					}
-					if (radioLink.auxConnected)
+					if (radioLink.IsAuxPortConnected)
 					{
 						radioLink.auxPort.Close();
 					}
@@ -224,7 +224,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent = false;
 					}
-					if (radioLink.auxConnected2)
+					if (radioLink.IsAuxPort2Connected)
 					{
 						radioLink.auxPort2.Close();
 					}
@@ -232,7 +232,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
 					}
-					if (radioLink.auxConnected3)
+					if (radioLink.IsAuxPort3Connected)
 					{
 						radioLink.auxPort3.Close();
 					}
@@ -240,7 +240,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
 					}
-					if (radioLink.auxConnected4)
+					if (radioLink.IsAuxPort4Connected)
 					{
 						radioLink.auxPort4.Close();
 					}
@@ -248,7 +248,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
 					}
-					if (radioLink.auxConnected5)
+					if (radioLink.IsAuxPort5Connected)
 					{
 						radioLink.auxPort5.Close();
 					}
@@ -256,7 +256,7 @@ namespace RadioControl
 					{
 						ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
 					}
-					if (radioLink.auxConnected6)
+					if (radioLink.IsAuxPort6Connected)
 					{
 						radioLink.auxPort6.Close();
 					}
@@ -295,7 +295,7 @@ namespace RadioControl
 			Thread.Sleep(2000);
 			if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947))
 			{
-				if (radioLink.connected)
+				if (radioLink.IsPortOpen)
 				{
 					if (ElmeLix.Properties.Settings.Default.AutoShutDown)
 					{
@@ -304,9 +304,9 @@ namespace RadioControl
 
 					radioLink.port.Close();
 
-					radioLink.connected = false;
+					radioLink.IsPortOpen = false;
 				}
-				if (radioLink.auxConnected)
+				if (radioLink.IsAuxPortConnected)
 				{
 					radioLink.auxPort.Close();
 				}
@@ -314,7 +314,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent = false;
 				}
-				if (radioLink.auxConnected2)
+				if (radioLink.IsAuxPort2Connected)
 				{
 					radioLink.auxPort2.Close();
 				}
@@ -322,7 +322,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
 				}
-				if (radioLink.auxConnected3)
+				if (radioLink.IsAuxPort3Connected)
 				{
 					radioLink.auxPort3.Close();
 				}
@@ -330,7 +330,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
 				}
-				if (radioLink.auxConnected4)
+				if (radioLink.IsAuxPort4Connected)
 				{
 					radioLink.auxPort4.Close();
 				}
@@ -338,7 +338,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
 				}
-				if (radioLink.auxConnected5)
+				if (radioLink.IsAuxPort5Connected)
 				{
 					radioLink.auxPort5.Close();
 				}
@@ -346,7 +346,7 @@ namespace RadioControl
 				{
 					ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
 				}
-				if (radioLink.auxConnected6)
+				if (radioLink.IsAuxPort6Connected)
 				{
 					radioLink.auxPort6.Close();
 				}

@@ -137,42 +137,42 @@ namespace RadioControl {
                 // Start, and nothing in this method clears it. If a flag is cleared elsewhere
                 // while the port stays enabled, the timer handler is attached again and another
                 // thread starts, so the handler would then run more than once per tick.
-                if (radioLink.AuxPort4Enabled && !IsSyncing)
+                if (radioLink.IsAuxPort4Connected && !IsSyncing)
                 {
                     statusTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                     meterThread = new Thread(new ThreadStart(PollAuxPort4));
                     meterThread.Start();
                     IsSyncing = true;
                 }
-                if (radioLink.AuxCommandsEnabled && !IsPaused)
+                if (radioLink.IsAuxPort2Connected && !IsPaused)
                 {
                     frequencyTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                     frequencyThread = new Thread(new ThreadStart(ProcessAuxCommands));
                     frequencyThread.Start();
                     IsPaused = true;
                 }
-                if (radioLink.AuxLoopEnabled && !IsRefreshing)
+                if (radioLink.IsAuxPort3Connected && !IsRefreshing)
                 {
                     modeTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed4);
                     modeThread = new Thread(new ThreadStart(RunAuxPortLoop));
                     modeThread.Start();
                     IsRefreshing = true;
                 }
-                if (radioLink.AuxPortEnabled && !IsLoading)
+                if (radioLink.IsAuxPort4Connected && !IsLoading)
                 {
                     keyerTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                     keyerThread = new Thread(new ThreadStart(PollAuxPort));
                     keyerThread.Start();
                     IsLoading = true;
                 }
-                if (radioLink.AuxPort3Enabled && !IsSaving)
+                if (radioLink.IsAuxPort3Connected && !IsSaving)
                 {
                     powerTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                     powerThread = new Thread(new ThreadStart(PollAuxPort3));
                     powerThread.Start();
                     IsSaving = true;
                 }
-                if (radioLink.AuxPort2Enabled && !IsWaiting)
+                if (radioLink.IsAuxPort2Connected && !IsWaiting)
                 {
                     scopeTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed2);
                     scopeThread = new Thread(new ThreadStart(PollAuxPort2));
@@ -742,7 +742,7 @@ namespace RadioControl {
                         }
                         else if (reading_from_port == EmbeddedStrings.ReadString(211537))
                         {
-                            UpdateFunctionStatus(oResponse);
+                            SetVisualFilter(oResponse);
                         }
                         else if (reading_from_port == EmbeddedStrings.ReadString(51975))
                         {

@@ -23,7 +23,7 @@ namespace RadioControl {
 				try {
 					// While the radio link is down nothing is read or written, so the loop spins
 					// without a sleep.
-					if(radioLink.IsConnected) {
+					if(radioLink.IsPortOpen) {
 						// If any auto flag is set, incoming requests on the aux port are never
 						// read; query answering runs only when all four flags are off.
 						if(autoVfoA|autoVfoB|autoBand|autoInfo) {
@@ -305,18 +305,18 @@ namespace RadioControl {
 								// Two separate ifs rather than else-if; since the strings differ,
 								// at most one action runs.
 								if(request==EmbeddedStrings.ReadString(40800)) {
-									radioLink.RunAuxActionA();
+									radioLink.QueryPower();
 								}
 
 								if(request==EmbeddedStrings.ReadString(40791)) {
-									radioLink.RunAuxActionB();
+									radioLink.PowerOn();
 								}
 							} else {
 								// Rewriting applies only when both flags are set, and only to
 								// requests with the VFO A prefix that are 11 or 12 characters
 								// long, terminator included.
-								if(radioLink.AuxRewriteEnabled) {
-									if(radioLink.AuxRewriteActive) {
+								if(radioLink.SwapVfoEnabled) {
+									if(radioLink.SwapVfoActive) {
 										if(request.Contains(EmbeddedStrings.ReadString(40905))&&(request.Length==11||request.Length==12)) {
 											request=request.Replace(EmbeddedStrings.ReadString(54775),EmbeddedStrings.ReadString(54778));
 										}
@@ -333,7 +333,7 @@ namespace RadioControl {
 					// Any error while the link is still up is swallowed and the loop carries on;
 					// if the link has dropped, the method returns and the loop is not restarted
 					// here.
-					if(!radioLink.IsConnected) {
+					if(!radioLink.IsPortOpen) {
 						return;
 					}
 				}

@@ -32,7 +32,7 @@ namespace RadioControl
                 {
                     // While the radio link is down nothing is read or written, and the loop spins
                     // with no pause until IsActive turns false or the link comes back.
-                    if (radioLink.IsConnected)
+                    if (radioLink.IsPortOpen)
                     {
                         // If any polling sets are active...
                         if (ac | ad | ae | af)
@@ -535,20 +535,20 @@ namespace RadioControl
                                         // forms that get here are dropped.
                                         if (e == "KY1;")
                                         {
-                                            radioLink.KeyTransmitter();
+                                            radioLink.TransmitOn();
                                         }
                                         if (e == "KY0;")
                                         {
-                                            radioLink.UnkeyTransmitter();
+                                            radioLink.TransmitOff();
                                         }
                                     }
                                     else
                                     {
                                         // Anything not matched so far is sent to the radio with
                                         // the true flag, and no reply goes back on the aux port.
-                                        if (radioLink.IsTranslatingCommands)
+                                        if (radioLink.SwapVfoEnabled)
                                         {
-                                            if (radioLink.UsesShortFrequencyFormat)
+                                            if (radioLink.SwapVfoActive)
                                             {
                                                 // For radios that use the short frequency format, an
                                                 // 11-character FA set has its leading "00FA"
@@ -571,7 +571,7 @@ namespace RadioControl
                 }
                 catch (Exception)
                 {
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                     {
                         // Error on close of port
                         return;

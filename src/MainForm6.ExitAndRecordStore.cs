@@ -21,7 +21,7 @@ namespace RadioControl
 				bool flag2 = Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021);
 				if (flag2)
 				{
-					bool portOpen = radioLink.PortOpen;
+					bool portOpen = radioLink.IsPortOpen;
 					if (portOpen)
 					{
 						// The command is sent only while the main port is open; the two second
@@ -31,7 +31,7 @@ namespace RadioControl
 						IsActive = false;
 						Thread.Sleep(2000);
 					}
-					bool auxOpen = radioLink.AuxPortOpen;
+					bool auxOpen = radioLink.IsAuxPortConnected;
 					if (auxOpen)
 					{
 						radioLink.auxPort.Close();
@@ -40,7 +40,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent = false;
 					}
-					bool aux2Open = radioLink.AuxPort2Open;
+					bool aux2Open = radioLink.IsAuxPort2Connected;
 					if (aux2Open)
 					{
 						radioLink.auxPort2.Close();
@@ -49,7 +49,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent2 = false;
 					}
-					bool aux3Open = radioLink.AuxPort3Open;
+					bool aux3Open = radioLink.IsAuxPort3Connected;
 					if (aux3Open)
 					{
 						radioLink.auxPort3.Close();
@@ -58,7 +58,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent3 = false;
 					}
-					bool aux4Open = radioLink.AuxPort4Open;
+					bool aux4Open = radioLink.IsAuxPort4Connected;
 					if (aux4Open)
 					{
 						radioLink.auxPort4.Close();
@@ -67,7 +67,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent4 = false;
 					}
-					bool aux5Open = radioLink.AuxPort5Open;
+					bool aux5Open = radioLink.IsAuxPort5Connected;
 					if (aux5Open)
 					{
 						radioLink.auxPort5.Close();
@@ -76,7 +76,7 @@ namespace RadioControl
 					{
 						Settings.Default.AUXPresent5 = false;
 					}
-					bool aux6Open = radioLink.AuxPort6Open;
+					bool aux6Open = radioLink.IsAuxPort6Connected;
 					if (aux6Open)
 					{
 						radioLink.auxPort6.Close();
@@ -112,7 +112,7 @@ namespace RadioControl
 			bool flag = Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947);
 			if (flag)
 			{
-				bool portOpen = radioLink.PortOpen;
+				bool portOpen = radioLink.IsPortOpen;
 				bool flag2 = portOpen;
 				if (flag2)
 				{
@@ -121,11 +121,11 @@ namespace RadioControl
 					{
 						radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 					}
-					// PortOpen is cleared by hand after Close so later code sees the closed state.
+					// IsPortOpen is cleared by hand after Close so later code sees the closed state.
 					radioLink.port.Close();
-					radioLink.PortOpen = false;
+					radioLink.IsPortOpen = false;
 				}
-				bool auxOpen = radioLink.AuxPortOpen;
+				bool auxOpen = radioLink.IsAuxPortConnected;
 				if (auxOpen)
 				{
 					radioLink.auxPort.Close();
@@ -134,7 +134,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent = false;
 				}
-				bool aux2Open = radioLink.AuxPort2Open;
+				bool aux2Open = radioLink.IsAuxPort2Connected;
 				if (aux2Open)
 				{
 					radioLink.auxPort2.Close();
@@ -143,7 +143,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent2 = false;
 				}
-				bool aux3Open = radioLink.AuxPort3Open;
+				bool aux3Open = radioLink.IsAuxPort3Connected;
 				if (aux3Open)
 				{
 					radioLink.auxPort3.Close();
@@ -152,7 +152,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent3 = false;
 				}
-				bool aux4Open = radioLink.AuxPort4Open;
+				bool aux4Open = radioLink.IsAuxPort4Connected;
 				if (aux4Open)
 				{
 					radioLink.auxPort4.Close();
@@ -161,7 +161,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent4 = false;
 				}
-				bool aux5Open = radioLink.AuxPort5Open;
+				bool aux5Open = radioLink.IsAuxPort5Connected;
 				if (aux5Open)
 				{
 					radioLink.auxPort5.Close();
@@ -170,7 +170,7 @@ namespace RadioControl
 				{
 					Settings.Default.AUXPresent5 = false;
 				}
-				bool aux6Open = radioLink.AuxPort6Open;
+				bool aux6Open = radioLink.IsAuxPort6Connected;
 				if (aux6Open)
 				{
 					radioLink.auxPort6.Close();
@@ -196,7 +196,7 @@ namespace RadioControl
 		/// </summary>
 		private void UpdateScopeControls(object sender, EventArgs e)
 		{
-			radioLink.RefreshSettings();
+			radioLink.RefreshScopeSettings();
 			string k3Scope = Settings.Default.K3Scope;
 			bool flag = k3Scope == EmbeddedStrings.ReadString(51065);
 			if (flag)

@@ -111,7 +111,7 @@ namespace RadioControl
             }
             else
             {
-                string valToZero = radioLink.QueryDeviceState(EmbeddedStrings.ReadString(51034), true);
+                string valToZero = radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
                 isClosing2 = true;
             }
@@ -119,7 +119,7 @@ namespace RadioControl
             currentTask = Settings.Default.ActiveRightMeter;
 
             // Check if we don't have the rig on.  Keep waiting until we do!
-            while (!radioLink.IsCommandServerConnected)
+            while (!radioLink.IsPortOpen)
             {
                 Application.DoEvents();
                 if (IsDisposed)
@@ -136,7 +136,7 @@ namespace RadioControl
             // start its worker thread, then set its flag. The timers are created above with a one
             // second interval, but nothing here starts them, so their handlers fire only once
             // other code enables the timer.
-            if (radioLink.EnableLogging)
+            if (radioLink.IsAuxPortConnected)
             {
                 refreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed2);
                 logThread = new Thread(PollAuxPort4);
@@ -144,7 +144,7 @@ namespace RadioControl
                 isConnected = true;
             }
 
-            if (radioLink.EnablePttPolling)
+            if (radioLink.IsAuxPort2Connected)
             {
                 pollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                 scanThread = new Thread(PollAuxPort3);
@@ -152,7 +152,7 @@ namespace RadioControl
                 isPttOn = true;
             }
 
-            if (radioLink.EnableScan)
+            if (radioLink.IsAuxPort3Connected)
             {
                 blinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                 exportThread = new Thread(PollAuxPort2);
@@ -160,7 +160,7 @@ namespace RadioControl
                 isScanning = true;
             }
 
-            if (radioLink.EnableMutePolling)
+            if (radioLink.IsAuxPort4Connected)
             {
                 autoSaveTimer.Elapsed += new ElapsedEventHandler(OnTick);
                 calibrationThread = new Thread(PollAuxPort);
@@ -168,7 +168,7 @@ namespace RadioControl
                 isMuted = true;
             }
 
-            if (radioLink.EnableAlarm)
+            if (radioLink.IsAuxPort5Connected)
             {
                 timeoutTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                 alarmThread = new Thread(RunAuxPollLoop);
@@ -176,7 +176,7 @@ namespace RadioControl
                 isRefreshing = true;
             }
 
-            if (radioLink.EnableStatus)
+            if (radioLink.IsAuxPort6Connected)
             {
                 statusTimer.Elapsed += new ElapsedEventHandler(OnPollTimerElapsed);
                 backgroundThread = new Thread(AuxPort6Worker);

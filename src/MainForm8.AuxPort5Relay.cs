@@ -30,7 +30,7 @@ namespace RadioControl {
 					// Nothing is read or written unless this flag is set. While it is clear the
 					// loop spins with no sleep, so it runs busy until the flag changes or IsActive
 					// goes false.
-					if (radioLink.c26e6b9a53f0cfcd4ad20777757a42617) 
+					if (radioLink.IsPortOpen) 
 					{						
 						// The push and query modes exclude each other. With any auto option on,
 						// incoming queries are never read or answered.
@@ -335,55 +335,55 @@ namespace RadioControl {
 								// sent after a fixed 50 ms. The reply is whatever that field holds
 								// at that moment. If the radio's answer arrives later, the
 								// previous value goes out.
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(52295), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(52295), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation0 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68675))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68675), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68675), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation1 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68684))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68684), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68684), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation2 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68693))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68693), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68693), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation3 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68702))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68702), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68702), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation4 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68711))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68711), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68711), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation5 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68720))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68720), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68720), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation6 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(68729))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(68729), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(68729), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation7 + EmbeddedStrings.ReadString(18086));
 							}
 							else if (e == EmbeddedStrings.ReadString(211150))
 							{
-								radioLink.c1ff948c4a2ace266527f091332ec8b84(EmbeddedStrings.ReadString(211150), true);
+								radioLink.SendCommand(EmbeddedStrings.ReadString(211150), true);
 								Thread.Sleep(50);
 								radioLink.auxPort5.Write(RadioInformation8 + EmbeddedStrings.ReadString(18086));
 							}
@@ -601,9 +601,9 @@ namespace RadioControl {
 									// faFrequency, has one substring swapped before it is
 									// forwarded. The length count includes the appended
 									// terminator.
-									if (radioLink.c479ef7a2e8d8308c56b4b909b2bea694)								
+									if (radioLink.NeedsFrequencyRewrite)								
 									{									
-										if (radioLink.c9670a9ae63b6b62b51c069473318f333)									
+										if (radioLink.FrequencyRewriteEnabled)									
 										{										
 											if (e.Contains(EmbeddedStrings.ReadString(40905)) && e.Length == 11)										
 											{										
@@ -620,7 +620,7 @@ namespace RadioControl {
 									// request.
 									if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 9)									
 									{									
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);                        
+										radioLink.SendCommand(e, true);                        
 										Thread.Sleep(DelayMilliseconds);									
 										radioLink.auxPort5.Write(returnedEXData + EmbeddedStrings.ReadString(18086));									
 										// Clearing e has no effect on the reply, because e is
@@ -629,7 +629,7 @@ namespace RadioControl {
 									}									
 									else if (e.Contains(EmbeddedStrings.ReadString(51583)) && e.Length == 6)									
 									{									
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);                        
+										radioLink.SendCommand(e, true);                        
 										Thread.Sleep(DelayMilliseconds);									
 										radioLink.auxPort5.Write(returnedEXData + EmbeddedStrings.ReadString(18086));
 										e = "";								
@@ -638,11 +638,11 @@ namespace RadioControl {
 									{									
 										if (e == EmbeddedStrings.ReadString(40800))									
 										{										
-											radioLink.cee7bd7507a9e7c39646b3161f6329908();									
+											radioLink.QueryPower();									
 										}									
 										if (e == EmbeddedStrings.ReadString(40791))									
 										{										
-											radioLink.ceab5583572c9da6f1bf92d520c1d57b3();									
+											radioLink.PowerOn();									
 										}									
 									}															
 									else									
@@ -650,7 +650,7 @@ namespace RadioControl {
 										// A command that is not recognised is forwarded to the
 										// radio unchanged, terminator included. No reply is
 										// written back here.
-										radioLink.c1ff948c4a2ace266527f091332ec8b84(e, true);									
+										radioLink.SendCommand(e, true);									
 									}								
 								}							
 							}						
@@ -662,7 +662,7 @@ namespace RadioControl {
 					// Every exception in the loop, including read timeouts and Sleep errors, is
 					// swallowed. The thread ends only when the connection flag has cleared.
 					// Otherwise the loop retries at once, with no back-off.
-					if (!radioLink.c26e6b9a53f0cfcd4ad20777757a42617)				
+					if (!radioLink.IsPortOpen)				
 					{					
 						// Not connected			
 						return;				

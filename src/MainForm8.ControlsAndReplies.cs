@@ -29,30 +29,8 @@ namespace RadioControl
         private ColorSlider.ColorSlider filterLevelSlider, eqSlider, contourLevelControl;
         private CheckBox filterCheckBox, checkBoxEqualizerEnable, FlagCheckBox;
 
-        /// <summary>
-        /// The splash window shown while LoadRadioState reads the radio.
-        /// </summary>
-        private Form formRunning { get => auxiliaryForm; set => auxiliaryForm = value; }
-
         // The handler of each reply, under the names the start-up read (LoadRadioState) and the
         // poller (PollRadioResponses) call it by.
-        private void UpdateAudioGain(string response) => UpdateGainLevel(response);
-        private void resetRadioAudioGain(string response) => UpdateGainLevel(response);
-        private void resetRadioSubAudioGain(string response) => UpdateMainGainLevel(response);
-        private void UpdateRfGain(string response) => UpdateSecondLevel(response);
-        private void processRFGain(string response) => UpdateSecondLevel(response);
-        private void processSubRFGain(string response) => UpdateSecondMainLevel(response);
-        private void UpdateRxClarifier(string response) => UpdateRxClarifierStatus(response);
-        private void processClarifier(string response) => UpdateRxClarifierStatus(response);
-        private void UpdateTxClarifier(string response) => UpdateTxClarifierStatus(response);
-        private void processXTStatus(string response) => UpdateTxClarifierStatus(response);
-        private void processPROCStatus(string response) => UpdateProcessorStatus(response);
-        private void processProcessorLevel(string response) => UpdateProcessorLevel(response);
-        private void UpdateIntervalSlider(string response) => UpdateVolume(response);
-        private void UpdateFirstSlider(string response) => UpdateKeyerSpeedSlider(response);
-        private void UpdateDelayControls(string response) => UpdateThreshold(response);
-        private void UpdateStatusLabels(string response) => UpdateLockState(response);
-        private void UpdateRadioInfo(string response) => RefreshDisplay(response);
         private void RelayUpdate(string response) => SetStatusIndicator(response.Substring(2, 1));
 
         /// <summary>
@@ -150,7 +128,7 @@ namespace RadioControl
         {
             if (await TransmitState.WaitForCommandAsync(3000))
             {
-                radioLink.SendQuery(EmbeddedStrings.ReadString(51034), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
             }
             else

@@ -140,14 +140,14 @@ namespace RadioControl
             {
                 if (global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947) || global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
-                    if (radioLink.isPortOpen)
+                    if (radioLink.IsPortOpen)
                     {
                         string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                         IsActive = false;
                         System.Threading.Thread.Sleep(2000);
                     }
 
-                    if (radioLink.isAuxPortOpen)
+                    if (radioLink.IsAuxPortConnected)
                     {
                         radioLink.auxPort.Close();
                     }
@@ -156,7 +156,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent = false;
                     }
 
-                    if (radioLink.isAuxPort2Open)
+                    if (radioLink.IsAuxPort2Connected)
                     {
                         radioLink.auxPort2.Close();
                     }
@@ -165,7 +165,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
                     }
 
-                    if (radioLink.isAuxPort3Open)
+                    if (radioLink.IsAuxPort3Connected)
                     {
                         radioLink.auxPort3.Close();
                     }
@@ -174,7 +174,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
                     }
 
-                    if (radioLink.isAuxPort4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         radioLink.auxPort4.Close();
                     }
@@ -183,7 +183,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
                     }
 
-                    if (radioLink.isAuxPort5Open)
+                    if (radioLink.IsAuxPort5Connected)
                     {
                         radioLink.auxPort5.Close();
                     }
@@ -192,7 +192,7 @@ namespace RadioControl
                         global::ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
                     }
 
-                    if (radioLink.isAuxPort6Open)
+                    if (radioLink.IsAuxPort6Connected)
                     {
                         radioLink.auxPort6.Close();
                     }
@@ -222,7 +222,7 @@ namespace RadioControl
 
             if (global::ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(72947))
             {
-                if (radioLink.isPortOpen)
+                if (radioLink.IsPortOpen)
                 {
                     if (global::ElmeLix.Properties.Settings.Default.AutoShutDown)
                     {
@@ -230,10 +230,10 @@ namespace RadioControl
                         string response = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
                     }
                     radioLink.port.Close();
-                    radioLink.isPortOpen = false;
+                    radioLink.IsPortOpen = false;
                 }
 
-                if (radioLink.isAuxPortOpen)
+                if (radioLink.IsAuxPortConnected)
                 {
                     radioLink.auxPort.Close();
                 }
@@ -242,7 +242,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent = false;
                 }
 
-                if (radioLink.isAuxPort2Open)
+                if (radioLink.IsAuxPort2Connected)
                 {
                     radioLink.auxPort2.Close();
                 }
@@ -251,7 +251,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent2 = false;
                 }
 
-                if (radioLink.isAuxPort3Open)
+                if (radioLink.IsAuxPort3Connected)
                 {
                     radioLink.auxPort3.Close();
                 }
@@ -260,7 +260,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent3 = false;
                 }
 
-                if (radioLink.isAuxPort4Open)
+                if (radioLink.IsAuxPort4Connected)
                 {
                     radioLink.auxPort4.Close();
                 }
@@ -269,7 +269,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent4 = false;
                 }
 
-                if (radioLink.isAuxPort5Open)
+                if (radioLink.IsAuxPort5Connected)
                 {
                     radioLink.auxPort5.Close();
                 }
@@ -278,7 +278,7 @@ namespace RadioControl
                     global::ElmeLix.Properties.Settings.Default.AUXPresent5 = false;
                 }
 
-                if (radioLink.isAuxPort6Open)
+                if (radioLink.IsAuxPort6Connected)
                 {
                     radioLink.auxPort6.Close();
                 }
@@ -300,7 +300,7 @@ namespace RadioControl
 
         private void UpdateScopeControls(object sender, System.EventArgs e)
         {
-            radioLink.RefreshState();
+            radioLink.RefreshScopeSettings();
             bool focus1 = FrequencyBox.Focus();
             // enable scope display function
             string scopeSetting = global::ElmeLix.Properties.Settings.Default.K3Scope;

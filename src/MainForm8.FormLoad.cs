@@ -16,7 +16,7 @@ namespace RadioControl
         /// Load handler: wires speech-on-focus for every panel control, restores colours and window
         /// position, builds the timers and band table, starts the radio polling threads, reopens
         /// saved tool windows, sets scope menu states and launches the chosen helper programs.
-        /// Steps after the readiness wait run only once radioLink reports IsReady.
+        /// Steps after the readiness wait run only once radioLink reports IsPortOpen.
         /// </summary>
         public void MainForm_Load(object sender, EventArgs e)
         {
@@ -170,14 +170,14 @@ namespace RadioControl
             else
             {
                 // The reply is not used here; the query is sent before LoadRadioState runs.
-                string receivedata = radioLink.SendQuery(EmbeddedStrings.ReadString(51034), true);
+                string receivedata = radioLink.SendCommand(EmbeddedStrings.ReadString(51034), true);
                 LoadRadioState();
             }
 
             // Waits on the UI thread, still handling its messages, until radioLink reports ready.
             // The worker threads below read from the link, so they must not start before this. If
             // the window is closed meanwhile, the load handler returns.
-            while (!radioLink.IsReady)
+            while (!radioLink.IsPortOpen)
             {
                 Application.DoEvents();
                 if (IsDisposed)
@@ -191,7 +191,7 @@ namespace RadioControl
             // Each enabled aux port pairs one timer handler with one dedicated polling thread and
             // sets its own status flag. A port that is disabled gets neither a thread nor a
             // handler.
-            if (radioLink.AuxPort1Enabled)
+            if (radioLink.IsAuxPortConnected)
             {
                 PollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                 WorkerThread2 = new Thread(new ThreadStart(PollAuxPort3));
@@ -199,7 +199,7 @@ namespace RadioControl
                 portOpened = true;
             }
 
-            if (radioLink.AuxPort2Enabled)
+            if (radioLink.IsAuxPort2Connected)
             {
                 RefreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                 WorkerThread3 = new Thread(new ThreadStart(PollAuxCommands));
@@ -208,7 +208,7 @@ namespace RadioControl
             }
             
 
-            if (radioLink.AuxPort3Enabled)
+            if (radioLink.IsAuxPort3Connected)
             {
                 UpdateTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed5);
                 WorkerThread4 = new Thread(new ThreadStart(PollAuxPort2));
@@ -216,7 +216,7 @@ namespace RadioControl
                 isTransmitting = true;
             }
 
-            if (radioLink.AuxPort4Enabled)
+            if (radioLink.IsAuxPort4Connected)
             {
                 AlarmTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                 WorkerThread5 = new Thread(new ThreadStart(RunAuxPollLoop));
@@ -224,7 +224,7 @@ namespace RadioControl
                 isReceiving = true;
             }
 
-            if (radioLink.AuxPort5Enabled)
+            if (radioLink.IsAuxPort5Connected)
             {
                 BlinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                 WorkerThread6 = new Thread(new ThreadStart(PollAuxPort));
@@ -232,7 +232,7 @@ namespace RadioControl
                 isTuning = true;
             }
 
-            if (radioLink.AuxPort6Enabled)
+            if (radioLink.IsAuxPort6Connected)
             {
                 TimeoutTimer.Elapsed += new ElapsedEventHandler(OnBlinkTick);
                 WorkerThread7 = new Thread(new ThreadStart(RunAuxPollLoop2));

@@ -10,7 +10,7 @@ namespace RadioControl
 		private void OnFormLoad(object sender, EventArgs e2)
 		{
 			// The promo is told whether the radio link is already connected.
-			AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsConnected);
+			AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsPortOpen);
 			Color[] e = new Color[4];
 			// The skin palette is read by index: 0 active, 1 inactive, 2 frequency text, 3 key
 			// entry text. It must hold at least four colours.
@@ -134,7 +134,7 @@ namespace RadioControl
 			// command. The tooltip and speech are not updated on that path.
 			if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 			{
-				TransmitState.AudioGain = AudioSlider.Value;
+				TransmitState.PrimaryGain = AudioSlider.Value;
 			}
 			else
 			{
@@ -277,7 +277,7 @@ namespace RadioControl
 			// Same split as the main audio gain: this connection type only stores the value.
 			if (Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
 			{
-				TransmitState.SubAudioGain = firstSlider.Value;
+				TransmitState.SecondaryGain = firstSlider.Value;
 			}
 			else
 			{

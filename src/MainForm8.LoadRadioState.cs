@@ -35,8 +35,8 @@ namespace RadioControl
                 // DetectRadioModel must run before every CurrentMode comparison below. Every later
                 // branch depends on the value it sets.
                 DetectRadioModel();
-                formRunning = new SplashForm();
-                formRunning.Show();
+                auxiliaryForm = new SplashForm();
+                auxiliaryForm.Show();
                 // DoEvents lets the splash form paint before the UI thread is blocked by the sleep
                 // and then by the synchronous command exchanges that follow.
                 Application.DoEvents();
@@ -73,7 +73,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(ChannelTable.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
                         ChannelTable.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 else if (CurrentMode == EmbeddedStrings.ReadString(148301) || CurrentMode == EmbeddedStrings.ReadString(148328) || CurrentMode == EmbeddedStrings.ReadString(54332))
                 {
@@ -100,7 +100,7 @@ namespace RadioControl
                     {
                     }
 
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 else if (IsAudioEnabled)
                 {
@@ -665,7 +665,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(51650), false);
                 if (text.Contains(EmbeddedStrings.ReadString(51659)))
                 {
-                    resetRadioAudioGain(text);
+                    UpdateGainLevel(text);
                     agAudio = text;
                 }
                 // Queries guarded by this comparison are skipped for that model. The cached fields
@@ -1019,19 +1019,19 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52028), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52035)))
                 {
-                    UpdateFirstSlider(text);
+                    UpdateKeyerSpeedSlider(text);
                     ksKeyerSpeed = text;
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52040), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52047)))
                 {
                     lkLock = text;
-                    UpdateStatusLabels(text);
+                    UpdateLockState(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52052), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52059)))
                 {
-                    UpdateIntervalSlider(text);
+                    UpdateVolume(text);
                     mgMicGain = text;
                 }
                 else
@@ -1042,13 +1042,13 @@ namespace RadioControl
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorStatus = text;
-                    UpdateDelayControls(text);
+                    UpdateThreshold(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52089), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52084)))
                 {
                     mlMonitorLevel = text;
-                    UpdateDelayControls(text);
+                    UpdateThreshold(text);
                 }
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52098), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52105)))
@@ -1155,7 +1155,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52232), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52239)))
                 {
-                    processProcessorLevel(text);
+                    UpdateProcessorLevel(text);
                     plProcessorLevel = text;
                 }
                 // These two models report processor and equalizer status through separate queries.
@@ -1165,13 +1165,13 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52244), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prProcessorStatus = text;
                     }
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52258), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prEqualizerStatus = text;
                     }
                 }
@@ -1180,7 +1180,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(68564), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52253)))
                     {
-                        processPROCStatus(text);
+                        UpdateProcessorStatus(text);
                         prProcessorStatus = text;
                         prEqualizerStatus = text;
                     }
@@ -1203,7 +1203,7 @@ namespace RadioControl
                 text = radioLink.SendCommand(EmbeddedStrings.ReadString(52281), false);
                 if (text.Contains(EmbeddedStrings.ReadString(52290)))
                 {
-                    processRFGain(text);
+                    UpdateSecondLevel(text);
                     rgRFGain = text;
                 }
 
@@ -1336,7 +1336,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52433), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52440)))
                     {
-                        processClarifier(text);
+                        UpdateRxClarifierStatus(text);
                         rtClarifierStatus = text;
                     }
                 }
@@ -1345,7 +1345,7 @@ namespace RadioControl
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
                     if (text.Contains(EmbeddedStrings.ReadString(52458)))
                     {
-                        processClarifier(text);
+                        UpdateRxClarifierStatus(text);
                         rtClarifierStatus = text;
                     }
                     else
@@ -1570,7 +1570,7 @@ namespace RadioControl
                     // keeps its previous value.
                     if (text.Contains(EmbeddedStrings.ReadString(52607)) && text.Length == 3)
                     {
-                        processXTStatus(text);
+                        UpdateTxClarifierStatus(text);
                         xtClarifierStatus = text;
                     }
                 }
@@ -1707,7 +1707,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(211450), false);
                         if (text.Contains(EmbeddedStrings.ReadString(51659)))
                         {
-                            resetRadioSubAudioGain(text);
+                            UpdateMainGainLevel(text);
                             agSubAudio = text;
                         }
                         // The same command is sent at 525 and again at 1778 for this group of
@@ -1723,7 +1723,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68747), false);
                         if (text.Contains(EmbeddedStrings.ReadString(51659)))
                         {
-                            resetRadioSubAudioGain(text);
+                            UpdateMainGainLevel(text);
                             agSubAudio = text;
                         }
                         if (CurrentMode != EmbeddedStrings.ReadString(148357))
@@ -1863,7 +1863,7 @@ namespace RadioControl
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68910), false);
                         if (text.Contains(EmbeddedStrings.ReadString(52290)))
                         {
-                            processSubRFGain(text);
+                            UpdateSecondMainLevel(text);
                             rgSubRFGain = text;
                         }
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(68919), false);
@@ -1978,7 +1978,7 @@ namespace RadioControl
                 // The splash form is closed here once every read has succeeded, or in the catch
                 // block if one fails. isUpdating is then set, which enables the periodic
                 // processing elsewhere that checks it.
-                formRunning.Close();
+                auxiliaryForm.Close();
                 isUpdating = true;
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))
                 {
@@ -1994,9 +1994,9 @@ namespace RadioControl
             }
             catch (Exception ex)
             {
-                if (formRunning != null)
+                if (auxiliaryForm != null)
                 {
-                    formRunning.Close();
+                    auxiliaryForm.Close();
                 }
                 isUpdating = true;
                 if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021))

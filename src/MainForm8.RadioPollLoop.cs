@@ -94,42 +94,42 @@ namespace RadioControl {
                 // after Start stops later passes from adding a second handler or thread. The flags
                 // are never cleared here, so a port that closes and reopens is not restarted by
                 // this loop.
-                if(radioLink.AuxPortOpen && !portOpened) {
+                if(radioLink.IsAuxPortConnected && !portOpened) {
                     PollTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed3);
                     WorkerThread2 = new Thread(new ThreadStart(PollAuxPort3));
                     WorkerThread2.Start();
                     portOpened = true;
                 }
                 // Same one-time start, for the auxiliary command port.
-                if(radioLink.AuxCommandPortOpen && !isConnected) {
+                if(radioLink.IsAuxPort2Connected && !isConnected) {
                     RefreshTimer.Elapsed += new ElapsedEventHandler(OnReportTimerElapsed);
                     WorkerThread3 = new Thread(new ThreadStart(PollAuxCommands));
                     WorkerThread3.Start();
                     isConnected = true;
                 }
                 // Same one-time start, guarded by its own flag.
-                if(radioLink.AuxPort3Open && !isTransmitting) {
+                if(radioLink.IsAuxPort3Connected && !isTransmitting) {
                     UpdateTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed5);
                     WorkerThread4 = new Thread(new ThreadStart(PollAuxPort2));
                     WorkerThread4.Start();
                     isTransmitting = true;
                 }
                 // Same one-time start, for the auxiliary poll port.
-                if(radioLink.AuxPollPortOpen && !isReceiving) {
+                if(radioLink.IsAuxPort4Connected && !isReceiving) {
                     AlarmTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed2);
                     WorkerThread5 = new Thread(new ThreadStart(RunAuxPollLoop));
                     WorkerThread5.Start();
                     isReceiving = true;
                 }
                 // Same one-time start, for the primary auxiliary port.
-                if(radioLink.AuxPort5Open && !isTuning) {
+                if(radioLink.IsAuxPort5Connected && !isTuning) {
                     BlinkTimer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
                     WorkerThread6 = new Thread(new ThreadStart(PollAuxPort));
                     WorkerThread6.Start();
                     isTuning = true;
                 }
                 // Same one-time start, for the second auxiliary poll port.
-                if(radioLink.AuxPollPort2Open && !isSwitching) {
+                if(radioLink.IsAuxPort6Connected && !isSwitching) {
                     TimeoutTimer.Elapsed += new ElapsedEventHandler(OnBlinkTick);
                     WorkerThread7 = new Thread(new ThreadStart(RunAuxPollLoop2));
                     WorkerThread7.Start();
@@ -183,17 +183,17 @@ namespace RadioControl {
                             AtuStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(51659)) {
                             if(dualReceiver) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 if(!isSecondaryMode) {
                                     agAudio = response;
                                 } else {
                                     agSubAudio = response;
                                 }
                             } else if(selector == EmbeddedStrings.ReadString(23807)) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 agAudio = response;
                             } else if(selector == EmbeddedStrings.ReadString(17677)) {
-                                UpdateAudioGain(response);
+                                UpdateGainLevel(response);
                                 agSubAudio = response;
                             }
                         } else if(prefix == EmbeddedStrings.ReadString(211061)) {
@@ -477,10 +477,10 @@ namespace RadioControl {
                             UpdateButtonStyle(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52035)) {
                             ksKeyerSpeed = response;
-                            UpdateFirstSlider(response);
+                            UpdateKeyerSpeedSlider(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52047)) {
                             lkLock = response;
-                            UpdateStatusLabels(response);
+                            UpdateLockState(response);
                         } else if(prefix == EmbeddedStrings.ReadString(51626)) {
                             // The raw mode reply is kept on the link before routing, whichever VFO
                             // it belongs to.
@@ -515,7 +515,7 @@ namespace RadioControl {
                             }
                             BuildInfoFrames();
                         } else if(prefix == EmbeddedStrings.ReadString(52059)) {
-                            UpdateIntervalSlider(response);
+                            UpdateVolume(response);
                             mgMicGain = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52084)) {
                             // Only the first selector value counts as status. Every other value is
@@ -525,7 +525,7 @@ namespace RadioControl {
                             } else {
                                 mlMonitorLevel = response;
                             }
-                            UpdateDelayControls(response);
+                            UpdateThreshold(response);
                         } else if(prefix == EmbeddedStrings.ReadString(53295) || prefix == EmbeddedStrings.ReadString(53678)) {
                             // In extended format a reply with this prefix is a tag reply. Only its
                             // 12-character name field (from index 7) is written to column 1 of the
@@ -864,7 +864,7 @@ namespace RadioControl {
                                     rgSubRFGain = response;
                                 }
                             }
-                            UpdateRfGain(response);
+                            UpdateSecondLevel(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52304)) {
                             // The first three characters (prefix plus one digit) pick which stored
                             // information slot the reply fills.
@@ -876,7 +876,7 @@ namespace RadioControl {
                                 }
                             } else if(infoKey == EmbeddedStrings.ReadString(227395)) {
                                 RadioInformation1 = response;
-                                UpdateRadioInfo(response);
+                                RefreshDisplay(response);
                             } else if(infoKey == EmbeddedStrings.ReadString(227402)) {
                                 RadioInformation2 = response;
                             } else if(infoKey == EmbeddedStrings.ReadString(227409)) {
@@ -948,7 +948,7 @@ namespace RadioControl {
                         } else if(prefix == EmbeddedStrings.ReadString(52428)) {
                             rsRadioStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52440)) {
-                            UpdateRxClarifier(response);
+                            UpdateRxClarifierStatus(response);
                             rtClarifierStatus = response;
                         } else if(prefix == EmbeddedStrings.ReadString(52470)) {
                             scScan = response;
@@ -1039,7 +1039,7 @@ namespace RadioControl {
                         } else if(prefix == EmbeddedStrings.ReadString(227068)) {
                             UpdateGaugeStatus(response);
                         } else if(prefix == EmbeddedStrings.ReadString(52607)) {
-                            UpdateTxClarifier(response);
+                            UpdateTxClarifierStatus(response);
                             xtClarifierStatus = response;
                             // As with the RX clarifier, the status query is re-sent so the
                             // displayed information follows the TX clarifier change.

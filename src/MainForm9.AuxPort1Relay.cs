@@ -57,7 +57,7 @@ namespace RadioControl
                 {
                     // The continue does not sleep, so this spins at full speed while the radio is
                     // disconnected.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                         continue;
 
                     // Any push option turns off query handling entirely, because the continue
@@ -276,9 +276,9 @@ namespace RadioControl
                         // Only the two exact tokens trigger an action. Other requests containing
                         // the token do nothing.
                         if (request == Text(40800))
-                            radioLink.HandleAuxRequestA();
+                            radioLink.QueryPower();
                         if (request == Text(40791))
-                            radioLink.HandleAuxRequestB();
+                            radioLink.PowerOn();
                     }
                     else
                     {
@@ -299,7 +299,7 @@ namespace RadioControl
                 {
                     // Errors while connected are ignored and the loop continues. An error after
                     // the connection drops ends the polling.
-                    if (!radioLink.IsConnected)
+                    if (!radioLink.IsPortOpen)
                         return;
                 }
             }

@@ -32,7 +32,7 @@ namespace RadioControl
 				{
 					// When the radio is not connected nothing is read or written and the loop goes
 					// straight to the next pass without sleeping.
-					if (radioLink.IsConnected)
+					if (radioLink.IsPortOpen)
 					{
 						// Any single push option switches the port into push mode, and in that
 						// mode incoming lines are never read, so the two modes are mutually
@@ -584,7 +584,7 @@ namespace RadioControl
 								// frequencies, an 11-character VFO A frequency command has one
 								// substring replaced before forwarding, to match the format the
 								// radio expects.
-								if (radioLink.RewriteFrequencyReplies && radioLink.SupportsExtendedFrequency)
+								if (radioLink.KenwoodToYaesu && radioLink.RTXInvertFrequency)
 								{
 									if (text.Contains(EmbeddedStrings.ReadString(40905)) && text.Length == 11)
 									{
@@ -613,11 +613,11 @@ namespace RadioControl
 									{
 										if (text == EmbeddedStrings.ReadString(40800))
 										{
-											radioLink.ActivateRemote();
+											radioLink.QueryPower();
 										}
 										if (text == EmbeddedStrings.ReadString(40791))
 										{
-											radioLink.DeactivateRemote();
+											radioLink.PowerOn();
 										}
 									}
 									else
@@ -643,7 +643,7 @@ namespace RadioControl
 					// the next pass; only a failure with the link down ends the method. A
 					// persistent error with the link up therefore keeps the loop spinning without
 					// a pause.
-					if (!radioLink.IsConnected)
+					if (!radioLink.IsPortOpen)
 					{
 						return;
 					}

@@ -274,7 +274,7 @@ namespace RadioControl
             // This waits on the UI thread until radioLink reports it is initialized, handling
             // messages meanwhile, and leaves the load when the window is closed first. Do not
             // move UI work that radioLink depends on to after this line.
-            while (!radioLink.IsInitialized)
+            while (!radioLink.IsPortOpen)
             {
                 System.Windows.Forms.Application.DoEvents();
                 if (IsDisposed)
@@ -292,7 +292,7 @@ namespace RadioControl
             // 1000 ms interval but are not started here, so nothing fires until some other code
             // sets Enabled or calls Start. Elapsed runs on a thread-pool thread, not the UI
             // thread.
-            if (radioLink.RefreshEnabled)
+            if (radioLink.IsAuxPortConnected)
             {
                 RefreshTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed4);
                 ReadThread = new System.Threading.Thread(PollAuxPort2);
@@ -300,7 +300,7 @@ namespace RadioControl
                 isPolling = true;
             }
 
-            if (radioLink.AlarmEnabled)
+            if (radioLink.IsAuxPort2Connected)
             {
                 AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed2);
                 WriteThread = new System.Threading.Thread(PollAuxPort);
@@ -308,7 +308,7 @@ namespace RadioControl
                 isRefreshing = true;
             }
 
-            if (radioLink.LogEnabled)
+            if (radioLink.IsAuxPort3Connected)
             {
                 LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed5);
                 AlarmThread = new System.Threading.Thread(RunAuxPollLoop);
@@ -316,7 +316,7 @@ namespace RadioControl
                 isSaving = true;
             }
 
-            if (radioLink.PollEnabled)
+            if (radioLink.IsAuxPort4Connected)
             {
                 PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed3);
                 LogThread = new System.Threading.Thread(ProcessAuxLoop);
@@ -324,7 +324,7 @@ namespace RadioControl
                 isConnected = true;
             }
 
-            if (radioLink.TrendEnabled)
+            if (radioLink.IsAuxPort5Connected)
             {
                 TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnTimerElapsed);
                 CalibrationThread = new System.Threading.Thread(RunAuxLoop);
@@ -332,7 +332,7 @@ namespace RadioControl
                 isUpdatingUi = true;
             }
 
-            if (radioLink.ExportEnabled)
+            if (radioLink.IsAuxPort6Connected)
             {
                 ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnPollTimerElapsed);
                 ExportThread = new System.Threading.Thread(ProcessAuxPort);

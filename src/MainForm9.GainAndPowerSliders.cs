@@ -110,7 +110,7 @@ namespace RadioControl
         /// </summary>
         private void OnFormLoad3(object sender, EventArgs e)
         {
-            AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsConnected);
+            AddOnPacPromo.ShowPromoIfNeeded(this, radioLink.IsPortOpen);
 
             // When switching on transmit is set, the main meter always starts on ReadingPanel1,
             // and only the saved choice's menu tick is restored.
@@ -222,12 +222,12 @@ namespace RadioControl
         }
 
         /// <summary>
-        /// For one connection type the value goes only to TransmitState.AudioLevel, with no radio
+        /// For one connection type the value goes only to TransmitState.PrimaryGain, with no radio
         /// command, tooltip or speech.
         /// </summary>
         private void OnVolumeScroll(object sender, ScrollEventArgs e)
         {
-            if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)) TransmitState.AudioLevel = ColorSlider1.Value;
+            if (ElmeLix.Properties.Settings.Default.ConnectionType == EmbeddedStrings.ReadString(51021)) TransmitState.PrimaryGain = ColorSlider1.Value;
             else
             {
                 // Pads the level with zeros to three digits, so 5 becomes "005" and 42 becomes

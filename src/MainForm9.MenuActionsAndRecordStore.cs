@@ -43,7 +43,7 @@ namespace RadioControl
                 // connection type the method goes straight to closing the form.
                 if (Properties.Settings.Default.ConnectionType == "Serial Port" || Properties.Settings.Default.ConnectionType == "CAT TCP Port")
                 {
-                    if (radioLink.isPortOpen)
+                    if (radioLink.IsPortOpen)
                     {
                         string result1 = radioLink.SendCommand(EmbeddedStrings.ReadString(72240), true);
 
@@ -55,7 +55,7 @@ namespace RadioControl
                     // For each aux port, an open port is closed, and a port that is not open has
                     // its AUXPresent setting cleared. These settings are only changed in memory
                     // here, because Save is never called.
-                    if (radioLink.isAuxPortOpen)
+                    if (radioLink.IsAuxPortConnected)
                     {
                         radioLink.auxPort.Close();
                     }
@@ -64,7 +64,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent = false;
                     }
 
-                    if (radioLink.isAuxPort2Open)
+                    if (radioLink.IsAuxPort2Connected)
                     {
                         radioLink.auxPort2.Close();
                     }
@@ -73,7 +73,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent2 = false;
                     }
 
-                    if (radioLink.isAuxPort3Open)
+                    if (radioLink.IsAuxPort3Connected)
                     {
                         radioLink.auxPort3.Close();
                     }
@@ -82,7 +82,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent3 = false;
                     }
 
-                    if (radioLink.isAuxPort4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         radioLink.auxPort4.Close();
                     }
@@ -91,7 +91,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent4 = false;
                     }
 
-                    if (radioLink.isAuxPort5Open)
+                    if (radioLink.IsAuxPort5Connected)
                     {
                         radioLink.auxPort5.Close();
                     }
@@ -100,7 +100,7 @@ namespace RadioControl
                         Properties.Settings.Default.AUXPresent5 = false;
                     }
 
-                    if (radioLink.isAuxPort6Open)
+                    if (radioLink.IsAuxPort6Connected)
                     {
                         radioLink.auxPort6.Close();
                     }
@@ -137,7 +137,7 @@ namespace RadioControl
             if (Properties.Settings.Default.ConnectionType == "Serial Port")
             {
 
-                if (radioLink.isPortOpen)
+                if (radioLink.IsPortOpen)
                 {
 
                     // The shutdown command is sent only when AutoShutDown is set, and it must go
@@ -149,10 +149,10 @@ namespace RadioControl
 
                     radioLink.port.Close();
                     // Cleared by hand so that later checks see the port as closed.
-                    radioLink.isPortOpen = false;
+                    radioLink.IsPortOpen = false;
                 }
 
-                if (radioLink.isAuxPortOpen)
+                if (radioLink.IsAuxPortConnected)
                 {
                     radioLink.auxPort.Close();
                 }
@@ -161,7 +161,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent = false;
                 }
 
-                if (radioLink.isAuxPort2Open)
+                if (radioLink.IsAuxPort2Connected)
                 {
                     radioLink.auxPort2.Close();
                 }
@@ -170,7 +170,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent2 = false;
                 }
 
-                if (radioLink.isAuxPort3Open)
+                if (radioLink.IsAuxPort3Connected)
                 {
                     radioLink.auxPort3.Close();
                 }
@@ -179,7 +179,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent3 = false;
                 }
 
-                if (radioLink.isAuxPort4Open)
+                if (radioLink.IsAuxPort4Connected)
                 {
                     radioLink.auxPort4.Close();
 
@@ -189,7 +189,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent4 = false;
                 }
 
-                if (radioLink.isAuxPort5Open)
+                if (radioLink.IsAuxPort5Connected)
                 {
                     radioLink.auxPort5.Close();
 
@@ -199,7 +199,7 @@ namespace RadioControl
                     Properties.Settings.Default.AUXPresent5 = false;
                 }
 
-                if (radioLink.isAuxPort6Open)
+                if (radioLink.IsAuxPort6Connected)
                 {
                     radioLink.auxPort6.Close();
                 }

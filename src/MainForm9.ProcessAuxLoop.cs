@@ -46,9 +46,9 @@ namespace RadioControl
                 {
 
                     // When the port is closed, nothing inside this block runs and the loop does
-                    // not sleep. The loop keeps re-checking IsAux4Open with no delay until the
+                    // not sleep. The loop keeps re-checking IsAuxPort4Connected with no delay until the
                     // port opens or IsActive turns false.
-                    if (radioLink.IsAux4Open)
+                    if (radioLink.IsAuxPort4Connected)
                     {
                         // Push mode. If any auto flag is set, no input is read from the port at
                         // all. This means queries sent by the client are never answered in this
@@ -354,7 +354,7 @@ namespace RadioControl
                                 case string s when s == EmbeddedStrings.ReadString(68571):
                                     // The formatted result of this call is stored in a local and
                                     // never written back. The effect that matters is only what
-                                    // FormatCatCommand does with true as its second argument, and
+                                    // SendCommand does with true as its second argument, and
                                     // this happens only when mdMode matches one of the listed
                                     // modes.
                                     if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
@@ -362,13 +362,13 @@ namespace RadioControl
                                         // The value assigned to formattedFrequency here is
                                         // overwritten or ignored later, and nothing is sent to the
                                         // client.
-                                        formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(68571), true);
+                                        formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(68571), true);
                                     }
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(68582):
                                     if (mdMode == EmbeddedStrings.ReadString(23438) || mdMode == EmbeddedStrings.ReadString(23443) || mdMode == EmbeddedStrings.ReadString(23453) || mdMode == EmbeddedStrings.ReadString(23458) || mdMode == EmbeddedStrings.ReadString(39811) || mdMode == EmbeddedStrings.ReadString(39821) || mdMode == EmbeddedStrings.ReadString(69116))
                                     {
-                                        formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(68582), true);
+                                        formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(68582), true);
                                     }
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(68593):
@@ -444,35 +444,35 @@ namespace RadioControl
                                     radioLink.auxPort4.Write(ReadMeter1 + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52355):
-                                    // These queries are passed to FormatCatCommand with false as
+                                    // These queries are passed to SendCommand with false as
                                     // the second argument, and its return value is sent back to
                                     // the client. The reply comes from the link and not from a
                                     // cached field on this form.
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52355), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52355), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52367):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52367), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52367), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52376):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52376), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52376), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52385):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52385), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52385), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52394):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52394), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52394), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52403):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52403), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52403), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52412):
-                                    formattedFrequency = radioLink.FormatCatCommand(EmbeddedStrings.ReadString(52412), false);
+                                    formattedFrequency = radioLink.SendCommand(EmbeddedStrings.ReadString(52412), false);
                                     radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                     break;
                                 case string s when s == EmbeddedStrings.ReadString(52421):
@@ -615,9 +615,9 @@ namespace RadioControl
                                     // replaced before it is forwarded. This applies only at line
                                     // lengths of 11 or 12, terminator included, so other FA lines
                                     // pass through unchanged.
-                                    if (radioLink.FrequencyPatchEnabled)
+                                    if (radioLink.KenwoodToYaesu)
                                     {
-                                        if (radioLink.FrequencyPatchActive)
+                                        if (radioLink.RTXInvertFrequency)
                                         {
                                             if (receiveCAT.Contains(EmbeddedStrings.ReadString(40905)) && receiveCAT.Length == 11)
                                             {
@@ -645,7 +645,7 @@ namespace RadioControl
                                         // ActiveMode match, so a line of the same kind sent in a
                                         // different mode goes to the final else instead. The reply
                                         // is written back to the client.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, false);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, false);
                                         radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                         // receiveCAT is cleared after handling. It is not used
                                         // again in this pass of the loop.
@@ -655,7 +655,7 @@ namespace RadioControl
                                     {
                                         // This branch works like the one above, but for a
                                         // 9-character line in the other mode.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, false);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, false);
                                         radioLink.auxPort4.Write(formattedFrequency + EmbeddedStrings.ReadString(18086));
                                         receiveCAT = "";
                                     }
@@ -667,22 +667,22 @@ namespace RadioControl
                                         // then ignored, so they are never forwarded.
                                         if (receiveCAT == EmbeddedStrings.ReadString(40800))
                                         {
-                                            // PulseCwKey and PulsePtt are each triggered by their
+                                            // QueryPower and PowerOn are each triggered by their
                                             // own exact line. If both comparisons are ever true,
                                             // both pulses fire.
-                                            radioLink.PulseCwKey();
+                                            radioLink.QueryPower();
                                         }
                                         if (receiveCAT == EmbeddedStrings.ReadString(40791))
                                         {
-                                            radioLink.PulsePtt();
+                                            radioLink.PowerOn();
                                         }
                                     }
                                     else
                                     {
-                                        // Any other line is forwarded through FormatCatCommand
+                                        // Any other line is forwarded through SendCommand
                                         // with true. Its return value is not written back to the
                                         // client.
-                                        formattedFrequency = radioLink.FormatCatCommand(receiveCAT, true);
+                                        formattedFrequency = radioLink.SendCommand(receiveCAT, true);
                                         if (receiveCAT.Contains(EmbeddedStrings.ReadString(40905)))
                                         { faFrequency = receiveCAT.Substring(2, 9).TrimEnd(EmbeddedStrings.ReadString(18086).ToCharArray()); receiveCAT = Convert.ToDouble(faFrequency).ToString(); ShowMeasurementValue(receiveCAT); }
                                     }
@@ -696,7 +696,7 @@ namespace RadioControl
 
                     // A failure while the port is closed ends this method completely. Any other
                     // failure goes back to the top of the loop without a delay.
-                    if (radioLink.IsAux4Open == false) return;
+                    if (radioLink.IsAuxPort4Connected == false) return;
                 }
 
             }

@@ -39,7 +39,7 @@ namespace RadioControl
                 // by this loop. The timer handler and thread for a port are therefore attached at
                 // most once per run. Without the flag, the handler would be added again on every
                 // pass and the timer would call it once per subscription.
-                if (this.radioLink.IsAuxPort1Open && !this.isPolling)
+                if (this.radioLink.IsAuxPortConnected && !this.isPolling)
                 {
                     // The handler is subscribed before the thread starts, so a tick arriving as
                     // soon as the thread runs already finds it attached.
@@ -50,35 +50,35 @@ namespace RadioControl
                     this.ReadThread.Start();
                     this.isPolling = true;
                 }
-                if (this.radioLink.IsAuxPort2Open && !this.isRefreshing)
+                if (this.radioLink.IsAuxPort2Connected && !this.isRefreshing)
                 {
                     AlarmTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed2);
                     this.WriteThread = new Thread(new ThreadStart(this.PollAuxPort));
                     this.WriteThread.Start();
                     this.isRefreshing = true;
                 }
-                if (this.radioLink.IsAuxPort3Open && !this.isSaving)
+                if (this.radioLink.IsAuxPort3Connected && !this.isSaving)
                 {
                     LogTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed5);
                     this.AlarmThread = new Thread(new ThreadStart(this.RunAuxPollLoop));
                     this.AlarmThread.Start();
                     this.isSaving = true;
                 }
-                if (this.radioLink.IsAuxPort4Open && !this.isConnected)
+                if (this.radioLink.IsAuxPort4Connected && !this.isConnected)
                 {
                     PollTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed3);
                     this.LogThread = new Thread(new ThreadStart(this.ProcessAuxLoop));
                     this.LogThread.Start();
                     this.isConnected = true;
                 }
-                if (this.radioLink.IsAuxPort5Open && !this.isUpdatingUi)
+                if (this.radioLink.IsAuxPort5Connected && !this.isUpdatingUi)
                 {
                     TrendTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnTimerElapsed);
                     this.CalibrationThread = new Thread(new ThreadStart(this.RunAuxLoop));
                     this.CalibrationThread.Start();
                     this.isUpdatingUi = true;
                 }
-                if (this.radioLink.IsAuxPort6Open && !this.isSwitching)
+                if (this.radioLink.IsAuxPort6Connected && !this.isSwitching)
                 {
                     ExportTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.OnPollTimerElapsed);
                     this.ExportThread = new Thread(new ThreadStart(this.ProcessAuxPort));

@@ -254,7 +254,7 @@ namespace RadioControl
             // data reaches a form that is shutting down.
             if (autoSweeping)
             {
-                TransmitState.SpectrumUpdated -= OnSpectrumDataReceived;
+                TransmitState.SpectrumReceived -= OnSpectrumDataReceived;
                 controller.SetLimit(2026);
                 Settings.Default.KX3ScopeSamplingRate = 1074000;
                 Settings.Default.Save();
@@ -378,7 +378,7 @@ namespace RadioControl
             SaveAxisLimits();
 
             ((DataDisplay) waterfall).ZoomTo(0, 1024, frequencyMhz, sampleRateMhz);
-            if (reportingEnabled)
+            if (UdpStreamEnabled)
             {
                 UpdateSpectrumRefresh(BufferLength);
             }
@@ -470,7 +470,7 @@ namespace RadioControl
                 }
 
                 string countText = Convert.ToString(Convert.ToInt32(binCount));
-                UdpReporter.SendReport(gainLabelText, frequencyLabelText, countText, reportPort, values);
+                UdpReporter.SendReport(gainLabelText, frequencyLabelText, countText, UdpReferenceLevel, values);
 
                 string status = errorLabelText;
                 // The status text sets how many calls are skipped before the next report: 0, 2, 4
@@ -532,7 +532,7 @@ namespace RadioControl
         {
             base.OnLoad(e);
             // Subscribed only after the base load has run.
-            TransmitState.SpectrumUpdated += OnSpectrumDataReceived;
+            TransmitState.SpectrumReceived += OnSpectrumDataReceived;
         }
 
         public void OnSpectrumDataReceived(object sender, SpectrumUpdateEventArgs e)
