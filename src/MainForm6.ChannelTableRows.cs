@@ -67,10 +67,7 @@ namespace RadioControl
                         string MemPairState = MemData.Substring(19, 2);
                         // An unmatched two-character code is shown raw rather than left blank. The
                         // same applies to the tone-mode and shift lookups below.
-                        if (MemPairState == EmbeddedStrings.ReadString(53300)) { MemPairState = EmbeddedStrings.ReadString(53305); }
-                        else if (MemPairState == EmbeddedStrings.ReadString(17646)) { MemPairState = EmbeddedStrings.ReadString(53352); }
-                        else if (MemPairState == EmbeddedStrings.ReadString(23438)) { MemPairState = EmbeddedStrings.ReadString(53397); }
-                        else if (MemPairState == EmbeddedStrings.ReadString(23483)) { MemPairState = EmbeddedStrings.ReadString(53442); }
+                        MemPairState = MapPairCodeToLabel(MemPairState);
 
                         string MemOffset = MemData.Substring(14, 5);
 
@@ -158,10 +155,7 @@ namespace RadioControl
             ChannelTable.Rows[memoryIndex][3] = MemLabel;
 
             string MemPairState = MemData.Substring(19, 2);
-            if (MemPairState == EmbeddedStrings.ReadString(53300)) { MemPairState = EmbeddedStrings.ReadString(53305); }
-            else if (MemPairState == EmbeddedStrings.ReadString(17646)) { MemPairState = EmbeddedStrings.ReadString(53352); }
-            else if (MemPairState == EmbeddedStrings.ReadString(23438)) { MemPairState = EmbeddedStrings.ReadString(53397); }
-            else if (MemPairState == EmbeddedStrings.ReadString(23483)) { MemPairState = EmbeddedStrings.ReadString(53442); }
+            MemPairState = MapPairCodeToLabel(MemPairState);
             ChannelTable.Rows[memoryIndex][4] = MemPairState;
 
             string MemOffset = MemData.Substring(14, 5);
@@ -245,10 +239,7 @@ namespace RadioControl
                     string MemLabel = MapCodeToLabel(MemData.Substring(21, 1));
 
                     string MemPairState = MemData.Substring(19, 2);
-                    if (MemPairState == EmbeddedStrings.ReadString(53300)) { MemPairState = EmbeddedStrings.ReadString(53305); }
-                    else if (MemPairState == EmbeddedStrings.ReadString(17646)) { MemPairState = EmbeddedStrings.ReadString(53352); }
-                    else if (MemPairState == EmbeddedStrings.ReadString(23438)) { MemPairState = EmbeddedStrings.ReadString(53397); }
-                    else if (MemPairState == EmbeddedStrings.ReadString(23483)) { MemPairState = EmbeddedStrings.ReadString(53442); }
+                    MemPairState = MapPairCodeToLabel(MemPairState);
 
                     string MemOffset = MemData.Substring(14, 5);
 
@@ -307,6 +298,19 @@ namespace RadioControl
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The label of the two-character code at reply characters 19 and 20; a code that matches
+        /// none is returned raw.
+        /// </summary>
+        private string MapPairCodeToLabel(string code)
+        {
+            if (code == EmbeddedStrings.ReadString(53300)) { return EmbeddedStrings.ReadString(53305); }
+            else if (code == EmbeddedStrings.ReadString(17646)) { return EmbeddedStrings.ReadString(53352); }
+            else if (code == EmbeddedStrings.ReadString(23438)) { return EmbeddedStrings.ReadString(53397); }
+            else if (code == EmbeddedStrings.ReadString(23483)) { return EmbeddedStrings.ReadString(53442); }
+            return code;
         }
     }
 }

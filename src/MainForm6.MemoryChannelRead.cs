@@ -75,10 +75,7 @@ namespace RadioControl
                         mode = MapCodeToLabel(mode);
                         // The two characters are one code, translated as UpdateRow translates it.
                         string toneMode = response.Substring(19, 2);
-                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
-                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
+                        toneMode = MapPairCodeToLabel(toneMode);
                         // Reply characters 14 to 18 are copied unchanged into the table.
                         string clarifierOffset = response.Substring(14, 5);
                         // Any character other than "0" counts as wide FM.
@@ -176,10 +173,7 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
-                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
+                        toneMode = MapPairCodeToLabel(toneMode);
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
@@ -261,10 +255,7 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
-                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
+                        toneMode = MapPairCodeToLabel(toneMode);
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
@@ -363,10 +354,7 @@ namespace RadioControl
                         string mode = response.Substring(21, 1);
                         mode = MapCodeToLabel(mode);
                         string toneMode = response.Substring(19, 2);
-                        if (toneMode == EmbeddedStrings.ReadString(53300)) { toneMode = EmbeddedStrings.ReadString(53305); }
-                        else if (toneMode == EmbeddedStrings.ReadString(17646)) { toneMode = EmbeddedStrings.ReadString(53352); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23438)) { toneMode = EmbeddedStrings.ReadString(53397); }
-                        else if (toneMode == EmbeddedStrings.ReadString(23483)) { toneMode = EmbeddedStrings.ReadString(53442); }
+                        toneMode = MapPairCodeToLabel(toneMode);
                         string clarifierOffset = response.Substring(14, 5);
                         string fmMode = response.Substring(22, 1);
                         if (fmMode == "0")
