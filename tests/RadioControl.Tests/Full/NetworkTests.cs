@@ -56,11 +56,7 @@ namespace RadioControl.Tests
                     }
                     // The pipe's events come through the window's message loop, as they do in the
                     // program.
-                    for (int i = 0; i < 50 && !radio.Received().Contains("TX0;"); i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(100);
-                    }
+                    WaitFor(radio, "TX0;");
                     Assert.Equal(new[] { "TX1;", "TX0;" }, radio.Received().Where(c => c.StartsWith("TX")).ToArray());
                 }
                 finally
