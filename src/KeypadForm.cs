@@ -150,8 +150,9 @@ namespace RadioControl
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
                             }
-                            double a = Convert.ToDouble(FrequencyTextBox.Text) * 1000;
-                            _recordStore.AddTag(Convert.ToString(a));
+                            double a;
+                            if (double.TryParse(FrequencyTextBox.Text, out a))
+                                _recordStore.AddTag(Convert.ToString(a * 1000));
                         }
                         else
                         {
@@ -159,11 +160,12 @@ namespace RadioControl
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
                             }
-                            double b = Convert.ToDouble(FrequencyTextBox.Text) * 1000;
-                            _recordStore.RemoveTag(Convert.ToString(b));
+                            double b;
+                            if (double.TryParse(FrequencyTextBox.Text, out b))
+                                _recordStore.RemoveTag(Convert.ToString(b * 1000));
                         }
                         // Clearing after sending readies the box for the next entry. An empty box
-                        // makes Enter a no-op.
+                        // makes Enter a no-op, and text that is no number sends nothing.
                         FrequencyTextBox.Text = "";
                     }
                     break;
@@ -260,8 +262,9 @@ namespace RadioControl
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
                             }
-                            double a = Convert.ToDouble(FrequencyTextBox.Text) * 1000;
-                            _recordStore.AddTag(Convert.ToString(a));
+                            double a;
+                            if (double.TryParse(FrequencyTextBox.Text, out a))
+                                _recordStore.AddTag(Convert.ToString(a * 1000));
                         }
                         else
                         {
@@ -271,8 +274,9 @@ namespace RadioControl
 
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
                             }
-                            double b = Convert.ToDouble(FrequencyTextBox.Text) * 1000;
-                            _recordStore.RemoveTag(Convert.ToString(b));
+                            double b;
+                            if (double.TryParse(FrequencyTextBox.Text, out b))
+                                _recordStore.RemoveTag(Convert.ToString(b * 1000));
 
                         }
                         FrequencyTextBox.Text = "";

@@ -83,6 +83,25 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void EnterOnALonePointSendsNothingAndEmptiesTheBox()
+        {
+            KeypadForm._keypadLabel = "VFO A";
+            using (var radio = new StandInRadio("0570"))
+            using (MainForm3 link = radio.OpenLink())
+            using (var radioWindow = new MainForm9(link))
+            using (var keypad = new KeypadForm(radioWindow))
+            {
+                keypad.Show();
+                string[] before = radio.ReceivedThrough(link);
+                Field<Button>(keypad, "DecimalPointButton").PerformClick();
+                Field<Button>(keypad, "EnterButton").PerformClick();
+
+                Assert.Equal(before.Concat(new[] { "ID;" }), radio.ReceivedThrough(link));
+                Assert.Equal("", Field<TextBox>(keypad, "FrequencyTextBox").Text);
+            }
+        }
+
+        [Fact]
         public void ClickingAScheduleRowTunesTheRadio()
         {
             string[][] tables = WriteSchedule("7100;0000-2400;1;1;1\n");
