@@ -220,9 +220,8 @@ namespace RadioControl
             if (customIfCheckBox.Checked == true) { ElmeLix.Properties.Settings.Default.CustomIF = true; }
             else { ElmeLix.Properties.Settings.Default.CustomIF = false; }
             ElmeLix.Properties.Settings.Default.CustomIFValue = customIfValueNumericUpDown.Value;
-            // Int16 holds only -32768 to 32767. A port of 40000 throws an OverflowException here,
-            // and non-numeric text throws a FormatException.
-            ElmeLix.Properties.Settings.Default.UDP_Port = Convert.ToInt16(udpPortTextBox.Text);
+            // Non-numeric text throws a FormatException here.
+            ElmeLix.Properties.Settings.Default.UDP_Port = Convert.ToInt32(udpPortTextBox.Text);
             // Writes the parsed number back into the box so it shows the normalized value. For
             // example, "08080" is stored as 8080 and redisplayed as "8080".
             udpPortTextBox.Text = Convert.ToString(ElmeLix.Properties.Settings.Default.UDP_Port);

@@ -41,6 +41,24 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void AUdpPortAbove32767IsSaved()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var main = new MainForm3())
+            using (var watcher = new ModalWatcher())
+            {
+                MainForm7 setup = OpenSetup(main, radio.PortName);
+                setup.ConnectButton.PerformClick();
+                Reflected.Field<TextBox>(setup, "udpPortTextBox").Text = "40000";
+                // On the options page: clicked as the button raises it.
+                Reflected.Raise(Reflected.Field<Button>(setup, "saveButton"), "OnClick", System.EventArgs.Empty);
+
+                Assert.Equal(40000, Settings.Default.UDP_Port);
+                Assert.Empty(watcher.Messages);
+            }
+        }
+
+        [Fact]
         public void APortWhereNothingAnswersIsReportedNotFoundAfterThreeTries()
         {
             using (var radio = new StandInRadio("0570", mute: true))
