@@ -510,15 +510,15 @@ namespace RadioControl
                                     else
                                     {
                                         // With frequency inversion turned on, an 11-character FA
-                                        // set has every "00" replaced with "14". Replace changes
-                                        // every match, including any inside the frequency digits.
+                                        // set has a "00" at the head of its frequency replaced
+                                        // with "14"; the other frequency digits are kept.
                                         if (radioLink.KenwoodToYaesu)
                                         {
                                             if (radioLink.RTXInvertFrequency)
                                             {
                                                 if (s.Contains("FA") && s.Length == 11)
                                                 {
-                                                    s = s.Replace("00", "14");
+                                                    s = s.Substring(0, 2) + s.Substring(2, 2).Replace("00", "14") + s.Substring(4);
                                                 }
                                             }
                                         }

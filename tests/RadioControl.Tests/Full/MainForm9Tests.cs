@@ -216,6 +216,33 @@ namespace RadioControl.Tests
             }
         }
 
+        [Fact]
+        public void WithFrequencyInversionAProgramOnAuxPort5SetsTheFrequencyItSends()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var program = new AuxPort5Program(link))
+            using (var window = new MainForm9(link))
+            {
+                link.KenwoodToYaesu = true;
+                link.RTXInvertFrequency = true;
+                var loop = new Thread(window.RunAuxLoop) { IsBackground = true };
+                loop.Start();
+                try
+                {
+                    program.Port.Write("FA14070000;");
+                    Assert.Equal("FA14070000;", Ask(program, "FA;"));
+
+                    Assert.Contains("FA14070000;", radio.ReceivedThrough(link));
+                }
+                finally
+                {
+                    window.IsActive = false;
+                    loop.Join(5000);
+                }
+            }
+        }
+
         private static string Ask(AuxPort5Program program, string command)
         {
             program.Port.Write(command);
