@@ -263,7 +263,7 @@ namespace RadioControl
             else
             {
                 statusCheckBox.Checked = true;
-                radioLink.SendCommand(EmbeddedStrings.ReadString(230753), true);
+                radioLink.SendCommand(EmbeddedStrings.ReadString(230736), true);
                 bpSubManualNotch = EmbeddedStrings.ReadString(211229);
                 notchSlider.Enabled = true;
             }

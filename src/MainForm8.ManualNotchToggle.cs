@@ -245,7 +245,7 @@ namespace RadioControl
 					else
 					{
 						ModeCheckBox.Checked = true;
-						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230753), true);
+						string response = radioLink.SendCommand(EmbeddedStrings.ReadString(230736), true);
 						bpSubManualNotch = EmbeddedStrings.ReadString(211229);
 						
 						levelSlider.Enabled = true;
