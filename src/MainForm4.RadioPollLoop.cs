@@ -190,6 +190,8 @@ namespace RadioControl {
                 // each queued command goes out only once. A value written between the send and the
                 // reset is overwritten and never sent.
                 oResponse = k3WriteCommand;
+                try
+                {
                 if (oResponse != EmbeddedStrings.ReadString(23807))
                 {
                     // The return value of SendCommand goes into oResponse, but oResponse is
@@ -205,8 +207,6 @@ namespace RadioControl {
                     k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
                 }
 
-                try
-                {
                     // A read is tried only when more than two bytes are waiting, which is enough
                     // for a two-character prefix plus at least one more. Otherwise the thread
                     // sleeps for ScaleFactor ms. oResponse then still holds the last value

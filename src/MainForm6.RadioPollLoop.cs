@@ -112,6 +112,7 @@ namespace RadioControl {
                 // Queued write commands are sent before any polling. Each slot is reset to the
                 // sentinel afterwards, so every queued command goes out once.
                 response = k3WriteCommand;
+                try {
                 if (response != EmbeddedStrings.ReadString(23807))
                 {
                     // Writes pass true as the second argument, while every query in this loop
@@ -126,7 +127,6 @@ namespace RadioControl {
                     k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
                 }
 
-                try {
                     // The two frequency queries are repeated many times in each pass, between the
                     // other queries, so that tuning changes appear without waiting for the full
                     // pass.

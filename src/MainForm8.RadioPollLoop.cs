@@ -140,6 +140,7 @@ namespace RadioControl {
                 // in response. When fewer than three bytes are waiting below, that reply (or the
                 // marker itself) is what the dispatch parses on this pass.
                 string response = k3WriteCommand;
+                try {
                 if(response != EmbeddedStrings.ReadString(23807)) {
                     response = radioLink.SendCommand(response, true);
                     k3WriteCommand = EmbeddedStrings.ReadString(23807);
@@ -151,7 +152,6 @@ namespace RadioControl {
                     response = radioLink.SendCommand(response, true);
                     k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
                 }
-                try {
                     // Three or more waiting bytes are required before a read. Otherwise the loop
                     // sleeps ChannelCount ms, so an idle port does not spin the CPU.
                     if(radioLink.BytesToRead() > 2) {
