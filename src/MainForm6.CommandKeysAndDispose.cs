@@ -24,8 +24,7 @@ namespace RadioControl {
       {
         // The frequency text is 9, 10 or 11 characters long; any other length leaves
         // PrimarySelectionStart unchanged. Within one length, a larger step moves the start
-        // further left, except that step 100 maps furthest left of all (5 here, against 6 for step
-        // 10000).
+        // further left.
         if (FrequencyBox.TextLength == 11)
         {
             // The step is matched as text, so a tuningStep outside 1, 10, 100, 1000 and 10000
@@ -38,13 +37,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 9;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 8;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 6;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 5;
                     break;
             }
@@ -61,13 +60,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 8;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 7;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 5;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 4;
                     break;
             }
@@ -75,7 +74,7 @@ namespace RadioControl {
         else if (FrequencyBox.TextLength == 9)
         {
             // Each start here is two less than in the 11-character table; for example, step 100
-            // selects from index 3 instead of 5.
+            // selects from index 6 instead of 8.
             switch (System.Convert.ToString(tuningStep))
             {
                 case "1":
@@ -84,13 +83,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 7;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 6;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 4;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 3;
                     break;
             }
@@ -118,13 +117,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 9;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 8;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 6;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 5;
                     break;
             }
@@ -139,13 +138,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 8;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 7;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 5;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 4;
                     break;
             }
@@ -160,13 +159,13 @@ namespace RadioControl {
                 case "10":
                     PrimarySelectionStart = 7;
                     break;
-                case "1000":
+                case "100":
                     PrimarySelectionStart = 6;
                     break;
-                case "10000":
+                case "1000":
                     PrimarySelectionStart = 4;
                     break;
-                case "100":
+                case "10000":
                     PrimarySelectionStart = 3;
                     break;
             }
@@ -180,8 +179,8 @@ namespace RadioControl {
       //----------------------------------------------------------------------
       else if ((keyData == Keys.Add || keyData == Keys.Oemplus))
       {
-          // Raises the step: 1 goes to 10, 10 goes to 100, and both 100 and 10000 go to 10000. A
-          // step of 1000 stays at 1000.
+          // Raises the step: 1 goes to 10, 10 to 100, 100 to 1000 and 1000 to 10000. A step of
+          // 10000 stays at 10000.
           switch (System.Convert.ToString(tuningStep))
           {
               case "1":
@@ -190,13 +189,13 @@ namespace RadioControl {
               case "10":
                   tuningStep = HundredMultiplier;
                   break;
-              case "1000":
+              case "100":
                   tuningStep = 1000;
                   break;
-              case "10000":
+              case "1000":
                   tuningStep = 10000;
                   break;
-              case "100":
+              case "10000":
                   tuningStep = 10000;
                   break;
           }
@@ -205,8 +204,8 @@ namespace RadioControl {
       //----------------------------------------------------------------------
       else if ((keyData == Keys.Subtract || keyData == Keys.OemMinus))
       {
-          // Lowers the step: 10 goes to 1, 1000 goes to 10, 10000 goes to 100, and 100 goes to
-          // 1000. A step of 1 stays at 1.
+          // Lowers the step: 10 goes to 1, 100 to 10, 1000 to 100 and 10000 to 1000. A step of 1
+          // stays at 1.
           switch (System.Convert.ToString(tuningStep))
           {
               case "1":
@@ -215,13 +214,13 @@ namespace RadioControl {
               case "10":
                   tuningStep = defaultStep;
                   break;
-              case "1000":
+              case "100":
                   tuningStep = CodeLength;
                   break;
-              case "10000":
+              case "1000":
                   tuningStep = HundredMultiplier;
                   break;
-              case "100":
+              case "10000":
                   tuningStep = 1000;
                   break;
           }

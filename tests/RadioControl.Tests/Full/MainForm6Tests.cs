@@ -459,6 +459,33 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void TheMinusAndPlusKeysStepTheTuningStepOneRung()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            {
+                var window = new MainForm6(link);
+                var step = typeof(MainForm6).GetField("tuningStep", BindingFlags.Instance | BindingFlags.NonPublic);
+                Action<Keys> press = key => typeof(MainForm6).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(window, new object[] { new Message(), key });
+                try
+                {
+                    step.SetValue(window, 100);
+                    press(Keys.Subtract);
+                    Assert.Equal(10, step.GetValue(window));
+
+                    step.SetValue(window, 100);
+                    press(Keys.Add);
+                    Assert.Equal(1000, step.GetValue(window));
+                }
+                finally
+                {
+                    Close(window);
+                }
+            }
+        }
+
+        [Fact]
         public void EachKeypadButtonOpensItsKeypadOnce()
         {
             using (var radio = new StandInRadio("0570"))
