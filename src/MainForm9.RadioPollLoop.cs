@@ -94,6 +94,10 @@ namespace RadioControl
                 // only ones in the loop that pass true to SendCommand. Their replies are
                 // overwritten at 76 and 84 without being examined.
                 reply = k3WriteCommand;
+                // The whole pass is guarded. A TimeoutException from any query is dropped without
+                // logging or counting, and the next pass starts again from the top. Every other
+                // exception goes to the handler at 2055. Either way the rest of the current pass
+                // is skipped, so a query that keeps failing starves every query listed after it.
                 try
                 {
                 if (reply != EmbeddedStrings.ReadString(23807))
@@ -107,10 +111,6 @@ namespace RadioControl
                     reply = this.radioLink.SendCommand(reply, true);
                     k3WriteModeCommand = EmbeddedStrings.ReadString(23807);
                 }
-                // The whole pass is guarded. A TimeoutException from any query is dropped without
-                // logging or counting, and the next pass starts again from the top. Every other
-                // exception goes to the handler at 2055. Either way the rest of the current pass
-                // is skipped, so a query that keeps failing starves every query listed after it.
                     reply = this.radioLink.SendCommand(EmbeddedStrings.ReadString(51851), false);
                     // Contains accepts the expected prefix anywhere in the reply, but Substring(2,
                     // 9) assumes it sits at the start. It also needs at least 11 characters. A
