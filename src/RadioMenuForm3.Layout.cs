@@ -2,7 +2,7 @@ namespace RadioControl
 {
     public partial class RadioMenuForm3
     {
-        private System.Windows.Forms.ComboBox primaryItem50Combo, secondaryIndex51Combo, fifthPrefix73Combo, fifthPrefix74Combo, fifthPrefix75Combo, fifthPrefix76Combo, channelNameCombo, secondPrefix78Combo, channelIndexCombo, channelIndexRawCombo, channelIndexPaddedCombo, channelOrdinalCombo, secondPrefix83Combo, channelIndexSevenCombo, channelIndexNineCombo, channelIndexElevenCombo, zoneIndexCombo, zoneIndexRawCombo, zoneIndexPaddedCombo, thirdPrefix92Combo, fourthPrefix93Combo, stageIndexCombo, stageOrdinalCombo, stagePaddedCombo, groupIndexCombo, groupIndexLocalCombo, bankIndexCombo;
+        private System.Windows.Forms.ComboBox primaryItem50Combo, primaryIndex51Combo, fifthPrefix73Combo, fifthPrefix74Combo, fifthPrefix75Combo, fifthPrefix76Combo, channelNameCombo, secondPrefix78Combo, channelIndexCombo, channelIndexRawCombo, channelIndexPaddedCombo, channelOrdinalCombo, secondPrefix83Combo, channelIndexSevenCombo, channelIndexNineCombo, channelIndexElevenCombo, zoneIndexCombo, zoneIndexRawCombo, zoneIndexPaddedCombo, thirdPrefix92Combo, fourthPrefix93Combo, stageIndexCombo, stageOrdinalCombo, stagePaddedCombo, groupIndexCombo, groupIndexLocalCombo, bankIndexCombo;
 
         /// <summary>
         /// The designer layout is not in the project; this builds what the code uses. panel14, whose
@@ -78,7 +78,8 @@ namespace RadioControl
                 combo103 = MenuLayout.Combo(OnPrimaryIndexChanged41, 10),
                 combo23 = MenuLayout.Combo(OnPrimaryIndexPad3Changed42, 100),
                 combo25 = MenuLayout.Combo(OnPrimaryIndexChanged43, 10),
-                primaryItem50Combo = MenuLayout.Combo(OnPrimaryItemChanged50, 10));
+                primaryItem50Combo = MenuLayout.Combo(OnPrimaryItemChanged50, 10),
+                primaryIndex51Combo = MenuLayout.Combo(OnPrimaryIndexChanged51, 10));
             MenuLayout.Page(panel5,
                 combo86 = MenuLayout.Combo(OnSecondaryItemChanged44),
                 combo85 = MenuLayout.Combo(OnSecondaryItemChanged45),
@@ -87,15 +88,14 @@ namespace RadioControl
                 combo37 = MenuLayout.Combo(OnSecondaryItemPad4Changed48),
                 combo36 = MenuLayout.Combo(OnSecondaryItemPad4Changed49),
                 combo38 = MenuLayout.Combo(OnSecondaryIndexPad2Changed50, 100),
-                combo41 = MenuLayout.Combo(OnPrimaryIndexChanged51, 10),
+                combo41 = MenuLayout.Combo(OnSecondaryIndexChanged51, 10),
                 combo42 = MenuLayout.Combo(OnSecondaryIndexChanged52, 100),
                 combo43 = MenuLayout.Combo(OnSecondaryIndexChanged53, 10),
                 combo33 = MenuLayout.Combo(OnSecondaryIndexPad3Changed54, 100),
                 combo96 = MenuLayout.Combo(OnSecondaryItemChanged55),
                 combo39 = MenuLayout.Combo(OnSecondaryIndexChanged56, 10),
                 combo34 = MenuLayout.Combo(OnSecondaryItemChanged57, 10),
-                combo35 = MenuLayout.Combo(HandleFirstPrefixChanged58, 10),
-                secondaryIndex51Combo = MenuLayout.Combo(OnSecondaryIndexChanged51, 10));
+                combo35 = MenuLayout.Combo(HandleFirstPrefixChanged58, 10));
             MenuLayout.Page(panel6,
                 combo92 = MenuLayout.Combo(null),
                 combo91 = MenuLayout.Combo(null),
