@@ -250,11 +250,11 @@ namespace RadioControl
 
         private void OnFormClosing(object sender, FormClosingEventArgs e)
         {
-            // The spectrum event is unhooked before the closing commands are sent, so no incoming
-            // data reaches a form that is shutting down.
+            // The spectrum event, hooked at every load, is unhooked before the closing commands
+            // are sent, so no incoming data reaches a form that is shutting down or closed.
+            TransmitState.SpectrumReceived -= OnSpectrumDataReceived;
             if (autoSweeping)
             {
-                TransmitState.SpectrumReceived -= OnSpectrumDataReceived;
                 controller.SetLimit(2026);
                 Settings.Default.KX3ScopeSamplingRate = 1074000;
                 Settings.Default.Save();

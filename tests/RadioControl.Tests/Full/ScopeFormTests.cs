@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Mitov.PlotLab;
 using Xunit;
@@ -129,6 +130,21 @@ namespace RadioControl.Tests
                 Field<Button>(form, "saveButton").PerformClick();
                 Assert.Equal(DisplayNavigateMode.Zoom, form.SpectrumScope.NavigateMode);
             });
+        }
+
+        /// <summary>
+        /// The window takes the networked radio's spectrum from TransmitState's shared event while
+        /// it is open; closed without the auto sweep (the usual case), it is no longer among the
+        /// event's handlers, so later spectra do not redraw a disposed window.
+        /// </summary>
+        [Fact]
+        public void ClosingTheWindowStopsItTakingTheSpectrumEvent()
+        {
+            ScopeForm closed = null;
+            WithScope((radio, link, form) => closed = form);
+
+            var handlers = (Delegate)typeof(TransmitState).GetField("SpectrumReceived", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.DoesNotContain(closed, handlers?.GetInvocationList().Select(handler => handler.Target) ?? Enumerable.Empty<object>());
         }
 
         /// <summary>
