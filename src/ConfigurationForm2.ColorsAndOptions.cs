@@ -24,17 +24,19 @@ namespace RadioControl
         {
             // Each band is stored as one "low,high" string built from the two spin boxes, so
             // whatever reads these settings must split on the comma and expect the low edge first.
-            Properties.Settings.Default.BandEdge160m = Convert.ToString(bandEdge160mLow.Value) + "," + Convert.ToString(bandEdge160mHigh.Value);
-            Properties.Settings.Default.BandEdge80m = Convert.ToString(bandEdge80mLow.Value) + "," + Convert.ToString(bandEdge80mHigh.Value);
-            Properties.Settings.Default.BandEdge60m = Convert.ToString(bandEdge60mLow.Value) + "," + Convert.ToString(bandEdge60mHigh.Value);
-            Properties.Settings.Default.BandEdge40m = Convert.ToString(bandEdge40mLow.Value) + "," + Convert.ToString(bandEdge40mHigh.Value);
-            Properties.Settings.Default.BandEdge30m = Convert.ToString(bandEdge30mLow.Value) + "," + Convert.ToString(bandEdge30mHigh.Value);
-            Properties.Settings.Default.BandEdge20m = Convert.ToString(bandEdge20mLow.Value) + "," + Convert.ToString(bandEdge20mHigh.Value);
-            Properties.Settings.Default.BandEdge17m = Convert.ToString(bandEdge17mLow.Value) + "," + Convert.ToString(bandEdge17mHigh.Value);
-            Properties.Settings.Default.BandEdge15m = Convert.ToString(bandEdge15mLow.Value) + "," + Convert.ToString(bandEdge15mHigh.Value);
-            Properties.Settings.Default.BandEdge12m = Convert.ToString(bandEdge12mLow.Value) + "," + Convert.ToString(bandEdge12mHigh.Value);
-            Properties.Settings.Default.BandEdge10m = Convert.ToString(bandEdge10mLow.Value) + "," + Convert.ToString(bandEdge10mHigh.Value);
-            Properties.Settings.Default.BandEdge6m = Convert.ToString(bandEdge6mLow.Value) + "," + Convert.ToString(bandEdge6mHigh.Value);
+            // The numbers are written with a decimal point whatever the user's locale, as the
+            // readers parse them in the invariant culture.
+            Properties.Settings.Default.BandEdge160m = Convert.ToString(bandEdge160mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge160mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge80m = Convert.ToString(bandEdge80mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge80mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge60m = Convert.ToString(bandEdge60mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge60mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge40m = Convert.ToString(bandEdge40mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge40mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge30m = Convert.ToString(bandEdge30mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge30mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge20m = Convert.ToString(bandEdge20mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge20mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge17m = Convert.ToString(bandEdge17mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge17mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge15m = Convert.ToString(bandEdge15mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge15mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge12m = Convert.ToString(bandEdge12mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge12mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge10m = Convert.ToString(bandEdge10mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge10mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
+            Properties.Settings.Default.BandEdge6m = Convert.ToString(bandEdge6mLow.Value, System.Globalization.CultureInfo.InvariantCulture) + "," + Convert.ToString(bandEdge6mHigh.Value, System.Globalization.CultureInfo.InvariantCulture);
             // Convert.ToInt32 on a decimal rounds half to even, so a width of 2.5 is stored as 2
             // and 3.5 as 4.
             Properties.Settings.Default.BandEdgeWidth = Convert.ToInt32(bandEdgeWidthBox.Value);

@@ -27,11 +27,11 @@ namespace RadioControl
                         // If the separator is missing, IndexOf returns -1 and Substring(0, -1)
                         // throws ArgumentOutOfRangeException.
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge10m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge10m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge10m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         // This skips a one-character separator. A longer separator would leave its
                         // trailing characters in the second number and break the conversion.
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge10m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge10m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -39,9 +39,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42429))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge6m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge6m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge6m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge6m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge6m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -49,9 +49,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42402))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge15m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge15m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge15m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge15m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge15m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -59,9 +59,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42393))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge17m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge17m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge17m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge17m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge17m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -69,9 +69,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42384))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge20m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge20m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge20m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge20m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge20m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -79,9 +79,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42375))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge30m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge30m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge30m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge30m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge30m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -89,9 +89,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42366))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge40m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge40m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge40m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge40m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge40m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -99,9 +99,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42357))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge60m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge60m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge60m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge60m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge60m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -109,9 +109,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42348))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge80m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge80m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge80m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge80m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge80m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -119,9 +119,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42339))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge160m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge160m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge160m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge160m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge160m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -129,9 +129,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(42411))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge12m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge12m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge12m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge12m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge12m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;
@@ -139,9 +139,9 @@ namespace RadioControl
                     if (band == EmbeddedStrings.ReadString(69158))
                     {
                         separatorIndex = ElmeLix.Properties.Settings.Default.BandEdge2m.IndexOf(EmbeddedStrings.ReadString(23513));
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge2m.Substring(0, separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[1]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge2m.Substring(0, separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         separatorIndex += 1;
-                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge2m.Substring(separatorIndex));
+                        ((DisplayMarker)SpectrumScope.MarkerGroups[0].Markers[0]).Position.X = Convert.ToDouble(ElmeLix.Properties.Settings.Default.BandEdge2m.Substring(separatorIndex), System.Globalization.CultureInfo.InvariantCulture);
                         return;
                     }
 					return;

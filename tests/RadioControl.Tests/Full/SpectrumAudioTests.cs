@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -258,6 +259,36 @@ namespace RadioControl.Tests
             {
                 Environment.SetEnvironmentVariable("AUDIOLAB_STANDIN_WAV", null);
                 File.Delete(wav);
+            }
+        }
+
+        /// <summary>
+        /// The band-edge markers stand at the edges the settings keep ("low|high", with a decimal
+        /// point) when the user's locale writes numbers with a decimal comma, as German does.
+        /// </summary>
+        [Fact]
+        public void UnderADecimalCommaLocaleTheBandEdgeMarkersStandAtTheStoredEdges()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            string edges = Settings.Default.BandEdge20m;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Settings.Default.BandEdge20m = "14.0|14.35";
+            try
+            {
+                using (var form = new SpectrumForm((IRecordStore)new RadioAt("14074000").GetTransparentProxy()))
+                {
+                    form.BandKey = "14MHz";
+                    form.UpdateBandMarkers();
+
+                    var markers = form.PlotScope.MarkerGroups[0].Markers;
+                    Assert.Equal(14.0, markers[1].Position.X, 6);
+                    Assert.Equal(14.35, markers[0].Position.X, 6);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Settings.Default.BandEdge20m = edges;
             }
         }
 
