@@ -144,11 +144,16 @@ namespace RadioControl
                         if (VfoLabel.Text == "VFO A")
                         {
                             // The keypad button always inserts '.', so under a comma culture it is
-                            // swapped for ',' before parsing. Otherwise "14.074" would not parse
+                            // swapped for ',' before parsing, and a typed ',' is swapped for '.'
+                            // under a point culture. Otherwise "14.074" or "14,074" would not parse
                             // as intended.
                             if (decSeparator == ",")
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
+                            }
+                            else
+                            {
+                                FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(",", ".");
                             }
                             double a;
                             if (double.TryParse(FrequencyTextBox.Text, out a))
@@ -159,6 +164,10 @@ namespace RadioControl
                             if (decSeparator == ",")
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
+                            }
+                            else
+                            {
+                                FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(",", ".");
                             }
                             double b;
                             if (double.TryParse(FrequencyTextBox.Text, out b))
@@ -262,6 +271,10 @@ namespace RadioControl
                             {
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
                             }
+                            else
+                            {
+                                FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(",", ".");
+                            }
                             double a;
                             if (double.TryParse(FrequencyTextBox.Text, out a))
                                 _recordStore.AddTag(Convert.ToString(a * 1000));
@@ -273,6 +286,10 @@ namespace RadioControl
                             {
 
                                 FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(".", ",");
+                            }
+                            else
+                            {
+                                FrequencyTextBox.Text = FrequencyTextBox.Text.Replace(",", ".");
                             }
                             double b;
                             if (double.TryParse(FrequencyTextBox.Text, out b))

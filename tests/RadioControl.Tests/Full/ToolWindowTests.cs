@@ -83,6 +83,42 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void ACommaTypedAsTheDecimalSeparatorUnderAPointCultureSendsTheSameFrequency()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
+            {
+                KeypadForm._keypadLabel = "VFO A";
+                using (var radio = new StandInRadio("0570"))
+                using (MainForm3 link = radio.OpenLink())
+                using (var radioWindow = new MainForm9(link))
+                using (var keypad = new KeypadForm(radioWindow))
+                {
+                    keypad.Show();
+                    TextBox box = Field<TextBox>(keypad, "FrequencyTextBox");
+                    MethodInfo keyPress = typeof(KeypadForm).GetMethod("nudgeTextBox1_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (char key in "14,074")
+                    {
+                        var typed = new KeyPressEventArgs(key);
+                        keyPress.Invoke(keypad, new object[] { box, typed });
+                        Assert.False(typed.Handled);
+                        box.AppendText(key.ToString());
+                    }
+
+                    keyPress.Invoke(keypad, new object[] { box, new KeyPressEventArgs((char)13) });
+                    link.SendCommand("ID;", true);
+
+                    Assert.Contains("000014074;", radio.Received());
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void EnterOnALonePointSendsNothingAndEmptiesTheBox()
         {
             KeypadForm._keypadLabel = "VFO A";
