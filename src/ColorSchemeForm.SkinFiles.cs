@@ -267,8 +267,9 @@ namespace RadioControl
 
             
 
-            // isLoading is left true when this method returns, not reset to false.
-            isLoading = true;
+            // isLoading is reset once loading is done, so later user edits are not taken for load
+            // updates.
+            isLoading = false;
 
         }
 
