@@ -537,20 +537,20 @@ namespace RadioControl
                 if (ElmeLix.Properties.Settings.Default.WKPTTEnable)
                 {
                     pinValue = Convert.ToByte(pinValue | PinPtt);
-                    // With PTT enabled, exactly one of the two key outputs is chosen: 0x08 when
-                    // port 1 is selected, otherwise 0x04.
-                    if (ElmeLix.Properties.Settings.Default.WKPPTPort1)
-                    {
-                        pinValue = Convert.ToByte(pinValue | 0x08);
-                    }
-                    else
-                    {
-                        pinValue = Convert.ToByte(pinValue | 0x04);
-                    }
                 }
                 else
                 {
                     pinValue = Convert.ToByte(pinValue | 0x00);
+                }
+                // With PTT on or off, exactly one of the two key outputs is chosen: key output 1
+                // when port 1 is selected, otherwise key output 2.
+                if (ElmeLix.Properties.Settings.Default.WKPPTPort1)
+                {
+                    pinValue = Convert.ToByte(pinValue | PinKeyOut1);
+                }
+                else
+                {
+                    pinValue = Convert.ToByte(pinValue | PinKeyOut2);
                 }
 
                 // The Ultimatic priority bits are added only when the saved keyer mode matches
