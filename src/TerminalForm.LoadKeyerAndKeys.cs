@@ -291,16 +291,21 @@ namespace RadioControl
                         {
                             int inbytes;
 
-                            if (contactTable.Rows.Count != 0)
+                            // eventLock keeps this drain from overlapping a typed key's queue
+                            // edit on the UI thread.
+                            lock (eventLock)
                             {
-                                for (int i = 0; i < contactTable.Rows.Count; i++)
+                                if (contactTable.Rows.Count != 0)
                                 {
-                                    // The loop always reads and deletes Rows[0] while i climbs and
-                                    // Count shrinks, so a single pass sends roughly half the
-                                    // queued rows; the rest go on later passes.
-                                    string storageString = contactTable.Rows[0]["keyerData"].ToString();
-                                    contactTable.Rows[0].Delete();
-                                    InstanceHolder.Instance.SendText(storageString.ToUpper());
+                                    for (int i = 0; i < contactTable.Rows.Count; i++)
+                                    {
+                                        // The loop always reads and deletes Rows[0] while i climbs
+                                        // and Count shrinks, so a single pass sends roughly half
+                                        // the queued rows; the rest go on later passes.
+                                        string storageString = contactTable.Rows[0]["keyerData"].ToString();
+                                        contactTable.Rows[0].Delete();
+                                        InstanceHolder.Instance.SendText(storageString.ToUpper());
+                                    }
                                 }
                             }
 
