@@ -155,6 +155,9 @@ namespace RadioControl
       // Placeholder texts in the box are treated like an empty callsign.
       if (!String.IsNullOrEmpty(CallsignBox.Text) && CallsignBox.Text != EmbeddedStrings.ReadString(118743) && CallsignBox.Text != EmbeddedStrings.ReadString(118760))
       {
+        // A lookup in read-only mode adds no row, so a failed save below removes the last row
+        // only when the lookup added one.
+        int rowsBeforeLookup = LogTable.Rows.Count;
         if (IsQsoMode)
         {
           var lookedUp = TryLookupCallsign();
@@ -167,11 +170,13 @@ namespace RadioControl
           if (!sent)
           {
             CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-            // The lookup appended a row just before this, so the last row is removed to keep the
-            // table matching what was actually saved. Delete on a newly added row drops it
-            // outright.
-            DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-            lastRow.Delete();
+            // A row the lookup appended just before this is removed to keep the table matching
+            // what was actually saved. Delete on a newly added row drops it outright.
+            if (LogTable.Rows.Count > rowsBeforeLookup)
+            {
+              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+              lastRow.Delete();
+            }
             return;
           }
           CallsignBox.Text = EmbeddedStrings.ReadString(124678);
@@ -197,8 +202,11 @@ namespace RadioControl
             if (!appended)
             {
               CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-              lastRow.Delete();
+              if (LogTable.Rows.Count > rowsBeforeLookup)
+              {
+                DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+                lastRow.Delete();
+              }
               return;
             }
             IsPendingEdit = false;
@@ -227,8 +235,11 @@ namespace RadioControl
             if (!appended)
             {
               CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-              lastRow.Delete();
+              if (LogTable.Rows.Count > rowsBeforeLookup)
+              {
+                DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+                lastRow.Delete();
+              }
               return;
             }
             IsPendingEdit = false;
@@ -252,8 +263,11 @@ namespace RadioControl
           if (!saved)
           {
             CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-            DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-            lastRow.Delete();
+            if (LogTable.Rows.Count > rowsBeforeLookup)
+            {
+              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+              lastRow.Delete();
+            }
             return;
           }
           CallsignBox.Text  = EmbeddedStrings.ReadString(124678);
@@ -272,8 +286,11 @@ namespace RadioControl
           if (!sent)
           {
             CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-            DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-            lastRow.Delete();
+            if (LogTable.Rows.Count > rowsBeforeLookup)
+            {
+              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+              lastRow.Delete();
+            }
             return;
           }
           CallsignBox.Text = EmbeddedStrings.ReadString(124678);
@@ -292,8 +309,11 @@ namespace RadioControl
           if (!sent)
           {
             CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-            DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-            lastRow.Delete();
+            if (LogTable.Rows.Count > rowsBeforeLookup)
+            {
+              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+              lastRow.Delete();
+            }
             return;
           }            
           CallsignBox.Text = EmbeddedStrings.ReadString(124678);
@@ -314,8 +334,11 @@ namespace RadioControl
           if (!saved)
           {
             CallsignBox.Text = EmbeddedStrings.ReadString(124695);
-            DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
-            lastRow.Delete();
+            if (LogTable.Rows.Count > rowsBeforeLookup)
+            {
+              DataRow lastRow = LogTable.Rows[LogTable.Rows.Count - 1];
+              lastRow.Delete();
+            }
             return;
           }
           CallsignBox.Text = EmbeddedStrings.ReadString(124678);
