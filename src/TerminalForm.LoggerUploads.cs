@@ -3,15 +3,11 @@ namespace RadioControl {
 
         /// <summary>
         /// Returns true only when the contact was handed off or written. With the logbook setting
-        /// on, the contact is passed to SubmitToLogbook and true is returned whatever that call
-        /// reports.
+        /// on, the contact is passed to SubmitToLogbook and what that call reports is returned.
         /// </summary>
         private bool SaveToDatabase() {
             if (ElmeLix.Properties.Settings.Default.HRDVersion69) {
-                // The result of SubmitToLogbook is discarded, so a failed hand-off still makes
-                // this method return true.
-                SubmitToLogbook();
-                return true;
+                return SubmitToLogbook();
             } else {
                 try {
                     // OleDb binds parameters by position, not by name, so the order of the Add
@@ -158,9 +154,9 @@ namespace RadioControl {
                     ""
                 );
 
-                LogbookDatabase.SaveToHrdLogbook(record);
-
-                return true;
+                // A failure the logbook reports in its result, as well as an exception, makes
+                // this method report failure.
+                return LogbookDatabase.SaveToHrdLogbook(record).Success;
             } catch (System.Exception ex) {
                 System.Windows.Forms.MessageBox.Show(
                     string.Concat(EmbeddedStrings.ReadString(122206), ex)

@@ -363,9 +363,10 @@ namespace RadioControl
         string secondValue = lastRow[EmbeddedStrings.ReadString(122275)].ToString();
         GridSquare = ElmeLix.Properties.Settings.Default.OperatorCallsign;
         LogbookDatabase.QsoRecord record = new LogbookDatabase.QsoRecord(QueriedCallsign, Frequency2, CallSign, lastRow[EmbeddedStrings.ReadString(48303)].ToString(), lastRow[EmbeddedStrings.ReadString(48340)].ToString(), lastRow[EmbeddedStrings.ReadString(48312)].ToString(), lastRow[EmbeddedStrings.ReadString(119863)].ToString(), lastRow[EmbeddedStrings.ReadString(122284)].ToString(), lastRow[EmbeddedStrings.ReadString(119903)].ToString(), lastRow[EmbeddedStrings.ReadString(122275)].ToString(), lastRow[EmbeddedStrings.ReadString(15237)].ToString(), "", lastRow[EmbeddedStrings.ReadString(124880)].ToString());
-        // The returned result is not checked. Only an exception makes this method report failure.
+        // A failure the logbook reports in its result, as well as an exception, makes this method
+        // report failure.
         LogbookDatabase.OperationResult result = LogbookDatabase.SaveContact(record);
-        return true;
+        return result.Success;
       }
       catch (Exception)
       {
