@@ -67,14 +67,15 @@ namespace RadioControl
 						text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(DetailTable.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
 						// The first 8 characters of the reply are treated as an echoed header and
 						// dropped; the rest is stored as the row's value. A reply shorter than 8
-						// characters makes Substring throw, which aborts the whole sync and writes
-						// it to the log.
-						DetailTable.Rows[i][1] = text.Substring(8, text.Length - 8);
+						// characters leaves the row's value as it was, and the sync goes on.
+						if (text.Length >= 8)
+							DetailTable.Rows[i][1] = text.Substring(8, text.Length - 8);
 					}
 					for (int j = 0; j < FilterTable.Rows.Count; j++)
 					{
 						text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(FilterTable.Rows[j][0]) + EmbeddedStrings.ReadString(18086), false);
-						FilterTable.Rows[j][1] = text.Substring(8, text.Length - 8);
+						if (text.Length >= 8)
+							FilterTable.Rows[j][1] = text.Substring(8, text.Length - 8);
 					}
 					// The splash form is closed here and closed again near the end of the method,
 					// so later steps must not assume it is still open.
@@ -88,12 +89,14 @@ namespace RadioControl
 					for (int k = 0; k < DetailTable.Rows.Count; k++)
 					{
 						text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(DetailTable.Rows[k][0]) + EmbeddedStrings.ReadString(18086), false);
-						DetailTable.Rows[k][1] = text.Substring(8, text.Length - 8);
+						if (text.Length >= 8)
+							DetailTable.Rows[k][1] = text.Substring(8, text.Length - 8);
 					}
 					for (int l = 0; l < FilterTable.Rows.Count; l++)
 					{
 						text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(FilterTable.Rows[l][0]) + EmbeddedStrings.ReadString(18086), false);
-						FilterTable.Rows[l][1] = text.Substring(8, text.Length - 8);
+						if (text.Length >= 8)
+							FilterTable.Rows[l][1] = text.Substring(8, text.Length - 8);
 					}
 					splashForm.Close();
 				}

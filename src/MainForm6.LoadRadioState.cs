@@ -77,17 +77,19 @@ namespace RadioControl
                     PopulateTable(CurrentMode);
                     // Each row's key in column 0 is wrapped in a fixed prefix and suffix to form
                     // the query. The first 8 characters of the reply are dropped and the rest is
-                    // stored in column 1. A reply shorter than 8 characters throws, which ends the
-                    // whole load.
+                    // stored in column 1. A reply shorter than 8 characters leaves the row's value
+                    // as it was, and the load goes on.
                     for (int i = 0; i < ChannelNames.Rows.Count; i++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(ChannelNames.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
-                        ChannelNames.Rows[i][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            ChannelNames.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
                     for (int j = 0; j < BasicTable.Rows.Count; j++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(BasicTable.Rows[j][0]) + EmbeddedStrings.ReadString(18086), false);
-                        BasicTable.Rows[j][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            BasicTable.Rows[j][1] = text.Substring(8, text.Length - 8);
                     }
                 }
                 ToggleButton.Text = Settings.Default.ZinSpot;

@@ -60,18 +60,19 @@ namespace RadioControl
                     isAltMode = true;
                     initializeForm(CurrentMode);
                     ReadMemoryChannels(CurrentMode);
-                    // An empty table sends no commands. A reply shorter than 8 characters makes
-                    // Substring throw. In this branch that exception reaches the outer catch and
-                    // startup stops.
+                    // An empty table sends no commands. A reply shorter than 8 characters leaves
+                    // the row's value as it was, and startup goes on.
                     for (int i = 0; i < StatusTable.Rows.Count; i++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(StatusTable.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
-                        StatusTable.Rows[i][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            StatusTable.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
                     for (int i = 0; i < ChannelTable.Rows.Count; i++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(ChannelTable.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
-                        ChannelTable.Rows[i][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            ChannelTable.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
                     auxiliaryForm.Close();
                 }

@@ -72,17 +72,19 @@ namespace RadioControl
                     LoadAllRows(ActiveMode);
                     // Asks the radio for the value of each row by its key in column 0, and stores
                     // the reply with its first 8 characters removed in column 1. A reply shorter
-                    // than 8 characters throws, which ends the whole load and is handled by the
-                    // catch block below.
+                    // than 8 characters leaves the row's value as it was, as a missing reply does
+                    // for the queries below, and the load goes on.
                     for (int i = 0; i < ChannelList.Rows.Count; i++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(ChannelList.Rows[i][0]) + EmbeddedStrings.ReadString(18086), false);
-                        ChannelList.Rows[i][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            ChannelList.Rows[i][1] = text.Substring(8, text.Length - 8);
                     }
                     for (int j = 0; j < FilterTable.Rows.Count; j++)
                     {
                         text = radioLink.SendCommand(EmbeddedStrings.ReadString(51583) + Convert.ToString(FilterTable.Rows[j][0]) + EmbeddedStrings.ReadString(18086), false);
-                        FilterTable.Rows[j][1] = text.Substring(8, text.Length - 8);
+                        if (text.Length >= 8)
+                            FilterTable.Rows[j][1] = text.Substring(8, text.Length - 8);
                     }
                 }
                 RestartButton.Text = Settings.Default.ZinSpot;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -88,6 +89,41 @@ namespace RadioControl.Tests
                         foreach (var splash in Application.OpenForms.OfType<SplashForm>().ToList())
                             splash.Close();
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The radio leaves one of the window's menu reads unanswered as the window opens: the
+        /// load goes on past it and gives the restart button the caption it had when the window
+        /// last closed.
+        /// </summary>
+        [Fact]
+        public void AMenuReadTheRadioDoesNotAnswerLeavesTheRestOfTheLoadToRun()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                // A menu record the window holds. Its key is the whole read here, as the read's
+                // prefix and terminator are hidden strings, empty on the fallback; the stand-in
+                // does not answer it.
+                Reflected.Field<List<string[]>>(window, "responseLog").Add(new[] { "EX010101;", "" });
+                Settings.Default.ZinSpot = "SPOT";
+                // The promotion the window shows on load has been answered for this version.
+                Settings.Default.AddOnPacPromoLastVersion = Application.ProductVersion;
+                Settings.Default.AddOnPacPromoDontShow = true;
+                try
+                {
+                    window.Show();
+
+                    Assert.Equal("SPOT", window.Controls.Find("RestartButton", true).Single().Text);
+                }
+                finally
+                {
+                    window.IsActive = false;
+                    window.Close();
+                    MainForm9.ChannelList.Rows.Clear();
                 }
             }
         }
