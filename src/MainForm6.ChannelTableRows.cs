@@ -40,13 +40,15 @@ namespace RadioControl
                     // becomes "007". Numbers of 1000 or more are not padded and stay four digits
                     // long.
                     MemCount = Convert.ToString(MemRow).PadLeft(3, '0');
-                    // Every Substring below needs a reply of at least 27 characters. A shorter
-                    // reply throws, the empty catch swallows it, and the loop stops, so later
-                    // channels get no rows.
+                    // Every Substring below needs a reply of at least 27 characters. A shorter or
+                    // malformed reply throws, and the channel gets a row holding only its number,
+                    // as an empty memory does, before the next channel is read.
                     string MemData = radioLink.SendCommand(EmbeddedStrings.ReadString(53678) + MemCount + EmbeddedStrings.ReadString(18086), false);
 
                     // A reply equal to this value marks an empty memory. Such a channel still gets
                     // a row so the row positions stay aligned with channel numbers.
+                    try
+                    {
                     if (MemData != EmbeddedStrings.ReadString(52364))
                     {
                         MemCount = Convert.ToString(MemRow).PadLeft(3, '0');
@@ -115,6 +117,11 @@ namespace RadioControl
                         //If memory is empty 
                         MemCount = Convert.ToString(MemRow).PadLeft(3, '0');
                         // Only the channel cell is set. The other cells stay DBNull.
+                        ChannelTable.Rows.Add(new Object[] { MemCount });
+                    }
+                    }
+                    catch (Exception)
+                    {
                         ChannelTable.Rows.Add(new Object[] { MemCount });
                     }
                 }

@@ -35,7 +35,10 @@ namespace RadioControl
 					text3 = Convert.ToString(num).PadLeft(3, '0');
 					text = radioLink.SendCommand("MR" + text3 + ";", false);
 					// An empty reply still gets a row holding only the channel number, so row
-					// position stays channel minus one, which UpdateRow relies on.
+					// position stays channel minus one, which UpdateRow relies on. A reply too
+					// short or malformed to read gets the same row, and the next channel is read.
+					try
+					{
 					if (text != "")
 					{
 						recordIndex = Convert.ToString(num).PadLeft(3, '0');
@@ -47,8 +50,8 @@ namespace RadioControl
 							'0'
 						});
 						// A reply whose frequency field is all zeros trims to fewer than three
-						// characters, so Insert throws here and the catch aborts the remaining
-						// channels.
+						// characters, so Insert throws here and the channel gets a row holding
+						// only its number.
 						text2 = text2.Insert(text2.Length - 3, ".");
 						if (text2.Length == 8)
 						{
@@ -158,6 +161,13 @@ namespace RadioControl
 						recordIndex = Convert.ToString(num).PadLeft(3, '0');
 						DataRow dataRow3 = MemoryTable.Rows.Add(new object[]{
 							recordIndex
+						});
+					}
+					}
+					catch (Exception)
+					{
+						MemoryTable.Rows.Add(new object[]{
+							text3
 						});
 					}
 				}
