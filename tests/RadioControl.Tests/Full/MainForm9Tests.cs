@@ -85,7 +85,7 @@ namespace RadioControl.Tests
                             link.RadioWindow9.IsActive = false;
                             link.RadioWindow9.Close();
                         }
-                        // The splash of a load that the radio's answers ended early stays open.
+                        // Any splash window still open is closed.
                         foreach (var splash in Application.OpenForms.OfType<SplashForm>().ToList())
                             splash.Close();
                     }
