@@ -319,7 +319,8 @@ namespace RadioControl
 				}
 				else if (CurrentMode == "Split Offset Frequency")
 				{
-					// The two branches set the range and the value in opposite orders.
+					// Both branches set the range before the value; they differ in how the
+					// reading is scaled.
 					if (IsMuted == false)
 					{
 						// In this branch the range is set first, so the new value is applied
@@ -337,13 +338,11 @@ namespace RadioControl
 					}
 					else
 					{
-						// Truncates without scaling, so "2.5" becomes 2. The value is assigned
-						// before Minimum and Maximum are reset, so it is taken against the range
-						// left from earlier.
-						levelSlider.Value = (int)double.Parse(value.Substring(3, 3), System.Globalization.NumberStyles.Float, 
-							System.Globalization.CultureInfo.InvariantCulture);
+						// Truncates without scaling, so "2.5" becomes 2.
 						levelSlider.Minimum = 5;
 						levelSlider.Maximum = LargeStep;
+						levelSlider.Value = (int)double.Parse(value.Substring(3, 3), System.Globalization.NumberStyles.Float, 
+							System.Globalization.CultureInfo.InvariantCulture);
 					}
 				}
 				else

@@ -322,14 +322,11 @@ namespace RadioControl
 										}
 									else
 										{
-											// In this branch the value is written before the range
-											// is set. It must therefore already fit the slider's
-											// current Minimum/Maximum, or the assignment throws
-											// before the range lines run. The three characters are
-											// truncated, not scaled: "7.8" gives 7.
-											StepSlider.Value = (int)double.Parse(reply.Substring(3, 3), NumberStyles.Float, CultureInfo.InvariantCulture);
+											// As above, the range is set before the value. The three
+											// characters are truncated, not scaled: "7.8" gives 7.
 											StepSlider.Minimum = 5;
 											StepSlider.Maximum = DelayMilliseconds;
+											StepSlider.Value = (int)double.Parse(reply.Substring(3, 3), NumberStyles.Float, CultureInfo.InvariantCulture);
                     					}
 								}
 							catch (Exception) { }

@@ -133,6 +133,34 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void AMutedLevelReadingInSplitOffsetModeIsTakenOnTheModesOwnRange()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm4(link))
+            {
+                string mode = MainForm4.CurrentMode;
+                try
+                {
+                    var slider = Find<ColorSlider.ColorSlider>(window, "levelSlider");
+                    // The range an earlier mode's load left on the slider.
+                    slider.Minimum = 0;
+                    slider.Maximum = 6;
+                    MainForm4.CurrentMode = "Split Offset Frequency";
+                    typeof(MainForm4).GetField("IsMuted", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, true);
+                    typeof(MainForm4).GetMethod("UpdateSliderValue", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(window, new object[] { "PC0050" });
+                    Assert.Equal(5, slider.Minimum);
+                    Assert.Equal(50, slider.Value);
+                }
+                finally
+                {
+                    MainForm4.CurrentMode = mode;
+                }
+            }
+        }
+
+        [Fact]
         public void AClickOnTheNoiseBlankerBoxSettlesOnItsNextState()
         {
             using (var radio = new StandInRadio("0570"))
