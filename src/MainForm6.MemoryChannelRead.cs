@@ -30,11 +30,11 @@ namespace RadioControl
                 string channelNumber, label;
                 int vfoIndex = 1;
                 ChannelTable.Columns.Add("Memory");
-                System.Data.DataColumn watchColumn = ChannelTable.Columns.Add("Watch");
+                System.Data.DataColumn tagColumn = ChannelTable.Columns.Add("Tag");
                 System.Data.DataColumn frequencyColumn = ChannelTable.Columns.Add("Frequency");
-                System.Data.DataColumn clarifierColumn = ChannelTable.Columns.Add("Clarifier");
                 System.Data.DataColumn modeColumn = ChannelTable.Columns.Add("Mode");
-                System.Data.DataColumn dataModeColumn = ChannelTable.Columns.Add("Data Mode");
+                System.Data.DataColumn clarifierColumn = ChannelTable.Columns.Add("Clarifier");
+                System.Data.DataColumn offsetColumn = ChannelTable.Columns.Add("Offset");
                 System.Data.DataColumn dcsModeColumn = ChannelTable.Columns.Add("DCS Mode");
                 System.Data.DataColumn ctcssColumn = ChannelTable.Columns.Add("CTCSS");
                 System.Data.DataColumn dcsColumn = ChannelTable.Columns.Add("DCS");
@@ -129,10 +129,10 @@ namespace RadioControl
                         // Characters 28 to 39 are the memory tag. A reply shorter than 40
                         // characters throws here, and the catch then stops the rest of the load.
                         memoryTag = response.Substring(28, 12);
-                        // The order of values does not match the column headers. Each value goes
-                        // into the column at the same position, so the tone text lands under
-                        // "Clarifier", the clarifier offset under "Mode", and so on. "0" fills the
-                        // ninth column.
+                        // Each value goes into the column at the same position: the mode under
+                        // "Mode", the translated code of characters 19-20 (toneMode) under
+                        // "Clarifier" and the clarifier offset under "Offset". "0" fills the ninth
+                        // column.
                         ChannelTable.Rows.Add(new object[]
                         {
                                             label, memoryTag, frequency, mode, toneMode, clarifierOffset, fmMode, squelchType, "0", shift

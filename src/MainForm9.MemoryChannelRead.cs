@@ -49,15 +49,15 @@ namespace RadioControl {
                 // second call throws on the repeated column name, and the catch then ends loading
                 // before any row is read.
                 MemoryTable.Columns.Add("Band");
-                MemoryTable.Columns.Add("Railroad ");
-                MemoryTable.Columns.Add("Freq ");
-                MemoryTable.Columns.Add("CTCSS F");
-                MemoryTable.Columns.Add("Mode ");
-                MemoryTable.Columns.Add("Offset ");
                 MemoryTable.Columns.Add("Tag ");
+                MemoryTable.Columns.Add("Freq ");
+                MemoryTable.Columns.Add("Mode ");
+                MemoryTable.Columns.Add("Railroad ");
+                MemoryTable.Columns.Add("Offset ");
                 MemoryTable.Columns.Add("Lockout ");
-                MemoryTable.Columns.Add("Power ");
                 MemoryTable.Columns.Add("Tone Mode ");
+                MemoryTable.Columns.Add("CTCSS F");
+                MemoryTable.Columns.Add("Power ");
 
                 String tag;
                 int lastChannel;

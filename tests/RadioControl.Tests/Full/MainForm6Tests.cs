@@ -486,6 +486,69 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void ALoadedMemoryChannelShowsEachValueUnderItsHeader()
+        {
+            // A radio on a pseudo-terminal pair that tells its model, answers the read of memory
+            // channel 1 and reports every other channel empty.
+            string dir = Path.Combine(Path.GetTempPath(), "memory-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string windowSide = Path.Combine(dir, "window"), radioSide = Path.Combine(dir, "radio");
+            Process socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={windowSide} pty,raw,echo=0,link={radioSide}") { UseShellExecute = false });
+            var radio = new SerialPort(radioSide, 38400) { ReadTimeout = 5000 };
+            MainForm6 window = null;
+            try
+            {
+                for (int i = 0; i < 50 && !(File.Exists(windowSide) && File.Exists(radioSide)); i++)
+                    Thread.Sleep(100);
+                radio.Open();
+                // Channel 1: 14.074 MHz, clarifier offset +0150, clarifier code 10, mode code 2,
+                // then the other fields and the tag.
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            string command = radio.ReadTo(";");
+                            radio.Write(command == "ID" ? "ID0570;" : command == "^MR001" ? "MR001014074000+0150102010000MYTAG       ;" : "?;");
+                        }
+                    }
+                    catch (Exception) { }
+                }) { IsBackground = true }.Start();
+                Settings.Default.ComPort = windowSide;
+                Settings.Default.BaudRate = "38400";
+                Settings.Default.ConnectionType = "Serial";
+                Settings.Default.SpeechEnable = false;
+                Settings.Default.YaesuRadioMenuOpen = false;
+                using (var link = new MainForm3())
+                {
+                    Assert.True(link.TryOpenMainPort());
+                    window = new MainForm6(link);
+                    MainForm6.ChannelTable.Reset();
+                    typeof(MainForm6).GetMethod("LoadChannels", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(window, new object[] { "" });
+
+                    System.Data.DataRow channel = MainForm6.ChannelTable.Rows[0];
+                    Assert.Equal("001", channel["Memory"]);
+                    Assert.Equal("2", channel["Mode"]);
+                    Assert.Equal("10", channel["Clarifier"]);
+                    Assert.Equal("+0150", channel["Offset"]);
+                    Assert.Equal("MYTAG       ", channel["Tag"]);
+                }
+            }
+            finally
+            {
+                MainForm6.ChannelTable.Reset();
+                if (window != null)
+                    Close(window);
+                radio.Dispose();
+                if (!socat.HasExited)
+                    socat.Kill();
+                socat.WaitForExit();
+            }
+        }
+
+        [Fact]
         public void EachKeypadButtonOpensItsKeypadOnce()
         {
             using (var radio = new StandInRadio("0570"))
