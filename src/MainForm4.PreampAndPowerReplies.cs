@@ -91,16 +91,17 @@ namespace RadioControl
                                 // non-numeric value throws here.
                                 if (Convert.ToDouble(faFrequency) > 4.2e8)
                                 {
-                                    // Replaces the character at index 2 with " MHz". For example,
-                                    // "ABCDE" becomes "AB MHz" + "DE". The value must be at least
-                                    // 3 characters long, or Substring throws.
-                                    value = value.Substring(0, 2) + " MHz" + value.Substring(3);
+                                    // Replaces the character at index 2 with the band's
+                                    // one-character code, as MainForm8 does, so the value keeps
+                                    // its length. The value must be at least 3 characters long,
+                                    // or Substring throws.
+                                    value = value.Substring(0, 2) + EmbeddedStrings.ReadString(17654) + value.Substring(3);
                                 }
                                 else if (Convert.ToDouble(faFrequency) > 1.44e8)
                                 {
-                                    // Same splice with " kHz", used for frequencies from just
-                                    // above 1.44e8 up to 4.2e8.
-                                    value = value.Substring(0, 2) + " kHz" + value.Substring(3);
+                                    // Same splice with the other band's code, used for
+                                    // frequencies from just above 1.44e8 up to 4.2e8.
+                                    value = value.Substring(0, 2) + EmbeddedStrings.ReadString(17677) + value.Substring(3);
                                 }
                                 // The switch sees the rewritten value whenever a rewrite happened
                                 // above. A case only matches if the rewritten text equals its
