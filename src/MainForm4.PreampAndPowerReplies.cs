@@ -91,16 +91,17 @@ namespace RadioControl
                                 // non-numeric value throws here.
                                 if (Convert.ToDouble(faFrequency) > 4.2e8)
                                 {
-                                    // Replaces the character at index 2 with " MHz". For example,
-                                    // "ABCDE" becomes "AB MHz" + "DE". The value must be at least
-                                    // 3 characters long, or Substring throws.
-                                    value = value.Substring(0, 2) + " MHz" + value.Substring(3);
+                                    // Replaces the character at index 2 with the band's
+                                    // one-character code, as MainForm8 does, so the value keeps
+                                    // its length. The value must be at least 3 characters long,
+                                    // or Substring throws.
+                                    value = value.Substring(0, 2) + EmbeddedStrings.ReadString(17654) + value.Substring(3);
                                 }
                                 else if (Convert.ToDouble(faFrequency) > 1.44e8)
                                 {
-                                    // Same splice with " kHz", used for frequencies from just
-                                    // above 1.44e8 up to 4.2e8.
-                                    value = value.Substring(0, 2) + " kHz" + value.Substring(3);
+                                    // Same splice with the other band's code, used for
+                                    // frequencies from just above 1.44e8 up to 4.2e8.
+                                    value = value.Substring(0, 2) + EmbeddedStrings.ReadString(17677) + value.Substring(3);
                                 }
                                 // The switch sees the rewritten value whenever a rewrite happened
                                 // above. A case only matches if the rewritten text equals its
@@ -319,7 +320,8 @@ namespace RadioControl
 				}
 				else if (CurrentMode == "Split Offset Frequency")
 				{
-					// The two branches set the range and the value in opposite orders.
+					// Both branches set the range before the value; they differ in how the
+					// reading is scaled.
 					if (IsMuted == false)
 					{
 						// In this branch the range is set first, so the new value is applied
@@ -337,13 +339,11 @@ namespace RadioControl
 					}
 					else
 					{
-						// Truncates without scaling, so "2.5" becomes 2. The value is assigned
-						// before Minimum and Maximum are reset, so it is taken against the range
-						// left from earlier.
-						levelSlider.Value = (int)double.Parse(value.Substring(3, 3), System.Globalization.NumberStyles.Float, 
-							System.Globalization.CultureInfo.InvariantCulture);
+						// Truncates without scaling, so "2.5" becomes 2.
 						levelSlider.Minimum = 5;
 						levelSlider.Maximum = LargeStep;
+						levelSlider.Value = (int)double.Parse(value.Substring(3, 3), System.Globalization.NumberStyles.Float, 
+							System.Globalization.CultureInfo.InvariantCulture);
 					}
 				}
 				else
