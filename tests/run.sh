@@ -12,14 +12,15 @@ passed=0 failed=0 status=0
 for file in $(grep -rlE '\[(Fact|Theory)' tests/RadioControl.Tests --include=*.cs | sort); do
   for class in $(grep -oE 'public class \w+' "$file" | awk '{print $3}'); do
     log=$(mktemp)
-    # libgdiplus can abort in GdipDeleteFont when a Font's finalizer runs beside drawing; a
-    # class whose process died so, with no summary, is run once more.
-    for attempt in 1 2; do
+    # libgdiplus can corrupt its heap and abort (seen in GdipDeleteFont, when a Font's finalizer
+    # runs beside drawing); a class whose process died in native code, with no summary, is run
+    # again, at most three times in all.
+    for attempt in 1 2 3; do
       timeout 900 stubs/radio/with-radio.sh xvfb-run -a mono "$out/xunit.console.exe" "$out/RadioControl.Tests.dll" \
         -parallel none -class "RadioControl.Tests.$class" >"$log" 2>&1
       rc=$?
-      { grep -q 'Total: ' "$log" || ! grep -q GdipDeleteFont "$log" || [ $attempt = 2 ]; } && break
-      echo "$class: libgdiplus aborted in GdipDeleteFont; running the class again"
+      { grep -q 'Total: ' "$log" || ! grep -qE 'GdipDeleteFont|Native Crash Reporting' "$log" || [ $attempt = 3 ]; } && break
+      echo "$class: the process died in native code; running the class again"
     done
     grep -vE '^\s+at ' "$log" | grep -E '\[FAIL\]|Total:|^\s{6}' | head -60
     total=$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+' "$log" | tail -1 | grep -oE '[0-9]+' | tr '\n' ' ')
