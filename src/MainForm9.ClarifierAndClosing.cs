@@ -50,9 +50,9 @@ namespace RadioControl
                         SpeechAnnouncer.Speak("Clarifier Off");
                     }
 
-                    // The slider is disabled only when rtClarifierStatus is not "OFF". If it is
-                    // exactly "OFF", the slider stays enabled after the clarifier is switched off.
-                    if (rtClarifierStatus != "OFF")
+                    // The slider is shared with the other clarifier: it stays enabled while
+                    // rtClarifierStatus holds the text OnRtClarifierClick stores when it is on.
+                    if (rtClarifierStatus != EmbeddedStrings.ReadString(69889))
                     {
                         ColorSlider14.Enabled = false;
                     }
@@ -97,7 +97,7 @@ namespace RadioControl
                     FilterApplyButton.ForeColor = inactiveColor;
                     FilterApplyButton.FlatStyle = FlatStyle.Popup;
                     xtClarifierStatus = "OFF";
-                    if (rtClarifierStatus != "OFF")
+                    if (rtClarifierStatus != EmbeddedStrings.ReadString(69889))
                     {
                         ColorSlider14.Enabled = false;
                     }

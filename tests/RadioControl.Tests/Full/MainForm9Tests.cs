@@ -384,6 +384,30 @@ namespace RadioControl.Tests
             }
         }
 
+        /// <summary>
+        /// The receive clarifier is on when the transmit clarifier is turned off: the offset
+        /// slider the two share stays in use.
+        /// </summary>
+        [Fact]
+        public void TurningTheTransmitClarifierOffLeavesTheSliderToTheReceiveClarifier()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                // The window is not loaded, so each button's first click takes it to its off look.
+                Raise(window, "FilterApplyButton", "OnClick", EventArgs.Empty);
+                Raise(window, "FilterClearButton", "OnClick", EventArgs.Empty);
+                Raise(window, "FilterClearButton", "OnClick", EventArgs.Empty);
+                Assert.Equal(SystemColors.HotTrack, window.Controls.Find("FilterClearButton", true).Single().ForeColor);
+                Raise(window, "FilterApplyButton", "OnClick", EventArgs.Empty);
+                Raise(window, "FilterApplyButton", "OnClick", EventArgs.Empty);
+
+                Assert.Equal(new[] { "CL0;", "CL1;", "CL0;" }, radio.ReceivedThrough(link).Where(c => c.StartsWith("CL")));
+                Assert.True(window.Controls.Find("ColorSlider14", true).Single().Enabled);
+            }
+        }
+
         [Fact]
         public void TheTransmitButtonShowsTheTransmitIndicatorAndReleasingSpaceHidesIt()
         {
