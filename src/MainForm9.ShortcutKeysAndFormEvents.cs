@@ -77,9 +77,14 @@ namespace RadioControl
 				{
 					SpeechAnnouncer.CancelSpeech();
 					string ap = frequencyBox.Text.Replace("kHz", "");
-					double aq = Convert.ToDouble(ap) / 1000;
+					// An empty or non-numeric box leaves nothing to speak.
+					double aq;
+					if (!double.TryParse(ap, out aq)) { return; }
+					aq /= 1000;
 					string ar = NameTextBox.Text.Replace("kHz", "");
-					double @as = Convert.ToDouble(ar) / 1000;
+					double @as;
+					if (!double.TryParse(ar, out @as)) { return; }
+					@as /= 1000;
 					SpeechAnnouncer.Speak("Decode started, frequency " + Convert.ToString(aq) + ", offset range " + Convert.ToString(@as) + "kHz, tx mode " + currentMode + ", tx tone offset " + ColorSlider4.Value + " hertz");
 				}
 			}

@@ -313,6 +313,26 @@ namespace RadioControl.Tests
         }
 
         [Fact]
+        public void CtrlIWithAnEmptyFrequencyBoxLeavesTheWindowUp()
+        {
+            using (var radio = new StandInRadio("0570"))
+            using (var link = radio.OpenLink())
+            using (var window = new MainForm9(link))
+            {
+                Settings.Default.SpeechEnable = true;
+                try
+                {
+                    window.Controls.Find("frequencyBox", true).Single().Text = "";
+                    Assert.Null(Record.Exception(() => Reflected.Raise(window, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.I))));
+                }
+                finally
+                {
+                    Settings.Default.SpeechEnable = false;
+                }
+            }
+        }
+
+        [Fact]
         public void TheHelpMenuShowsTheAboutWindow()
         {
             using (var radio = new StandInRadio("0570"))
