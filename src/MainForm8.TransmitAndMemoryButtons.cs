@@ -370,16 +370,19 @@ namespace RadioControl
                 if (DialButton.ForeColor == inactiveColor)
                 {
                     // The colour changes and the command is sent before the channel text is built.
-                    // If the Substring below throws, the catch swallows it and leaves memory mode
-                    // marked active with the caption shown and the channel label not updated.
+                    // A channel string not yet known leaves the channel label hidden until the
+                    // radio reports the channel.
                     DialButton.ForeColor = activeColor;
                     var result1 = radioLink.SendCommand(EmbeddedStrings.ReadString(70638), true);
                     channelCaption.Visible = true;
                     // Takes 3 characters starting at index 2 of the cached memory-channel string,
                     // so that string needs at least 5 characters. For example, "MC012" yields
                     // "012", shown after the prefix string.
-                    channelValue.Text = EmbeddedStrings.ReadString(51929) + mcMemoryChannel.Substring(2, 3);
-                    channelValue.Visible = true;
+                    if (mcMemoryChannel != null && mcMemoryChannel.Length >= 5)
+                    {
+                        channelValue.Text = EmbeddedStrings.ReadString(51929) + mcMemoryChannel.Substring(2, 3);
+                        channelValue.Visible = true;
+                    }
                     if (ElmeLix.Properties.Settings.Default.SpeechEnable == true)
                     {
                         SpeechAnnouncer.CancelSpeech();

@@ -216,8 +216,8 @@ namespace RadioControl {
             }
         }
         /// <summary>
-        /// Every exception in the body is swallowed, so a failed send or a short channel string
-        /// leaves the button colour and labels already changed with no message shown.
+        /// A channel string that is not yet known, or shorter than five characters, leaves the
+        /// channel label hidden until the radio reports the channel; the rest of the switch runs.
         /// </summary>
         private void ToggleMemoryChannel(object sender, System.EventArgs e) {
             try {
@@ -228,10 +228,11 @@ namespace RadioControl {
                 radioLink.SendCommand(EmbeddedStrings.ReadString(70638), true);
                 SettingsLabel4.Visible = true;
                 // Substring(2, 3) takes three characters starting at index 2, so mcMemoryChannel
-                // must hold at least five characters; a shorter value throws here after the button
-                // is already marked active and the command sent.
-                SettingsLabel1.Text = EmbeddedStrings.ReadString(51929) + mcMemoryChannel.Substring(2, 3);
-                SettingsLabel1.Visible = true;
+                // must hold at least five characters.
+                if (mcMemoryChannel != null && mcMemoryChannel.Length >= 5) {
+                    SettingsLabel1.Text = EmbeddedStrings.ReadString(51929) + mcMemoryChannel.Substring(2, 3);
+                    SettingsLabel1.Visible = true;
+                }
                 if (ElmeLix.Properties.Settings.Default.SpeechEnable) {
                     SpeechAnnouncer.CancelSpeech();
                     SpeechAnnouncer.Speak(EmbeddedStrings.ReadString(134075));
