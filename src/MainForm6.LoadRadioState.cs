@@ -520,7 +520,7 @@ namespace RadioControl
                 else
                 {
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-                    if (text.Contains(EmbeddedStrings.ReadString(52458)))
+                    if (text.Contains(EmbeddedStrings.ReadString(52458)) && text.Length > 5)
                     {
                         rtClarifierStatus = EmbeddedStrings.ReadString(52440) + text.Substring(5, 1);
                         UpdateClarifier(text);
@@ -602,12 +602,15 @@ namespace RadioControl
                 }
                 else
                 {
-                    // Repeats the clarifier query from above, with no marker check. The character
-                    // at index 6 is appended to a prefix, so a reply shorter than 7 characters
-                    // throws.
+                    // Repeats the clarifier query from above. The character at index 6 is
+                    // appended to a prefix, so only a reply with the marker and that character is
+                    // used.
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-                    xtClarifierStatus = EmbeddedStrings.ReadString(52607) + text.Substring(6, 1);
-                    RefreshGeneralInfo(text);
+                    if (text.Contains(EmbeddedStrings.ReadString(52458)) && text.Length > 6)
+                    {
+                        xtClarifierStatus = EmbeddedStrings.ReadString(52607) + text.Substring(6, 1);
+                        RefreshGeneralInfo(text);
+                    }
                 }
                 // Closed here when every query completes, or in the catch block after an
                 // exception.

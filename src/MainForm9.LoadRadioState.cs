@@ -543,7 +543,7 @@ namespace RadioControl
                 else
                 {
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-                    if (text.Contains(EmbeddedStrings.ReadString(52458)))
+                    if (text.Contains(EmbeddedStrings.ReadString(52458)) && text.Length > 5)
                     {
                         // The special model has no direct clarifier query, so the status text is
                         // rebuilt from the first marker plus the character at index 5 of a shared
@@ -630,10 +630,12 @@ namespace RadioControl
                 else
                 {
                     text = radioLink.SendCommand(EmbeddedStrings.ReadString(52445), false);
-                    // This path has no marker check, so a reply shorter than 7 characters throws
-                    // here.
-                    xtClarifierStatus = EmbeddedStrings.ReadString(52607) + text.Substring(6, 1);
-                    UpdateRtClarifier(text);
+                    // As above, only a reply with the marker and a character at index 6 is used.
+                    if (text.Contains(EmbeddedStrings.ReadString(52458)) && text.Length > 6)
+                    {
+                        xtClarifierStatus = EmbeddedStrings.ReadString(52607) + text.Substring(6, 1);
+                        UpdateRtClarifier(text);
+                    }
                 }
                 HelpForm.Close();
                 // Set only when every step has succeeded. After an exception the flag stays unset.
